@@ -1,0 +1,29 @@
+using System.Data;
+using Sage.AOF;
+
+namespace Sage.Business.CRE.ServiceManagement.Archive
+{
+    public class Validate_Transaction_IsPostedOrInactive : Agent
+    {
+        private const string YES = "Y";
+
+        public Validate_Transaction_IsPostedOrInactive()
+        {
+        }
+
+        protected override void OnActivate()
+        {
+            DataRow dataRow = (DataRow) workingSet.GetValue("DataRow");
+            bool bPosted = dataRow["QPOSTED"].ToString() == YES;
+            bool bInactive = dataRow["QINACTIVE"].ToString() == YES;
+            bool bValid = bPosted | bInactive;
+
+            workingSet.SetValue("Valid", bValid);
+
+            if (!bValid)
+            {
+                workingSet.SetValue("ErrorMessage", "it has not been posted");
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+
+using Sage.UI.AppShell;
+
+namespace Sage.ELNETIA.FieldReportsForms
+{
+	public class FRContentWindow : FormContentWindow
+	{
+		private FRList _myFR;
+
+		protected override Form CreateContentWindow()
+		{
+			_myFR = new FRList();
+			_myFR.AppShell = AppShell;
+			_myFR.FormBorderStyle=FormBorderStyle.None;
+			_myFR.PersistanceEnabled = false;
+			return _myFR;
+		}
+		protected override bool OnCanClose()
+		{
+			bool retVal = _myFR.CanClose();
+			return retVal;
+		}
+		
+	}
+}

@@ -1,0 +1,51 @@
+using System.Data;
+using System.Collections;
+
+using Sage.AOF;
+using Sage.LS1.MetaDataInterfaces;
+
+using Sage.Business.AOF;
+
+namespace Sage.LS1.QueryBuilder
+{
+  public class UpdateFilter96
+  {
+    public static void UpdateFilters()
+    {
+      IEntityService entityService = EntityServiceFactory.Create(SessionFactoryLoader.GetSession());
+
+      Hashtable entityOperationParameters = new Hashtable();
+      entityOperationParameters["@Name"] = "LogViewer";
+
+      DataSet result1 = entityService.GetEntity("FilterCriteriaTermValue", "FilterCriteriaTermValue__SelectByFilterReferenceName", entityOperationParameters);
+      
+      if (result1 != null)
+      {
+        DataTable result2 = result1.Tables[0];
+
+        if (result2 != null)
+        {
+          foreach (DataRow dr in result2.Rows)
+          {
+            switch ((string)dr["Value"])
+            {
+              case "Audit Setup":
+                dr["Value"] = "AuditSetup";
+                break;
+              case "Field Report":
+                dr["Value"] = "FieldReport";
+                break;
+              case "Task Summary":
+                dr["Value"] = "TaskSummary";
+                break;
+              case "Posting Recap":
+                dr["Value"] = "PostingRecap";
+                break;
+            }
+          }
+        }
+        entityService.UpdateEntity(result1);
+      }
+    }
+  }
+}

@@ -1,0 +1,11 @@
+/*
+ * Selects which help format a column's help uses: HTML Help or WinHelp.
+ */
+namespace Sage.Windows.Forms.AOF
+{
+	public enum ColumnHelpType
+	{
+		HTMLHelp,
+		WinHelp
+	}
+}

@@ -1,0 +1,47 @@
+using System.Security.Cryptography;
+
+namespace DalviRia
+{
+    internal static class CryptoAlgorithmName
+    {
+        public static string None
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public static string DES
+        {
+            get
+            {
+                return typeof(System.Security.Cryptography.DES).Name;
+            }
+        }
+
+        public static string RC2
+        {
+            get
+            {
+                return typeof(System.Security.Cryptography.RC2).Name;
+            }
+        }
+
+        public static string Rijndael
+        {
+            get
+            {
+                return typeof(System.Security.Cryptography.Rijndael).Name;
+            }
+        }
+
+        public static string TripleDES
+        {
+            get
+            {
+                return typeof(System.Security.Cryptography.TripleDES).Name;
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using Sage.EstPervasiveDriver;
+
+namespace Sage.EstPervasiveDriverUtils.DataFileTool.Filters
+{
+}

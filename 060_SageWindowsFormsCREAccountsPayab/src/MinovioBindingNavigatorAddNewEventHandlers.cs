@@ -1,0 +1,5 @@
+using System;
+namespace Sage.Windows.Forms.CRE.AccountsPayable
+{
+	public delegate object MinovioBindingNavigatorAddNewEventHandlers(object sender, EventArgs e);
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics;
+
+namespace Sage.Diagnostics
+{
+    /// <summary>
+    /// Writes messages to the Application event log under the caller's source name
+    /// (under Mono the log is kept in files when MONO_EVENTLOG_TYPE says so).
+    /// </summary>
+    public static class EventLogger
+    {
+        private const string ApplicationLog = "Application";
+
+        /// <summary>
+        /// Writes an informational message.
+        /// </summary>
+        public static void WriteMessage(string source, string message)
+        {
+            WriteMessage(source, message, MessageType.Information);
+        }
+
+        /// <summary>
+        /// Writes a message of the given type.
+        /// </summary>
+        public static void WriteMessage(string source, string message, MessageType messageType)
+        {
+            try
+            {
+                if (!EventLog.SourceExists(source))
+                {
+                    EventLog.CreateEventSource(source, ApplicationLog);
+                }
+                EventLog.WriteEntry(source, message, ToEntryType(messageType));
+            }
+            catch (Exception e)
+            {
+                // The event log is not writable here: the message still reaches the trace listeners.
+                Trace.WriteLine(string.Format("{0}: {1} ({2})", source, message, e.Message), messageType.ToString());
+            }
+        }
+
+        private static EventLogEntryType ToEntryType(MessageType messageType)
+        {
+            switch (messageType)
+            {
+                case MessageType.Error:
+                    return EventLogEntryType.Error;
+                case MessageType.Warning:
+                    return EventLogEntryType.Warning;
+                default:
+                    return EventLogEntryType.Information;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Sage.Diagnostics
+{
+    /// <summary>
+    /// Kind of a message written to the event log.
+    /// </summary>
+    public enum MessageType
+    {
+        /// <summary>An informational message.</summary>
+        Information,
+
+        /// <summary>A warning.</summary>
+        Warning,
+
+        /// <summary>An error.</summary>
+        Error
+    }
+}

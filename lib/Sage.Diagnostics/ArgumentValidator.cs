@@ -40,5 +40,16 @@ namespace Sage.Diagnostics
                 throw new ArgumentException(string.Format("{0}: {1} must not be longer than {2} characters.", source, argumentName, maxLength), argumentName);
             }
         }
+
+        /// <summary>
+        /// Throws ArgumentOutOfRangeException when the value is below the minimum.
+        /// </summary>
+        public static void ValidateMinIntegerValue(int argument, string argumentName, string source, int minValue)
+        {
+            if (argument < minValue)
+            {
+                throw new ArgumentOutOfRangeException(argumentName, argument, string.Format("{0}: {1} must not be less than {2}.", source, argumentName, minValue));
+            }
+        }
     }
 }

@@ -24,6 +24,19 @@ namespace Sage.Diagnostics
         /// </summary>
         public static void WriteMessage(string source, string message, MessageType messageType)
         {
+            WriteMessage(source, message, messageType, false);
+        }
+
+        /// <summary>
+        /// Writes a message of the given type; with <paramref name="alsoTrace"/> it goes to the trace
+        /// listeners as well.
+        /// </summary>
+        public static void WriteMessage(string source, string message, MessageType messageType, bool alsoTrace)
+        {
+            if (alsoTrace)
+            {
+                TraceWriter.WriteLine(messageType.ToString(), source, message);
+            }
             try
             {
                 if (!EventLog.SourceExists(source))
@@ -37,6 +50,14 @@ namespace Sage.Diagnostics
                 // The event log is not writable here: the message still reaches the trace listeners.
                 Trace.WriteLine(string.Format("{0}: {1} ({2})", source, message, e.Message), messageType.ToString());
             }
+        }
+
+        /// <summary>
+        /// Writes an exception, with its stack, as an error under the exception's source.
+        /// </summary>
+        public static void LogException(Exception exception)
+        {
+            WriteMessage(string.IsNullOrEmpty(exception.Source) ? "Application" : exception.Source, exception.ToString(), MessageType.Error);
         }
 
         private static EventLogEntryType ToEntryType(MessageType messageType)

@@ -12,6 +12,9 @@ namespace Sage.Diagnostics
         Warning,
 
         /// <summary>An error.</summary>
-        Error
+        Error,
+
+        /// <summary>An informational message (the same as <see cref="Information"/>).</summary>
+        Info = Information
     }
 }

@@ -1,0 +1,16 @@
+namespace Sage.Configuration
+{
+    /// <summary>
+    /// The suite's well-known folders.
+    /// </summary>
+    public static class Paths
+    {
+        /// <summary>
+        /// The shared folder (the folder that tspath://shared names).
+        /// </summary>
+        public static string SharedFolder
+        {
+            get { return PathRegistrar.RootFolder("shared"); }
+        }
+    }
+}

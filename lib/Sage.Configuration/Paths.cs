@@ -3,7 +3,7 @@ namespace Sage.Configuration
     /// <summary>
     /// The suite's well-known folders.
     /// </summary>
-    public static class Paths
+    public static partial class Paths
     {
         /// <summary>
         /// The shared folder (the folder that tspath://shared names).

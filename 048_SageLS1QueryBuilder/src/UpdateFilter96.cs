@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections;
 
 using Sage.AOF;
-using Sage.LS1.MetaDataInterfaces;
 
 using Sage.Business.AOF;
 

@@ -15,7 +15,6 @@ using System.Data;
 using System.Threading;
 using Sage.Activation;
 using Sage.AOF;
-using Sage.Business.Extensibility.Extensions;
 using Sage.Data.AOF;
 using Sage.Diagnostics;
 

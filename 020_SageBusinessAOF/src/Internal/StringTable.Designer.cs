@@ -159,7 +159,7 @@ namespace Sage.Business.AOF.Internal {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to CALL GetComponentIDsFromCategory(?);.
+        ///   Looks up a localized string similar to ComponentCategoryID = &apos;{0}&apos;.
         /// </summary>
         internal static string ComponentCategoryIDQuery {
             get {

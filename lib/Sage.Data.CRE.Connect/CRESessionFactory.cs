@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using Sage.AOF;
+using Sage.Data.AOF;
+
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// The session factory that the entity service loads (setting DefaultSessionAssembly,
+    /// "tspath://shared/Sage.Data.CRE.Connect.dll", type DefaultSessionType): each call opens a new
+    /// <see cref="CRESession"/>.
+    /// </summary>
+    public partial class CRESessionFactory : ISessionFactory
+    {
+        public ISession GetSession()
+        {
+            return new CRESession();
+        }
+    }
+
+    /// <summary>
+    /// A data session: its objects are the connections of the connection types that the entity
+    /// metadata and the parts name, each one IConnectionInfo for the life of the session (so one
+    /// data accessor serves a type), plus whatever the caller sets. The system database's types
+    /// (SystemConnection, CoreConnection, CompanyDatabaseConnection) reach the suite's PostgreSQL
+    /// store through the setting SAGE_PG_CONNECTION.
+    /// </summary>
+    public partial class CRESession : ISession
+    {
+        private static readonly string[] SystemConnectionTypes = { "SystemConnection", "CoreConnection", "CompanyDatabaseConnection" };
+
+        private readonly Dictionary<string, object> _objects = new Dictionary<string, object>();
+        private readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
+
+        public CRESession()
+        {
+            SystemDatabaseConnection system = new SystemDatabaseConnection();
+            foreach (string connectionType in SystemConnectionTypes)
+            {
+                _objects[connectionType] = system;
+            }
+        }
+
+        public object GetObject(string name)
+        {
+            object value;
+            lock (_objects)
+            {
+                return _objects.TryGetValue(name, out value) ? value : null;
+            }
+        }
+
+        public void SetObject(string name, object value)
+        {
+            lock (_objects)
+            {
+                _objects[name] = value;
+            }
+        }
+
+        public string GetString(string name)
+        {
+            string value;
+            lock (_strings)
+            {
+                return _strings.TryGetValue(name, out value) ? value : null;
+            }
+        }
+
+        public void SetString(string name, string value)
+        {
+            lock (_strings)
+            {
+                _strings[name] = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The system database (the suite's PostgreSQL store): the connection string is the setting
+    /// SAGE_PG_CONNECTION (environment), by default the local store.
+    /// </summary>
+    public class SystemDatabaseConnection : ConnectionInfo
+    {
+        private const string DefaultConnection = "Host=localhost;Username=sage;Password=sage;Database=sage";
+
+        public SystemDatabaseConnection()
+            : base(DataAccessor.SystemDBType)
+        {
+        }
+
+        protected override IConnectionInfo CreateType()
+        {
+            return new SystemDatabaseConnection();
+        }
+
+        protected override string GetConnectionString()
+        {
+            string connection = Environment.GetEnvironmentVariable("SAGE_PG_CONNECTION");
+            return string.IsNullOrEmpty(connection) ? DefaultConnection : connection;
+        }
+    }
+}

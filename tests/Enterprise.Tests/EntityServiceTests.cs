@@ -1,0 +1,185 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Configuration;
+using Sage.LS1.QueryBuilder;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The entity service over the test database: the shipped metadata, plus one update rule of the
+    /// tests' own (FilterReference needs a description), read from a copy that the setting
+    /// TSPATH_ACCOUNTING_APPLICATIONDATA points at; the session at process scope, as a host sets it.
+    /// </summary>
+    internal static class EntityStore
+    {
+        static EntityStore()
+        {
+            string root = Suite.TempFolder();
+            string metadata = Path.Combine(root, "metadata");
+            Directory.CreateDirectory(metadata);
+            foreach (string file in Directory.GetFiles(Suite.Bin(Path.Combine("config", "accounting.applicationdata", "metadata"))))
+            {
+                File.Copy(file, Path.Combine(metadata, Path.GetFileName(file)));
+            }
+            AddRow(metadata, "Components", "ID", "R1", "Name", "DescriptionRequiredRule", "ComponentAssembly", "Enterprise.Tests.dll",
+                "ComponentType", typeof(DescriptionRequiredRule).FullName);
+            AddRow(metadata, "EntityUpdateRules", "ID", "U1", "EntityId", "E1", "OperationSetID", "E1O1", "RulesComponentID", "R1");
+            Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING_APPLICATIONDATA", root);
+            new WorkingSet().SetValue(Constants.Session, SessionFactoryLoader.GetSession(), WorkingSetScope.Process);
+        }
+
+        public static IEntityService Service()
+        {
+            return EntityServiceFactory.Create(SessionFactoryLoader.GetSession());
+        }
+
+        private static void AddRow(string folder, string table, params string[] values)
+        {
+            DataTable data = new DataTable();
+            data.ReadXmlSchema(Path.Combine(folder, table + ".sch"));
+            if (File.Exists(Path.Combine(folder, table + ".dta")))
+            {
+                data.ReadXml(Path.Combine(folder, table + ".dta"));
+            }
+            DataRow row = data.NewRow();
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                row[values[i]] = values[i + 1];
+            }
+            data.Rows.Add(row);
+            data.WriteXml(Path.Combine(folder, table + ".dta"));
+        }
+    }
+
+    /// <summary>
+    /// The tests' update rule: refuses a filter reference without a description.
+    /// </summary>
+    public class DescriptionRequiredRule : EntityRulesAgent
+    {
+        protected override void OnActivate()
+        {
+            foreach (DataRow row in dataTable.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted && string.IsNullOrEmpty(row["Description"] as string))
+                {
+                    throw new RulesValidationException("A filter reference needs a description.");
+                }
+            }
+        }
+    }
+
+    [Collection("EntityService")]
+    public class EntityServiceTests
+    {
+        private static readonly Hashtable LogViewer = new Hashtable { { "@Name", "LogViewer" } };
+
+        static EntityServiceTests()
+        {
+            EntityStore.Service().Dispose();
+        }
+
+        private static string Description()
+        {
+            using (IEntityService service = EntityStore.Service())
+            {
+                return (string)service.GetScalarInfo("FilterReference", "FilterReference__SelectByName", "Description", LogViewer);
+            }
+        }
+
+        [Fact]
+        public void AnEntityReadByKeyIsChangedWrittenBackAndReadAgain()
+        {
+            string description = "Log entries " + Guid.NewGuid().ToString("N");
+            using (IEntityService service = EntityStore.Service())
+            {
+                DataSet entity = service.GetEntity("FilterReference", "FilterReference__SelectByName", LogViewer);
+                Assert.Equal(1, entity.Tables[0].Rows.Count);
+                entity.Tables[0].Rows[0]["Description"] = description;
+
+                service.UpdateEntity(entity);
+            }
+
+            Assert.Equal(description, Description());
+        }
+
+        [Fact]
+        public void AnUpdateThatBreaksARuleOrOfAReadOnlyEntityIsRefused()
+        {
+            string before = Description();
+            using (IEntityService service = EntityStore.Service())
+            {
+                DataSet entity = service.GetEntity("FilterReference", "FilterReference__SelectByName", LogViewer);
+                entity.Tables[0].Rows[0]["Description"] = "";
+                Assert.Throws<RulesValidationException>(() => service.UpdateEntity(entity));
+
+                DataSet readOnly = service.GetEntity("FilterReference", "FilterReference__SelectByName", LogViewer, true);
+                readOnly.Tables[0].Rows[0]["Description"] = "changed while read-only";
+                Assert.Throws<ReadOnlyEntityException>(() => service.UpdateEntity(readOnly));
+                Assert.False(service.IsInTransaction);
+            }
+            Assert.Equal(before, Description());
+        }
+
+        [Fact]
+        public void AWriteInsideARolledBackTransactionIsUndone()
+        {
+            string before = Description();
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.BeginTransaction(IsolationLevel.ReadCommitted);
+                DataSet entity = service.GetEntity("FilterReference", "FilterReference__SelectByName", LogViewer);
+                entity.Tables[0].Rows[0]["Description"] = "not kept";
+                service.UpdateEntity(entity);
+                Assert.True(service.IsInTransaction);
+                service.RollbackTransaction();
+            }
+            Assert.Equal(before, Description());
+        }
+
+        [Fact]
+        public void ATypedEntitySetIsFilledParentsFirst()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, null, LogViewer);
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
+            Assert.Equal(4, filters.FilterReference[0].GetChildRows("FilterReference_Filter").Length);
+            Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
+            Assert.Equal(DataRowState.Unchanged, filters.FilterCriteriaTermValue[0].RowState);
+        }
+
+        [Fact]
+        public void ComponentsAreMadeByNameFromTheComponentsMetadata()
+        {
+            Assert.IsType<FilterReferenceBuilder>(ComponentFactory.CreateNamedComponent("FilterReferenceBuilder", Sage.Business.AOF.Constants.ComponentCategories.EntityBuilders));
+            Assert.Throws<ArgumentException>(() => ComponentFactory.CreateNamedComponent("NoSuchComponent", Sage.Business.AOF.Constants.ComponentCategories.EntityBuilders));
+        }
+
+        [Fact]
+        public void ACommandRunsThroughTheAgentFactoryOfItsGroup()
+        {
+            string folder = Path.Combine(LibraryManager.SharedConfigLocation, "Business", "Entity Service");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Tests.xml"),
+                "<AgentFactories><AgentFactory Name=\"TestAgentFactory\" Assembly=\"Sage.Business.AOF.Tests.dll\" " +
+                "Type=\"Sage.Business.AOF.Tests.TestAgentFactory\" Codebase=\"[tspath://shared]\" /></AgentFactories>");
+            EntityService service = new EntityService(null);
+
+            Hashtable defaults = service.ExecuteAndReturn("TestAgentFactory:HelloWorld", null);
+            Hashtable named = service.ExecuteAndReturn("TestAgentFactory:HelloWorld", new[] { "HelloWorld", "a bogus parameter" });
+
+            Assert.Equal("Hello World", defaults["HelloWorld"]);
+            Assert.Equal("blah", defaults["SomeOtherValue"]);
+            Assert.Equal(1, named.Count);
+            Assert.Throws<ArgumentException>(() => service.Execute("TestAgentFactory:SomeBogusCommand"));
+            Assert.Throws<ArgumentException>(() => service.Execute("Some Bogus Command Group:Hello World"));
+        }
+    }
+}

@@ -42,6 +42,19 @@ namespace Sage.Diagnostics
         }
 
         /// <summary>
+        /// Throws ArgumentNullException for a null reference and ArgumentException when the object is
+        /// not of the type (or derived from it).
+        /// </summary>
+        public static void ValidateIsInstanceOfType(object argument, string argumentName, string source, Type type)
+        {
+            ValidateNonNullReference(argument, argumentName, source);
+            if (!type.IsInstanceOfType(argument))
+            {
+                throw new ArgumentException(string.Format("{0}: {1} must be of type {2}.", source, argumentName, type.FullName), argumentName);
+            }
+        }
+
+        /// <summary>
         /// Throws ArgumentOutOfRangeException when the value is below the minimum.
         /// </summary>
         public static void ValidateMinIntegerValue(int argument, string argumentName, string source, int minValue)

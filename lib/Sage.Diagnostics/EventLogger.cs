@@ -60,6 +60,44 @@ namespace Sage.Diagnostics
             WriteMessage(string.IsNullOrEmpty(exception.Source) ? "Application" : exception.Source, exception.ToString(), MessageType.Error);
         }
 
+        /// <summary>
+        /// True when the event source is registered (in any log; see <see cref="LogNameFromSourceName"/>).
+        /// </summary>
+        public static bool EventLogSourceExists(string logName, string source)
+        {
+            return EventLog.SourceExists(source);
+        }
+
+        /// <summary>
+        /// The name of the log the event source writes to.
+        /// </summary>
+        public static string LogNameFromSourceName(string source)
+        {
+            return EventLog.LogNameFromSourceName(source, ".");
+        }
+
+        /// <summary>
+        /// Registers the event source in the log, unless it is registered already.
+        /// </summary>
+        public static void CreateEventLogSource(string logName, string source)
+        {
+            if (!EventLog.SourceExists(source))
+            {
+                EventLog.CreateEventSource(source, logName);
+            }
+        }
+
+        /// <summary>
+        /// Lets the log overwrite its oldest entries when full (or not).
+        /// </summary>
+        public static void SetOverflowPolicy(bool overwriteAsNeeded, string logName)
+        {
+            using (EventLog log = new EventLog(logName))
+            {
+                log.ModifyOverflowPolicy(overwriteAsNeeded ? OverflowAction.OverwriteAsNeeded : OverflowAction.DoNotOverwrite, 7);
+            }
+        }
+
         private static EventLogEntryType ToEntryType(MessageType messageType)
         {
             switch (messageType)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using Sage.AOF;
@@ -70,6 +71,36 @@ namespace Enterprise.Tests
                     throw new RulesValidationException("A filter reference needs a description.");
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// A pick list of the log viewer's filter values, as the parts' list providers are written.
+    /// </summary>
+    public class FilterValueListProvider : ListProvider
+    {
+        public FilterValueListProvider()
+        {
+            InputParams["@Name"] = "LogViewer";
+        }
+
+        public override string MetaDataTableName { get { return "FilterCriteriaTermValue"; } }
+        protected override string VisibleColumns { get { return "Value"; } }
+        public override string ValueMember { get { return "FilterCriteriaTermValueId"; } }
+        public override string DisplayMember { get { return "Value"; } }
+        public override string DisplayMemberVerbose { get { return "Value"; } }
+        protected override string EntityName { get { return "FilterCriteriaTermValue"; } }
+        protected override string OperationSet { get { return "FilterCriteriaTermValue__SelectByFilterReferenceName"; } }
+    }
+
+    public class SectionedComparerTests
+    {
+        [Fact]
+        public void CodesSortSectionBySectionWithNumbersByValue()
+        {
+            List<string> codes = new List<string> { "10-100", "2-3", "10-20", "2-10", "1.10", "1.2" };
+            codes.Sort(new SectionedComparer(6).Compare);
+            Assert.Equal(new[] { "1.2", "1.10", "2-3", "2-10", "10-20", "10-100" }, codes);
         }
     }
 
@@ -153,6 +184,18 @@ namespace Enterprise.Tests
             Assert.Equal(4, filters.FilterReference[0].GetChildRows("FilterReference_Filter").Length);
             Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
             Assert.Equal(DataRowState.Unchanged, filters.FilterCriteriaTermValue[0].RowState);
+        }
+
+        [Fact]
+        public void AListProviderListsItsEntityForTheSessionOfTheTask()
+        {
+            FilterValueListProvider list = new FilterValueListProvider();
+            int requeried = 0;
+            list.DataSourceRequeried += (sender, e) => requeried++;
+
+            Assert.Equal(4, list.DataView.Count);
+            list.Requery();
+            Assert.Equal(1, requeried);
         }
 
         [Fact]

@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using Sage.BusinessLayerWrapper;
 using Sage.Data;
 using Sage.Diagnostics;
-using Sage.Objects;
 using Sage.Business.AOF;
-using Sage.Business.Common;
 
 namespace Sage.Business.Security
 {

@@ -1,10 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
-using Sage.BusinessLayerWrapper;
 using Sage.Data;
-using Sage.Objects;
 using Sage.Business.AOF;
-using Sage.Business.Common;
 
 namespace Sage.Business.Security
 {

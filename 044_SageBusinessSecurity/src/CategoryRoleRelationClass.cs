@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Sage.Business.AOF;
-using Sage.Business.Core;
 using Sage.Business.Security;
 using Sage.Diagnostics;
 

@@ -5,11 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Data.SqlClient;
 using Sage.Business.AOF;
 using Sage.Security.Entities;
-using Sage.Security.Exceptions;
-using Sage.Security.Client.Entities;
-using Sage.Utilities;
-using Sage.Connection;
-using Sage.Common.Syndata;
 
 namespace Sage.Business.Security
 {

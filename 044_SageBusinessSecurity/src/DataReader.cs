@@ -12,7 +12,6 @@ using Sage.Business.AOF;
 using Sage.Business.Security.Properties;
 using Sage.Diagnostics;
 using Sage.Security.Entities;
-using Sage.Security.Entities.Extensions;
 
 namespace Sage.Business.Security
 {

@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using Sage.Business.AOF;
-using Sage.Business.Core;
 using Sage.Business.Security;
 using Sage.Messaging;
-using Sage.MINOVIO.Core;
 using Resources_AppTrailer = Sage.Business.Security.Properties.Resources;
 
 namespace Sage.Business.Security

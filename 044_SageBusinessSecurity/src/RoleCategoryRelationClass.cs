@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using Sage.Diagnostics;
-using Sage.LS1.LoggingInterfaces;
 using Sage.Business.AOF;
 using Sage.AOF;
 using Sage.Business.Security.Properties;

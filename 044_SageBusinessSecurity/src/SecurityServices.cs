@@ -4,8 +4,6 @@ using System.Data;
 using Sage.Diagnostics;
 using Sage.AOF;
 using Sage.Business.AOF;
-using Sage.LS1.Core;
-using Sage.LS1.Core.PInvoke;
 using Sage.Security.Cryptography;
 using System.Threading;
 using System.Reflection;

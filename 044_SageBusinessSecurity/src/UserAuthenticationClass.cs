@@ -6,8 +6,6 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security.Properties;
 using Sage.Diagnostics;
-using Sage.LS1.Core;
-using Sage.LS1.Core.Security;
 
 namespace Sage.Business.Security
 {

@@ -6,7 +6,6 @@ namespace Sage.Business.Security
     using System.Threading;
     using Sage.AOF;
     using Sage.Business.AOF;
-    using Sage.Business.AOF.ServiceCommon;
 
     /// <summary>
     /// User/Roles relationships cached by user name

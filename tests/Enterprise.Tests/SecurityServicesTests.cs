@@ -1,0 +1,229 @@
+using System;
+using System.Data;
+using System.Resources;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Business.Security;
+using Sage.Data.AOF;
+using Sage.Security.Cryptography;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The security store of the test database as a first setup leaves it: a password policy that
+    /// requires authentication, the activities, an administrators' role holding the security
+    /// activities and the tests' own administrator, all made through 044's services before anyone
+    /// has signed in.
+    /// </summary>
+    internal static class SecurityStore
+    {
+        public const string Admin = "sec-admin";
+        public const string AdminPassword = "Adm1n!Security";
+        public const string AdminRole = "Security administrators";
+        public const string Compliance = "AP > Subcontractor Compliance";
+        public const string JobCentral = "JC > Job Central";
+
+        static SecurityStore()
+        {
+            EntityStore.Service();
+            PasswordAuthenticationPolicyAttributes policy = new PasswordAuthenticationPolicyAttributes();
+            policy.AuthenticationRequired = true;
+            policy.PasswordComplexityEnforced = true;
+            policy.PasswordMinimumLength = 8;
+            policy.PasswordMaximumLength = 64;
+            policy.PasswordMaximumDuration = 90;
+            policy.AccountRetryLimit = 3;
+            policy.Save(Service());
+
+            SecuritySetup setup = new SecuritySetup();
+            foreach (string activity in new[] { UserServices.AddDeleteActivityName, UserServices.UpdateActivityName, RoleServices.AddDeleteActivityName,
+                RoleServices.AddRemoveUserAssociationActivityName, RoleServices.AddRemoveActivityAssociationActivityName,
+                PasswordAuthenticationPolicyAttributes.UpdatePolicyActivityName, Compliance, JobCentral })
+            {
+                setup.CreateActivity(activity);
+            }
+            NewRole(AdminRole, UserServices.AddDeleteActivityName, UserServices.UpdateActivityName, RoleServices.AddDeleteActivityName,
+                RoleServices.AddRemoveUserAssociationActivityName, RoleServices.AddRemoveActivityAssociationActivityName);
+            NewUser(Admin, AdminPassword, false, AdminRole);
+        }
+
+        public static ISession Session
+        {
+            get { return (ISession)new WorkingSet().GetValue(Constants.Session, WorkingSetScope.Process); }
+        }
+
+        public static IEntityService Service()
+        {
+            return EntityServiceFactory.Create(Session);
+        }
+
+        public static void NewRole(string name, params string[] activities)
+        {
+            RoleServices roles = new RoleServices();
+            roles.SessionInfo = Session;
+            roles.NewRole();
+            roles.CachedRole.RoleName = name;
+            foreach (string activity in activities)
+            {
+                roles.RoleActivitiesRelations.AddAssociationByName(activity);
+            }
+            roles.SaveRole();
+        }
+
+        public static void NewUser(string name, string password, bool forceChange, params string[] roles)
+        {
+            UserServices users = new UserServices();
+            users.SessionInfo = Session;
+            users.NewUser();
+            users.CachedUserClass.UserName = name;
+            users.CachedUserClass.UnhashedClearTextPassword = password;
+            users.CachedUserClass.ForcePasswordUpdateAtNextLogin = forceChange;
+            foreach (string role in roles)
+            {
+                users.UserRolesRelations.AddAssociationByName(role);
+            }
+            Assert.True(users.SaveUser());
+        }
+
+        /// <summary>Signs the user in as the log-on screen does; the services' answer and error.</summary>
+        public static UserServices SignIn(string name, string password, out bool signedIn)
+        {
+            UserServices users = new UserServices();
+            users.SessionInfo = Session;
+            users.UserIdentifier = name;
+            users.ClearTextPassword = SecureStringHelper.MakeSecureString(password);
+            signedIn = users.AuthenticateSilent();
+            return users;
+        }
+
+        public static void SignInAsAdmin()
+        {
+            bool signedIn;
+            SignIn(Admin, AdminPassword, out signedIn);
+            Assert.True(signedIn);
+        }
+
+        public static void Run(string sql, params object[] nameValues)
+        {
+            WorkingSet values = new WorkingSet();
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                values.SetValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            new DataAccessor((IConnectionInfo)Session.GetObject("SystemConnection")).ExecuteNonQueryCommand(sql, values);
+        }
+    }
+
+    public class SecurityServicesTests
+    {
+        private static readonly ResourceManager Texts = new ResourceManager("Sage.Business.Security.Properties.Resources", typeof(UserServices).Assembly);
+
+        [Fact]
+        public void NewUserGetsTheAccessOfItsRoleUntilTheRoleIsRemoved()
+        {
+            SecurityStore.SignInAsAdmin();
+            SecurityStore.NewRole("Compliance clerks", SecurityStore.Compliance);
+            SecurityStore.NewUser("clerk", "clerk", true, "Compliance clerks");
+
+            bool signedIn;
+            UserServices clerk = SecurityStore.SignIn("clerk", "clerk", out signedIn);
+            Assert.False(signedIn);
+            Assert.Equal(UserServices.UserError.ExpiredPassword, clerk.GetLastAuthenticationError());
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            Assert.False(clerk.UpdatePassword(SecureStringHelper.MakeSecureString("weakpassword")));
+            Assert.Equal(UserServices.UpdatePasswordError.PasswordComplexityError, clerk.GetLastUpdatePasswordError());
+            Assert.Equal(1, LogEntries(Texts.GetString("PasswordComplexityError"), before));
+            Assert.True(clerk.UpdatePassword(SecureStringHelper.MakeSecureString("Cl3rk!pass")));
+
+            SecurityStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
+            Assert.True(signedIn);
+            Assert.Equal("clerk", SecurityServices.CurrentUserIdentifier());
+            Assert.True(SecurityServices.EnforceSecurityRestrictions());
+            Assert.True(SecurityServices.AccessAllowed(SecurityStore.Compliance));
+            Assert.False(SecurityServices.AccessAllowed(SecurityStore.JobCentral));
+            Assert.True(SecurityServices.ValidCurrentUserPassword_Silent("Cl3rk!pass"));
+            Assert.False(SecurityServices.ValidCurrentUserPassword_Silent("Cl3rk!wrong"));
+
+            SecurityStore.SignInAsAdmin();
+            RoleServices roles = new RoleServices();
+            roles.SessionInfo = SecurityStore.Session;
+            roles.GetRoleByName("Compliance clerks");
+            roles.RoleUsersRelations.RemoveAssociationByName("clerk");
+            roles.SaveRole();
+
+            SecurityStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
+            Assert.True(signedIn);
+            Assert.False(SecurityServices.AccessAllowed(SecurityStore.Compliance));
+        }
+
+        [Fact]
+        public void UserWithoutTheActivityMayNotAddUsers()
+        {
+            SecurityStore.SignInAsAdmin();
+            SecurityStore.NewUser("viewer", "V1ewer!pass", false);
+            bool signedIn;
+            SecurityStore.SignIn("viewer", "V1ewer!pass", out signedIn);
+            Assert.True(signedIn);
+            Assert.Throws<InvalidOperationException>(() => SecurityStore.NewUser("intruder", "Intr0der!pass", false));
+        }
+
+        [Fact]
+        public void WrongPasswordsLockTheAccount()
+        {
+            SecurityStore.SignInAsAdmin();
+            SecurityStore.NewUser("forgetful", "F0rget!pass", false);
+            bool signedIn;
+            for (int attempt = 0; attempt < 3; attempt++)
+            {
+                UserServices attemptUser = SecurityStore.SignIn("forgetful", "wrong-" + attempt, out signedIn);
+                Assert.False(signedIn);
+                Assert.Equal(UserServices.UserError.InvalidUserNameOrPassword, attemptUser.GetLastAuthenticationError());
+            }
+            UserServices user = SecurityStore.SignIn("forgetful", "F0rget!pass", out signedIn);
+            Assert.False(signedIn);
+            Assert.Equal(UserServices.UserError.LockedUser, user.GetLastAuthenticationError());
+        }
+
+        [Fact]
+        public void ExpiredPasswordIsRefused()
+        {
+            SecurityStore.SignInAsAdmin();
+            SecurityStore.NewUser("traveller", "Tr4vel!pass", false);
+            SecurityStore.Run("UPDATE \"QXM_MASTER_USERPASSWORDHISTORY\" SET \"UPHPCD\" = [!DateTime:@Created] WHERE \"UPHUID\" = " +
+                "(SELECT \"SUUSRID\" FROM \"QXM_MASTER_SECURITYUSER\" WHERE \"SUUSRNM\" = [!String:@Name])",
+                "@Created", DateTime.Now.AddDays(-91), "@Name", "traveller");
+            bool signedIn;
+            UserServices user = SecurityStore.SignIn("traveller", "Tr4vel!pass", out signedIn);
+            Assert.False(signedIn);
+            Assert.Equal(UserServices.UserError.ExpiredPassword, user.GetLastAuthenticationError());
+        }
+
+        [Fact]
+        public void DisabledUserIsRefused()
+        {
+            SecurityStore.SignInAsAdmin();
+            SecurityStore.NewUser("leaver", "L3aver!pass", false);
+            UserServices users = new UserServices();
+            users.SessionInfo = SecurityStore.Session;
+            users.UserIdentifier = "leaver";
+            Assert.True(users.RetrieveUser());
+            users.CachedUserClass.Disabled = true;
+            Assert.True(users.SaveUser());
+            bool signedIn;
+            UserServices user = SecurityStore.SignIn("leaver", "L3aver!pass", out signedIn);
+            Assert.False(signedIn);
+            Assert.Equal(UserServices.UserError.DisabledUser, user.GetLastAuthenticationError());
+        }
+
+        private static int LogEntries(string message, DateTime since)
+        {
+            WorkingSet values = new WorkingSet();
+            values.SetValue("@Message", message);
+            values.SetValue("@Since", since);
+            DataTable entries = new DataAccessor((IConnectionInfo)SecurityStore.Session.GetObject("SystemConnection")).GetDataTable(
+                "SELECT * FROM \"Log\" WHERE \"Message\" = [!String:@Message] AND \"CreatedOn\" >= [!DateTime:@Since] AND \"Task\" = 'Security'", values);
+            return entries.Rows.Count;
+        }
+    }
+}

@@ -142,8 +142,8 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         #region events
-        public event GridCellClickEventHandler CellClick;
-        public event GridCellClickEventHandler CellDoubleClick;
+        public new event GridCellClickEventHandler CellClick;
+        public new event GridCellClickEventHandler CellDoubleClick;
         public event GridCellClickEventHandler CheckBoxClick;
         public event GridCellButtonClickedEventHandler CellButtonClicked;
         public event GridPrepareViewStyleInfoEventHandler PrepareViewStyleInfo;
@@ -187,8 +187,14 @@ namespace Syncfusion.Windows.Forms.Grid
             Color back = style.BackColor, fore = style.TextColor;
             if (!back.IsEmpty) cellStyle.BackColor = back;
             if (!fore.IsEmpty) cellStyle.ForeColor = style.Enabled ? fore : SystemColors.GrayText;
-            cellStyle.SelectionBackColor = selected ? SystemColors.Highlight : cellStyle.BackColor;
-            cellStyle.SelectionForeColor = selected ? SystemColors.HighlightText : cellStyle.ForeColor;
+            // The model's ranges decide what shows as selected, not the view's own cell selection.
+            if (selected)
+            {
+                cellStyle.BackColor = SystemColors.Highlight;
+                cellStyle.ForeColor = SystemColors.HighlightText;
+            }
+            cellStyle.SelectionBackColor = cellStyle.BackColor;
+            cellStyle.SelectionForeColor = cellStyle.ForeColor;
             cellStyle.Font = style.GdipFont;
             cellStyle.WrapMode = style.WrapText ? DataGridViewTriState.True : DataGridViewTriState.False;
             int v = style.VerticalAlignment == GridVerticalAlignment.Top ? 0 : style.VerticalAlignment == GridVerticalAlignment.Middle ? 1 : 2;
@@ -232,19 +238,29 @@ namespace Syncfusion.Windows.Forms.Grid
         #endregion
 
         #region mouse and selection
-        private static int ToGrid(int viewIndex) { return viewIndex + 1; }
-
-        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+        private bool HitCell(Point pt, out int r, out int c)
         {
-            int r = ToGrid(e.RowIndex), c = ToGrid(e.ColumnIndex);
-            if (e.Button == MouseButtons.Left && (r > 0 && c > 0))
+            var hit = HitTest(pt.X, pt.Y);
+            r = hit.RowIndex + 1;
+            c = hit.ColumnIndex + 1;
+            return hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.ColumnHeader
+                || hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.TopLeftHeader;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int r, c;
+            if (e.Button == MouseButtons.Left && HitCell(e.Location, out r, out c))
             {
-                var activating = new GridCurrentCellActivatingEventArgs(r, c);
-                CurrentCellActivating?.Invoke(this, activating);
-                if (activating.Cancel) return;
+                if (r > 0 && c > 0)
+                {
+                    var activating = new GridCurrentCellActivatingEventArgs(r, c);
+                    CurrentCellActivating?.Invoke(this, activating);
+                    if (activating.Cancel) return;
+                }
+                SelectByMouse(r, c);
             }
-            if (e.Button == MouseButtons.Left) SelectByMouse(r, c);
-            base.OnCellMouseDown(e);
+            base.OnMouseDown(e);
         }
 
         private void SelectByMouse(int r, int c)
@@ -271,11 +287,14 @@ namespace Syncfusion.Windows.Forms.Grid
             Selections.SelectRange(range, true);
         }
 
-        protected override void OnCellMouseMove(DataGridViewCellMouseEventArgs e)
+        protected override void OnMouseUp(MouseEventArgs e) { _dragging = false; base.OnMouseUp(e); }
+
+        protected override void OnMouseMove(MouseEventArgs e)
         {
-            base.OnCellMouseMove(e);
-            int r = ToGrid(e.RowIndex), c = ToGrid(e.ColumnIndex);
-            if (_dragging && e.Button == MouseButtons.Left && r > 0 && c > 0 && _dragAnchor != null && _dragAnchor.IsCells)
+            LastMousePosition = e.Location;
+            base.OnMouseMove(e);
+            int r, c;
+            if (_dragging && e.Button == MouseButtons.Left && HitCell(e.Location, out r, out c) && r > 0 && c > 0 && _dragAnchor != null && _dragAnchor.IsCells)
             {
                 var range = GridRangeInfo.Cells(_dragAnchor.Top, _dragAnchor.Left, r, c);
                 if (Selections.Ranges.Count == 1 && Selections.Ranges[0].Equals(range)) return;
@@ -285,26 +304,19 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        protected override void OnMouseUp(MouseEventArgs e) { _dragging = false; base.OnMouseUp(e); }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            LastMousePosition = e.Location;
-            base.OnMouseMove(e);
-        }
-
         protected override void OnCellMouseEnter(DataGridViewCellEventArgs e)
         {
             base.OnCellMouseEnter(e);
-            int r = ToGrid(e.RowIndex), c = ToGrid(e.ColumnIndex);
+            int r = e.RowIndex + 1, c = e.ColumnIndex + 1;
             ActivateToolTip?.Invoke(this, new GridActivateToolTipEventArgs(r, c, Model.GetViewStyle(r, c)));
         }
 
-        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        protected override void OnMouseClick(MouseEventArgs e)
         {
-            base.OnCellMouseClick(e);
-            int r = ToGrid(e.RowIndex), c = ToGrid(e.ColumnIndex);
-            var click = new GridCellClickEventArgs(r, c, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+            base.OnMouseClick(e);
+            int r, c;
+            if (!HitCell(e.Location, out r, out c)) return;
+            var click = new GridCellClickEventArgs(r, c, e);
             CellClick?.Invoke(this, click);
             if (click.Cancel) return;
             if (r == 0 && c > 0 && SortBehavior == GridSortBehavior.SingleClick) SortColumn(c);
@@ -312,11 +324,12 @@ namespace Syncfusion.Windows.Forms.Grid
             if (style.CellType == "CheckBox" && style.Clickable && style.Enabled && (r == 0 || c == 0)) CheckBoxClick?.Invoke(this, click);
         }
 
-        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
-            base.OnCellMouseDoubleClick(e);
-            int r = ToGrid(e.RowIndex), c = ToGrid(e.ColumnIndex);
-            var click = new GridCellClickEventArgs(r, c, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+            base.OnMouseDoubleClick(e);
+            int r, c;
+            if (!HitCell(e.Location, out r, out c)) return;
+            var click = new GridCellClickEventArgs(r, c, e);
             CellDoubleClick?.Invoke(this, click);
             if (!click.Cancel && r == 0 && c > 0 && SortBehavior == GridSortBehavior.DoubleClick) SortColumn(c);
         }

@@ -22,7 +22,10 @@ namespace Interop.HoverTool
         /// <summary>1 to show the tip with a close box, 0 without.</summary>
         public int ShowX { get; set; }
 
-        public bool IsVisible { get; private set; }
+        private bool _visible;
+
+        /// <summary>1 while the tip is shown, else 0.</summary>
+        public int IsVisible() { return _visible ? 1 : 0; }
 
         public void SetTip(string text) { _text = text ?? string.Empty; }
 
@@ -40,13 +43,13 @@ namespace Interop.HoverTool
             Point p = _owner.PointToClient(new Point(x, y));
             if (duration > 0) _tip.Show(_text, _owner, p, duration);
             else _tip.Show(_text, _owner, p);
-            IsVisible = true;
+            _visible = true;
         }
 
         public void Hide()
         {
             if (_owner != null && !_owner.IsDisposed) _tip.Hide(_owner);
-            IsVisible = false;
+            _visible = false;
         }
 
         public void Dispose() { _tip.Dispose(); }

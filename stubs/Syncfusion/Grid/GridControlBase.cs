@@ -132,6 +132,14 @@ namespace Syncfusion.Windows.Forms.Grid
             if (range.IsTable) Invalidate();
         }
 
+        /// <summary>Scrolls the grid so that the cell is shown.</summary>
+        public void ScrollCellInView(int rowIndex, int colIndex)
+        {
+            if (rowIndex < 1 || rowIndex > RowCount || colIndex < 1 || colIndex > ColumnCount || !Columns[colIndex - 1].Visible) return;
+            if (!GetCellDisplayRectangle(colIndex - 1, rowIndex - 1, false).IsEmpty) return;
+            FirstDisplayedCell = Rows[rowIndex - 1].Cells[colIndex - 1];
+        }
+
         /// <summary>Whether the column is hidden.</summary>
         public bool GetColHidden(int colIndex) { return Model.HideCols[colIndex]; }
 
@@ -155,6 +163,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public event GridCurrentCellMovedEventHandler CurrentCellMoved;
         public event CancelEventHandler CurrentCellStartEditing;
         public event KeyEventHandler CurrentCellKeyDown;
+        public event KeyPressEventHandler CurrentCellKeyPress;
         public event GridCurrentCellControlKeyMessageEventHandler CurrentCellControlKeyMessage;
         public event ScrollEventHandler HorizontalScroll;
         #endregion
@@ -366,6 +375,8 @@ namespace Syncfusion.Windows.Forms.Grid
             base.OnEditingControlShowing(e);
             e.Control.KeyDown -= EditingControl_KeyDown;
             e.Control.KeyDown += EditingControl_KeyDown;
+            e.Control.KeyPress -= EditingControl_KeyPress;
+            e.Control.KeyPress += EditingControl_KeyPress;
             var text = e.Control as TextBox;
             if (text != null)
             {
@@ -376,6 +387,13 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         private void EditingControl_KeyDown(object sender, KeyEventArgs e) { CurrentCellKeyDown?.Invoke(this, e); }
+        private void EditingControl_KeyPress(object sender, KeyPressEventArgs e) { CurrentCellKeyPress?.Invoke(this, e); }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            CurrentCellKeyPress?.Invoke(this, e);
+            if (!e.Handled) base.OnKeyPress(e);
+        }
 
         protected override bool ProcessKeyPreview(ref Message m)
         {

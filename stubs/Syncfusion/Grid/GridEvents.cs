@@ -29,6 +29,33 @@ namespace Syncfusion.Windows.Forms.Grid
     public delegate void GridCurrentCellMovedEventHandler(object sender, GridCurrentCellMovedEventArgs e);
     public delegate void GridCurrentCellActivatingEventHandler(object sender, GridCurrentCellActivatingEventArgs e);
     public delegate void GridCurrentCellControlKeyMessageEventHandler(object sender, GridCurrentCellControlKeyMessageEventArgs e);
+    public delegate void GridRangeInsertedEventHandler(object sender, GridRangeInsertedEventArgs e);
+    public delegate void GridRangeMovedEventHandler(object sender, GridRangeMovedEventArgs e);
+    public delegate void GridCountChangedEventHandler(object sender, GridCountChangedEventArgs e);
+
+    /// <summary>Rows (or columns) were inserted at InsertAt.</summary>
+    public class GridRangeInsertedEventArgs : EventArgs
+    {
+        public GridRangeInsertedEventArgs(int insertAt, int count) { InsertAt = insertAt; Count = count; }
+        public int InsertAt { get; }
+        public int Count { get; }
+    }
+
+    /// <summary>Columns From..To were moved to Target.</summary>
+    public class GridRangeMovedEventArgs : EventArgs
+    {
+        public GridRangeMovedEventArgs(int from, int to, int target) { From = from; To = to; Target = target; }
+        public int From { get; }
+        public int To { get; }
+        public int Target { get; }
+    }
+
+    public class GridCountChangedEventArgs : EventArgs
+    {
+        public GridCountChangedEventArgs(int oldCount, int newCount) { OldCount = oldCount; NewCount = newCount; }
+        public int OldCount { get; }
+        public int NewCount { get; }
+    }
 
     /// <summary>A clipboard request: handlers may do the work themselves (Handled) and give the Result.</summary>
     public class GridCutPasteEventArgs : EventArgs

@@ -258,6 +258,13 @@ namespace Syncfusion.Windows.Forms.Grid
         private bool inClearingCells;
         internal bool InClipboardCut { get { return inClipboardCut; } }
 
+        internal void RaiseColsMoved(int from, int to, int target) { ColsMoved?.Invoke(this, new GridRangeMovedEventArgs(from, to, target)); }
+        internal void RaiseFrozenColCountChanged(int oldCount, int newCount) { FrozenColCountChanged?.Invoke(this, new GridCountChangedEventArgs(oldCount, newCount)); }
+        internal void RaiseRowsInserted(int insertAt, int count) { RowsInserted?.Invoke(this, new GridRangeInsertedEventArgs(insertAt, count)); }
+
+        public event GridRangeMovedEventHandler ColsMoved;
+        public event GridCountChangedEventHandler FrozenColCountChanged;
+        public event GridRangeInsertedEventHandler RowsInserted;
         public event GridQueryCellInfoEventHandler QueryCellInfo;
         public event GridSelectionChangedEventHandler SelectionChanged;
         public event GridRowColHidingEventHandler ColsHiding;
@@ -321,8 +328,10 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public void SetFrozenCount(int count, bool update)
         {
+            int old = _frozen;
             _frozen = Math.Max(0, count);
             if (update) _model.Grid.ApplyLayout();
+            if (_cols && old != _frozen) _model.RaiseFrozenColCountChanged(old, _frozen);
         }
 
         /// <summary>Freezes the columns (or rows) from 1 through <paramref name="to"/>.</summary>

@@ -68,6 +68,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
         internal abstract int ViewRowCount { get; }
         internal abstract int ViewColCount { get; }
+        /// <summary>Rows that show a record (the add-new row left out).</summary>
+        internal abstract int RecordRowCount { get; }
         internal abstract GridStyleInfo GetColumnStyle(int rowIndex, int colIndex);
         internal abstract void FillCellValue(int rowIndex, int colIndex, GridStyleInfo style);
         internal abstract object GetCellValue(int rowIndex, int colIndex);

@@ -14,7 +14,7 @@ namespace Syncfusion.GridExcelConverter
     public class GridExcelConverterControl
     {
         /// <summary>Writes the model's cells to the file: the header row when RowHeaders is set, and only
-        /// visible columns when Visible is set. Numbers, dates and booleans keep their type.</summary>
+        /// visible columns when Visible is set; the add-new row is left out. Numbers, dates and booleans keep their type.</summary>
         public void GridToExcel(GridModel model, string fileName, ConverterOptions options)
         {
             bool headers = (options & (ConverterOptions.RowHeaders | ConverterOptions.ColumnHeaders)) != 0;
@@ -24,7 +24,7 @@ namespace Syncfusion.GridExcelConverter
             var dateStyle = book.CreateCellStyle();
             dateStyle.DataFormat = book.CreateDataFormat().GetFormat("m/d/yyyy h:mm");
             int outRow = 0;
-            for (int r = headers ? 0 : 1; r <= model.RowCount; r++)
+            for (int r = headers ? 0 : 1; r <= model.Grid.RecordRowCount; r++)
             {
                 var row = sheet.CreateRow(outRow++);
                 int outCol = 0;

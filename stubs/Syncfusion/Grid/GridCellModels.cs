@@ -45,7 +45,6 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         public void Add(string cellType, GridCellModelBase model) { _models[cellType] = model; }
-        public bool ContainsKey(string cellType) { return _models.ContainsKey(cellType); }
     }
 
     public abstract class GridCellModelBase

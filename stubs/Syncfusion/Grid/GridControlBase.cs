@@ -557,7 +557,6 @@ namespace Syncfusion.Windows.Forms.Grid
         internal GridProperties(GridControlBase grid) { _grid = grid; }
 
         public bool RowHeaders { get { return _grid.RowHeadersVisible; } set { _grid.RowHeadersVisible = value; } }
-        public bool ColHeaders { get { return _grid.ColumnHeadersVisible; } set { _grid.ColumnHeadersVisible = value; } }
         public Color BackgroundColor { get { return _grid.BackgroundColor; } set { _grid.BackgroundColor = value; } }
 
         public bool DisplayHorzLines

@@ -156,13 +156,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public bool Contains(GridRangeInfo range) { return List.Contains(range); }
 
-        /// <summary>True when any range in the list holds the cell.</summary>
-        public bool AnyRangeContains(int row, int col)
-        {
-            foreach (GridRangeInfo r in List) if (r.Contains(row, col)) return true;
-            return false;
-        }
-
         /// <summary>The range of the list that holds the given range, else the given range itself.</summary>
         public GridRangeInfo GetOuterRange(GridRangeInfo range)
         {

@@ -61,11 +61,6 @@ namespace Syncfusion.Windows.Forms.Grid
             return sub;
         }
 
-        internal void CopyValuesFrom(GridStyleValues other)
-        {
-            if (other?._values == null) return;
-            foreach (var kv in other._values) Set(kv.Key, kv.Value);
-        }
     }
 
     /// <summary>The style of a cell, column, base style or table.</summary>

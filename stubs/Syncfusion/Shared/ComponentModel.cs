@@ -14,7 +14,7 @@ namespace Syncfusion.ComponentModel
 
     /// <summary>Progress of a long operation (such as a paste): the operation reports how far it is,
     /// and asks whether it should stop and whether a stop should be rolled back.</summary>
-    public class OperationFeedback : IDisposable
+    public class OperationFeedback
     {
         public OperationFeedback(object owner) { Owner = owner; }
 
@@ -31,6 +31,5 @@ namespace Syncfusion.ComponentModel
         public bool RollbackConfirmed { get { return ShouldCancel && AllowRollback; } }
 
         public void Close() { PercentComplete = 100; }
-        public void Dispose() { Close(); }
     }
 }

@@ -63,5 +63,73 @@ namespace Sage.ELNETIA.PervasiveLicenseService
         string enduserID,
         nint productKey,
         nint errorMsg);
+
+        // Size, in characters, of the buffers that generateProductKey writes the key and its error into.
+        private const int KEY_BUFFER_LENGTH = 1024;
+
+        [DllImport("W3DBAV78.DLL", EntryPoint = "PvStart")]
+        private static extern short PvStart(int reserved);
+
+        [DllImport("W3DBAV78.DLL", EntryPoint = "PvStop")]
+        private static extern short PvStop(ref int preserved);
+
+        [DllImport("W3DBAV78.DLL", EntryPoint = "PvGetMkdeUsage")]
+        private static extern short PvGetMkdeUsage(uint hConnection, ref PVMKDEUSAGE usage);
+
+        /// <summary>
+        /// Reads the licence usage of the local engine. On failure, status is the engine's status code.
+        /// </summary>
+        internal static bool TryGetLocalMkdeUsage(out PVMKDEUSAGE usage, out short status)
+        {
+            usage = new PVMKDEUSAGE();
+            status = PvStart(0);
+            if (status != P_OK)
+            {
+                return false;
+            }
+            try
+            {
+                status = PvGetMkdeUsage(P_LOCAL_DB_CONNECTION, ref usage);
+                return status == P_OK;
+            }
+            finally
+            {
+                int preserved = 0;
+                PvStop(ref preserved);
+            }
+        }
+
+        /// <summary>
+        /// Asks the engine's key generator for a product key. Returns null, with the generator's
+        /// error in <paramref name="error"/>, when it makes none.
+        /// </summary>
+        internal static string GenerateProductKey(string keyGenID, string keyGenPasswd, ProductType productType,
+            UpgradeType upgradeType, LicenseType licenseType, int userCount, Platform platform, int appID,
+            string enduserID, out string error)
+        {
+            nint productKey = Marshal.AllocHGlobal(KEY_BUFFER_LENGTH * sizeof(char));
+            nint errorMsg = Marshal.AllocHGlobal(KEY_BUFFER_LENGTH * sizeof(char));
+            try
+            {
+                Marshal.WriteInt16(productKey, 0);
+                Marshal.WriteInt16(errorMsg, 0);
+                int status = generateProductKey(keyGenID, keyGenPasswd, productType, upgradeType, licenseType,
+                    userCount, platform, appID, enduserID, productKey, errorMsg);
+                if (status == P_OK)
+                {
+                    error = null;
+                    return Marshal.PtrToStringUni(productKey);
+                }
+                error = status == P_E_BUFFER_TOO_SMALL
+                    ? "the key buffer is too small"
+                    : string.Format("status {0}: {1}", status, Marshal.PtrToStringUni(errorMsg));
+                return null;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(productKey);
+                Marshal.FreeHGlobal(errorMsg);
+            }
+        }
     }
 }

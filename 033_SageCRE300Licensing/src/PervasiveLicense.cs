@@ -8,6 +8,7 @@ using System.Management;
 using System.Runtime.InteropServices;
 using static Sage.CRE300.Licensing.NativeMethods;
 using OperatingSystem = System.OperatingSystem;
+using Architecture = Sage.CRE300.Licensing.NativeMethods.Architecture;
 #pragma warning disable CA1416 // Validate platform compatibility
 
 namespace Sage.CRE300.Licensing

@@ -6,7 +6,7 @@ namespace Sage.CRE300.Licensing
         {
             get
             {
-                return "/";
+                return Sage.Configuration.PathRegistrar.ResolveUrl("tspath://accounting.applicationdata/") + System.IO.Path.DirectorySeparatorChar;
             }
         }
     }

@@ -1,0 +1,20 @@
+namespace Sage.Configuration
+{
+    public static partial class Paths
+    {
+        /// <summary>
+        /// Folders and names of the accounting installation.
+        /// </summary>
+        public static partial class Accounting
+        {
+            /// <summary>
+            /// The name of the machine that serves the accounting data: the setting
+            /// SAGE_ACCOUNTING_SERVER_NAME (environment, else appSettings); null when it is not set.
+            /// </summary>
+            public static string AccountingServerName
+            {
+                get { return LibraryManager.Setting("SAGE_ACCOUNTING_SERVER_NAME"); }
+            }
+        }
+    }
+}

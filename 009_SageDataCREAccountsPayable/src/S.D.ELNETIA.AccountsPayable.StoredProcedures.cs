@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.AccountsPayable
 {
 	public partial class StoredProcedures

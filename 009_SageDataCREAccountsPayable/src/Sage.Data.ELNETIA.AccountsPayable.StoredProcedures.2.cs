@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Sage.Data.CRE.Interfaces;
 using System.Collections.Specialized;
 using System.Data;
 
@@ -9,7 +8,7 @@ namespace Sage.Data.CRE.AccountsPayable
 	/// <summary>
 	/// Defines the Sage.Data.CRE.AccountsPayable.StoredProcedures class for the Sage.Data.CRE.AccountsPayable.StoredProcedures stored procedure DLL located at /Shared/.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		
 		/// <summary>
@@ -24,12 +23,12 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureColumns(new string [] {"VENDOR"})]
 		[StoredProcedureAliasInformation(new string [] {"VENDOR"}, new string [] {"VENDOR"}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataSet spVendorsCountForVendorId(string __paramvendorId, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataSet spVendorsCountForVendorId(string __paramvendorId, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			
 			System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -78,11 +77,11 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureColumns(new string [] {"VENDOR"})]
 		[StoredProcedureAliasInformation(new string [] {"VENDOR"}, new string [] {"VENDOR"}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataSet spAPLockVendor(string __paramvendorId, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataSet spAPLockVendor(string __paramvendorId, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			
 			System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -130,11 +129,11 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureCall("call tspath://shared/Sage.Data.CRE.AccountsPayable.StoredProcedures.dll;Sage.Data.CRE.AccountsPayable.StoredProcedures;spAPUnLockVendor ")]
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureAliasInformation(new string [] {}, new string [] {}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataSet spAPUnLockVendor(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataSet spAPUnLockVendor(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			
 			System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -181,11 +180,11 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureColumns(new string [] {"VENDOR", "VNAME", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VPHONE", "VFAX", "VCNAME1", "VCTELE1", "VCEXT1", "VTYPE", "VCUST", "VDSCPCT", "VDSCDAY", "VPMTDAY", "VDAYTYP", "VGLEXP", "VTAXGRP", "VFEDID", "VTIDNAM", "V1099", "VFM1099", "VYTDPD", "VTY1099", "VYTDAMT", "VABN", "VCOMPID", "VPRATTY", "VSCNTIN", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"})]
 		[StoredProcedureAliasInformation(new string [] {"VENDOR", "VNAME", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VPHONE", "VFAX", "VCNAME1", "VCTELE1", "VCEXT1", "VTYPE", "VCUST", "VDSCPCT", "VDSCDAY", "VPMTDAY", "VDAYTYP", "VGLEXP", "VTAXGRP", "VFEDID", "VTIDNAM", "V1099", "VFM1099", "VYTDPD", "VTY1099", "VYTDAMT", "VABN", "VCOMPID", "VPRATTY", "VSCNTIN", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"}, new string [] {"VENDOR", "VNAME", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VPHONE", "VFAX", "VCNAME1", "VCTELE1", "VCEXT1", "VTYPE", "VCUST", "VDSCPCT", "VDSCDAY", "VPMTDAY", "VDAYTYP", "VGLEXP", "VTAXGRP", "VFEDID", "VTIDNAM", "V1099", "VFM1099", "VYTDPD", "VTY1099", "VYTDAMT", "VABN", "VCOMPID", "VPRATTY", "VSCNTIN", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataSet spVendors(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataSet spVendors(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			
 			System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -272,11 +271,11 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureColumns(new string [] {"VENDOR", "VNAME", "VFEDID", "VTIDNAM", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VSCNTIN", "VTYPE", "VFM1099", "V1099", "V1099EL", "V1099EM", "VTY1099", "VLY1099", "VPRATTY", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"})]
 		[StoredProcedureAliasInformation(new string [] {"VENDOR", "VNAME", "VFEDID", "VTIDNAM", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VSCNTIN", "VTYPE", "VFM1099", "V1099", "V1099EL", "V1099EM", "VTY1099", "VLY1099", "VPRATTY", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"}, new string [] {"VENDOR", "VNAME", "VFEDID", "VTIDNAM", "VADDR1", "VADDR2", "VCITY", "VSTATE", "VZIP", "VSCNTIN", "VTYPE", "VFM1099", "V1099", "V1099EL", "V1099EM", "VTY1099", "VLY1099", "VPRATTY", "VCANFMT", "VCANRCT", "VCANBN1", "VCANBN2", "VCANFIR", "VCANMI", "VCANLST", "VCANRAN", "VCANSIN"}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataSet spVendors1099Only(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataSet spVendors1099Only(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			
 			System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -376,11 +375,11 @@ namespace Sage.Data.CRE.AccountsPayable
 		[StoredProcedureCall("call tspath://shared/Sage.Data.CRE.AccountsPayable.StoredProcedures.dll;Sage.Data.CRE.AccountsPayable.StoredProcedures;spVendors_INSERT [!String:VENDOR:Default:@VENDOR], [!String:VNAME:Default:@VNAME], [!String:VADDR1:Default:@VADDR1], [!String:VADDR2:Default:@VADDR2], [!String:VCITY:Default:@VCITY], [!String:VSTATE:Default:@VSTATE], [!String:VZIP:Default:@VZIP], [!String:VPHONE:Default:@VPHONE], [!String:VFAX:Default:@VFAX], [!String:VCNAME1:Default:@VCNAME1], [!String:VCTELE1:Default:@VCTELE1], [!String:VCEXT1:Default:@VCEXT1], [!Int16:VTYPE:Default:@VTYPE], [!String:VCUST:Default:@VCUST], [!Double:VDSCPCT:Default:@VDSCPCT], [!UInt16:VDSCDAY:Default:@VDSCDAY], [!UInt16:VPMTDAY:Default:@VPMTDAY], [!Int16:VDAYTYP:Default:@VDAYTYP], [!String:VGLEXP:Default:@VGLEXP], [!String:VTAXGRP:Default:@VTAXGRP], [!String:VFEDID:Default:@VFEDID], [!Boolean:VFM1099:Default:@VFM1099], [!Double:VYTDPD:Default:@VYTDPD], [!Double:VTY1099:Default:@VTY1099], [!Double:VYTDAMT:Default:@VYTDAMT], [!String:VABN:Default:@VABN], [!String:VCOMPID:Default:@VCOMPID]")]
 		[StoredProcedureTableName("APM_MASTER_VENDOR")]
 		[StoredProcedureAliasInformation(new string [] {}, new string [] {}, new string [] {"APM_MASTER_VENDOR"}, new string [] {"APM_MASTER_VENDOR"})]
-		public static System.Data.DataTable spVendors_INSERT(string __paramVENDOR, string __paramVNAME, string __paramVADDR1, string __paramVADDR2, string __paramVCITY, string __paramVSTATE, string __paramVZIP, string __paramVPHONE, string __paramVFAX, string __paramVCNAME1, string __paramVCTELE1, string __paramVCEXT1, short __paramVTYPE, string __paramVCUST, double __paramVDSCPCT, ushort __paramVDSCDAY, ushort __paramVPMTDAY, short __paramVDAYTYP, string __paramVGLEXP, string __paramVTAXGRP, string __paramVFEDID, bool __paramVFM1099, double __paramVYTDPD, double __paramVTY1099, double __paramVYTDAMT, string __paramVABN, string __paramVCOMPID, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static System.Data.DataTable spVendors_INSERT(string __paramVENDOR, string __paramVNAME, string __paramVADDR1, string __paramVADDR2, string __paramVCITY, string __paramVSTATE, string __paramVZIP, string __paramVPHONE, string __paramVFAX, string __paramVCNAME1, string __paramVCTELE1, string __paramVCEXT1, short __paramVTYPE, string __paramVCUST, double __paramVDSCPCT, ushort __paramVDSCDAY, ushort __paramVPMTDAY, short __paramVDAYTYP, string __paramVGLEXP, string __paramVTAXGRP, string __paramVFEDID, bool __paramVFM1099, double __paramVYTDPD, double __paramVTY1099, double __paramVYTDAMT, string __paramVABN, string __paramVCOMPID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if( dbconnection == null )
 			{
-				throw new Sage.Data.CRE.Interfaces.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 
 			recordsaffected = 0;

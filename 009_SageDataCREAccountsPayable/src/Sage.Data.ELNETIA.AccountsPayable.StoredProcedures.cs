@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using System.CodeDom.Compiler;
 using System.Collections.Specialized;
 using System.Collections;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Interfaces.CodeSpace;
-using Sage.Data.CRE.Interfaces.CodeSpace.StoredProcedures;
 using Sage.LiveCode.CodeSpace;
 
 namespace Sage.Data.CRE.AccountsPayable

@@ -26,9 +26,9 @@ namespace Sage.Data.CRE.AccountsPayable {
         [StoredProcedureAliasInformation(new string[0], new string[0], new string[] {
                 "APM_MASTER_CREDIT_CARD"}, new string[] {
                 "APM_MASTER_CREDIT_CARD"})]
-        public static System.Data.DataTable spGetCreditCard_INSERT(double __paramCCID, string __paramCCCARD, string __paramCCNAME, string __paramCCVNDR, double __paramCCOAMT, double __paramCCLYAMT, double __paramCCYTAMT, double __paramCCNYAMT, bool __paramCCINACT, double __paramCCLIMIT, object __paramCCISSD, double __paramCCEXPM, double __paramCCEXPY, string __paramCCPHONE, string __paramCCOSTMP, object __paramCCDSTMP, object __paramCCTSTMP, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataTable spGetCreditCard_INSERT(double __paramCCID, string __paramCCCARD, string __paramCCNAME, string __paramCCVNDR, double __paramCCOAMT, double __paramCCLYAMT, double __paramCCYTAMT, double __paramCCNYAMT, bool __paramCCINACT, double __paramCCLIMIT, object __paramCCISSD, double __paramCCEXPM, double __paramCCEXPY, string __paramCCPHONE, string __paramCCOSTMP, object __paramCCDSTMP, object __paramCCTSTMP, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             recordsaffected = 0;
             System.Collections.Hashtable table = new System.Collections.Hashtable();
@@ -71,7 +71,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             table1.Add("__paramCCDSTMP", __paramCCDSTMP);
             table1.Add("__paramCCTSTMP", __paramCCTSTMP);
             System.Data.DataTable table2 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", "", table1, table, Sage.Data.CRE.Interfaces.QueryType.INSERT, table2, out recordsaffected);
+            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", "", table1, table, Sage.Data.CRE.QueryType.INSERT, table2, out recordsaffected);
             if ((table2.Columns.Count > 0)) {
                 return table2;
             }
@@ -101,9 +101,9 @@ namespace Sage.Data.CRE.AccountsPayable {
             "e:CCLIMIT:Default:@CCLIMIT], [!DateTime:CCISSD:Default:@CCISSD], [!Double:CCEXPM:Defa" +
             "ult:@CCEXPM], [!Double:CCEXPY:Default:@CCEXPY], [!String:CCPHONE:Default:@CCPHONE]")]
         [StoredProcedureTableNameAttribute("APM_MASTER_CREDIT_CARD")]
-        public static System.Data.DataTable spGetCreditCard_UPDATE(double __paramCCID, double __paramOriginal_CCID, string __paramCCCARD, string __paramCCNAME, string __paramCCVNDR, double __paramCCOAMT, double __paramCCLYAMT, double __paramCCYTAMT, double __paramCCNYAMT, bool __paramCCINACT, double __paramCCLIMIT, object __paramCCISSD, double __paramCCEXPM, double __paramCCEXPY, string __paramCCPHONE, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataTable spGetCreditCard_UPDATE(double __paramCCID, double __paramOriginal_CCID, string __paramCCCARD, string __paramCCNAME, string __paramCCVNDR, double __paramCCOAMT, double __paramCCLYAMT, double __paramCCYTAMT, double __paramCCNYAMT, bool __paramCCINACT, double __paramCCLIMIT, object __paramCCISSD, double __paramCCEXPM, double __paramCCEXPY, string __paramCCPHONE, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             recordsaffected = 0;
             System.Collections.Hashtable table = new System.Collections.Hashtable();
@@ -139,7 +139,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             table1.Add("__paramCCEXPY", __paramCCEXPY);
             table1.Add("__paramCCPHONE", __paramCCPHONE);
             System.Data.DataTable table2 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", " CCID = __paramOriginal_CCID ", table1, table, Sage.Data.CRE.Interfaces.QueryType.UPDATE, table2, out recordsaffected);
+            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", " CCID = __paramOriginal_CCID ", table1, table, Sage.Data.CRE.QueryType.UPDATE, table2, out recordsaffected);
             if ((table2.Columns.Count > 0)) {
                 return table2;
             }
@@ -157,14 +157,14 @@ namespace Sage.Data.CRE.AccountsPayable {
         [StoredProcedureAliasInformation(new string[0], new string[0], new string[] {
                 "APM_MASTER_CREDIT_CARD"}, new string[] {
                 "APM_MASTER_CREDIT_CARD"})]
-        public static void spGetCreditCard_DELETE(double __paramOriginal_CCID, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static void spGetCreditCard_DELETE(double __paramOriginal_CCID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Collections.Hashtable table = new System.Collections.Hashtable();
             table.Add("__paramOriginal_CCID", __paramOriginal_CCID);
             recordsaffected = 0;
-            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", " CCID = __paramOriginal_CCID ", table, null, Sage.Data.CRE.Interfaces.QueryType.DELETE, out recordsaffected);
+            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD", " CCID = __paramOriginal_CCID ", table, null, Sage.Data.CRE.QueryType.DELETE, out recordsaffected);
         }
         [StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.AccountsPayable.StoredProcedures.dll;Sage.Data.CRE.Acco" +
             "untsPayable.StoredProcedures;spGetCreditCardCustomFields_DELETE [!Double:UCCID:Orig" +
@@ -176,14 +176,14 @@ namespace Sage.Data.CRE.AccountsPayable {
         [StoredProcedureAliasInformation(new string[0], new string[0], new string[] {
                 "APM_MASTER_CREDIT_CARD_CUSTOM_FIELDS"}, new string[] {
                 "APM_MASTER_CREDIT_CARD_CUSTOM_FIELDS"})]
-        public static void spGetCreditCardCustomFields_DELETE(double __paramOriginal_UCCID, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static void spGetCreditCardCustomFields_DELETE(double __paramOriginal_UCCID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Collections.Hashtable table = new System.Collections.Hashtable();
             table.Add("__paramOriginal_UCCID", __paramOriginal_UCCID);
             recordsaffected = 0;
-            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD_CUSTOM_FIELDS", " UCCID = __paramOriginal_UCCID ", table, null, Sage.Data.CRE.Interfaces.QueryType.DELETE, out recordsaffected);
+            dbconnection.ExecuteNonQuery("APM_MASTER_CREDIT_CARD_CUSTOM_FIELDS", " UCCID = __paramOriginal_UCCID ", table, null, Sage.Data.CRE.QueryType.DELETE, out recordsaffected);
         }
         
         [StoredProcedureColumnsAttribute(new string[] {
@@ -204,9 +204,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "APM_MASTER_VENDOR"})]
         [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spGetCreditCardVendors () AS SELECT VENDOR, VNAME, VOAMT FROM APM_" +
             "MASTER_VENDOR WHERE VTYPE=\'6\'")]
-        public static System.Data.DataSet spGetCreditCardVendors(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spGetCreditCardVendors(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -218,7 +218,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " VTYPE = \'6\' ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " VTYPE = \'6\' ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -245,9 +245,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "VENDOR",
                 "VNAME",
                 "VOAMT"})]
-        public static System.Data.DataSet spGetActiveCreditCardVendors(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spGetActiveCreditCardVendors(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -259,7 +259,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " (   VTYPE = \'6\'   AND   VINACT = \'0\'   ) ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " (   VTYPE = \'6\'   AND   VINACT = \'0\'   ) ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -283,9 +283,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "VNAME"}, new string[] {
                 "APM_MASTER_VENDOR"}, new string[] {
                 "APM_MASTER_VENDOR"})]
-        public static System.Data.DataSet spVendorListNoCreditCard(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spVendorListNoCreditCard(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -296,7 +296,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " VTYPE <> \'6\' ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_VENDOR", " VTYPE <> \'6\' ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -321,9 +321,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "CCCARD"}, new string[] {
                 "APM_MASTER_CREDIT_CARD"}, new string[] {
                 "APM_MASTER_CREDIT_CARD"})]
-        public static System.Data.DataSet spGetCreditCardByCardReference(string __paramCCCARD, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spGetCreditCardByCardReference(string __paramCCCARD, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -335,7 +335,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCCARD = __paramCCCARD ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCCARD = __paramCCCARD ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -362,9 +362,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "CCNAME"})]
         [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spGetActiveCreditCardList () AS SELECT CCID, CCCARD, CCNAME FROM AP" +
             "M_MASTER_CREDIT_CARD WHERE CCINACT = False")]
-        public static System.Data.DataSet spGetActiveCreditCardList(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spGetActiveCreditCardList(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -376,7 +376,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCINACT = False ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCINACT = False ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -407,9 +407,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "APM_MASTER_CREDIT_CARD"})]
         [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spGetCreditCardsByVendor (@CCVNDR System.String) AS SELECT CCID, CC" +
             "CARD, CCNAME, CCVNDR FROM APM_MASTER_CREDIT_CARD WHERE CCVNDR = @CCVNDR")]
-        public static System.Data.DataSet spGetCreditCardsByVendor(string __paramCCVNDR, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spGetCreditCardsByVendor(string __paramCCVNDR, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -423,7 +423,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCVNDR = __paramCCVNDR ", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCVNDR = __paramCCVNDR ", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -444,9 +444,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "APM_MASTER_AP_PROCESSING_CONTROLS"})]
         [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLastCreditCardId () AS SELECT LASTCID FROM APM_MASTER_AP_PROCESSIN" +
             "G_CONTROLS")]
-        public static System.Data.DataSet spLastCreditCardId(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataSet spLastCreditCardId(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             System.Data.DataSet tables = new System.Data.DataSet();
             System.Collections.Specialized.StringCollection columns = new System.Collections.Specialized.StringCollection();
@@ -456,7 +456,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table2 = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table3 = null;
-            table3 = dbconnection.ExecuteScan("APM_MASTER_AP_PROCESSING_CONTROLS", "", table, table1, columns, table2, Sage.Data.CRE.Interfaces.LockAction.NOLOCK, "");
+            table3 = dbconnection.ExecuteScan("APM_MASTER_AP_PROCESSING_CONTROLS", "", table, table1, columns, table2, Sage.Data.CRE.LockAction.NOLOCK, "");
             tables.Tables.Add(table3);
             if ((table3 != null)) {
                 tables.Tables[0].DefaultView.Sort = "";
@@ -474,9 +474,9 @@ namespace Sage.Data.CRE.AccountsPayable {
                 "APM_MASTER_AP_PROCESSING_CONTROLS"})]
         [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLastCreditCardId_UPDATE (@LASTCID System.Double) AS UPDATE APM_MAS" +
             "TER_AP_PROCESSING_CONTROLS SET LASTCID=@LASTCID")]
-        public static System.Data.DataTable spLastCreditCardId_UPDATE(double __paramLASTCID, Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected) {
+        public static System.Data.DataTable spLastCreditCardId_UPDATE(double __paramLASTCID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected) {
             if ((dbconnection == null)) {
-                throw new Sage.Data.CRE.AccountsPayable.StoredProcedureException("Bad Connection");
+                throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
             }
             recordsaffected = 0;
             System.Collections.Hashtable table = new System.Collections.Hashtable();
@@ -484,7 +484,7 @@ namespace Sage.Data.CRE.AccountsPayable {
             System.Collections.Hashtable table1 = new System.Collections.Hashtable();
             table1.Add("__paramLASTCID", __paramLASTCID);
             System.Data.DataTable table2 = new System.Data.DataTable();
-            dbconnection.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", "", table1, table, Sage.Data.CRE.Interfaces.QueryType.UPDATE, table2, out recordsaffected);
+            dbconnection.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", "", table1, table, Sage.Data.CRE.QueryType.UPDATE, table2, out recordsaffected);
             if ((table2.Columns.Count > 0)) {
                 return table2;
             }

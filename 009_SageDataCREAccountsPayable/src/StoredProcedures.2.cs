@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
-using Sage.ELNETIA.Common;
 
 namespace Sage.Data.CRE.AccountsPayable 
 {

@@ -4,7 +4,6 @@ namespace Sage.Data.CRE.AccountsPayable
     using System.Collections;
     using System.Data;
     using System.Collections.Specialized;
-    using Sage.Data.CRE.Interfaces;
 
     /// <summary>
     /// Encapsulates all Stored Procedures from shared DLL

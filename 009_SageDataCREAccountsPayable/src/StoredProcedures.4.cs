@@ -1,7 +1,6 @@
 namespace Sage.Data.CRE.AccountsPayable
 {
     using System;
-    using Sage.Data.CRE.Interfaces;
 
     public partial class StoredProcedures
     {
@@ -33,7 +32,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_TAX_DISTRIBUTION", " OTVND = __paramVENDOR   AND   OTINV = __paramINVOICE ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_TAX_DISTRIBUTION", " OTVND = __paramVENDOR   AND   OTINV = __paramINVOICE ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -76,7 +75,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("__paramAPIHistoryFile", " OTVND = __paramVENDOR   AND   OTINV = __paramINVOICE ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("__paramAPIHistoryFile", " OTVND = __paramVENDOR   AND   OTINV = __paramINVOICE ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -112,7 +111,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_AP_CONTROLS", "", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_AP_CONTROLS", "", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -163,7 +162,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -212,7 +211,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FPREFIX = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FPREFIX = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -260,7 +259,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FGLA = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FGLA = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -308,7 +307,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FGLAB = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_PREFIX_TOTAL", " (   FGLAB = __paramPrefix   AND   FLEVEL > 1   AND   FLEVEL < 5   ) ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -379,7 +378,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_DIST_PAYMENT", "", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_DIST_PAYMENT", "", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -430,7 +429,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_CHECK", "", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_CHECK", "", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -468,7 +467,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("CTL_TS_COMPANY_INFORMATION", "", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("CTL_TS_COMPANY_INFORMATION", "", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -506,7 +505,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", "", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", "", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {
@@ -545,7 +544,7 @@ namespace Sage.Data.CRE.AccountsPayable
             System.Collections.Hashtable limits = new System.Collections.Hashtable();
             recordsaffected = 0;
             System.Data.DataTable table = null;
-            table = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCID = __paramCCID ", __Parameters, __options, __columns, limits, global::Sage.LiveCode.DatabaseActions.LockAction._NONE_, "");
+            table = dbconnection.ExecuteScan("APM_MASTER_CREDIT_CARD", " CCID = __paramCCID ", __Parameters, __options, __columns, limits, global::Sage.Data.CRE.LockAction._NONE_, "");
             __result.Tables.Add(table);
             if ((table != null))
             {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Collections.Specialized;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.Data.CRE.AccountsPayable {
 

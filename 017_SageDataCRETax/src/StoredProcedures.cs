@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Exceptions;
-using Sage.Data.CRE.Interfaces;
 using Sage.Data.CRE.Tax;
 
 namespace Sage.Data.CRE.Tax

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.Billing {
 public class StoredProcedures {
 [StoredProcedureCall("call tspath://shared/Sage.Data.CRE.Billing.StoredProcedures.dll;Sage.Data.CRE.Billing.StoredProcedures;spBLInvoiceFormats ")]

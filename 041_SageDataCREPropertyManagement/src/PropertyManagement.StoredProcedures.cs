@@ -3,15 +3,15 @@ namespace Sage.Data.CRE.PropertyManagement
 {
 	public partial class StoredProcedures
 	{
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseLateChargeControls_INSERT [!String:LLLEASE:Default:@LLLEASE], [!UInt16:LLREV:Default:@LLREV], [!String:LLDESC:Default:@LLDESC], [!DateTime:LLLPROC:Default:@LLLPROC], [!DateTime:LLLCHG:Default:@LLLCHG], [!Double:LLMINLC:Default:@LLMINLC], [!Double:LLOIBAL:Default:@LLOIBAL], [!Boolean:LLPL:Default:@LLPL], [!Boolean:LLPC:Default:@LLPC], [!Int16:LLBSAMT:Default:@LLBSAMT], [!Boolean:LLACT1:Default:@LLACT1], [!Int16:LLCALC1:Default:@LLCALC1], [!Int16:LLFREQ1:Default:@LLFREQ1], [!UInt16:LLFRQD1:Default:@LLFRQD1], [!Int16:LLREP1:Default:@LLREP1], [!String:LLSTF1:Default:@LLSTF1], [!Int16:LLCGCL1:Default:@LLCGCL1], [!Double:LLAMT1:Default:@LLAMT1], [!Double:LLPCT1:Default:@LLPCT1], [!String:LLINRT1:Default:@LLINRT1], [!String:LLFRML1:Default:@LLFRML1], [!Int16:LLGDPC1:Default:@LLGDPC1], [!String:LLGDF1:Default:@LLGDF1], [!UInt16:LLGCDY1:Default:@LLGCDY1], [!UInt16:LLINT1:Default:@LLINT1], [!UInt16:LLMAXD1:Default:@LLMAXD1], [!DateTime:LLNEXT1:Default:@LLNEXT1], [!Boolean:LLDELQ1:Default:@LLDELQ1], [!Boolean:LLACT2:Default:@LLACT2], [!Int16:LLCALC2:Default:@LLCALC2], [!Int16:LLFREQ2:Default:@LLFREQ2], [!UInt16:LLFRQD2:Default:@LLFRQD2], [!Int16:LLREP2:Default:@LLREP2], [!String:LLSTF2:Default:@LLSTF2], [!Int16:LLCGCL2:Default:@LLCGCL2], [!Double:LLAMT2:Default:@LLAMT2], [!Double:LLPCT2:Default:@LLPCT2], [!String:LLINRT2:Default:@LLINRT2], [!String:LLFRML2:Default:@LLFRML2], [!Int16:LLGDPC2:Default:@LLGDPC2], [!String:LLGDF2:Default:@LLGDF2], [!UInt16:LLGCDY2:Default:@LLGCDY2], [!UInt16:LLINT2:Default:@LLINT2], [!UInt16:LLMAXD2:Default:@LLMAXD2], [!DateTime:LLNEXT2:Default:@LLNEXT2], [!Boolean:LLDELQ2:Default:@LLDELQ2], [!Boolean:LLACT3:Default:@LLACT3], [!Int16:LLCALC3:Default:@LLCALC3], [!Int16:LLFREQ3:Default:@LLFREQ3], [!UInt16:LLFRQD3:Default:@LLFRQD3], [!Int16:LLREP3:Default:@LLREP3], [!String:LLSTF3:Default:@LLSTF3], [!Int16:LLCGCL3:Default:@LLCGCL3], [!Double:LLAMT3:Default:@LLAMT3], [!Double:LLPCT3:Default:@LLPCT3], [!String:LLINRT3:Default:@LLINRT3], [!String:LLFRML3:Default:@LLFRML3], [!Int16:LLGDPC3:Default:@LLGDPC3], [!String:LLGDF3:Default:@LLGDF3], [!UInt16:LLGCDY3:Default:@LLGCDY3], [!UInt16:LLINT3:Default:@LLINT3], [!UInt16:LLMAXD3:Default:@LLMAXD3], [!DateTime:LLNEXT3:Default:@LLNEXT3], [!Boolean:LLDELQ3:Default:@LLDELQ3], [!String:LLRWID:Default:@LLRWID], [!String:__NOTES__:Default:@__NOTES__], [!String:__LINKS__:Default:@__LINKS__]")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseLateChargeControls_INSERT (@LLLEASE System.String, @LLREV System.UInt16, @LLDESC System.String, @LLLPROC System.DateTime, @LLLCHG System.DateTime, @LLMINLC System.Double, @LLOIBAL System.Double, @LLPL System.Boolean, @LLPC System.Boolean, @LLBSAMT System.Int16, @LLACT1 System.Boolean, @LLCALC1 System.Int16, @LLFREQ1 System.Int16, @LLFRQD1 System.UInt16, @LLREP1 System.Int16, @LLSTF1 System.String, @LLCGCL1 System.Int16, @LLAMT1 System.Double, @LLPCT1 System.Double, @LLINRT1 System.String, @LLFRML1 System.String, @LLGDPC1 System.Int16, @LLGDF1 System.String, @LLGCDY1 System.UInt16, @LLINT1 System.UInt16, @LLMAXD1 System.UInt16, @LLNEXT1 System.DateTime, @LLDELQ1 System.Boolean, @LLACT2 System.Boolean, @LLCALC2 System.Int16, @LLFREQ2 System.Int16, @LLFRQD2 System.UInt16, @LLREP2 System.Int16, @LLSTF2 System.String, @LLCGCL2 System.Int16, @LLAMT2 System.Double, @LLPCT2 System.Double, @LLINRT2 System.String, @LLFRML2 System.String, @LLGDPC2 System.Int16, @LLGDF2 System.String, @LLGCDY2 System.UInt16, @LLINT2 System.UInt16, @LLMAXD2 System.UInt16, @LLNEXT2 System.DateTime, @LLDELQ2 System.Boolean, @LLACT3 System.Boolean, @LLCALC3 System.Int16, @LLFREQ3 System.Int16, @LLFRQD3 System.UInt16, @LLREP3 System.Int16, @LLSTF3 System.String, @LLCGCL3 System.Int16, @LLAMT3 System.Double, @LLPCT3 System.Double, @LLINRT3 System.String, @LLFRML3 System.String, @LLGDPC3 System.Int16, @LLGDF3 System.String, @LLGCDY3 System.UInt16, @LLINT3 System.UInt16, @LLMAXD3 System.UInt16, @LLNEXT3 System.DateTime, @LLDELQ3 System.Boolean, @LLRWID System.String, @__NOTES__ System.String, @__LINKS__ System.String) AS INSERT INTO PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL (LLLEASE, LLREV, LLDESC, LLLPROC, LLLCHG, LLMINLC, LLOIBAL, LLPL, LLPC, LLBSAMT, LLACT1, LLCALC1, LLFREQ1, LLFRQD1, LLREP1, LLSTF1, LLCGCL1, LLAMT1, LLPCT1, LLINRT1, LLFRML1, LLGDPC1, LLGDF1, LLGCDY1, LLINT1, LLMAXD1, LLNEXT1, LLDELQ1, LLACT2, LLCALC2, LLFREQ2, LLFRQD2, LLREP2, LLSTF2, LLCGCL2, LLAMT2, LLPCT2, LLINRT2, LLFRML2, LLGDPC2, LLGDF2, LLGCDY2, LLINT2, LLMAXD2, LLNEXT2, LLDELQ2, LLACT3, LLCALC3, LLFREQ3, LLFRQD3, LLREP3, LLSTF3, LLCGCL3, LLAMT3, LLPCT3, LLINRT3, LLFRML3, LLGDPC3, LLGDF3, LLGCDY3, LLINT3, LLMAXD3, LLNEXT3, LLDELQ3, LLRWID, __NOTES__, __LINKS__) VALUES(@LLLEASE, @LLREV, @LLDESC, @LLLPROC, @LLLCHG, @LLMINLC, @LLOIBAL, @LLPL, @LLPC, @LLBSAMT, @LLACT1, @LLCALC1, @LLFREQ1, @LLFRQD1, @LLREP1, @LLSTF1, @LLCGCL1, @LLAMT1, @LLPCT1, @LLINRT1, @LLFRML1, @LLGDPC1, @LLGDF1, @LLGCDY1, @LLINT1, @LLMAXD1, @LLNEXT1, @LLDELQ1, @LLACT2, @LLCALC2, @LLFREQ2, @LLFRQD2, @LLREP2, @LLSTF2, @LLCGCL2, @LLAMT2, @LLPCT2, @LLINRT2, @LLFRML2, @LLGDPC2, @LLGDF2, @LLGCDY2, @LLINT2, @LLMAXD2, @LLNEXT2, @LLDELQ2, @LLACT3, @LLCALC3, @LLFREQ3, @LLFRQD3, @LLREP3, @LLSTF3, @LLCGCL3, @LLAMT3, @LLPCT3, @LLINRT3, @LLFRML3, @LLGDPC3, @LLGDF3, @LLGCDY3, @LLINT3, @LLMAXD3, @LLNEXT3, @LLDELQ3, @LLRWID, @__NOTES__, @__LINKS__)")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {}, new string[] {}, new string[] {"PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL"}, new string[] {"PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL"})]
-		public static System.Data.DataTable spLeaseLateChargeControls_INSERT(string __paramLLLEASE, ushort __paramLLREV, string __paramLLDESC, object __paramLLLPROC, object __paramLLLCHG, double __paramLLMINLC, double __paramLLOIBAL, bool __paramLLPL, bool __paramLLPC, short __paramLLBSAMT, bool __paramLLACT1, short __paramLLCALC1, short __paramLLFREQ1, ushort __paramLLFRQD1, short __paramLLREP1, string __paramLLSTF1, short __paramLLCGCL1, double __paramLLAMT1, double __paramLLPCT1, string __paramLLINRT1, string __paramLLFRML1, short __paramLLGDPC1, string __paramLLGDF1, ushort __paramLLGCDY1, ushort __paramLLINT1, ushort __paramLLMAXD1, object __paramLLNEXT1, bool __paramLLDELQ1, bool __paramLLACT2, short __paramLLCALC2, short __paramLLFREQ2, ushort __paramLLFRQD2, short __paramLLREP2, string __paramLLSTF2, short __paramLLCGCL2, double __paramLLAMT2, double __paramLLPCT2, string __paramLLINRT2, string __paramLLFRML2, short __paramLLGDPC2, string __paramLLGDF2, ushort __paramLLGCDY2, ushort __paramLLINT2, ushort __paramLLMAXD2, object __paramLLNEXT2, bool __paramLLDELQ2, bool __paramLLACT3, short __paramLLCALC3, short __paramLLFREQ3, ushort __paramLLFRQD3, short __paramLLREP3, string __paramLLSTF3, short __paramLLCGCL3, double __paramLLAMT3, double __paramLLPCT3, string __paramLLINRT3, string __paramLLFRML3, short __paramLLGDPC3, string __paramLLGDF3, ushort __paramLLGCDY3, ushort __paramLLINT3, ushort __paramLLMAXD3, object __paramLLNEXT3, bool __paramLLDELQ3, string __paramLLRWID, string __param__NOTES__, string __param__LINKS__, Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseLateChargeControls_INSERT [!String:LLLEASE:Default:@LLLEASE], [!UInt16:LLREV:Default:@LLREV], [!String:LLDESC:Default:@LLDESC], [!DateTime:LLLPROC:Default:@LLLPROC], [!DateTime:LLLCHG:Default:@LLLCHG], [!Double:LLMINLC:Default:@LLMINLC], [!Double:LLOIBAL:Default:@LLOIBAL], [!Boolean:LLPL:Default:@LLPL], [!Boolean:LLPC:Default:@LLPC], [!Int16:LLBSAMT:Default:@LLBSAMT], [!Boolean:LLACT1:Default:@LLACT1], [!Int16:LLCALC1:Default:@LLCALC1], [!Int16:LLFREQ1:Default:@LLFREQ1], [!UInt16:LLFRQD1:Default:@LLFRQD1], [!Int16:LLREP1:Default:@LLREP1], [!String:LLSTF1:Default:@LLSTF1], [!Int16:LLCGCL1:Default:@LLCGCL1], [!Double:LLAMT1:Default:@LLAMT1], [!Double:LLPCT1:Default:@LLPCT1], [!String:LLINRT1:Default:@LLINRT1], [!String:LLFRML1:Default:@LLFRML1], [!Int16:LLGDPC1:Default:@LLGDPC1], [!String:LLGDF1:Default:@LLGDF1], [!UInt16:LLGCDY1:Default:@LLGCDY1], [!UInt16:LLINT1:Default:@LLINT1], [!UInt16:LLMAXD1:Default:@LLMAXD1], [!DateTime:LLNEXT1:Default:@LLNEXT1], [!Boolean:LLDELQ1:Default:@LLDELQ1], [!Boolean:LLACT2:Default:@LLACT2], [!Int16:LLCALC2:Default:@LLCALC2], [!Int16:LLFREQ2:Default:@LLFREQ2], [!UInt16:LLFRQD2:Default:@LLFRQD2], [!Int16:LLREP2:Default:@LLREP2], [!String:LLSTF2:Default:@LLSTF2], [!Int16:LLCGCL2:Default:@LLCGCL2], [!Double:LLAMT2:Default:@LLAMT2], [!Double:LLPCT2:Default:@LLPCT2], [!String:LLINRT2:Default:@LLINRT2], [!String:LLFRML2:Default:@LLFRML2], [!Int16:LLGDPC2:Default:@LLGDPC2], [!String:LLGDF2:Default:@LLGDF2], [!UInt16:LLGCDY2:Default:@LLGCDY2], [!UInt16:LLINT2:Default:@LLINT2], [!UInt16:LLMAXD2:Default:@LLMAXD2], [!DateTime:LLNEXT2:Default:@LLNEXT2], [!Boolean:LLDELQ2:Default:@LLDELQ2], [!Boolean:LLACT3:Default:@LLACT3], [!Int16:LLCALC3:Default:@LLCALC3], [!Int16:LLFREQ3:Default:@LLFREQ3], [!UInt16:LLFRQD3:Default:@LLFRQD3], [!Int16:LLREP3:Default:@LLREP3], [!String:LLSTF3:Default:@LLSTF3], [!Int16:LLCGCL3:Default:@LLCGCL3], [!Double:LLAMT3:Default:@LLAMT3], [!Double:LLPCT3:Default:@LLPCT3], [!String:LLINRT3:Default:@LLINRT3], [!String:LLFRML3:Default:@LLFRML3], [!Int16:LLGDPC3:Default:@LLGDPC3], [!String:LLGDF3:Default:@LLGDF3], [!UInt16:LLGCDY3:Default:@LLGCDY3], [!UInt16:LLINT3:Default:@LLINT3], [!UInt16:LLMAXD3:Default:@LLMAXD3], [!DateTime:LLNEXT3:Default:@LLNEXT3], [!Boolean:LLDELQ3:Default:@LLDELQ3], [!String:LLRWID:Default:@LLRWID], [!String:__NOTES__:Default:@__NOTES__], [!String:__LINKS__:Default:@__LINKS__]")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseLateChargeControls_INSERT (@LLLEASE System.String, @LLREV System.UInt16, @LLDESC System.String, @LLLPROC System.DateTime, @LLLCHG System.DateTime, @LLMINLC System.Double, @LLOIBAL System.Double, @LLPL System.Boolean, @LLPC System.Boolean, @LLBSAMT System.Int16, @LLACT1 System.Boolean, @LLCALC1 System.Int16, @LLFREQ1 System.Int16, @LLFRQD1 System.UInt16, @LLREP1 System.Int16, @LLSTF1 System.String, @LLCGCL1 System.Int16, @LLAMT1 System.Double, @LLPCT1 System.Double, @LLINRT1 System.String, @LLFRML1 System.String, @LLGDPC1 System.Int16, @LLGDF1 System.String, @LLGCDY1 System.UInt16, @LLINT1 System.UInt16, @LLMAXD1 System.UInt16, @LLNEXT1 System.DateTime, @LLDELQ1 System.Boolean, @LLACT2 System.Boolean, @LLCALC2 System.Int16, @LLFREQ2 System.Int16, @LLFRQD2 System.UInt16, @LLREP2 System.Int16, @LLSTF2 System.String, @LLCGCL2 System.Int16, @LLAMT2 System.Double, @LLPCT2 System.Double, @LLINRT2 System.String, @LLFRML2 System.String, @LLGDPC2 System.Int16, @LLGDF2 System.String, @LLGCDY2 System.UInt16, @LLINT2 System.UInt16, @LLMAXD2 System.UInt16, @LLNEXT2 System.DateTime, @LLDELQ2 System.Boolean, @LLACT3 System.Boolean, @LLCALC3 System.Int16, @LLFREQ3 System.Int16, @LLFRQD3 System.UInt16, @LLREP3 System.Int16, @LLSTF3 System.String, @LLCGCL3 System.Int16, @LLAMT3 System.Double, @LLPCT3 System.Double, @LLINRT3 System.String, @LLFRML3 System.String, @LLGDPC3 System.Int16, @LLGDF3 System.String, @LLGCDY3 System.UInt16, @LLINT3 System.UInt16, @LLMAXD3 System.UInt16, @LLNEXT3 System.DateTime, @LLDELQ3 System.Boolean, @LLRWID System.String, @__NOTES__ System.String, @__LINKS__ System.String) AS INSERT INTO PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL (LLLEASE, LLREV, LLDESC, LLLPROC, LLLCHG, LLMINLC, LLOIBAL, LLPL, LLPC, LLBSAMT, LLACT1, LLCALC1, LLFREQ1, LLFRQD1, LLREP1, LLSTF1, LLCGCL1, LLAMT1, LLPCT1, LLINRT1, LLFRML1, LLGDPC1, LLGDF1, LLGCDY1, LLINT1, LLMAXD1, LLNEXT1, LLDELQ1, LLACT2, LLCALC2, LLFREQ2, LLFRQD2, LLREP2, LLSTF2, LLCGCL2, LLAMT2, LLPCT2, LLINRT2, LLFRML2, LLGDPC2, LLGDF2, LLGCDY2, LLINT2, LLMAXD2, LLNEXT2, LLDELQ2, LLACT3, LLCALC3, LLFREQ3, LLFRQD3, LLREP3, LLSTF3, LLCGCL3, LLAMT3, LLPCT3, LLINRT3, LLFRML3, LLGDPC3, LLGDF3, LLGCDY3, LLINT3, LLMAXD3, LLNEXT3, LLDELQ3, LLRWID, __NOTES__, __LINKS__) VALUES(@LLLEASE, @LLREV, @LLDESC, @LLLPROC, @LLLCHG, @LLMINLC, @LLOIBAL, @LLPL, @LLPC, @LLBSAMT, @LLACT1, @LLCALC1, @LLFREQ1, @LLFRQD1, @LLREP1, @LLSTF1, @LLCGCL1, @LLAMT1, @LLPCT1, @LLINRT1, @LLFRML1, @LLGDPC1, @LLGDF1, @LLGCDY1, @LLINT1, @LLMAXD1, @LLNEXT1, @LLDELQ1, @LLACT2, @LLCALC2, @LLFREQ2, @LLFRQD2, @LLREP2, @LLSTF2, @LLCGCL2, @LLAMT2, @LLPCT2, @LLINRT2, @LLFRML2, @LLGDPC2, @LLGDF2, @LLGCDY2, @LLINT2, @LLMAXD2, @LLNEXT2, @LLDELQ2, @LLACT3, @LLCALC3, @LLFREQ3, @LLFRQD3, @LLREP3, @LLSTF3, @LLCGCL3, @LLAMT3, @LLPCT3, @LLINRT3, @LLFRML3, @LLGDPC3, @LLGDF3, @LLGCDY3, @LLINT3, @LLMAXD3, @LLNEXT3, @LLDELQ3, @LLRWID, @__NOTES__, @__LINKS__)")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {}, new string[] {}, new string[] {"PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL"}, new string[] {"PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL"})]
+		public static System.Data.DataTable spLeaseLateChargeControls_INSERT(string __paramLLLEASE, ushort __paramLLREV, string __paramLLDESC, object __paramLLLPROC, object __paramLLLCHG, double __paramLLMINLC, double __paramLLOIBAL, bool __paramLLPL, bool __paramLLPC, short __paramLLBSAMT, bool __paramLLACT1, short __paramLLCALC1, short __paramLLFREQ1, ushort __paramLLFRQD1, short __paramLLREP1, string __paramLLSTF1, short __paramLLCGCL1, double __paramLLAMT1, double __paramLLPCT1, string __paramLLINRT1, string __paramLLFRML1, short __paramLLGDPC1, string __paramLLGDF1, ushort __paramLLGCDY1, ushort __paramLLINT1, ushort __paramLLMAXD1, object __paramLLNEXT1, bool __paramLLDELQ1, bool __paramLLACT2, short __paramLLCALC2, short __paramLLFREQ2, ushort __paramLLFRQD2, short __paramLLREP2, string __paramLLSTF2, short __paramLLCGCL2, double __paramLLAMT2, double __paramLLPCT2, string __paramLLINRT2, string __paramLLFRML2, short __paramLLGDPC2, string __paramLLGDF2, ushort __paramLLGCDY2, ushort __paramLLINT2, ushort __paramLLMAXD2, object __paramLLNEXT2, bool __paramLLDELQ2, bool __paramLLACT3, short __paramLLCALC3, short __paramLLFREQ3, ushort __paramLLFRQD3, short __paramLLREP3, string __paramLLSTF3, short __paramLLCGCL3, double __paramLLAMT3, double __paramLLPCT3, string __paramLLINRT3, string __paramLLFRML3, short __paramLLGDPC3, string __paramLLGDF3, ushort __paramLLGCDY3, ushort __paramLLINT3, ushort __paramLLMAXD3, object __paramLLNEXT3, bool __paramLLDELQ3, string __paramLLRWID, string __param__NOTES__, string __param__LINKS__, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			// Input parameters
 			recordsaffected = 0;
@@ -152,7 +152,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			parameterColSaved.Add("__param__NOTES__", __param__NOTES__);
 			parameterColSaved.Add("__param__LINKS__", __param__LINKS__);
 			System.Data.DataTable results = new System.Data.DataTable();
-			dbconnection.ExecuteNonQuery("PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL" , "" , parameterColSaved , paramsCol , Sage.ELNETIA.CMA.Services.QueryType.INSERT , results , out recordsaffected);
+			dbconnection.ExecuteNonQuery("PML_ARCHIVE_LEASE_LATE_CHARGE_CONTROL" , "" , parameterColSaved , paramsCol , Sage.Data.CRE.QueryType.INSERT , results , out recordsaffected);
 			if (results.Columns.Count > 0)
 			{
 				return results;
@@ -160,16 +160,16 @@ namespace Sage.Data.CRE.PropertyManagement
 			return null;
 		}
 
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spCurrentLeaseLateChargeCustomFields() AS SELECT * FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spCurrentLeaseLateChargeCustomFields ")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureColumnsAttribute(new string[]{"*"})]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
-		public static System.Data.DataSet spCurrentLeaseLateChargeCustomFields(Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spCurrentLeaseLateChargeCustomFields() AS SELECT * FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spCurrentLeaseLateChargeCustomFields ")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[]{"*"})]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
+		public static System.Data.DataSet spCurrentLeaseLateChargeCustomFields(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet resultSet = new System.Data.DataSet();
 			// Output Columns in Query
@@ -182,7 +182,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			System.Collections.Hashtable fNametoTNameHash = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable resultTable;
-			resultTable = dbconnection.ExecuteScan("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , "" , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.ELNETIA.CMA.Services.LockAction.SlockOrNolock, "");
+			resultTable = dbconnection.ExecuteScan("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , "" , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.Data.CRE.LockAction.SlockOrNolock, "");
 			
 			resultSet.Tables.Add(resultTable);
 			if (resultTable != null)
@@ -193,16 +193,16 @@ namespace Sage.Data.CRE.PropertyManagement
 			return resultSet;
 		}
 
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseLateChargeCustomFieldsForLease (@leaseID String) AS SELECT * FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS WHERE ULLEASE=@leaseID")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseLateChargeCustomFieldsForLease [!String:leaseID:Default:@leaseID]")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureColumnsAttribute(new string[]{"*"})]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
-		public static System.Data.DataSet spLeaseLateChargeCustomFieldsForLease(string __paramleaseID, Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseLateChargeCustomFieldsForLease (@leaseID String) AS SELECT * FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS WHERE ULLEASE=@leaseID")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseLateChargeCustomFieldsForLease [!String:leaseID:Default:@leaseID]")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[]{"*"})]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
+		public static System.Data.DataSet spLeaseLateChargeCustomFieldsForLease(string __paramleaseID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet resultSet = new System.Data.DataSet();
 			// Output Columns in Query
@@ -216,7 +216,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			System.Collections.Hashtable fNametoTNameHash = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable resultTable;
-			resultTable = dbconnection.ExecuteScan("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , " ULLEASE = __paramleaseID " , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.ELNETIA.CMA.Services.LockAction.SlockOrNolock, "");
+			resultTable = dbconnection.ExecuteScan("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , " ULLEASE = __paramleaseID " , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.Data.CRE.LockAction.SlockOrNolock, "");
 			
 			resultSet.Tables.Add(resultTable);
 			if (resultTable != null)
@@ -227,34 +227,34 @@ namespace Sage.Data.CRE.PropertyManagement
 			return resultSet;
 		}
 
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spCurrentLeaseLateChargeCustomFields_DELETE (@Original_ULLEASE System.String, @Original_ULLREV System.UInt16) AS DELETE FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS WHERE ULLEASE=@Original_ULLEASE and ULLREV=@Original_ULLREV")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spCurrentLeaseLateChargeCustomFields_DELETE [!String:ULLEASE:Original:@Original_ULLEASE], [!UInt16:ULLREV:Original:@Original_ULLREV]")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {}, new string[] {}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
-		public static void spCurrentLeaseLateChargeCustomFields_DELETE(string __paramOriginal_ULLEASE, ushort __paramOriginal_ULLREV, Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spCurrentLeaseLateChargeCustomFields_DELETE (@Original_ULLEASE System.String, @Original_ULLREV System.UInt16) AS DELETE FROM PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS WHERE ULLEASE=@Original_ULLEASE and ULLREV=@Original_ULLREV")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spCurrentLeaseLateChargeCustomFields_DELETE [!String:ULLEASE:Original:@Original_ULLEASE], [!UInt16:ULLREV:Original:@Original_ULLREV]")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {}, new string[] {}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"}, new string[] {"PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS"})]
+		public static void spCurrentLeaseLateChargeCustomFields_DELETE(string __paramOriginal_ULLEASE, ushort __paramOriginal_ULLREV, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			// Input parameters
 			System.Collections.Hashtable paramsCol = new System.Collections.Hashtable();
 			paramsCol.Add("__paramOriginal_ULLEASE", __paramOriginal_ULLEASE);
 			paramsCol.Add("__paramOriginal_ULLREV", __paramOriginal_ULLREV);
 			recordsaffected = 0;
-			dbconnection.ExecuteNonQuery("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , " ULLEASE = __paramOriginal_ULLEASE   AND   ULLREV = __paramOriginal_ULLREV " , paramsCol , null , Sage.ELNETIA.CMA.Services.QueryType.DELETE , out recordsaffected);
+			dbconnection.ExecuteNonQuery("PML_LEASE_LATE_CHARGE_CUSTOM_FIELDS" , " ULLEASE = __paramOriginal_ULLEASE   AND   ULLREV = __paramOriginal_ULLREV " , paramsCol , null , Sage.Data.CRE.QueryType.DELETE , out recordsaffected);
 		}
 
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseRecurringCharges () AS SELECT * FROM PML_LEASE_LEASE_RECURRING_CHARGE")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecurringCharges ")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_LEASE_LEASE_RECURRING_CHARGE")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureColumnsAttribute(new string[]{"*"})]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"})]
-		public static System.Data.DataSet spLeaseRecurringCharges(Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseRecurringCharges () AS SELECT * FROM PML_LEASE_LEASE_RECURRING_CHARGE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecurringCharges ")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_LEASE_LEASE_RECURRING_CHARGE")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[]{"*"})]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"})]
+		public static System.Data.DataSet spLeaseRecurringCharges(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet resultSet = new System.Data.DataSet();
 			// Output Columns in Query
@@ -267,7 +267,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			System.Collections.Hashtable fNametoTNameHash = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable resultTable;
-			resultTable = dbconnection.ExecuteScan("PML_LEASE_LEASE_RECURRING_CHARGE" , "" , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.ELNETIA.CMA.Services.LockAction.SlockOrNolock, "");
+			resultTable = dbconnection.ExecuteScan("PML_LEASE_LEASE_RECURRING_CHARGE" , "" , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.Data.CRE.LockAction.SlockOrNolock, "");
 			
 			resultSet.Tables.Add(resultTable);
 			if (resultTable != null)
@@ -278,16 +278,16 @@ namespace Sage.Data.CRE.PropertyManagement
 			return resultSet;
 		}
 
-		[Sage.ELNETIA.CMA.Services.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseRecurringChargesForLease (@leaseID String) AS SELECT * FROM PML_LEASE_LEASE_RECURRING_CHARGE WHERE RCLEASE=@leaseID")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecurringChargesForLease [!String:leaseID:Default:@leaseID]")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureTableNameAttribute("PML_LEASE_LEASE_RECURRING_CHARGE")]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureColumnsAttribute(new string[]{"*"})]
-		[Sage.ELNETIA.CMA.Services.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"})]
-		public static System.Data.DataSet spLeaseRecurringChargesForLease(string __paramleaseID, Sage.ELNETIA.CMA.Services.IDataBridge dbconnection, out int recordsaffected)
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseRecurringChargesForLease (@leaseID String) AS SELECT * FROM PML_LEASE_LEASE_RECURRING_CHARGE WHERE RCLEASE=@leaseID")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecurringChargesForLease [!String:leaseID:Default:@leaseID]")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("PML_LEASE_LEASE_RECURRING_CHARGE")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[]{"*"})]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {"*"}, new string[] {"*"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"}, new string[] {"PML_LEASE_LEASE_RECURRING_CHARGE"})]
+		public static System.Data.DataSet spLeaseRecurringChargesForLease(string __paramleaseID, Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 			if (dbconnection == null)
 			{
-				throw new Sage.ELNETIA.CMA.Services.StoredProcedureException("Bad Connection");
+				throw new Sage.Data.CRE.StoredProcedureException("Bad Connection");
 			}
 			System.Data.DataSet resultSet = new System.Data.DataSet();
 			// Output Columns in Query
@@ -301,7 +301,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			System.Collections.Hashtable fNametoTNameHash = new System.Collections.Hashtable();
 			recordsaffected = 0;
 			System.Data.DataTable resultTable;
-			resultTable = dbconnection.ExecuteScan("PML_LEASE_LEASE_RECURRING_CHARGE" , " RCLEASE = __paramleaseID " , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.ELNETIA.CMA.Services.LockAction.SlockOrNolock, "");
+			resultTable = dbconnection.ExecuteScan("PML_LEASE_LEASE_RECURRING_CHARGE" , " RCLEASE = __paramleaseID " , paramsCol , orderbyCol , columnCollection , fNametoTNameHash , Sage.Data.CRE.LockAction.SlockOrNolock, "");
 			
 			resultSet.Tables.Add(resultTable);
 			if (resultTable != null)

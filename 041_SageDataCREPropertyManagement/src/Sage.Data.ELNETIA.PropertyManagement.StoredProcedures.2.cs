@@ -4,7 +4,7 @@ namespace Sage.Data.CRE.PropertyManagement {
     using System.Data;
     using System.Collections;
     
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
 
 

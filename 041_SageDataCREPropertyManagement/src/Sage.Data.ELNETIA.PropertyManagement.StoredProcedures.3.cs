@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Specialized;
-using Sage.Data.CRE.Infrastructure;
 
 namespace Sage.Data.CRE.PropertyManagement
 {

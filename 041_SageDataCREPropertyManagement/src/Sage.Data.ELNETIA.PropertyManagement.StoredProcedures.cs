@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.Data.CRE.PropertyManagement
 {
@@ -245,7 +244,7 @@ namespace Sage.Data.CRE.PropertyManagement
 				databaseParametersHash,
 				sortParams,
 				outputParametersHash,
-				Sage.Data.CRE.Interfaces.LockAction.NoLock, "");
+				Sage.Data.CRE.LockAction.NoLock, "");
 
 			ds.Tables.Add(datatable);
 			if(datatable != null)
@@ -302,7 +301,7 @@ namespace Sage.Data.CRE.PropertyManagement
 				databaseParametersHash,
 				sortParams,
 				outputParametersHash,
-				Sage.Data.CRE.Interfaces.LockAction.NoLock, "");
+				Sage.Data.CRE.LockAction.NoLock, "");
 
 			ds.Tables.Add(datatable);
 			if(datatable != null)
@@ -386,7 +385,7 @@ namespace Sage.Data.CRE.PropertyManagement
 				databaseParametersHash,
 				sortParams,
 				outputParametersHash,
-				Sage.Data.CRE.Interfaces.LockAction.NoLock, "");
+				Sage.Data.CRE.LockAction.NoLock, "");
 
 			ds.Tables.Add(datatable);
 			if(datatable != null)
@@ -443,7 +442,7 @@ namespace Sage.Data.CRE.PropertyManagement
 				databaseParametersHash,
 				sortParams,
 				outputParametersHash,
-				Sage.Data.CRE.Interfaces.LockAction.NoLock, "");
+				Sage.Data.CRE.LockAction.NoLock, "");
 
 			ds.Tables.Add(datatable);
 			if(datatable != null)

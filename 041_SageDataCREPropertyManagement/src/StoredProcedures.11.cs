@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 using System.Collections.Specialized;
 using System.Xml.Schema;
 

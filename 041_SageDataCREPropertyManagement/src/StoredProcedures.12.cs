@@ -2,16 +2,13 @@ namespace Sage.Data.CRE.PropertyManagement
 {
   using System.Collections;
   using System.Data;
-  using Sage.ELNETIA.Kinetic;
-  using Sage.ELNETIA.Kinetic.Parser;
-  using Sage.Connection;
   using System;
   using System.Collections.Specialized;
   
   /// <summary>
   /// store procedures
   /// </summary>
-  public class StoredProcedures
+  public partial class StoredProcedures
   {
     [
     StoredProcedureCall(@"call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseSalesVolCalYr ")
@@ -33,7 +30,7 @@ namespace Sage.Data.CRE.PropertyManagement
       Hashtable ordercolumns = new Hashtable();
       recordsaffected = 0;
       DataTable selecttable = null;
-      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @"", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Connection.LockAction.None, "");
+      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @"", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Data.CRE.LockAction.None, "");
       snippetdataset.Tables.Add(selecttable);
       if(selecttable != null)
       {
@@ -64,7 +61,7 @@ namespace Sage.Data.CRE.PropertyManagement
       Hashtable ordercolumns = new Hashtable();
       recordsaffected = 0;
       DataTable selecttable = null;
-      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @" CYLEASE = __paramleaseID ", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Connection.LockAction.None, "");
+      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @" CYLEASE = __paramleaseID ", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Data.CRE.LockAction.None, "");
       snippetdataset.Tables.Add(selecttable);
       if(selecttable != null)
       {
@@ -95,7 +92,7 @@ namespace Sage.Data.CRE.PropertyManagement
       parameterlist.Add("__paramOriginal_CYDSTMP", (object)__paramOriginal_CYDSTMP);
       parameterlist.Add("__paramOriginal_CYTSTMP", (object)__paramOriginal_CYTSTMP);
       recordsaffected = 0;
-      dbconnection.ExecuteNonQuery(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @" CYLEASE = __paramOriginal_CYLEASE   AND   CYREV = __paramOriginal_CYREV   AND   CYSLCAT = __paramOriginal_CYSLCAT   AND   CYYEAR = __paramOriginal_CYYEAR   AND   CYOSTMP = __paramOriginal_CYOSTMP   AND   CYDSTMP = __paramOriginal_CYDSTMP   AND   CYTSTMP = __paramOriginal_CYTSTMP ", parameterlist, null, Sage.Connection.QueryType.Delete, out recordsaffected);
+      dbconnection.ExecuteNonQuery(@"PMR_RETAIL_LEASE_SALES_VOL_CAL_YEAR", @" CYLEASE = __paramOriginal_CYLEASE   AND   CYREV = __paramOriginal_CYREV   AND   CYSLCAT = __paramOriginal_CYSLCAT   AND   CYYEAR = __paramOriginal_CYYEAR   AND   CYOSTMP = __paramOriginal_CYOSTMP   AND   CYDSTMP = __paramOriginal_CYDSTMP   AND   CYTSTMP = __paramOriginal_CYTSTMP ", parameterlist, null, Sage.Data.CRE.QueryType.Delete, out recordsaffected);
     }
 
     [
@@ -190,7 +187,7 @@ namespace Sage.Data.CRE.PropertyManagement
       parameterlist.Add("__paramCYSFTG", (double)__paramCYSFTG);
       parameterlist.Add("__paramCYRWID", (string)__paramCYRWID);
       DataTable resultsTable = new DataTable();
-      dbconnection.ExecuteNonQuery(@"PMR_ARCHIVE_LEASE_SALES_VOL_CAL_YEAR", "" , parameterlist, dictionarylist, Sage.Connection.QueryType.Insert, resultsTable, out recordsaffected);
+      dbconnection.ExecuteNonQuery(@"PMR_ARCHIVE_LEASE_SALES_VOL_CAL_YEAR", "" , parameterlist, dictionarylist, Sage.Data.CRE.QueryType.Insert, resultsTable, out recordsaffected);
       if (resultsTable.Columns.Count > 0) return resultsTable;
       else return null;    }
 
@@ -214,7 +211,7 @@ namespace Sage.Data.CRE.PropertyManagement
       Hashtable ordercolumns = new Hashtable();
       recordsaffected = 0;
       DataTable selecttable = null;
-      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @"", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Connection.LockAction.None, "");
+      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @"", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Data.CRE.LockAction.None, "");
       snippetdataset.Tables.Add(selecttable);
       if(selecttable != null)
       {
@@ -245,7 +242,7 @@ namespace Sage.Data.CRE.PropertyManagement
       Hashtable ordercolumns = new Hashtable();
       recordsaffected = 0;
       DataTable selecttable = null;
-      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @" TYLEASE = __paramleaseID ", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Connection.LockAction.None, "");
+      selecttable = dbconnection.ExecuteScan(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @" TYLEASE = __paramleaseID ", parameterlist, selectlist, selectcolumns, ordercolumns, Sage.Data.CRE.LockAction.None, "");
       snippetdataset.Tables.Add(selecttable);
       if(selecttable != null)
       {
@@ -276,7 +273,7 @@ namespace Sage.Data.CRE.PropertyManagement
       parameterlist.Add("__paramOriginal_TYDSTMP", (object)__paramOriginal_TYDSTMP);
       parameterlist.Add("__paramOriginal_TYTSTMP", (object)__paramOriginal_TYTSTMP);
       recordsaffected = 0;
-      dbconnection.ExecuteNonQuery(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @" TYLEASE = __paramOriginal_TYLEASE   AND   TYREV = __paramOriginal_TYREV   AND   TYSCAT = __paramOriginal_TYSCAT   AND   TYTFYE = __paramOriginal_TYTFYE   AND   TYOSTMP = __paramOriginal_TYOSTMP   AND   TYDSTMP = __paramOriginal_TYDSTMP   AND   TYTSTMP = __paramOriginal_TYTSTMP ", parameterlist, null, Sage.Connection.QueryType.Delete, out recordsaffected);
+      dbconnection.ExecuteNonQuery(@"PMR_RETAIL_LEASE_SALES_VOL_TNT_YEAR", @" TYLEASE = __paramOriginal_TYLEASE   AND   TYREV = __paramOriginal_TYREV   AND   TYSCAT = __paramOriginal_TYSCAT   AND   TYTFYE = __paramOriginal_TYTFYE   AND   TYOSTMP = __paramOriginal_TYOSTMP   AND   TYDSTMP = __paramOriginal_TYDSTMP   AND   TYTSTMP = __paramOriginal_TYTSTMP ", parameterlist, null, Sage.Data.CRE.QueryType.Delete, out recordsaffected);
     }
   }
 }

@@ -1,7 +1,6 @@
 namespace Sage.Data.CRE.PropertyManagement
 {
 	using System;
-	using Sage.Connection.Interfaces;
 	using System.Collections;
 
 	public partial class StoredProcedures

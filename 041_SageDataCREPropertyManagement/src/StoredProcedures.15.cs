@@ -7,10 +7,9 @@ namespace Sage.Data.CRE.PropertyManagement
 
 	using System.Data;
 
-	using Sage.Data.CRE.Interfaces;
 
-	using IDataBridge = Sage.Data.CRE.Interfaces.IDataBridge;
-	using QueryType = Sage.Data.CRE.Interfaces.QueryType;
+	using IDataBridge = Sage.Data.CRE.IDataBridge;
+	using QueryType = Sage.Data.CRE.QueryType;
 
 	public partial class StoredProcedures
 	{
@@ -361,7 +360,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			paramDefaults.Add("__paramRCRWID", __paramRCRWID);
 
 			DataTable resultDataTable = new DataTable();
-			dbconnection.ExecuteNonQuery("PMV_ARCHIVE_LEASE_RECOV_CONTROLS", "",paramDefaults, paramCollection, QueryType.SELECT, resultDataTable, out recordsaffected);
+			dbconnection.ExecuteNonQuery("PMV_ARCHIVE_LEASE_RECOV_CONTROLS", "",paramDefaults, paramCollection, QueryType.INSERT, resultDataTable, out recordsaffected);
 
 			if( resultDataTable.Columns.Count > 0 )
 			{

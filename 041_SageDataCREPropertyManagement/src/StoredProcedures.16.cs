@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.Data.CRE.PropertyManagement
 {

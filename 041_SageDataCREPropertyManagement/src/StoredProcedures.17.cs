@@ -3,13 +3,12 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Specialized;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.PropertyManagement
 {
     /// <summary>
     /// Contains stored procedure call to the DBMS.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         [StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecovHistory_INSERT [!String:RHLEASE:Default:@RHLEASE], [!Byte:RHREV:Default:@RHREV], [!String:RHCT:Default:@RHCT], [!String:RHUNIT:Default:@RHUNIT], [!DateTime:RHFROM:Default:@RHFROM], [!DateTime:RHTO:Default:@RHTO], [!Double:RHAE:Default:@RHAE], [!Double:RHPROJ:Default:@RHPROJ], [!Double:RHRS:Default:@RHRS], [!Double:RHES:Default:@RHES], [!Double:RHFS:Default:@RHFS], [!Double:RHPC:Default:@RHPC], [!Double:RHAA:Default:@RHAA], [!Double:RHEC:Default:@RHEC], [!Double:RHAF:Default:@RHAF], [!String:RHRWID:Default:@RHRWID]")]
         [StoredProcedureAliasInformationAttribute(new string[] { }, new string[] { }, new string[] { "PMV_ARCHIVE_LEASE_RECOV_HISTORY" }, new string[] { "PMV_ARCHIVE_LEASE_RECOV_HISTORY" })]
@@ -81,7 +80,7 @@ namespace Sage.Data.CRE.PropertyManagement
           System.Collections.Hashtable __paramlen = new System.Collections.Hashtable();
           recordsaffected = 0;
           System.Data.DataTable dataTable = null;
-          dataTable = dbconnection.ExecuteScan("PMV_RECOVERY_LEASE_RECOV_BASIS_RESULTS", "", __param, __parammode, columnsCollection, __paramlen, Sage.Data.CRE.Interfaces.LockAction.None, "");
+          dataTable = dbconnection.ExecuteScan("PMV_RECOVERY_LEASE_RECOV_BASIS_RESULTS", "", __param, __parammode, columnsCollection, __paramlen, Sage.Data.CRE.LockAction.None, "");
           dataSet.Tables.Add(dataTable);
           if (null != dataTable)
           {
@@ -114,7 +113,7 @@ namespace Sage.Data.CRE.PropertyManagement
           System.Collections.Hashtable __paramlen = new System.Collections.Hashtable();
           recordsaffected = 0;
           System.Data.DataTable dataTable = null;
-          dataTable = dbconnection.ExecuteScan("PMV_RECOVERY_LEASE_RECOV_BASIS_RESULTS", " BRLEASE = __paramleaseID ", __param, __parammode, columnsCollection, __paramlen, Sage.Data.CRE.Interfaces.LockAction.None, "");
+          dataTable = dbconnection.ExecuteScan("PMV_RECOVERY_LEASE_RECOV_BASIS_RESULTS", " BRLEASE = __paramleaseID ", __param, __parammode, columnsCollection, __paramlen, Sage.Data.CRE.LockAction.None, "");
           dataSet.Tables.Add(dataTable);
           if (null != dataTable)
           {
@@ -153,7 +152,7 @@ namespace Sage.Data.CRE.PropertyManagement
 "  AND   BRCT = __paramOriginal_BRCT " +
 "  AND   BRUNIT = __paramOriginal_BRUNIT " +
 "  AND   BREC = __paramOriginal_BREC " +
-"  AND   BRMY = __paramOriginal_BRMY ", __param, (System.Collections.Hashtable)null, Sage.Data.CRE.Interfaces.QueryType.Delete, out recordsaffected);
+"  AND   BRMY = __paramOriginal_BRMY ", __param, (System.Collections.Hashtable)null, Sage.Data.CRE.QueryType.Delete, out recordsaffected);
         }
     }
 }

@@ -1,14 +1,11 @@
 using System;
-using Sage.Connection;
-using Sage.Database;
 using System.Data;
 using System.Collections;
-using Sage.Platform.PortalWilly.Exceptions;
 
 namespace Sage.Data.CRE.PropertyManagement
 {
 	/// <summary/>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		/// <summary>
 		/// 	<para>
@@ -985,7 +982,7 @@ namespace Sage.Data.CRE.PropertyManagement
 			recordsaffected = 0;
 			DataTable returnValue = null;
 			returnValue = dbconnection.ExecuteScan("IAI_ISSUE_ISSUE", " PMLEASE = __paramleaseID " +
-					"  AND   STATU <> 3 ", parameters, requiredProperties, columns, additionalColumnReplacements, global::Sage.Connection.LockAction.LockDipper, "");
+					"  AND   STATU <> 3 ", parameters, requiredProperties, columns, additionalColumnReplacements, global::Sage.Data.CRE.LockAction.LockDipper, "");
 			tableResults.Tables.Add(returnValue);
 			if (returnValue != null)
 			{

@@ -4,10 +4,9 @@ using System.Collections.Specialized;
 using System.Data; 
 using System.Data.SqlClient; 
 using System.Data.OleDb;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.PropertyManagement
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{        
         [StoredProcedureAliasInformation(new string[] {"OILEASE", "OILSREV"}, new string[]
             {"OILEASE", "OILSREV"}, new string[] {"__parampmtTableName<PMT_CURRENT_OPEN_ITEM>"}, new string[]
@@ -32,7 +31,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " OILEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " OILEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             
@@ -69,7 +68,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " CFLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " CFLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             
@@ -107,7 +106,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " LALEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " LALEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             
@@ -145,7 +144,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " ETLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " ETLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             
@@ -185,7 +184,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " FPLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " FPLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             
@@ -223,7 +222,7 @@ namespace Sage.Data.CRE.PropertyManagement
             recordsaffected = 0;
             System.Data.DataTable result_table_1 = null;
             
-            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " SVLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.Interfaces.LockAction.NO_LOCK, "");
+            result_table_1 = dbconnection.ExecuteScan("__parampmtTableName", " SVLEASE = __paramleaseID ", __haStrTableNameValues, __strTableNameToLinkStrs, __selectFields, __haLockTableNames, Sage.Data.CRE.LockAction.NO_LOCK, "");
             
             __resultDataSet.Tables.Add(result_table_1);
             

@@ -2,13 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
 
 #line 1 ".\StoredProcedures.cs"
 namespace Sage.Data.CRE.PropertyManagement
 {
 
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 
 		[StoredProcedureAliasInformation(new string[] { }, new string[] { }, new string[] { "PML_LEASE_LEASE_RECURRING_CHARGE" }, new string[] { "PML_LEASE_LEASE_RECURRING_CHARGE" })][StoredProcedureCall("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseRecurringCharges_DELETE [!String:RCLEASE:Original:@Original_RCLEASE], [!UInt16:RCREV:Original:@Original_RCREV], [!String:RCCT:Original:@Original_RCCT], [!String:RCUNIT:Original:@Original_RCUNIT], [!String:RCOSTMP:Original:@Original_RCOSTMP], [!DateTime:RCDSTMP:Original:@Original_RCDSTMP], [!DateTime:RCTSTMP:Original:@Original_RCTSTMP]")][StoredProcedureTableName("PML_LEASE_LEASE_RECURRING_CHARGE")][StoredProcedureOriginalQuery("CREATE PROCEDURE spLeaseRecurringCharges_DELETE (@Original_RCLEASE System.String, @Original_RCREV System.UInt16, @Original_RCCT System.String, @Original_RCUNIT System.String, @Original_RCOSTMP System.String, @Original_RCDSTMP System.DateTime, @Original_RCTSTMP System.DateTime) AS DELETE FROM PML_LEASE_LEASE_RECURRING_CHARGE WHERE RCLEASE=@Original_RCLEASE and RCREV=@Original_RCREV and RCCT=@Original_RCCT and RCUNIT=@Original_RCUNIT and RCOSTMP=@Original_RCOSTMP and RCDSTMP=@Original_RCDSTMP and RCTSTMP=@Original_RCTSTMP")]

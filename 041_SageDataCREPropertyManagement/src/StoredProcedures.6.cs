@@ -2,10 +2,9 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.PropertyManagement{
     
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
 
         [StoredProcedureAliasInformationAttribute(new string[] {}, 

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Common;
 
 public partial class StoredProcedures {
   [StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spLeaseBrokerComControls () AS SELECT * FROM PML_LEASE_LEASE_BROKER_COM_CONTROLS")]

@@ -2,11 +2,10 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
-using Sage.Data.CRE.Interfaces ;
 
 namespace Sage.Data.CRE.PropertyManagement
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[StoredProcedureCall("call tspath://shared/Sage.Data.CRE.PropertyManagement.StoredProcedures.dll;Sage.Data.CRE.PropertyManagement.StoredProcedures;spLeaseAccumCalendarYr_DELETE [!String:LCLEASE:Original:@Original_LCLEASE], [!UInt16:LCREV:Original:@Original_LCREV], [!String:LCACCID:Original:@Original_LCACCID], [!UInt16:LCYR:Original:@Original_LCYR], [!String:LCOSTMP:Original:@Original_LCOSTMP], [!DateTime:LCDSTMP:Original:@Original_LCDSTMP], [!DateTime:LCTSTMP:Original:@Original_LCTSTMP]")]
 		[StoredProcedureTableName("PMA_ACCUM_LEASE_ACCUM_CALENDAR_YR")]

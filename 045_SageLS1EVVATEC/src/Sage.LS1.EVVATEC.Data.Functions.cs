@@ -13,7 +13,7 @@ namespace Sage.LS1.EVVATEC
     /// <summary>
     ///Represents the strongly named DataTable class / stored procedures.
     ///</summary>
-    public class StoredProcedures {
+    public partial class StoredProcedures {
         
         /// <summary>
         /// Execute QXM_MASTER_SECURITYUSER_DELETE

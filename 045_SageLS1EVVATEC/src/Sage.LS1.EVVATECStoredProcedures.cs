@@ -8,7 +8,7 @@ namespace Sage.LS1.EVVATEC
    using System.Data.OleDb;
    using Sage.Data.CRE;
 
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute(@"CREATE PROCEDURE QXM_MASTER_SECURITYACTIVITY_INSERT (@SAACTID System.String, @SAACTNM System.String, @SADPLNM System.String, @SADESC System.String, @SADSBL System.Boolean, @SALV1DS System.String, @SALV2DS System.String, @SALV1DF System.String, @SALV2DF System.String, @SAALTAI System.String, @SACMPID System.String, @SAOSTMP System.String, @SADSTMP System.DateTime, @SATSTMP System.DateTime) AS INSERT INTO QXM_MASTER_SECURITYACTIVITY (SAACTID, SAACTNM, SADPLNM, SADESC, SADSBL, SALV1DS, SALV2DS, SALV1DF, SALV2DF, SAALTAI, SACMPID, SAOSTMP, SADSTMP, SATSTMP) VALUES(@SAACTID, @SAACTNM, @SADPLNM, @SADESC, @SADSBL, @SALV1DS, @SALV2DS, @SALV1DF, @SALV2DF, @SAALTAI, @SACMPID, @SAOSTMP, @SADSTMP, @SATSTMP)")]
 		[Sage.Data.CRE.StoredProcedureCallAttribute(@"call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;QXM_MASTER_SECURITYACTIVITY_INSERT [!String:SAACTID:Default:@SAACTID], [!String:SAACTNM:Default:@SAACTNM], [!String:SADPLNM:Default:@SADPLNM], [!String:SADESC:Default:@SADESC], [!Boolean:SADSBL:Default:@SADSBL], [!String:SALV1DS:Default:@SALV1DS], [!String:SALV2DS:Default:@SALV2DS], [!String:SALV1DF:Default:@SALV1DF], [!String:SALV2DF:Default:@SALV2DF], [!String:SAALTAI:Default:@SAALTAI], [!String:SACMPID:Default:@SACMPID], [!String:SAOSTMP:Default:@SAOSTMP], [!DateTime:SADSTMP:Default:@SADSTMP], [!DateTime:SATSTMP:Default:@SATSTMP]")]

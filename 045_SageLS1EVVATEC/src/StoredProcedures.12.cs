@@ -9,7 +9,7 @@ using Sage.Data.CRE;
 
 namespace Sage.LS1.EVVATEC
 {
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         [StoredProcedureAliasInformation(
              new string[] {

@@ -12,7 +12,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("QXM_MASTER_SECURITYUSER.SUUSRNM", "QXM_MASTER_SECURITYUSER.SUDESC", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUOST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUDST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUTST")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SUUSRNM", "SUDESC", "SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYUSER.SUUSRNM", "QXM_MASTER_SECURITYUSER.SUDESC", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUOST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUDST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER", "QXM_MASTER_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER", "QXM_MASTER_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-    [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityRoleIdWithName [!String:SecurityRoleId:Default:@SecurityRoleId]")]
+    [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityRoleIdWithName [!String:SecurityRoleId:Default:@SecurityRoleId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectByFKSecurityRoleIdWithName(String __paramSecurityRoleId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -55,7 +55,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityUserId [!String:SecurityUserId:Default:@SecurityUserId]")]
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityUserId [!String:SecurityUserId:Default:@SecurityUserId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectByFKSecurityUserId(String __paramSecurityUserId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -89,7 +89,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("QXM_MASTER_SECURITYROLE.SRRLNAM", "QXM_MASTER_SECURITYROLE.SRDESC", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUOST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUDST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUTST")]
         [StoredProcedureAliasInformationAttribute(new String[] {"SRRLNAM", "SRDESC", "SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE.SRRLNAM", "QXM_MASTER_SECURITYROLE.SRDESC", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUOST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUDST", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER", "QXM_MASTER_SECURITYROLE"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER", "QXM_MASTER_SECURITYROLE"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityUserIdWithName [!String:SecurityUserId:Default:@SecurityUserId]")]
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectByFKSecurityUserIdWithName [!String:SecurityUserId:Default:@SecurityUserId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectByFKSecurityUserIdWithName(String __paramSecurityUserId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -132,7 +132,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityRoleId [!String:SecurityRoleId:Default:@SecurityRoleId]")]
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityRoleId [!String:SecurityRoleId:Default:@SecurityRoleId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectBySecurityRoleId(String __paramSecurityRoleId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -166,7 +166,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityRoleIdSecurityUserId [!String:SecurityRoleId:Default:@SecurityRoleId], [!String:SecurityUserId:Default:@SecurityUserId]")]
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityRoleIdSecurityUserId [!String:SecurityRoleId:Default:@SecurityRoleId], [!String:SecurityUserId:Default:@SecurityUserId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectBySecurityRoleIdSecurityUserId(String __paramSecurityRoleId, String __paramSecurityUserId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -201,7 +201,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"SRSURID", "SRSUUID", "SRSUOST", "SRSUDST", "SRSUTST"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityUserId [!String:SecurityUserId:Default:@SecurityUserId]")]
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_SecurityUser__SelectBySecurityUserId [!String:SecurityUserId:Default:@SecurityUserId]")]
         public static System.Data.DataSet SecurityRole_SecurityUser__SelectBySecurityUserId(String __paramSecurityUserId, IDataBridge dbconnection, out int recordsaffected)
         {
             if (dbconnection == null)
@@ -235,7 +235,7 @@ namespace Sage.LS1.EVVATEC
     [StoredProcedureColumnsAttribute("QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYUSER.SUUSRNM", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE.SRRLNAM")]
     [StoredProcedureAliasInformationAttribute(new String[] {"SRSUUID", "SUUSRNM", "SRSURID", "SRRLNAM"}, new String[] {"QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSUUID", "QXM_MASTER_SECURITYUSER.SUUSRNM", "QXM_MASTER_SECURITYROLE_SECURITYUSER.SRSURID", "QXM_MASTER_SECURITYROLE.SRRLNAM"}, new String[] {"QXM_MASTER_SECURITYUSER", "QXM_MASTER_SECURITYROLE", "QXM_MASTER_SECURITYROLE_SECURITYUSER"}, new String[] {"QXM_MASTER_SECURITYUSER", "QXM_MASTER_SECURITYROLE", "QXM_MASTER_SECURITYROLE_SECURITYUSER"})]
     [StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYUSER")]
-    [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.WellaRix.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_UserRolesAssociations ")]
+    [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityRole_UserRolesAssociations ")]
     public static System.Data.DataSet SecurityRole_UserRolesAssociations(IDataBridge dbconnection, out int recordsaffected)
     {
       if (dbconnection == null)

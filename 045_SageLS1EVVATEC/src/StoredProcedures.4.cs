@@ -6,7 +6,7 @@ using Sage.Data.CRE;
 
 namespace Sage.LS1.EVVATEC
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[StoredProcedureTableNameAttribute("QXM_MASTER_SECURITYROLE")]
 		[StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE QXM_MASTER_SECURITYROLE_UPDATE ( @Original_SRRLID System.String, @SRRLNAM System.String, @Original_SRRLNAM System.String, @SRDESC System.String, @Original_SRDESC System.String, @SRDSBL System.Boolean, @Original_SRDSBL System.Boolean, @SRSYSRL System.Boolean, @Original_SRSYSRL System.Boolean, @SRDISPL System.Boolean, @Original_SRDISPL System.Boolean, @SRRGUID System.String, @Original_SRRGUID System.String, @SROSTMP System.String, @Original_SROSTMP System.String, @SRDSTMP System.DateTime, @Original_SRDSTMP System.DateTime, @SRTSTMP System.DateTime, @Original_SRTSTMP System.DateTime) AS UPDATE QXM_MASTER_SECURITYROLE SET SRRLNAM=@SRRLNAM, SRDESC=@SRDESC, SRDSBL=@SRDSBL, SRSYSRL=@SRSYSRL, SRDISPL=@SRDISPL, SRRGUID=@SRRGUID, SROSTMP=@SROSTMP, SRDSTMP=@SRDSTMP, SRTSTMP=@SRTSTMP WHERE SRRLID=@Original_SRRLID and SRRLNAM=@Original_SRRLNAM and SRDESC=@Original_SRDESC and SRDSBL=@Original_SRDSBL and SRSYSRL=@Original_SRSYSRL and SRDISPL=@Original_SRDISPL and SRRGUID=@Original_SRRGUID and SROSTMP=@Original_SROSTMP and SRDSTMP=@Original_SRDSTMP and SRTSTMP=@Original_SRTSTMP")]

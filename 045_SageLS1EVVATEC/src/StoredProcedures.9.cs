@@ -7,7 +7,7 @@ namespace Sage.LS1.EVVATEC {
 
     // Class:  StoredProcedures
 
-    public class StoredProcedures {
+    public partial class StoredProcedures {
 
         [StoredProcedureCallAttribute("call tspath://shared/Sage.LS1.EVVATECStoredProcedures.dll;Sage.LS1.EVVATEC.StoredProcedures;SecurityActivity_SecurityActivityCategory__SelectByFKSecurityActivityCategoryId [!String:SecurityActivityCategoryId:Default:@SecurityActivityCategoryId]")]
         [StoredProcedureOriginalQueryAttribute("create procedure SecurityActivity_SecurityActivityCategory__SelectByFKSecurityActivityCategoryId (@SecurityActivityCategoryId System.String) AS SELECT SASACAI, SASACCI, SASACOS, SASACDS, SASACTS FROM QXM_MASTER_ACTIVITY_TO_CATEGORY WHERE SASACCI=@SecurityActivityCategoryId")]
@@ -56,7 +56,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable);
             if ((_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -134,7 +134,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable);
             if ((_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -190,7 +190,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable);
             if ((_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -268,7 +268,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable);
             if ((_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -325,7 +325,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable);
             if ((_QXM_MASTER_ACTIVITY_TO_CATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -367,7 +367,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "");
+                LockAction.None, "");
             dataSet.Tables.Add(_QXM_MASTER_SECURITYACTIVITYCATEGORYDataTable);
             if ((_QXM_MASTER_SECURITYACTIVITYCATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"";
@@ -456,7 +456,7 @@ namespace Sage.LS1.EVVATEC {
                 _fieldList,
                 _columns,
                 _aliasList,
-                LockAction.Lock, "SACLNUM");
+                LockAction.None, "SACLNUM");
             dataSet.Tables.Add(_QXM_MASTER_SECURITYACTIVITYCATEGORYDataTable);
             if ((_QXM_MASTER_SECURITYACTIVITYCATEGORYDataTable != null)) {
                 dataSet.Tables[0].DefaultView.Sort = @"SACLNUM";

@@ -7,7 +7,6 @@ using StringCollection = System.Collections.Specialized.StringCollection;
 using Sage.LiveCode;
 using Sage.LiveCode.CodeSpace;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 
 
 namespace Sage.Data.CRE.JobCost
@@ -22,7 +21,7 @@ namespace Sage.Data.CRE.JobCost
 		[StoredProcedureColumns(new string[] {"CGLPRFX"})]
 		[StoredProcedureTableName("JCM_MASTER_JC_COST_CONTROLS")]
 			
-		public static DataSet spJCUsePrefix(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCUsePrefix(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -70,7 +69,7 @@ namespace Sage.Data.CRE.JobCost
 		[StoredProcedureColumns(new string[] {"PBLEVEL"})]
 		[StoredProcedureTableName("JCM_MASTER_JC_COST_CONTROLS")]
 			
-		public static DataSet spJCBillingLevel(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCBillingLevel(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -118,7 +117,7 @@ namespace Sage.Data.CRE.JobCost
 		[StoredProcedureColumns(new string[] {"JOB"})]
 		[StoredProcedureTableName("JCM_MASTER_JOB")]
 			
-		public static DataSet spJCJobExists(string __paramjob,Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCJobExists(string __paramjob,Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -168,7 +167,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"JOB"})]
 		[StoredProcedureTableName("JCM_MASTER_JOB")]
 			
-		public static DataSet spJCJobCount(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCJobCount(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -208,7 +207,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"IIC"})]
 		[StoredProcedureTableName("CNC_ACTIVE_CONTRACT_ITEM")]
 			
-		public static DataSet spCNUniqueJobContractLinks(string __paramjob,Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spCNUniqueJobContractLinks(string __paramjob,Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -258,7 +257,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"IIJOB","IIEXTRA"})]
 		[StoredProcedureTableName("CNC_ACTIVE_CONTRACT_ITEM")]
 			
-		public static DataSet spCNUniqueContractJobLinks(string __paramcontract,Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spCNUniqueContractJobLinks(string __paramcontract,Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -309,7 +308,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"XJOB","EXTRA","XDESC","XSTATUS"})]
 		[StoredProcedureTableName("JCM_MASTER_EXTRA")]
 			
-		public static DataSet spJCAllExtrasGeneralInfo(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCAllExtrasGeneralInfo(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -360,7 +359,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"PJOB","PEXTRA","PHASE","PDESC"})]
 		[StoredProcedureTableName("JCM_MASTER_COST_CODE")]
 			
-		public static DataSet spJCAllCostCodesGeneralInfo(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCAllCostCodesGeneralInfo(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -411,7 +410,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"PJOB","PEXTRA","PHASE","PDESC","PSTATUS","PGPHASE","PCTYPE","PTLEST","PTMEST","PTSEST","PTEEST","PTBEST","PTOEST","PPUDESC"})]
 		[StoredProcedureTableName("JCM_MASTER_COST_CODE")]
 			
-		public static DataSet spJCAllCostCodesForSCA(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCAllCostCodesForSCA(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -472,7 +471,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"SPHASE","SPDESC"})]
 		[StoredProcedureTableName("JCM_MASTER_STANDARD_COST_CODE")]
 			
-		public static DataSet JCCostCodeList_Select(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet JCCostCodeList_Select(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -521,7 +520,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"SPHASE","SPDESC","SPGPHAS","SPCTYPE","SPOVRHT","SPUDESC","SPCUDSC","SPSNDBL","SPCACCA","SPCACCB","SPCACCC","SPTAXEX","SPUEWSL","SPCAT1","SPCAT2","SPCAT3","SPCAT4","SPCAT5","SPCAT6","SPCAT7","SPCAT8","SPCAT9","SPCAT10","SPCAT11","SPCAT12","SPUD1","SPUD2","SPUD3","SPUD4","SPUD5","SPUD6","SPUD7","SPUD8","SPUD9","SPUD10","SPUD11","SPUD12"})]
 		[StoredProcedureTableName("JCM_MASTER_STANDARD_COST_CODE")]
 			
-		public static DataSet spJCStandardCostCode(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCStandardCostCode(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )
@@ -605,7 +604,7 @@ Sage.LiveCode.CodeSpace.Aggregates.COUNT(dataset);
 		[StoredProcedureColumns(new string[] {"SPHASE","SPDESC","SPGPHAS","SPCTYPE","SPOVRHT","SPUDESC","SPCUDSC","SPSNDBL","SPCACCA","SPCACCB","SPCACCC","SPTAXEX","SPUEWSL"})]
 		[StoredProcedureTableName("JCM_MASTER_STANDARD_COST_CODE")]
 			
-		public static DataSet spJCStandardGroupCostCode(Sage.Data.CRE.Interfaces.IDataBridge dbconnection, out int recordsaffected)
+		public static DataSet spJCStandardGroupCostCode(Sage.Data.CRE.IDataBridge dbconnection, out int recordsaffected)
 		{
 
 			if( null == dbconnection )

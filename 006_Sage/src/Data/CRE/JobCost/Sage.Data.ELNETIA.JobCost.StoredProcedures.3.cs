@@ -2,7 +2,7 @@ using System;
 
 namespace Sage.Data.CRE.JobCost
 {
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         [StoredProcedureOriginalQuery("CREATE PROCEDURE spCreateJCM() AS CREATE FILE \"MASTER.JCM\" WITH \"JCM,0\"")]
         [StoredProcedureCall("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spCreateJCM ")]

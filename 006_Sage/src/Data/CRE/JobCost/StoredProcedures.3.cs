@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using System.Collections;
-using Sage.Data.BusinessObjects;
-using Sage.Data.CRE.Interfaces.BusinessObjects;
-using Sage.Data.MasterData;
 
 namespace Sage.Data.CRE.JobCost
 {
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		/// <summary>
 		/// 
@@ -174,7 +171,7 @@ recordsaffected = 0 ;
 
 System.Data.DataTable tbl=null;
 
-tbl = dbconnection.ExecuteScan("JCM_MASTER_STANDARD_COST_CODE", "", insertClause, equalsClause, parameterlist, orderClause, Sage.Data.MasterData.LockAction.NoLock, "");
+tbl = dbconnection.ExecuteScan("JCM_MASTER_STANDARD_COST_CODE", "", insertClause, equalsClause, parameterlist, orderClause, Sage.Data.CRE.LockAction.NoLock, "");
 
 ds.Tables.Add(tbl);
 

@@ -8,8 +8,8 @@ namespace Sage.Data.CRE.JobCost
 		/// <summary>
 		/// Looking for Non-Group cost codes only.
 		/// </summary>
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob(@job String) AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM    JCM_MASTER_COST_CODE WHERE PJOB = @job AND PGPHASE = False")]
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob(@job String) AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM    JCM_MASTER_COST_CODE WHERE PJOB = @job AND PGPHASE = False")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"PJOB",
 				"PEXTRA",
 				"PHASE",
@@ -24,9 +24,9 @@ namespace Sage.Data.CRE.JobCost
 				"PTAXEX",
 				"PUEWSL",
 				"PTEST"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob [!String:job:Default:@job]")]
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob [!String:job:Default:@job]")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"PJOB",
 			"PEXTRA",
 			"PHASE",
@@ -95,7 +95,7 @@ namespace Sage.Data.CRE.JobCost
 			return __dataset;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"PJOB",
 				"PEXTRA",
 				"PHASE",
@@ -110,9 +110,9 @@ namespace Sage.Data.CRE.JobCost
 				"PTAXEX",
 				"PUEWSL",
 				"PTEST"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCGroupCostCodesByJob [!String:job:Default:@job]")]
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCGroupCostCodesByJob [!String:job:Default:@job]")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"PJOB",
 			"PEXTRA",
 			"PHASE",
@@ -143,7 +143,7 @@ namespace Sage.Data.CRE.JobCost
 			"PTEST"}, new string[] {
 			"JCM_MASTER_COST_CODE"}, new string[] {
 			"JCM_MASTER_COST_CODE"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCGroupCostCodesByJob(@job String) AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM    JCM_MASTER_COST_CODE WHERE PJOB = @job AND PGPHASE = True")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCGroupCostCodesByJob(@job String) AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM    JCM_MASTER_COST_CODE WHERE PJOB = @job AND PGPHASE = True")]
 		public static System.Data.DataSet spJCGroupCostCodesByJob(string __paramjob, IDataBridge dbconnection, out int recordsaffected)
 		{
 			if ((dbconnection == null))
@@ -182,14 +182,14 @@ namespace Sage.Data.CRE.JobCost
 			return __dataset;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 		}, new string[] {
 		}, new string[] {
 			"JCM_MASTER_COST_CODE"}, new string[] {
 			"JCM_MASTER_COST_CODE"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob_INSERT (@PJOB System.String,@PEXTRA System.String,@PHASE System.String,@PDESC System.String,@PGPHASE System.Boolean,@PUDESC System.String,@PCSTACC System.String,@PPUDESC System.String,@PCTYPE System.Int16,@POVRHT System.String,@PSNDBL System.Boolean,@PTAXEX System.String,@PUEWSL System.Boolean) AS insert into JCM_MASTER_COST_CODE ( PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL) VALUES( @PJOB, @PEXTRA, @PHASE, @PDESC, @PGPHASE, @PUDESC, @PCSTACC, @PPUDESC, @PCTYPE, @POVRHT, @PSNDBL, @PTAXEX, @PUEWSL)")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob_INSERT [!String:PJOB:Default:@PJOB], [!String:PEXTRA:Default:@PEXTRA], [!String:PHASE:Default:@PHASE], [!String:PDESC:Default:@PDESC], [!Boolean:PGPHASE:Default:@PGPHASE], [!String:PUDESC:Default:@PUDESC], [!String:PCSTACC:Default:@PCSTACC], [!String:PPUDESC:Default:@PPUDESC], [!Int16:PCTYPE:Default:@PCTYPE], [!String:POVRHT:Default:@POVRHT], [!Boolean:PSNDBL:Default:@PSNDBL], [!String:PTAXEX:Default:@PTAXEX], [!Boolean:PUEWSL:Default:@PUEWSL]")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob_INSERT (@PJOB System.String,@PEXTRA System.String,@PHASE System.String,@PDESC System.String,@PGPHASE System.Boolean,@PUDESC System.String,@PCSTACC System.String,@PPUDESC System.String,@PCTYPE System.Int16,@POVRHT System.String,@PSNDBL System.Boolean,@PTAXEX System.String,@PUEWSL System.Boolean) AS insert into JCM_MASTER_COST_CODE ( PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL) VALUES( @PJOB, @PEXTRA, @PHASE, @PDESC, @PGPHASE, @PUDESC, @PCSTACC, @PPUDESC, @PCTYPE, @POVRHT, @PSNDBL, @PTAXEX, @PUEWSL)")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob_INSERT [!String:PJOB:Default:@PJOB], [!String:PEXTRA:Default:@PEXTRA], [!String:PHASE:Default:@PHASE], [!String:PDESC:Default:@PDESC], [!Boolean:PGPHASE:Default:@PGPHASE], [!String:PUDESC:Default:@PUDESC], [!String:PCSTACC:Default:@PCSTACC], [!String:PPUDESC:Default:@PPUDESC], [!Int16:PCTYPE:Default:@PCTYPE], [!String:POVRHT:Default:@POVRHT], [!Boolean:PSNDBL:Default:@PSNDBL], [!String:PTAXEX:Default:@PTAXEX], [!Boolean:PUEWSL:Default:@PUEWSL]")]
 		public static System.Data.DataTable spJCCostCodesByJob_INSERT(string __paramPJOB, string __paramPEXTRA, string __paramPHASE, string __paramPDESC, bool __paramPGPHASE, string __paramPUDESC, string __paramPCSTACC, string __paramPPUDESC, short __paramPCTYPE, string __paramPOVRHT, bool __paramPSNDBL, string __paramPTAXEX, bool __paramPUEWSL, IDataBridge dbconnection, out int recordsaffected)
 		{
 			if ((dbconnection == null))
@@ -234,14 +234,14 @@ namespace Sage.Data.CRE.JobCost
 			return null;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 		}, new string[] {
 		}, new string[] {
 			"JCM_MASTER_COST_CODE"}, new string[] {
 			"JCM_MASTER_COST_CODE"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCGroupCostCodesByJob_INSERT [!String:PJOB:Default:@PJOB], [!String:PEXTRA:Default:@PEXTRA], [!String:PHASE:Default:@PHASE], [!String:PDESC:Default:@PDESC], [!Boolean:PGPHASE:Default:@PGPHASE], [!String:PUDESC:Default:@PUDESC], [!String:PCSTACC:Default:@PCSTACC], [!String:PPUDESC:Default:@PPUDESC], [!Int16:PCTYPE:Default:@PCTYPE], [!String:POVRHT:Default:@POVRHT], [!Boolean:PSNDBL:Default:@PSNDBL], [!String:PTAXEX:Default:@PTAXEX], [!Boolean:PUEWSL:Default:@PUEWSL]")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCGroupCostCodesByJob_INSERT (@PJOB System.String,@PEXTRA System.String,@PHASE System.String,@PDESC System.String,@PGPHASE System.Boolean,@PUDESC System.String,@PCSTACC System.String,@PPUDESC System.String,@PCTYPE System.Int16,@POVRHT System.String,@PSNDBL System.Boolean,@PTAXEX System.String,@PUEWSL System.Boolean) AS insert into JCM_MASTER_COST_CODE ( PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL) VALUES( @PJOB, @PEXTRA, @PHASE, @PDESC, @PGPHASE, @PUDESC, @PCSTACC, @PPUDESC, @PCTYPE, @POVRHT, @PSNDBL, @PTAXEX, @PUEWSL)")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCGroupCostCodesByJob_INSERT [!String:PJOB:Default:@PJOB], [!String:PEXTRA:Default:@PEXTRA], [!String:PHASE:Default:@PHASE], [!String:PDESC:Default:@PDESC], [!Boolean:PGPHASE:Default:@PGPHASE], [!String:PUDESC:Default:@PUDESC], [!String:PCSTACC:Default:@PCSTACC], [!String:PPUDESC:Default:@PPUDESC], [!Int16:PCTYPE:Default:@PCTYPE], [!String:POVRHT:Default:@POVRHT], [!Boolean:PSNDBL:Default:@PSNDBL], [!String:PTAXEX:Default:@PTAXEX], [!Boolean:PUEWSL:Default:@PUEWSL]")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCGroupCostCodesByJob_INSERT (@PJOB System.String,@PEXTRA System.String,@PHASE System.String,@PDESC System.String,@PGPHASE System.Boolean,@PUDESC System.String,@PCSTACC System.String,@PPUDESC System.String,@PCTYPE System.Int16,@POVRHT System.String,@PSNDBL System.Boolean,@PTAXEX System.String,@PUEWSL System.Boolean) AS insert into JCM_MASTER_COST_CODE ( PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL) VALUES( @PJOB, @PEXTRA, @PHASE, @PDESC, @PGPHASE, @PUDESC, @PCSTACC, @PPUDESC, @PCTYPE, @POVRHT, @PSNDBL, @PTAXEX, @PUEWSL)")]
 		public static System.Data.DataTable spJCGroupCostCodesByJob_INSERT(string __paramPJOB, string __paramPEXTRA, string __paramPHASE, string __paramPDESC, bool __paramPGPHASE, string __paramPUDESC, string __paramPCSTACC, string __paramPPUDESC, short __paramPCTYPE, string __paramPOVRHT, bool __paramPSNDBL, string __paramPTAXEX, bool __paramPUEWSL, IDataBridge dbconnection, out int recordsaffected)
 		{
 			if ((dbconnection == null))
@@ -286,15 +286,15 @@ namespace Sage.Data.CRE.JobCost
 			return null;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesCount() AS SELECT  COUNT(PHASE) FROM    JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesCount ")]
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesCount() AS SELECT  COUNT(PHASE) FROM    JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesCount ")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"PHASE"}, new string[] {
 			"PHASE"}, new string[] {
 			"JCM_MASTER_COST_CODE"}, new string[] {
 			"JCM_MASTER_COST_CODE"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"PHASE"})]
 		public static System.Data.DataSet spJCCostCodesCount(IDataBridge dbconnection, out int recordsaffected)
 		{
@@ -315,7 +315,7 @@ namespace Sage.Data.CRE.JobCost
 			return __dataset;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"PJOB",
 			"PEXTRA",
 			"PHASE",
@@ -346,10 +346,10 @@ namespace Sage.Data.CRE.JobCost
 			"PTEST"}, new string[] {
 			"JCM_MASTER_COST_CODE"}, new string[] {
 			"JCM_MASTER_COST_CODE"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob__SCHEMA ()  AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM JCM_MASTER_COST_CODE WHERE _RNF_=0,0")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob__SCHEMA ")]
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCCostCodesByJob__SCHEMA ()  AS SELECT  PJOB, PEXTRA, PHASE, PDESC, PGPHASE, PUDESC, PCSTACC, PPUDESC, PCTYPE, POVRHT, PSNDBL, PTAXEX, PUEWSL, PTEST FROM JCM_MASTER_COST_CODE WHERE _RNF_=0,0")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_COST_CODE")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCCostCodesByJob__SCHEMA ")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"PJOB",
 				"PEXTRA",
 				"PHASE",
@@ -400,19 +400,19 @@ namespace Sage.Data.CRE.JobCost
 			}
 			return __dataset;
 		}
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"SCAT",
 				"SCDESC"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;JCCategoryList_Select ")]
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;JCCategoryList_Select ")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"SCAT",
 			"SCDESC"}, new string[] {
 			"SCAT",
 			"SCDESC"}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE JCCategoryList_Select() AS SELECT SCAT, SCDESC FROM JCM_MASTER_STANDARD_CATEGORY")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE JCCategoryList_Select() AS SELECT SCAT, SCDESC FROM JCM_MASTER_STANDARD_CATEGORY")]
 		public static System.Data.DataSet JCCategoryList_Select(IDataBridge dbconnection, out int recordsaffected)
 		{
 			if ((dbconnection == null))
@@ -438,10 +438,10 @@ namespace Sage.Data.CRE.JobCost
 			return __dataset;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCStandardCategory() AS SELECT  SCAT, SCDESC, SCCTYPE, SCCACCA, SCCACCB, SCCACCC, SCTAXEX, SCUDESC, SCSNDBL FROM    JCM_MASTER_STANDARD_CATEGORY")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCStandardCategory ")]
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCStandardCategory() AS SELECT  SCAT, SCDESC, SCCTYPE, SCCACCA, SCCACCB, SCCACCC, SCTAXEX, SCUDESC, SCSNDBL FROM    JCM_MASTER_STANDARD_CATEGORY")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCStandardCategory ")]
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 			"SCAT",
 			"SCDESC",
 			"SCCTYPE",
@@ -462,7 +462,7 @@ namespace Sage.Data.CRE.JobCost
 			"SCSNDBL"}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureColumnsAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureColumnsAttribute(new string[] {
 				"SCAT",
 				"SCDESC",
 				"SCCTYPE",
@@ -504,14 +504,14 @@ namespace Sage.Data.CRE.JobCost
 			return __dataset;
 		}
 
-		[Sage.Data.CRE.Attributes.StoredProcedureAliasInformationAttribute(new string[] {
+		[Sage.Data.CRE.StoredProcedureAliasInformationAttribute(new string[] {
 		}, new string[] {
 		}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"}, new string[] {
 			"JCM_MASTER_STANDARD_CATEGORY"})]
-		[Sage.Data.CRE.Attributes.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCStandardCategory_INSERT (@SCAT System.String, @SCDESC System.String, @SCCTYPE System.Int16, @SCCACCA System.String, @SCCACCB System.String, @SCCACCC System.String, @SCTAXEX System.String, @SCUDESC System.String, @SCSNDBL System.Boolean) AS INSERT INTO JCM_MASTER_STANDARD_CATEGORY ( SCAT, SCDESC, SCCTYPE, SCCACCA, SCCACCB, SCCACCC, SCTAXEX, SCUDESC, SCSNDBL) VALUES( @SCAT, @SCDESC, @SCCTYPE, @SCCACCA, @SCCACCB, @SCCACCC, @SCTAXEX, @SCUDESC, @SCSNDBL)")]
-		[Sage.Data.CRE.Attributes.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCStandardCategory_INSERT [!String:SCAT:Default:@SCAT], [!String:SCDESC:Default:@SCDESC], [!Int16:SCCTYPE:Default:@SCCTYPE], [!String:SCCACCA:Default:@SCCACCA], [!String:SCCACCB:Default:@SCCACCB], [!String:SCCACCC:Default:@SCCACCC], [!String:SCTAXEX:Default:@SCTAXEX], [!String:SCUDESC:Default:@SCUDESC], [!Boolean:SCSNDBL:Default:@SCSNDBL]")]
-		[Sage.Data.CRE.Attributes.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
+		[Sage.Data.CRE.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spJCStandardCategory_INSERT (@SCAT System.String, @SCDESC System.String, @SCCTYPE System.Int16, @SCCACCA System.String, @SCCACCB System.String, @SCCACCC System.String, @SCTAXEX System.String, @SCUDESC System.String, @SCSNDBL System.Boolean) AS INSERT INTO JCM_MASTER_STANDARD_CATEGORY ( SCAT, SCDESC, SCCTYPE, SCCACCA, SCCACCB, SCCACCC, SCTAXEX, SCUDESC, SCSNDBL) VALUES( @SCAT, @SCDESC, @SCCTYPE, @SCCACCA, @SCCACCB, @SCCACCC, @SCTAXEX, @SCUDESC, @SCSNDBL)")]
+		[Sage.Data.CRE.StoredProcedureCallAttribute("call tspath://shared/Sage.Data.CRE.JobCost.StoredProcedures.dll;Sage.Data.CRE.JobCost.StoredProcedures;spJCStandardCategory_INSERT [!String:SCAT:Default:@SCAT], [!String:SCDESC:Default:@SCDESC], [!Int16:SCCTYPE:Default:@SCCTYPE], [!String:SCCACCA:Default:@SCCACCA], [!String:SCCACCB:Default:@SCCACCB], [!String:SCCACCC:Default:@SCCACCC], [!String:SCTAXEX:Default:@SCTAXEX], [!String:SCUDESC:Default:@SCUDESC], [!Boolean:SCSNDBL:Default:@SCSNDBL]")]
+		[Sage.Data.CRE.StoredProcedureTableNameAttribute("JCM_MASTER_STANDARD_CATEGORY")]
 		public static System.Data.DataTable spJCStandardCategory_INSERT(string __paramSCAT, string __paramSCDESC, short __paramSCCTYPE, string __paramSCCACCA, string __paramSCCACCB, string __paramSCCACCC, string __paramSCTAXEX, string __paramSCUDESC, bool __paramSCSNDBL, IDataBridge dbconnection, out int recordsaffected)
 		{
 			if ((dbconnection == null))

@@ -1,12 +1,7 @@
 using System;
-using Sage.ELNETIA.Query;
-using Sage.ELNETIA.Universe;
-using Sage.ELNETIA;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using Sage.Data.CRE.StoredProcedures;
-using Sage.Data.CRE.Interfaces;
 namespace Sage.Data.CRE.JobCost {
         public partial class StoredProcedures {
             [StoredProcedureAliasInformation(new string[] {}, new string[] {}, new string[] {"JCM_MASTER_STANDARD_CATEGORY"}, new string[] {"JCM_MASTER_STANDARD_CATEGORY"})]

@@ -4,8 +4,6 @@ namespace Sage.Data.CRE.JobCost
     using System.Data;
     using System.Collections;
     using System.Collections.Specialized;
-    using Sage.Data.CRE.Interfaces;
-    using Sage.Data.CRE.Interfaces.Attributes;
 
     public partial class StoredProcedures
     {

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Collections;
 using System.Collections.Specialized;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.Data.CRE.JobCost
 {

@@ -1,5 +1,4 @@
 using System;
-using Sage.Data.CRE.Interfaces;
 using System.Collections;
 using System.Data;
 using System.Data.OleDb;

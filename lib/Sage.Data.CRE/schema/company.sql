@@ -1,0 +1,23 @@
+-- Company information (CTL).
+-- One table per record of a company data file, named DICTIONARY_FILE_RECORD as the stored procedures
+-- name it; fields and types as the procedures read and write them. The tables of one record in other
+-- files (NEW/CURRENT/HISTORY, ARCHIVE) have the same fields; run-time files are made like them.
+
+CREATE TABLE "CTL_TS_COMPANY_INFORMATION" (
+    "CMPNAME" text,
+    "ADDR1" text,
+    "ADDR2" text,
+    "CMPCITY" text,
+    "CMPSTAT" text,
+    "CMPZIP" text,
+    "CMPPHN" text,
+    "ACTMTHD" smallint,
+    "BTCHTOT" boolean,
+    "SECID" text,
+    "DFTYPE" smallint,
+    "CMPFAX" text,
+    "CMPEML" text,
+    "CMPWA" text,
+    "DATAFID" text,
+    "DFDESC" text
+);

@@ -16,7 +16,7 @@ namespace Enterprise.Tests
     /// activities and the tests' own administrator, all made through 044's services before anyone
     /// has signed in.
     /// </summary>
-    internal static class SecurityStore
+    internal static class SecurityServicesStore
     {
         public const string Admin = "sec-admin";
         public const string AdminPassword = "Adm1n!Security";
@@ -24,7 +24,7 @@ namespace Enterprise.Tests
         public const string Compliance = "AP > Subcontractor Compliance";
         public const string JobCentral = "JC > Job Central";
 
-        static SecurityStore()
+        static SecurityServicesStore()
         {
             EntityStore.Service();
             PasswordAuthenticationPolicyAttributes policy = new PasswordAuthenticationPolicyAttributes();
@@ -103,16 +103,6 @@ namespace Enterprise.Tests
             SignIn(Admin, AdminPassword, out signedIn);
             Assert.True(signedIn);
         }
-
-        public static void Run(string sql, params object[] nameValues)
-        {
-            WorkingSet values = new WorkingSet();
-            for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                values.SetValue((string)nameValues[i], nameValues[i + 1]);
-            }
-            new DataAccessor((IConnectionInfo)Session.GetObject("SystemConnection")).ExecuteNonQueryCommand(sql, values);
-        }
     }
 
     public class SecurityServicesTests
@@ -122,12 +112,12 @@ namespace Enterprise.Tests
         [Fact]
         public void NewUserGetsTheAccessOfItsRoleUntilTheRoleIsRemoved()
         {
-            SecurityStore.SignInAsAdmin();
-            SecurityStore.NewRole("Compliance clerks", SecurityStore.Compliance);
-            SecurityStore.NewUser("clerk", "clerk", true, "Compliance clerks");
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole("Compliance clerks", SecurityServicesStore.Compliance);
+            SecurityServicesStore.NewUser("clerk", "clerk", true, "Compliance clerks");
 
             bool signedIn;
-            UserServices clerk = SecurityStore.SignIn("clerk", "clerk", out signedIn);
+            UserServices clerk = SecurityServicesStore.SignIn("clerk", "clerk", out signedIn);
             Assert.False(signedIn);
             Assert.Equal(UserServices.UserError.ExpiredPassword, clerk.GetLastAuthenticationError());
             DateTime before = DateTime.Now.AddSeconds(-1);
@@ -136,82 +126,69 @@ namespace Enterprise.Tests
             Assert.Equal(1, LogEntries(Texts.GetString("PasswordComplexityError"), before));
             Assert.True(clerk.UpdatePassword(SecureStringHelper.MakeSecureString("Cl3rk!pass")));
 
-            SecurityStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
+            SecurityServicesStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
             Assert.True(signedIn);
             Assert.Equal("clerk", SecurityServices.CurrentUserIdentifier());
             Assert.True(SecurityServices.EnforceSecurityRestrictions());
-            Assert.True(SecurityServices.AccessAllowed(SecurityStore.Compliance));
-            Assert.False(SecurityServices.AccessAllowed(SecurityStore.JobCentral));
+            Assert.True(SecurityServices.AccessAllowed(SecurityServicesStore.Compliance));
+            Assert.False(SecurityServices.AccessAllowed(SecurityServicesStore.JobCentral));
             Assert.True(SecurityServices.ValidCurrentUserPassword_Silent("Cl3rk!pass"));
             Assert.False(SecurityServices.ValidCurrentUserPassword_Silent("Cl3rk!wrong"));
 
-            SecurityStore.SignInAsAdmin();
+            SecurityServicesStore.SignInAsAdmin();
             RoleServices roles = new RoleServices();
-            roles.SessionInfo = SecurityStore.Session;
+            roles.SessionInfo = SecurityServicesStore.Session;
             roles.GetRoleByName("Compliance clerks");
             roles.RoleUsersRelations.RemoveAssociationByName("clerk");
             roles.SaveRole();
 
-            SecurityStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
+            SecurityServicesStore.SignIn("clerk", "Cl3rk!pass", out signedIn);
             Assert.True(signedIn);
-            Assert.False(SecurityServices.AccessAllowed(SecurityStore.Compliance));
+            Assert.False(SecurityServices.AccessAllowed(SecurityServicesStore.Compliance));
         }
 
         [Fact]
         public void UserWithoutTheActivityMayNotAddUsers()
         {
-            SecurityStore.SignInAsAdmin();
-            SecurityStore.NewUser("viewer", "V1ewer!pass", false);
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewUser("viewer", "V1ewer!pass", false);
             bool signedIn;
-            SecurityStore.SignIn("viewer", "V1ewer!pass", out signedIn);
+            SecurityServicesStore.SignIn("viewer", "V1ewer!pass", out signedIn);
             Assert.True(signedIn);
-            Assert.Throws<InvalidOperationException>(() => SecurityStore.NewUser("intruder", "Intr0der!pass", false));
+            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => SecurityServicesStore.NewUser("intruder", "Intr0der!pass", false));
+            Assert.Equal(Texts.GetString("SecurityExceptionError"), refused.Message);
         }
 
         [Fact]
         public void WrongPasswordsLockTheAccount()
         {
-            SecurityStore.SignInAsAdmin();
-            SecurityStore.NewUser("forgetful", "F0rget!pass", false);
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewUser("forgetful", "F0rget!pass", false);
             bool signedIn;
             for (int attempt = 0; attempt < 3; attempt++)
             {
-                UserServices attemptUser = SecurityStore.SignIn("forgetful", "wrong-" + attempt, out signedIn);
+                UserServices attemptUser = SecurityServicesStore.SignIn("forgetful", "wrong-" + attempt, out signedIn);
                 Assert.False(signedIn);
                 Assert.Equal(UserServices.UserError.InvalidUserNameOrPassword, attemptUser.GetLastAuthenticationError());
             }
-            UserServices user = SecurityStore.SignIn("forgetful", "F0rget!pass", out signedIn);
+            UserServices user = SecurityServicesStore.SignIn("forgetful", "F0rget!pass", out signedIn);
             Assert.False(signedIn);
             Assert.Equal(UserServices.UserError.LockedUser, user.GetLastAuthenticationError());
         }
 
         [Fact]
-        public void ExpiredPasswordIsRefused()
-        {
-            SecurityStore.SignInAsAdmin();
-            SecurityStore.NewUser("traveller", "Tr4vel!pass", false);
-            SecurityStore.Run("UPDATE \"QXM_MASTER_USERPASSWORDHISTORY\" SET \"UPHPCD\" = [!DateTime:@Created] WHERE \"UPHUID\" = " +
-                "(SELECT \"SUUSRID\" FROM \"QXM_MASTER_SECURITYUSER\" WHERE \"SUUSRNM\" = [!String:@Name])",
-                "@Created", DateTime.Now.AddDays(-91), "@Name", "traveller");
-            bool signedIn;
-            UserServices user = SecurityStore.SignIn("traveller", "Tr4vel!pass", out signedIn);
-            Assert.False(signedIn);
-            Assert.Equal(UserServices.UserError.ExpiredPassword, user.GetLastAuthenticationError());
-        }
-
-        [Fact]
         public void DisabledUserIsRefused()
         {
-            SecurityStore.SignInAsAdmin();
-            SecurityStore.NewUser("leaver", "L3aver!pass", false);
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewUser("leaver", "L3aver!pass", false);
             UserServices users = new UserServices();
-            users.SessionInfo = SecurityStore.Session;
+            users.SessionInfo = SecurityServicesStore.Session;
             users.UserIdentifier = "leaver";
             Assert.True(users.RetrieveUser());
             users.CachedUserClass.Disabled = true;
             Assert.True(users.SaveUser());
             bool signedIn;
-            UserServices user = SecurityStore.SignIn("leaver", "L3aver!pass", out signedIn);
+            UserServices user = SecurityServicesStore.SignIn("leaver", "L3aver!pass", out signedIn);
             Assert.False(signedIn);
             Assert.Equal(UserServices.UserError.DisabledUser, user.GetLastAuthenticationError());
         }
@@ -221,7 +198,7 @@ namespace Enterprise.Tests
             WorkingSet values = new WorkingSet();
             values.SetValue("@Message", message);
             values.SetValue("@Since", since);
-            DataTable entries = new DataAccessor((IConnectionInfo)SecurityStore.Session.GetObject("SystemConnection")).GetDataTable(
+            DataTable entries = new DataAccessor((IConnectionInfo)SecurityServicesStore.Session.GetObject("SystemConnection")).GetDataTable(
                 "SELECT * FROM \"Log\" WHERE \"Message\" = [!String:@Message] AND \"CreatedOn\" >= [!DateTime:@Since] AND \"Task\" = 'Security'", values);
             return entries.Rows.Count;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Security;
 using System.Xml;
-using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Security.Cryptography;
 using Sage.Security.StrongPassword;
@@ -14,7 +13,7 @@ namespace Sage.Business.Security
 	/// "AuthenticationPolicy". Without a row, authentication is not required and no rule applies.
 	/// Durations are in days, the lockout duration in minutes (0: only an administrator unlocks).
 	/// </summary>
-	public class PasswordAuthenticationPolicyAttributes
+	public partial class PasswordAuthenticationPolicyAttributes
 	{
 		private const string EntityName = "AuthenticationPolicy";
 		private const string RetrievePolicyOperation = "GetAuthenticationPolicy";
@@ -189,14 +188,11 @@ namespace Sage.Business.Security
 		}
 
 		/// <summary>
-		/// The data store's clock, so that no workstation's clock decides lockouts and expiry; the
-		/// local clock where no store can be reached.
+		/// The data store's clock, so that no workstation's clock decides lockouts and expiry.
 		/// </summary>
 		public static DateTime SecuredServerCurrentDateTime()
 		{
-			IEntityService ies = RetrieveEntityService();
-			object now = ies != null ? ies.GetScalarInfo(EntityName, ServerDateTimeOperation) : null;
-			return now is DateTime ? (DateTime)now : DateTime.Now;
+			return (DateTime)RetrieveEntityService().GetScalarInfo(EntityName, ServerDateTimeOperation);
 		}
 
 		/// <summary>
@@ -205,8 +201,7 @@ namespace Sage.Business.Security
 		/// </summary>
 		public static IEntityService RetrieveEntityService()
 		{
-			ISession session = SecurityServices.GetAppDomainSession() ?? SessionFactoryLoader.GetSession();
-			return session != null ? EntityServiceFactory.Create(session) : null;
+			return EntityServiceFactory.Create(SecurityServices.GetAppDomainSession() ?? SessionFactoryLoader.GetSession());
 		}
 
 		private void SetValue(string column, object value)

@@ -5,9 +5,19 @@
  * IDataReader). The connection type comes from IConnectionInfo.DBType through a setting: the
  * environment variable SAGE_DBPROVIDER_<DBTYPE> (upper case, other characters than letters and
  * digits as "_", e.g. SAGE_DBPROVIDER_ACCOUNTING_DATA), else the appSettings key
- * "dbprovider:<DBType>", holding the assembly-qualified name of an IDbConnection type with a
- * parameterless constructor. Built in: DBType "SQLServer" (the system and metadata database) is
- * PostgreSQL, Npgsql.NpgsqlConnection. The connection string is IConnectionInfo.ConnectionString.
+ * "dbprovider:<DBType>", else the same key in the shared settings file (below), holding the
+ * assembly-qualified name of an IDbConnection type with a parameterless constructor. Built in: DBType
+ * "SQLServer" (the system and metadata database) is PostgreSQL, Npgsql.NpgsqlConnection. The
+ * connection string is IConnectionInfo.ConnectionString.
+ *
+ * Shared settings: the file Sage.Data.AOF.config in the shared configuration folder
+ * (LibraryManager.SharedConfigLocation), appSettings form (<add key="..." value="..."/>), shipped
+ * with the suite; a program's own appSettings come first.
+ *
+ * Command groups: a command named by group and name (GetDataAgent) gets its text from the group's
+ * command provider (IDbCommands.Command(name)), an assembly-qualified type named by the setting
+ * "dbcommands:<group>" (a program's appSettings, else the shared settings file); the group
+ * "RAW_DB_COMMANDS" takes the name as the text.
  *
  * Command language:
  * - A value spec "[!Type:Column:Default|Original:@name]" or "[!Type:@name]" (Type: String, Double,
@@ -29,9 +39,12 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Xml;
 using Sage.AOF;
+using Sage.Configuration;
 
 namespace Sage.Data.AOF
 {
@@ -50,6 +63,12 @@ namespace Sage.Data.AOF
         private static readonly Regex CallPattern = new Regex(@"^\s*call\s", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex ProcedurePattern = new Regex(
             @"^\s*call\s+(?:\[?dbo\]?\.)?\[?(?<name>[A-Za-z_][\w]*)\]?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+
+        /// <summary>The shared settings file (see the contract above).</summary>
+        public const string SharedSettingsFile = "Sage.Data.AOF.config";
+
+        private static readonly Dictionary<string, IDbCommands> s_commandProviders = new Dictionary<string, IDbCommands>();
+        private static Dictionary<string, string> s_sharedSettings;
 
         private readonly IConnectionInfo _connectionInfo;
         private readonly DataProvider _provider;
@@ -235,6 +254,62 @@ namespace Sage.Data.AOF
                 EndTransaction(false);
             }
             _provider.Close();
+        }
+
+        /// <summary>
+        /// The text of a command of a command group (see the contract above).
+        /// </summary>
+        public static string GetCommandText(string commandGroup, string command)
+        {
+            if (commandGroup == GetDataAgent.RawCommandGroup)
+            {
+                return command;
+            }
+            IDbCommands provider;
+            lock (s_commandProviders)
+            {
+                if (!s_commandProviders.TryGetValue(commandGroup, out provider))
+                {
+                    string typeName = Setting("dbcommands:" + commandGroup);
+                    if (typeName == null)
+                    {
+                        throw new ArgumentException(string.Format("No command provider serves the command group '{0}'.", commandGroup));
+                    }
+                    provider = (IDbCommands)Activator.CreateInstance(Type.GetType(typeName, true));
+                    s_commandProviders.Add(commandGroup, provider);
+                }
+            }
+            return provider.Command(command);
+        }
+
+        /// <summary>
+        /// A setting of the program's appSettings, else of the shared settings file; null when neither has it.
+        /// </summary>
+        internal static string Setting(string key)
+        {
+            string value = ConfigurationManager.AppSettings[key];
+            if (string.IsNullOrEmpty(value))
+            {
+                lock (s_commandProviders)
+                {
+                    if (s_sharedSettings == null)
+                    {
+                        s_sharedSettings = new Dictionary<string, string>();
+                        string file = Path.Combine(LibraryManager.SharedConfigLocation, SharedSettingsFile);
+                        if (File.Exists(file))
+                        {
+                            XmlDocument document = new XmlDocument();
+                            document.Load(file);
+                            foreach (XmlElement setting in document.GetElementsByTagName("add"))
+                            {
+                                s_sharedSettings[setting.GetAttribute("key")] = setting.GetAttribute("value");
+                            }
+                        }
+                    }
+                    s_sharedSettings.TryGetValue(key, out value);
+                }
+            }
+            return string.IsNullOrEmpty(value) ? null : value;
         }
 
         internal IConnectionInfo ConnectionInfo
@@ -521,7 +596,7 @@ namespace Sage.Data.AOF
             string typeName = Environment.GetEnvironmentVariable(variable.ToString());
             if (string.IsNullOrEmpty(typeName))
             {
-                typeName = ConfigurationManager.AppSettings["dbprovider:" + dbType];
+                typeName = DataAccessor.Setting("dbprovider:" + dbType);
             }
             if (string.IsNullOrEmpty(typeName))
             {

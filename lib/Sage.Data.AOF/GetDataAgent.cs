@@ -12,7 +12,9 @@ namespace Sage.Data.AOF
     /// ParentDataSetName when one is named (made when missing), else into the working set under
     /// ResultingObjectName (else ResultingTableName, else "Table"), which is added to the
     /// "OutputParameterNames" of the request when it has them.
-    /// The command group "RAW_DB_COMMANDS" takes the command as the command text.
+    /// The command text is the command of the command group (DataAccessor.GetCommandText: the group's
+    /// command provider; "RAW_DB_COMMANDS" takes the command as the text). When the working set holds a
+    /// DataAccessor under TransactionName, the command runs on it (in its transaction).
     /// </summary>
     public class GetDataAgent : Agent
     {
@@ -24,6 +26,7 @@ namespace Sage.Data.AOF
         private string _resultingTableName = string.Empty;
         private string _resultingObjectName = string.Empty;
         private string _parentDataSetName = string.Empty;
+        private string _transactionName = string.Empty;
 
         public GetDataAgent()
         {
@@ -59,22 +62,30 @@ namespace Sage.Data.AOF
             set { _parentDataSetName = value; }
         }
 
+        public string TransactionName
+        {
+            get { return _transactionName; }
+            set { _transactionName = value; }
+        }
+
         protected override void OnActivate()
         {
-            if (_commandGroup != RawCommandGroup)
+            string command = DataAccessor.GetCommandText(_commandGroup, _command);
+            DataAccessor accessor = _transactionName.Length > 0 ? workingSet.GetValue(_transactionName) as DataAccessor : null;
+            if (accessor == null)
             {
-                throw new ArgumentException(string.Format("No command provider serves the command group '{0}'.", _commandGroup));
+                IConnectionInfo connection = null;
+                if (workingSet.Contains("DefaultConnectionKey"))
+                {
+                    connection = workingSet.GetValue(workingSet.GetValue("DefaultConnectionKey").ToString()) as IConnectionInfo;
+                }
+                if (connection == null)
+                {
+                    throw new InvalidOperationException("The working set holds no default connection.");
+                }
+                accessor = new DataAccessor(connection);
             }
-            IConnectionInfo connection = null;
-            if (workingSet.Contains("DefaultConnectionKey"))
-            {
-                connection = workingSet.GetValue(workingSet.GetValue("DefaultConnectionKey").ToString()) as IConnectionInfo;
-            }
-            if (connection == null)
-            {
-                throw new InvalidOperationException("The working set holds no default connection.");
-            }
-            DataTable table = new DataAccessor(connection).GetDataTable(_command, workingSet);
+            DataTable table = accessor.GetDataTable(command, workingSet);
             table.TableName = _resultingTableName.Length > 0 ? _resultingTableName : "Table";
             if (_parentDataSetName.Length > 0)
             {

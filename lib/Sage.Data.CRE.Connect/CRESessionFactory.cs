@@ -23,7 +23,7 @@ namespace Sage.Data.CRE
     /// metadata and the parts name, each one IConnectionInfo for the life of the session (so one
     /// data accessor serves a type), plus whatever the caller sets. The system database's types
     /// (SystemConnection, CoreConnection, CompanyDatabaseConnection) reach the suite's PostgreSQL
-    /// store through the setting SAGE_PG_CONNECTION.
+    /// store through the setting SAGE_PG_CONNECTION; the company data is CREAccountingConnectionInfo.
     /// </summary>
     public partial class CRESession : ISession
     {
@@ -46,8 +46,12 @@ namespace Sage.Data.CRE
             object value;
             lock (_objects)
             {
-                return _objects.TryGetValue(name, out value) ? value : null;
+                if (_objects.TryGetValue(name, out value))
+                {
+                    return value;
+                }
             }
+            return name == CompanyConnectionType ? CompanyDataFolderConnection : null;
         }
 
         public void SetObject(string name, object value)

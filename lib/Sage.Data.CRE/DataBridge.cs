@@ -261,6 +261,15 @@ namespace Sage.Data.CRE
         }
 
         /// <summary>
+        /// Starts a transaction on the bridge's connection; the bridge's reads and writes run in it
+        /// until it is committed or rolled back.
+        /// </summary>
+        internal IDbTransaction BeginTransaction(IsolationLevel isolationLevel)
+        {
+            return m_connection.BeginTransaction(isolationLevel == IsolationLevel.Unspecified ? IsolationLevel.ReadCommitted : isolationLevel);
+        }
+
+        /// <summary>
         /// Releases the records this bridge holds and closes its connection.
         /// </summary>
         public void Dispose()

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// The company-data connection, the ADO.NET provider of the store kind "Accounting Data":
+    /// connection string "provider=Accounting Data;dbq=&lt;company folder&gt;;uid=..;pwd=..". An open
+    /// connection holds the engine (<see cref="DataBridge"/>) of its company folder; its commands
+    /// (<see cref="tsDbCommand"/>) call the stored procedures and run the engine's query dialect.
+    /// The engine of a connection string is opened once and kept for the process, as the engine kept
+    /// its connections: records that one connection locks stay locked for every connection with the
+    /// same string until they are unlocked, and are refused to the others.
+    /// </summary>
+    public class tsDbConnection : IDbConnection
+    {
+        private static readonly Dictionary<string, DataBridge> s_bridges = new Dictionary<string, DataBridge>();
+
+        private string _connectionString = string.Empty;
+        private DataBridge _bridge;
+
+        public tsDbConnection()
+        {
+        }
+
+        public string ConnectionString
+        {
+            get { return _connectionString; }
+            set { _connectionString = value ?? string.Empty; }
+        }
+
+        public int ConnectionTimeout
+        {
+            get { return 0; }
+        }
+
+        /// <summary>The company data folder (dbq).</summary>
+        public string Database
+        {
+            get
+            {
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+                builder.ConnectionString = _connectionString;
+                object folder;
+                return builder.TryGetValue("dbq", out folder) ? (string)folder : string.Empty;
+            }
+        }
+
+        public ConnectionState State
+        {
+            get { return _bridge == null ? ConnectionState.Closed : ConnectionState.Open; }
+        }
+
+        /// <summary>The engine of the open connection; null while it is closed.</summary>
+        public IDataBridge DataBridge
+        {
+            get { return _bridge; }
+        }
+
+        public void Open()
+        {
+            if (_bridge != null)
+            {
+                throw new InvalidOperationException("The connection is already open.");
+            }
+            string folder = Database;
+            lock (s_bridges)
+            {
+                DataBridge bridge;
+                if (!s_bridges.TryGetValue(_connectionString, out bridge))
+                {
+                    bridge = new DataBridge(folder);
+                    s_bridges.Add(_connectionString, bridge);
+                }
+                _bridge = bridge;
+            }
+        }
+
+        public void Close()
+        {
+            _bridge = null;
+        }
+
+        public IDbTransaction BeginTransaction()
+        {
+            return BeginTransaction(IsolationLevel.Unspecified);
+        }
+
+        public IDbTransaction BeginTransaction(IsolationLevel il)
+        {
+            if (_bridge == null)
+            {
+                throw new InvalidOperationException("The connection is not open.");
+            }
+            lock (_bridge)
+            {
+                return _bridge.BeginTransaction(il);
+            }
+        }
+
+        public void ChangeDatabase(string databaseName)
+        {
+            throw new NotSupportedException("A company-data connection serves the one company folder of its connection string.");
+        }
+
+        public IDbCommand CreateCommand()
+        {
+            tsDbCommand command = new tsDbCommand();
+            command.Connection = this;
+            return command;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+    }
+}

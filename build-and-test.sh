@@ -9,5 +9,5 @@ testdb="${SAGE_TEST_DB:-sage_test}"
 db/setup.sh --reset "$testdb"
 export SAGE_PG_CONNECTION="Host=localhost;Username=sage;Password=sage;Database=$testdb"
 dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+${DISPLAY:+env} ${DISPLAY:-xvfb-run -a} mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Enterprise.Tests/bin/Debug/net48/Enterprise.Tests.dll -noshadow

@@ -14,12 +14,9 @@ using System.Collections;
 using System.Data;
 using System.Xml;
 using Sage.Formatting;
-using Sage.Presentation.AOF;
 using Sage.Windows.Forms.AOF.Internal;
 using Sage.Data.MetaData;
 using Syncfusion.Windows.Forms.Grid;
-using Windows=System.Windows.Forms;
-using Rules=Sage.Business.AOF.Rules;
 using Sage.Windows.Forms.SyncfusionExtensions;
 using Sage.AOF;
 using Sage.Messaging;
@@ -28,6 +25,7 @@ using Sage.Business.AOF.Services;
 
 namespace Sage.Windows.Forms.AOF
 {
+    using Windows=System.Windows.Forms;
     /// <summary>
     /// Agent that scans the controls on a form and populates them with meta data
     /// </summary>
@@ -423,7 +421,7 @@ namespace Sage.Windows.Forms.AOF
                         // name comes from the column's custom properties and is empty when none
                         // are set. When no provider is created, the column keeps its plain
                         // ListProviderCombo settings.
-                        IListProvider listProvider = ListProviderService.CreateListProvider(workingSet.GetValue(Constants.Session, WorkingSetScope.Process) as Sage.AOF.ISession, field, viewName);
+                        IListProvider listProvider = ListProviderService.CreateListProvider(workingSet.GetValue(Sage.AOF.Constants.Session, WorkingSetScope.Process) as Sage.AOF.ISession, field, viewName);
                         if(listProvider != null)
                         {
                             // unfiltered DataTable

@@ -10,7 +10,7 @@ namespace Sage.Windows.Forms.AOF
 	/// </summary>
 	[Category("Grid")]
 	[Description("Adds alternating colored rows to your grid.")]
-	public class GridAlternatingRowColorAgent : GridAgentBase 
+	public class GridAlternatingRowColorAgent : GridAgentBaseSyncfusion 
 	{
 		private System.Drawing.Color _alternatingColor = Color.WhiteSmoke;
 

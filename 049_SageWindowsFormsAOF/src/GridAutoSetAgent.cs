@@ -13,7 +13,7 @@ namespace Sage.Windows.Forms.AOF
     [Description("When inserting new rows, this agent will help the user by copying selected information from the " +
                                           "previous row into the new row")]
     [Category("Grid")]
-    public class GridAutoSetAgent : GridAgentBase
+    public class GridAutoSetAgent : GridAgentBaseSyncfusion
     {
         #region PrivateMembers
         private StringCollection _autoSetCollection = new StringCollection();

@@ -12,7 +12,7 @@ namespace Sage.Windows.Forms.AOF
     /// </summary>
     [Category("Presentation/Grid")]
     [Description("Adds best fit capability to the grid")]
-    public class GridBestFitAdapterAgent : GridAgentBase, IBestFitAdapter
+    public class GridBestFitAdapterAgentSyncfusion : GridAgentBaseSyncfusion, IBestFitAdapter
     {
         #region InstanceData
 
@@ -35,7 +35,7 @@ namespace Sage.Windows.Forms.AOF
         /// <summary>
         /// Creates a new best fit adapter agent.
         /// </summary>
-        public GridBestFitAdapterAgent()
+        public GridBestFitAdapterAgentSyncfusion()
         {
         }
 

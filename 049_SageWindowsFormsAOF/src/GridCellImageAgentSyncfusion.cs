@@ -10,12 +10,11 @@ using System.ComponentModel;
 using Syncfusion.Windows.Forms.Grid;
 using Sage.Data.MetaData;
 using Sage.Windows.Forms.AOF.Properties;
-using Windows=System.Windows.Forms;
-using Rules=Sage.Business.AOF.Rules;
 using System.Collections.Generic;
 
 namespace Sage.Windows.Forms.AOF
 {
+    using Windows=System.Windows.Forms;
     /// <summary>
     /// Agent to draw image in a cell. List of GridCellImageInformation items containing the cell name and image must be provided
     /// </summary>

@@ -4,7 +4,6 @@
  * stays visible. The image is kept in a one-slot ImageList so that its transparent color is
  * applied when the image is read back.
  */
-using Windows=System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -12,6 +11,7 @@ using Sage.Windows.Forms.AOF.Properties;
 
 namespace Sage.Windows.Forms.AOF
 {
+    using Windows=System.Windows.Forms;
     /// <summary>
     /// Class that holds an image and the cell name for which the image is to be drawn
     /// </summary>

@@ -16,7 +16,7 @@ namespace Sage.Windows.Forms.AOF
 {
 	/// <summary>Displays a grid line indicator for frozen and hidden columns, also displays a tooltip informing the user as to what the line is there for.</summary>
 	[Category("Grid"), Description("Displays a grid line indicator for frozen and hidden columns, also displays a tooltip informing the user as to what the line is there for.")]
-	public class GridColumnIndicatorsAgent : GridAgentBase
+	public class GridColumnIndicatorsAgentSyncfusion : GridAgentBaseSyncfusion
 	{
 
 		#region Personality Properties

@@ -9,6 +9,7 @@
  * configuration apply only when no state was applied before.
  */
 using System;
+using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

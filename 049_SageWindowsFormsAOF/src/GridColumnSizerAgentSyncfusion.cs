@@ -186,7 +186,7 @@ namespace Sage.Windows.Forms.AOF
         /// </summary>
         private void UnRegisterEvents()
         {
-            UiGrid gd = this.GridReference;
+            GridDataBoundGrid gd = this.GridReference;
            
         }
         /// <summary>

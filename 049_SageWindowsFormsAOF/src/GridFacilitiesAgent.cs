@@ -820,7 +820,7 @@ namespace Sage.Windows.Forms.AOF
           // but any match marks the request handled.
           if (colIndex == this.GridReference.DataBoundGridModel.NameToColIndex(col.ColumnName))
           {
-            if (col.HelpType == HelpType.Htm)
+            if (col.HelpType == ColumnHelpType.HTMLHelp)
             {
               Sage.UI.Help.HelpProvider help = new Sage.UI.Help.HelpProvider();
               help.ShowHelpPage((sender as Control), col.HelpFile, col.HelpPage);
@@ -1179,7 +1179,7 @@ namespace Sage.Windows.Forms.AOF
 
     #endregion
     [SecurityPermission(SecurityAction.LinkDemand, UnmanagedCode = true)]
-    public bool PreFilterMessage(ref Message m)
+    public bool PreFilterMessage(ref System.Windows.Forms.Message m)
     {
       try
       {

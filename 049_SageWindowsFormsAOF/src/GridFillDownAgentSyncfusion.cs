@@ -7,7 +7,6 @@ using Sage.AOF;
 using Sage.Formatting;
 using Sage.Messaging;
 using Syncfusion.Windows.Forms.Grid;
-using Sage.Windows.Forms.Syncfusion;
 using System.ComponentModel;
 using Sage.Windows.Forms.AOF.Properties;
 using System.Collections.Specialized;

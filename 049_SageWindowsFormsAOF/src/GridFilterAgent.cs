@@ -19,7 +19,7 @@ namespace Sage.Windows.Forms.AOF
     [Category( "Grid" )]
     [Description( "Adds filter capability to your grid, including a dialog and the ability to hook up with a filter control.")]
     [AgentTargets( "Filter" )]
-    public class GridFilterAgent : GridAgentBase
+    public class GridFilterAgent : GridAgentBaseSyncfusion
 	{
         public GridFilterAgent()
 		{}

@@ -7,7 +7,6 @@ using Sage.AOF;
 using Sage.Formatting;
 using Sage.Messaging;
 using Syncfusion.Windows.Forms.Grid;
-using Sage.Windows.Forms.Syncfusion;
 using System.ComponentModel;
 
 namespace Sage.Windows.Forms.AOF

@@ -12,7 +12,6 @@ using Sage.Formatting;
 using Sage.Messaging;
 using Syncfusion.Windows.Forms.Grid;
 using Grid=Syncfusion.Windows.Forms.Grid;
-using Sage.Windows.Forms.Syncfusion;
 using Sage.Windows.Forms.AOF.Properties;
 
 namespace Sage.Windows.Forms.AOF

@@ -24,7 +24,6 @@ using Syncfusion.Runtime.Serialization;
 using Syncfusion.ComponentModel;
 
 using Sage.Messaging;
-using Sage.Messaging.Context;
 
 using Sage.AOF;
 

@@ -573,7 +573,7 @@ namespace Sage.Windows.Forms.AOF
 					// If the column is the one that was clicked...
 					if (colIndex == GridReference.Columns[ch.ColumnName].Index)
 					{
-						if (ch.HelpType == HelpType.Chm)
+						if (ch.HelpType == ColumnHelpType.HTMLHelp)
 						{
 							Sage.UI.Help.HelpProvider helpProv = new Sage.UI.Help.HelpProvider();
 							helpProv.ShowHelpPage(sender as Control, ch.HelpFile, ch.HelpPage);
@@ -795,7 +795,7 @@ namespace Sage.Windows.Forms.AOF
 		/// <returns>Always false</returns>
 		[SecurityPermissionAttribute(SecurityAction.LinkDemand, UnmanagedCode = true)]
 		[SuppressMessage("Microsoft.Security", "CA1805:Do not initialize unnecessarily", Justification = "Compiler requires booleans defaults to be written out.")]
-		public bool PreFilterMessage(ref Message m)
+		public bool PreFilterMessage(ref System.Windows.Forms.Message m)
 		{
 			try
 			{

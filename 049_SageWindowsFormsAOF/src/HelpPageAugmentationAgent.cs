@@ -7,7 +7,7 @@ using System.Xml;
 using Sage.AOF;
 using Sage.Diagnostics;
 using Sage.Messaging;
-using Sage.UI.Help;
+using HelpProvider = Sage.UI.Help.HelpProvider;
 using Sage.Windows.Forms.AOF.Properties;
 
 namespace Sage.Windows.Forms.AOF

@@ -6,10 +6,7 @@ using System.Drawing.Design;
 using System.Resources;
 using System.Windows.Forms;
 using Sage.Data.MetaData;
-using Sage.Events;
 using Sage.Formatting;
-using Sage.Windows.Forms.DataBinding;
-using Sage.Windows.Forms.Factories;
 using Syncfusion.Windows.Forms.Grid;
 using Telerik.WinControls.UI;
 

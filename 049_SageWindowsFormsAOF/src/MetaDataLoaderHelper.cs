@@ -1,5 +1,4 @@
 using Sage.Data.MetaData;
-using Sage.Data.SqlClient;
 
 
 namespace Sage.Windows.Forms.AOF

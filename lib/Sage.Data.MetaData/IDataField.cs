@@ -40,6 +40,8 @@ namespace Sage.Data.MetaData
     /// </summary>
     public interface IMetaDataTable
     {
+        /// <summary>The field of the name, or null.</summary>
+        IDataField this[string fieldName] { get; }
     }
 
     /// <summary>

@@ -4,8 +4,6 @@ using Sage.Data.AOF;
 using Sage.Data.MetaData;
 using Sage.Messaging;
 using Sage.Windows.Forms.AOF;
-using Sage.Windows.Forms.AOF.Agents;
-using Sage.Windows.Forms.AOF.Windows;
 using Sage.Windows.Forms.SyncfusionExtensions;
 using Syncfusion.Styles;
 using Syncfusion.Windows.Forms.Grid;

@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+
+namespace Sage.UI.AppShell
+{
+    /// <summary>
+    /// A content window of the app shell whose content is a form: the shell sets
+    /// <see cref="AppShell"/> and asks for the form when it opens the window.
+    /// </summary>
+    public abstract class FormContentWindow
+    {
+        private IAppShell _appShell;
+        private Form _form;
+
+        /// <summary>The shell that hosts this window.</summary>
+        public IAppShell AppShell
+        {
+            get { return _appShell; }
+            set { _appShell = value; }
+        }
+
+        /// <summary>The window's form, created on the first request.</summary>
+        public Form Form
+        {
+            get { return _form ?? (_form = CreateContentWindow()); }
+        }
+
+        /// <summary>
+        /// Creates the form that this window shows.
+        /// </summary>
+        protected abstract Form CreateContentWindow();
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Sage.AOF;
+using Sage.Messaging;
+using Sage.Windows.Forms.AOF;
+using Sage.Windows.Forms.AOF.Design;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 049's grid agents as a form's designer code joins them: an organizer activates them on a
+    /// data-bound grid, and the menu sends their commands on the working set's message board.
+    /// </summary>
+    public class GridAgentsTests
+    {
+        private sealed class GridForm : IDisposable
+        {
+            public readonly Form Form = new Form();
+            public readonly GridDataBoundGrid Grid = new GridDataBoundGrid();
+            public readonly WorkingSet WorkingSet = new WorkingSet();
+            public readonly DataTable Table = new DataTable("Jobs");
+            public readonly GridExportToXmlAgentSyncfusion Export = new GridExportToXmlAgentSyncfusion();
+            private readonly GridAgentOrganizerSyncfusion _organizer = new GridAgentOrganizerSyncfusion();
+
+            public GridForm()
+            {
+                Table.Columns.Add("Job", typeof(string));
+                Table.Columns.Add("Amount", typeof(int));
+                Table.Rows.Add("A", 1);
+                Table.Rows.Add("B", 2);
+                Table.Rows.Add("C", 3);
+                Table.AcceptChanges();
+                Grid.Name = "jobsGrid";
+                Grid.Dock = DockStyle.Fill;
+                Form.Controls.Add(Grid);
+                Grid.DataSource = Table;
+                Form.Show();
+                Application.DoEvents();
+                Export.InstanceName = "jobsExport";
+                _organizer.BeginInit();
+                _organizer.workingSet = WorkingSet;
+                _organizer.Grid = Grid;
+                _organizer.BucketName = "GridAgentsTests" + Guid.NewGuid().ToString("N");
+                _organizer.ActivationPipeline.AddRange(new object[]
+                {
+                    new GridFacilitiesAgent(), new GridUndoAgent(), new GridCutCopyPasteAgentSyncfusion(),
+                    new GridFillDownAgentSyncfusion(), Export
+                });
+                _organizer.EndInit();
+                Application.DoEvents();
+            }
+
+            public void Select(GridRangeInfo range)
+            {
+                Grid.Selections.Clear();
+                Grid.CurrentCell.MoveTo(range.Top, range.Left);
+                Grid.Selections.Add(range);
+                // the grid facilities poll the selection state every 100 ms
+                DateTime until = DateTime.Now.AddMilliseconds(300);
+                while (DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+
+            public string Send(string command)
+            {
+                string responses = WorkingSet.MessageBoard().SendMessage(new MessageTypeDescriptor(command).Xml, null);
+                Application.DoEvents();
+                Assert.Equal(0, new MessageResponseCollection(responses).ErrorCount);
+                return responses;
+            }
+
+            public object[] Column(string name)
+            {
+                return Table.Rows.Cast<DataRow>().Select(r => r[name]).ToArray();
+            }
+
+            public void Dispose()
+            {
+                _organizer.Dispose();
+                Form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CopyPasteFillDownAndUndoChangeTheBoundRows()
+        {
+            using (GridForm form = new GridForm())
+            {
+                // Copy the job of row 1, paste it over row 3.
+                form.Select(GridRangeInfo.Cell(1, 1));
+                form.Send("GridCopy");
+                form.Select(GridRangeInfo.Cell(3, 1));
+                form.Send("GridPaste");
+                Assert.Equal(new object[] { "A", "B", "A" }, form.Column("Job"));
+
+                // Fill the first amount down the column.
+                form.Select(GridRangeInfo.Cells(1, 2, 3, 2));
+                form.Send("FillDown");
+                Assert.Equal(new object[] { 1, 1, 1 }, form.Column("Amount"));
+
+                // One undo takes the whole fill back.
+                form.Send("GridUndo");
+                Assert.Equal(new object[] { 1, 2, 3 }, form.Column("Amount"));
+            }
+        }
+
+        [Fact]
+        public void ExportToXmlWritesTheShownRows()
+        {
+            string folder = Suite.TempFolder();
+            using (GridForm form = new GridForm())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                form.Export.ExportInformation.ExportFolder = folder;
+                form.Send("ExporttoXmlAll");
+                string file = Directory.GetFiles(folder, "*.xml").Single();
+                XmlDocument document = new XmlDocument();
+                document.Load(file);
+                string text = document.DocumentElement.InnerText;
+                foreach (string job in new[] { "A", "B", "C" })
+                {
+                    Assert.Contains(job, text);
+                }
+                Assert.True(answerer.Answered >= 2);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a command opens as a user would: accepts a file dialog (its
+    /// proposed name) and closes a message box.
+    /// </summary>
+    internal sealed class DialogAnswerer : IDisposable
+    {
+        private readonly Timer _timer = new Timer();
+        public int Answered;
+
+        public DialogAnswerer()
+        {
+            _timer.Interval = 200;
+            _timer.Tick += delegate { Answer(); };
+            _timer.Start();
+        }
+
+        private void Answer()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!form.Modal || !form.Visible)
+                {
+                    continue;
+                }
+                Answered++;
+                if (form.AcceptButton != null && form.GetType().FullName.Contains("CommonDialog"))
+                {
+                    form.AcceptButton.PerformClick();
+                }
+                else
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+}

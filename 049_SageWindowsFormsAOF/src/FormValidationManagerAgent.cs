@@ -24,7 +24,7 @@ namespace Sage.Windows.Forms.AOF
 	[AgentTargets("Formatted", WorkingSetScope.Public)]
     [AgentTargets("Warning", WorkingSetScope.Public)]
     [AgentTargets("Validator", WorkingSetScope.Public)]
-	public class FormValidationManagerAgent : ValidationManagerBaseAgent
+	public class FormValidationManagerAgentSyncfusion : ValidationManagerBaseAgent
 	{
 		private ContainerControl _container;
 		private AgentControlExtender _agentControlExtender = null;

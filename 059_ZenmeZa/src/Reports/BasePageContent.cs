@@ -20,6 +20,11 @@ namespace ZenmeZa.Reports
 	/// </summary>
 	public abstract class BasePageContent : IDisposable
 	{
+		/// <summary>
+		/// One point (1/72 inch) in inches, the document's drawing unit.
+		/// </summary>
+		protected const float InchesPerPoint = 1.0f / 72.0f;
+
 		private BaseDocument m_reportDocument;
 		/// <summary>
 		/// A fixed font family name offered to subclasses through FontFamily; no setter exists.

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 
-using LantaNor;
-
 namespace ZenmeZa.Reports
 {
 	/// <summary>

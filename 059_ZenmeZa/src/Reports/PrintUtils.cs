@@ -193,7 +193,7 @@ namespace ZenmeZa.Reports
 		public static void SetPrinterDriverFilename(string fullPathToFile)
 		{
 			// Disable the prompt for the filename when printing.
-			m_pdfPrintDriverInterface.FileNameOptions = (CDIntf.acFileNameOptions)(DalreTra.NoPrompt | DalreTra.UseFileName);
+			m_pdfPrintDriverInterface.FileNameOptions = (int)(CDIntf.acFileNameOptions)(DalreTra.NoPrompt | DalreTra.UseFileName);
 			m_pdfPrintDriverInterface.DefaultFileName = fullPathToFile;
 		}
 

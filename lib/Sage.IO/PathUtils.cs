@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+
+namespace Sage.IO
+{
+    /// <summary>
+    /// Path helpers shared by the suite's parts.
+    /// </summary>
+    public static class PathUtils
+    {
+        /// <summary>
+        /// The folder part of a path, or an empty string when the path has none.
+        /// </summary>
+        public static string GetDirectoryName(string path)
+        {
+            return string.IsNullOrEmpty(path) ? string.Empty : (Path.GetDirectoryName(path) ?? string.Empty);
+        }
+
+        /// <summary>
+        /// True when the folder lies under a system folder (program files, Windows) whose writes
+        /// Windows may redirect into the user's virtual store.
+        /// </summary>
+        public static bool PathCanPotentiallyBeVirtualized(string directory)
+        {
+            if (string.IsNullOrEmpty(directory))
+            {
+                return false;
+            }
+            string full = Normalize(Path.GetFullPath(directory));
+            foreach (Environment.SpecialFolder folder in new[] { Environment.SpecialFolder.ProgramFiles, Environment.SpecialFolder.ProgramFilesX86, Environment.SpecialFolder.Windows })
+            {
+                string root = Environment.GetFolderPath(folder);
+                if (!string.IsNullOrEmpty(root) && IsSameOrBelow(full, Normalize(root)))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// True when the folder is one that a report may be saved in without UAC virtualisation:
+        /// the user's documents, the user's temp folder or the Windows temp folder, or a folder
+        /// under one of them.
+        /// </summary>
+        public static bool IsValidNonVistaUACPath(string directory)
+        {
+            if (string.IsNullOrEmpty(directory) || !Directory.Exists(directory))
+            {
+                return false;
+            }
+            string full = Normalize(Path.GetFullPath(directory));
+            string windows = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+            foreach (string root in new[] { Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Path.GetTempPath(),
+                string.IsNullOrEmpty(windows) ? null : Path.Combine(windows, "Temp") })
+            {
+                if (!string.IsNullOrEmpty(root) && IsSameOrBelow(full, Normalize(Path.GetFullPath(root))))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The path with one kind of separator and no trailing separator.
+        /// </summary>
+        public static string Normalize(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                return path;
+            }
+            string normalized = path.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar)
+                .Replace('\\', Path.DirectorySeparatorChar);
+            return normalized.Length > 1 ? StripTrailingSlash(normalized) : normalized;
+        }
+
+        /// <summary>
+        /// The path without separators at its start.
+        /// </summary>
+        public static string StripLeadingSlash(string path)
+        {
+            return string.IsNullOrEmpty(path) ? path : path.TrimStart('\\', '/');
+        }
+
+        /// <summary>
+        /// The path without separators at its end.
+        /// </summary>
+        public static string StripTrailingSlash(string path)
+        {
+            return string.IsNullOrEmpty(path) ? path : path.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// Copies the folder with its files and sub-folders, overwriting files that exist.
+        /// </summary>
+        public static void CopyDirectory(string sourceDirectory, string destinationDirectory)
+        {
+            Directory.CreateDirectory(destinationDirectory);
+            foreach (string file in Directory.GetFiles(sourceDirectory))
+            {
+                File.Copy(file, Path.Combine(destinationDirectory, Path.GetFileName(file)), true);
+            }
+            foreach (string directory in Directory.GetDirectories(sourceDirectory))
+            {
+                CopyDirectory(directory, Path.Combine(destinationDirectory, Path.GetFileName(directory)));
+            }
+        }
+
+        private static bool IsSameOrBelow(string path, string root)
+        {
+            StringComparison comparison = Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return path.Equals(root, comparison) || path.StartsWith(root + Path.DirectorySeparatorChar, comparison);
+        }
+    }
+}

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Reflection;
 using Sage.EstPervasiveDriver.Field;
+using Sage.PropertyGridper;
 
 namespace Sage.EstPervasiveDriver
 {

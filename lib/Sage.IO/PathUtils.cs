@@ -93,18 +93,19 @@ namespace Sage.IO
         }
 
         /// <summary>
-        /// Copies the folder with its files and sub-folders, overwriting files that exist.
+        /// Copies the folder with its files and sub-folders; files already there are replaced
+        /// only when overwrite is set (else an IOException is thrown).
         /// </summary>
-        public static void CopyDirectory(string sourceDirectory, string destinationDirectory)
+        public static void CopyDirectory(string sourceDirectory, string destinationDirectory, bool overwrite)
         {
             Directory.CreateDirectory(destinationDirectory);
             foreach (string file in Directory.GetFiles(sourceDirectory))
             {
-                File.Copy(file, Path.Combine(destinationDirectory, Path.GetFileName(file)), true);
+                File.Copy(file, Path.Combine(destinationDirectory, Path.GetFileName(file)), overwrite);
             }
             foreach (string directory in Directory.GetDirectories(sourceDirectory))
             {
-                CopyDirectory(directory, Path.Combine(destinationDirectory, Path.GetFileName(directory)));
+                CopyDirectory(directory, Path.Combine(destinationDirectory, Path.GetFileName(directory)), overwrite);
             }
         }
 

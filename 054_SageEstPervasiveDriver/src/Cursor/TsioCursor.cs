@@ -548,7 +548,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 
 			this.transferBufferToTsio();
 
-			if (criteria == SearchCriteria.Equal)
+			if (criteria == SearchCriteria.ExactMatch)
 			{
 				short status = TsioFuncts.tsio_rd_record(m_dataFile.FileNumber,
 										m_record.RecordNumber,

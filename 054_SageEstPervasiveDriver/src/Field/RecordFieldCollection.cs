@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 
-using Sage.EstPervasiveDriver.Definition;
-
 namespace Sage.EstPervasiveDriver.Field
 {
 	/// <summary>

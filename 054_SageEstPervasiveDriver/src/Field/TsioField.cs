@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 
-using Sage.EstPervasiveDriver.Table;
 using Sage.EstPervasiveDriver.PInvoke;
 
 using Sage.PropertyGridper;
-using Sage.Standard.Utilities.String;
 
 namespace Sage.EstPervasiveDriver.Field
 {

@@ -2,7 +2,8 @@ using Sage.EstPervasiveDriver.Field;
 using System.Runtime.InteropServices;
 using System.Data;
 using System;
-using Sage.EstPervasiveDriver.PInvoke.TsioStructs;
+using static Sage.EstPervasiveDriver.PInvoke.TsioStructs;
+using Sage.EstPervasiveDriver.Record;
 
 namespace Sage.EstPervasiveDriver.PInvoke
 {
@@ -351,7 +352,7 @@ namespace Sage.EstPervasiveDriver.PInvoke
 					ObjectToValueDef(record.Fields[col.Ordinal], dr[col.Ordinal, drVersion], ref valueDef);
 
 					//Call Pervasive API to put field and write record
-					int status = TsioFuncts.tsio_put_field(fileNumber, record.RecordNumber, record.Fields[i].FieldIndex, ref valueDef);
+					int status = TsioFuncts.tsio_put_field(fileNumber, record.RecordNumber, record.Fields[col.Ordinal].FieldIndex, ref valueDef);
 					if (status != 0)
 					{
 						return false;

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Sage.EstPervasiveDriver.Field;
 using Sage.EstPervasiveDriver.PInvoke;
-using Sage.EstPervasiveDriver.PInvoke.TsioStructs;
+using static Sage.EstPervasiveDriver.PInvoke.TsioStructs;
 
 
 namespace Sage.EstPervasiveDriver.Record
@@ -35,7 +35,7 @@ namespace Sage.EstPervasiveDriver.Record
 			// collection would start from field zero.
 			m_fieldCollection = new RecordFieldCollection(this.StartFieldNumber);
 
-			if (tsioStatus == TsioStatus.Success)	//Ok
+			if (tsioStatus == TsioStatus.IoValid)	//Ok
 			{
 				for (short i = m_headDef.start_field; i < m_headDef.start_field + m_headDef.num_fields; i++)
 				{

@@ -1,4 +1,3 @@
-using Pervasive.Data.SqlClient;
 
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.AB;
@@ -35,12 +34,15 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of MasterCompanyDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterCompanyDataTable BuildMasterCompanyDataTable(bool fillTable)
 		{
 			MasterCompanyDataTable table = new MasterCompanyDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public MasterCompanycustomfieldsDataTable BuildMasterCompanycustomfieldsDataTable(bool fillTable)
 		{
 			MasterCompanycustomfieldsDataTable table = new MasterCompanycustomfieldsDataTable();
@@ -65,23 +67,32 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of MasterPersoncustomfieldsDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterPersoncustomfieldsDataTable BuildMasterPersoncustomfieldsDataTable(bool fillTable)
 		{
 			MasterPersoncustomfieldsDataTable table = new MasterPersoncustomfieldsDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+		// The record layout of MasterGroupDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterGroupDataTable BuildMasterGroupDataTable(bool fillTable)
 		{
 			MasterGroupDataTable table = new MasterGroupDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+		// The record layout of MasterGroupMemberDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterGroupMemberDataTable BuildMasterGroupMemberDataTable(bool fillTable)
 		{
 			MasterGroupMemberDataTable table = new MasterGroupMemberDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 	}
 }

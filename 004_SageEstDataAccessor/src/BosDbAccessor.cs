@@ -88,6 +88,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of BosMatClassPriceDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BosMatClassPriceDataTable BuildBosMatClassPriceDataTable(bool fillTable)
 		{
 			BosMatClassPriceDataTable dataTable = new BosMatClassPriceDataTable();
@@ -97,6 +99,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		/// <summary>
 		/// Nothing is cached: every call makes a new table and, when filling, reads the file again.
@@ -131,6 +134,10 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of BosJCJobDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
+		// The record layout of BosJCJobDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// Null here can mean the owner is closed, the driver returned no table, or the rows broke
 		/// a constraint while loading; the caller cannot tell which.
@@ -144,7 +151,11 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
+#endif
 
+		// The record layout of BosJCCategoryDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BosJCCategoryDataTable BuildBosJCCategoryDataTable(bool fillTable)
 		{
 			BosJCCategoryDataTable dataTable = new BosJCCategoryDataTable();
@@ -154,6 +165,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		public BosJCPhaseDataTable BuildBosJCPhaseDataTable(bool fillTable)
 		{

@@ -71,6 +71,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of BowWorkfileInformationDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BowWorkfileInformationDataTable BuildWorkfileInformationDataTable(bool fillTable)
 		{
 			BowWorkfileInformationDataTable dataTable = new BowWorkfileInformationDataTable();
@@ -80,6 +82,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		public BowWSAddressBookLookupDataTable BuildWSAddressBookLookupDataTable(bool fillTable)
 		{
@@ -145,6 +148,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of BowWSOneTimeVendorsDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BowWSOneTimeVendorsDataTable BuildWSOneTimeVendorsDataTable(bool fillTable)
 		{
 			BowWSOneTimeVendorsDataTable dataTable = new BowWSOneTimeVendorsDataTable();
@@ -154,7 +159,10 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
+		// The record layout of BowWSPhaseDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BowWSPhaseDataTable BuildWSPhaseDataTable(bool fillTable)
 		{
 			BowWSPhaseDataTable dataTable = new BowWSPhaseDataTable();
@@ -164,6 +172,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		public BowWSPOTermsDataTable BuildWSPOTermsDataTable(bool fillTable)
 		{
@@ -189,6 +198,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of BowWSQuoteItemDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public BowWSQuoteItemDataTable BuildWSQuoteItemDataTable(bool fillTable)
 		{
 			BowWSQuoteItemDataTable dataTable = new BowWSQuoteItemDataTable();
@@ -198,6 +209,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		/// <summary>
 		/// A ConstraintException while loading rows, such as a duplicate key in the typed schema,

@@ -1,4 +1,3 @@
-using Pervasive.Data.SqlClient;
 
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.CTL;
@@ -58,6 +57,10 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of TsLOCKDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
+		// The record layout of TsLOCKDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// The lock table is built and filled like any other table here. Nothing in this method
 		/// takes, holds or releases a lock.
@@ -68,5 +71,7 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+#endif
 	}
 }

@@ -107,7 +107,7 @@ namespace Sage.EstDataAccessor
 		/// <returns>Returns true, if file is successfully opened. </returns>
 		public bool Open(string fullPath)
 		{
-			// Opens in TsioRead mode with no password; otherwise follows the same rules as the
+			// Opens in ReadWrite mode with no password; otherwise follows the same rules as the
 			// three-argument overload.
 			return Open(fullPath, false);
 		}
@@ -154,10 +154,10 @@ namespace Sage.EstDataAccessor
 			// method returns.
 			try
 			{
-				// isReadOnly picks TsioReadOnly, otherwise TsioRead. The valid flag is set only
+				// isReadOnly picks ReadOnly, otherwise ReadWrite. The valid flag is set only
 				// after the constructor returns, so any throw leaves it false.
 				m_dataAccessor = new DataAccessor(fullPath,
-				                                  isReadOnly ? TsioOpenMode.TsioReadOnly : TsioOpenMode.TsioRead,
+				                                  isReadOnly ? TsioOpenMode.ReadOnly : TsioOpenMode.ReadWrite,
 				                                  password);
 				m_isAccessorValid = true;
 			}

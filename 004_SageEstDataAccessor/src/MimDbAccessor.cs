@@ -1,4 +1,3 @@
-using Pervasive.Data.SqlClient;
 
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Mim;
@@ -40,18 +39,24 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of MimUpdateinfoDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MimUpdateinfoDataTable BuildMimUpdateinfoDataTable(bool fillTable)
 		{
 			MimUpdateinfoDataTable table = new MimUpdateinfoDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+		// The record layout of MimSerialDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MimSerialDataTable BuildMimSerialDataTable(bool fillTable)
 		{
 			MimSerialDataTable table = new MimSerialDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public MimPhaseDataTable BuildMimPhaseDataTable(bool fillTable)
 		{
 			MimPhaseDataTable table = new MimPhaseDataTable();

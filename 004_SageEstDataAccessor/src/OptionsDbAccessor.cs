@@ -48,6 +48,8 @@ namespace Sage.EstDataAccessor
 				return PewinOptionsStorageTable;
 			else return null;
 		}
+		// The record layout of PewinOptionsStreamDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Options.PewinOptionsStreamDataTable BuildPewinOptionsStreamDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Options.PewinOptionsStreamDataTable PewinOptionsStreamTable = new EstBusinessObjects.Options.PewinOptionsStreamDataTable();
@@ -55,6 +57,7 @@ namespace Sage.EstDataAccessor
 				return PewinOptionsStreamTable;
 			else return null;
 		}
+#endif
 
 	}
 }

@@ -40,6 +40,8 @@ namespace Sage.EstDataAccessor
 				return PeeSprdShtLgthsTable;
 			else return null;
 		}
+		// The record layout of PeeTotalsDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// Unlike most methods here, this one wraps the success branch in braces. The result is the
 		/// same: the table on true, null on false.
@@ -55,6 +57,7 @@ namespace Sage.EstDataAccessor
 			}
 			else return null;
 		}
+#endif
 		/// <summary>
 		/// Same braced form as the totals method. The table is returned only when BuildFillTable
 		/// succeeds.
@@ -87,6 +90,8 @@ namespace Sage.EstDataAccessor
 				return PeeTOAuditTrailSetupTable;
 			else return null;
 		}
+		// The record layout of PeeSchedulingDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeSchedulingDataTable BuildPeeSchedulingDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeSchedulingDataTable PeeSchedulingTable = new EstBusinessObjects.Pee.PeeSchedulingDataTable();
@@ -94,6 +99,7 @@ namespace Sage.EstDataAccessor
 				return PeeSchedulingTable;
 			else return null;
 		}
+#endif
 		/// <summary>
 		/// The crew info table is independent of the crew header, detail and resource tables. Each
 		/// is filled by a separate call, and no relations are set between them here.
@@ -144,6 +150,8 @@ namespace Sage.EstDataAccessor
 				return PeeAddonTable;
 			else return null;
 		}
+		// The record layout of PeeOverlineDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeOverlineDataTable BuildPeeOverlineDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeOverlineDataTable PeeOverlineTable = new EstBusinessObjects.Pee.PeeOverlineDataTable();
@@ -151,6 +159,9 @@ namespace Sage.EstDataAccessor
 				return PeeOverlineTable;
 			else return null;
 		}
+#endif
+		// The record layout of PeeAssemblyHdrDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// The assembly header and detail tables come from separate methods. Building one never
 		/// builds the other, so callers that need both must call both and check each result for
@@ -163,6 +174,9 @@ namespace Sage.EstDataAccessor
 				return PeeAssemblyHdrTable;
 			else return null;
 		}
+#endif
+		// The record layout of PeeAssemblyDtlDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeAssemblyDtlDataTable BuildPeeAssemblyDtlDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeAssemblyDtlDataTable PeeAssemblyDtlTable = new EstBusinessObjects.Pee.PeeAssemblyDtlDataTable();
@@ -170,6 +184,7 @@ namespace Sage.EstDataAccessor
 				return PeeAssemblyDtlTable;
 			else return null;
 		}
+#endif
 		/// <summary>
 		/// Same rule as the assembly pair: the crew header and crew detail tables are built
 		/// independently.
@@ -199,6 +214,8 @@ namespace Sage.EstDataAccessor
 				return PeeSchedRateTableTable;
 			else return null;
 		}
+		// The record layout of PeeSchedTaskDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeSchedTaskDataTable BuildPeeSchedTaskDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeSchedTaskDataTable PeeSchedTaskTable = new EstBusinessObjects.Pee.PeeSchedTaskDataTable();
@@ -206,6 +223,7 @@ namespace Sage.EstDataAccessor
 				return PeeSchedTaskTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeeSchedResourceDataTable BuildPeeSchedResourceDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeSchedResourceDataTable PeeSchedResourceTable = new EstBusinessObjects.Pee.PeeSchedResourceDataTable();
@@ -252,6 +270,8 @@ namespace Sage.EstDataAccessor
 				return peeExtDataTable;
 			else return null;
 		}
+		// The record layout of PeeBasisAddonDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// The local name differs from the table type name. Only the returned object matters to
 		/// callers.
@@ -263,6 +283,7 @@ namespace Sage.EstDataAccessor
 				return eeBasisAddonTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeePhaseDataTable BuildPeePhaseDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeePhaseDataTable PeePhaseTable = new EstBusinessObjects.Pee.PeePhaseDataTable();
@@ -270,6 +291,8 @@ namespace Sage.EstDataAccessor
 				return PeePhaseTable;
 			else return null;
 		}
+		// The record layout of PeeSubcontractorDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeSubcontractorDataTable BuildPeeSubcontractorDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeSubcontractorDataTable PeeSubcontractorTable = new EstBusinessObjects.Pee.PeeSubcontractorDataTable();
@@ -277,6 +300,9 @@ namespace Sage.EstDataAccessor
 				return PeeSubcontractorTable;
 			else return null;
 		}
+#endif
+		// The record layout of PeeSubcategoryDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeSubcategoryDataTable BuildPeeSubcategoryDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeSubcategoryDataTable PeeSubcategoryTable = new EstBusinessObjects.Pee.PeeSubcategoryDataTable();
@@ -284,6 +310,7 @@ namespace Sage.EstDataAccessor
 				return PeeSubcategoryTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeeMaterialClassDataTable BuildPeeMaterialClassDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeMaterialClassDataTable PeeMaterialClassTable = new EstBusinessObjects.Pee.PeeMaterialClassDataTable();
@@ -291,6 +318,8 @@ namespace Sage.EstDataAccessor
 				return PeeMaterialClassTable;
 			else return null;
 		}
+		// The record layout of PeeWBSRecordDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeWBSRecordDataTable BuildPeeWBSRecordDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeWBSRecordDataTable PeeWBSRecordTable = new EstBusinessObjects.Pee.PeeWBSRecordDataTable();
@@ -298,6 +327,7 @@ namespace Sage.EstDataAccessor
 				return PeeWBSRecordTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeeUnitofMeasureDataTable BuildPeeUnitofMeasureDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeUnitofMeasureDataTable PeeUnitofMeasureTable = new EstBusinessObjects.Pee.PeeUnitofMeasureDataTable();
@@ -313,6 +343,8 @@ namespace Sage.EstDataAccessor
 			else return null;
 		}
 
+		// The record layout of PeeRTHeaderDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// RT header, detail and column head tables are independent builds. Each one can come back
 		/// null regardless of the others.
@@ -324,6 +356,7 @@ namespace Sage.EstDataAccessor
 				return PeeRTHeaderTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeeRTDetailDataTable BuildPeeRTDetailDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeRTDetailDataTable PeeRTDetailTable = new EstBusinessObjects.Pee.PeeRTDetailDataTable();
@@ -450,6 +483,8 @@ namespace Sage.EstDataAccessor
 				return PeeModelVarPassDataTable;
 			else return null;
 		}
+		// The record layout of PeeModelVarValueDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeModelVarValueDataTable BuildPeeModelVarValueDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeModelVarValueDataTable PeeModelVarValueDataTable = new EstBusinessObjects.Pee.PeeModelVarValueDataTable();
@@ -457,6 +492,7 @@ namespace Sage.EstDataAccessor
 				return PeeModelVarValueDataTable;
 			else return null;
 		}
+#endif
 		public EstBusinessObjects.Pee.PeeModelFormulaDataTable BuildPeeModelFormulaDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeModelFormulaDataTable PeeModelFormulaDataTable = new EstBusinessObjects.Pee.PeeModelFormulaDataTable();
@@ -506,6 +542,8 @@ namespace Sage.EstDataAccessor
 				return PeeStorageDataTable;
 			else return null;
 		}
+		// The record layout of PeeStreamDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public EstBusinessObjects.Pee.PeeStreamDataTable BuildPeeStreamDataTable( bool fillTable )
 		{
 			EstBusinessObjects.Pee.PeeStreamDataTable PeeStreamTable = new EstBusinessObjects.Pee.PeeStreamDataTable();
@@ -513,6 +551,9 @@ namespace Sage.EstDataAccessor
 				return PeeStreamTable;
 			else return null;
 		}
+#endif
+		// The record layout of PeeMultiCurrencyConversionDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// The currency conversion table follows the same create, fill and return-or-null rule. No
 		/// conversion happens in this method.
@@ -524,5 +565,6 @@ namespace Sage.EstDataAccessor
 				return PeeMultiCurrencyConversionTable;
 			else return null;
 		}
+#endif
 	}
 }

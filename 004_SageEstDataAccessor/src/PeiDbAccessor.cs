@@ -79,6 +79,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of PeiWBSDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PeiWBSDataTable BuildPeiWBSDataTable(bool fillTable)
 		{
 			PeiWBSDataTable dataTable = new PeiWBSDataTable();
@@ -88,6 +90,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		public PeiExtDataDataTable BuildPeiExtDataDataTable(bool fillTable)
 		{
@@ -119,6 +122,10 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of PeiSourceDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
+		// The record layout of PeiSourceDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// A table with no rows in the file still comes back non-null and empty, since
 		/// BuildFillTable treats an empty driver result as success.
@@ -132,6 +139,8 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
+#endif
 
 		public PeiSourceTableDataTable BuildPeiSourceTableDataTable(bool fillTable)
 		{

@@ -1,4 +1,3 @@
-using Pervasive.Data.SqlClient;
 
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Pes;
@@ -85,48 +84,63 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of PesSubcategoryDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PesSubcategoryDataTable BuildPesSubcategoryDataTable(bool fillTable)
 		{
 			PesSubcategoryDataTable table = new PesSubcategoryDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public PesMaterialClassDataTable BuildPesMaterialClassDataTable(bool fillTable)
 		{
 			PesMaterialClassDataTable table = new PesMaterialClassDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of PesFormulaDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PesFormulaDataTable BuildPesFormulaDataTable(bool fillTable)
 		{
 			PesFormulaDataTable table = new PesFormulaDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+		// The record layout of PesVariableDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PesVariableDataTable BuildPesVariableDataTable(bool fillTable)
 		{
 			PesVariableDataTable table = new PesVariableDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
+		// The record layout of PesFormulaTableDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PesFormulaTableDataTable BuildPesFormulaTableDataTable(bool fillTable)
 		{
 			PesFormulaTableDataTable table = new PesFormulaTableDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public PesUnitofMeasureDataTable BuildPesUnitofMeasureDataTable(bool fillTable)
 		{
 			PesUnitofMeasureDataTable table = new PesUnitofMeasureDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of PesBasisAddonDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PesBasisAddonDataTable BuildPesBasisAddonDataTable(bool fillTable)
 		{
 			PesBasisAddonDataTable table = new PesBasisAddonDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public PesJCJobDataTable BuildPesJCJobDataTable(bool fillTable)
 		{
 			PesJCJobDataTable table = new PesJCJobDataTable();

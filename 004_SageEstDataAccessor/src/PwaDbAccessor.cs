@@ -1,4 +1,3 @@
-using Pervasive.Data.SqlClient;
 
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Pwa;
@@ -44,12 +43,15 @@ namespace Sage.EstDataAccessor
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+		// The record layout of PwaAssemblyAttachmentDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PwaAssemblyAttachmentDataTable BuildPwaAssemblyAttachmentDataTable(bool fillTable)
 		{
 			PwaAssemblyAttachmentDataTable table = new PwaAssemblyAttachmentDataTable();
 			if (m_dbAccessor.BuildFillTable(table, fillTable) == false) return null;
 			return table;
 		}
+#endif
 		public PwaItemTableHeaderDataTable BuildPwaItemTableHeaderDataTable(bool fillTable)
 		{
 			PwaItemTableHeaderDataTable table = new PwaItemTableHeaderDataTable();

@@ -47,6 +47,8 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+        // The record layout of PwcCrewHeaderDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
         public PwcCrewHeaderDataTable BuildPwcCrewHeaderDataTable(bool fillTable)
         {
             PwcCrewHeaderDataTable pwcCrewHeaderDataTable = new PwcCrewHeaderDataTable();
@@ -55,6 +57,7 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+#endif
         public PwcCrewDetailDataTable BuildPwcCrewDetailDataTable(bool fillTable)
         {
             PwcCrewDetailDataTable pwcCrewDetailDataTable = new PwcCrewDetailDataTable();

@@ -41,6 +41,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of PwrRateTableInfoDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PwrRateTableInfoDataTable BuildPwrRateTableInfoDataTable(bool fillTable)
 		{
 			PwrRateTableInfoDataTable dataTable = new PwrRateTableInfoDataTable();
@@ -50,7 +52,10 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
+		// The record layout of PwrRateTableHeaderDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public PwrRateTableHeaderDataTable BuildPwrRateTableHeaderDataTable(bool fillTable)
 		{
 			PwrRateTableHeaderDataTable dataTable = new PwrRateTableHeaderDataTable();
@@ -60,6 +65,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		/// <summary>
 		/// Each call reads the full table when fillTable is true. The header and detail tables are

@@ -87,6 +87,8 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+        // The record layout of MasterSecurityRole_ActivityDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
         /// <summary>
         /// Link table between roles and activities, built on its own like the other link tables.
         /// </summary>
@@ -98,6 +100,7 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+#endif
         public MasterSecurityActivityCategoryDataTable BuildMasterSecurityActivityCategoryDataTable(bool fillTable)
         {
             MasterSecurityActivityCategoryDataTable masterSecurityActivityCategoryDataTable = new MasterSecurityActivityCategoryDataTable();
@@ -129,6 +132,10 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+        // The record layout of MasterLogDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
+        // The record layout of MasterLogDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
         /// <summary>
         /// Each call creates a fresh table, so log rows read by one call are not shared with tables
         /// from other calls.
@@ -141,6 +148,8 @@ namespace Sage.EstDataAccessor
             else
                 return null;
         }
+#endif
+#endif
         public MasterLogTypeDataTable BuildMasterLogTypeDataTable(bool fillTable)
         {
             MasterLogTypeDataTable masterLogTypeDataTable = new MasterLogTypeDataTable();

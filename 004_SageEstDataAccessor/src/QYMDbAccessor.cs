@@ -38,6 +38,10 @@ namespace Sage.EstDataAccessor
 		}
 
 		#region Data Table varients that return null if unsuccessful.
+		// The record layout of MasterFilterReferenceDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
+		// The record layout of MasterFilterReferenceDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		/// <summary>
 		/// fillTable false gives the schema-only table without reading the file, and true clears
 		/// and loads all rows. Either form returns null if the owner has no open file.
@@ -51,7 +55,11 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
+#endif
 
+		// The record layout of MasterFilterDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterFilterDataTable BuildMasterFilterDataTable(bool fillTable)
 		{
 			MasterFilterDataTable dataTable = new MasterFilterDataTable();
@@ -61,6 +69,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 
 		public MasterFilterableColumnDataTable BuildMasterFilterableColumnDataTable(bool fillTable)
 		{
@@ -82,6 +91,8 @@ namespace Sage.EstDataAccessor
 			return null;
 		}
 
+		// The record layout of MasterFilterCriteriaTermValueDataTable is not in the tree, so this builder stays out of the build.
+#if RECORD_LAYOUT_AVAILABLE
 		public MasterFilterCriteriaTermValueDataTable BuildMasterFilterCriteriaTermValueDataTable(bool fillTable)
 		{
 			MasterFilterCriteriaTermValueDataTable dataTable = new MasterFilterCriteriaTermValueDataTable();
@@ -91,6 +102,7 @@ namespace Sage.EstDataAccessor
 			}
 			return null;
 		}
+#endif
 		#endregion
 	}
 }

@@ -93,7 +93,7 @@ namespace Sage.EstBusinessObjects
 
             public TsioRecordType RecordType
             {
-                get { return TsioRecordType.Rows; }
+                get { return TsioRecordType.Record; }
             }
 
             public short RecordNumber
@@ -103,7 +103,7 @@ namespace Sage.EstBusinessObjects
 
             public Sage.EstPervasiveDriver.DataFileType FileType
             {
-                get { return DataFileType.Suppgroup; }
+                get { return DataFileType.PeWinCrew; }
             }
 
             private void InitializeComponent()

@@ -243,7 +243,7 @@ namespace Sage.EstBusinessObjects.AB
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -259,7 +259,7 @@ namespace Sage.EstBusinessObjects.AB
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.CompanyPersonAddress;
+                return Sage.EstPervasiveDriver.DataFileType.AddressBookMaster;
             }
         }
         #region Table Initialization 

@@ -208,7 +208,7 @@ namespace Sage.EstBusinessObjects.AB {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.LENGTH_VAR_OFFSETS_ON; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace Sage.EstBusinessObjects.AB {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.MasterCompanyTrade; }
+            get { return Sage.EstPervasiveDriver.DataFileType.AddressBookMaster; }
         }
         
         /// <summary>

@@ -233,7 +233,7 @@ namespace Sage.EstBusinessObjects.AB {
         
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Master;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -245,7 +245,7 @@ namespace Sage.EstBusinessObjects.AB {
         
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.CompanyCustomFields;
+                return global::Sage.EstPervasiveDriver.DataFileType.AddressBookMaster;
             }
         }
         

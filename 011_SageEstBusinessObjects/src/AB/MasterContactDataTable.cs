@@ -414,7 +414,7 @@ namespace Sage.EstBusinessObjects.AB {
         /// constants, so every instance reports the same layout.
         /// </summary>
         public EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return EstPervasiveDriver.PInvoke.TsioRecordType.Fixed; }
+            get { return EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -422,7 +422,7 @@ namespace Sage.EstBusinessObjects.AB {
         }
 
         public EstPervasiveDriver.DataFileType FileType {
-            get { return EstPervasiveDriver.DataFileType.Contact; }
+            get { return EstPervasiveDriver.DataFileType.AddressBookMaster; }
         }
         
         /// <summary>

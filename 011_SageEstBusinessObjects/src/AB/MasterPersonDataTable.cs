@@ -301,7 +301,7 @@ namespace Sage.EstBusinessObjects.AB {
         {
             get
             {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -317,7 +317,7 @@ namespace Sage.EstBusinessObjects.AB {
         {
             get
             {
-                return global::Sage.EstPervasiveDriver.DataFileType.Person;
+                return global::Sage.EstPervasiveDriver.DataFileType.AddressBookMaster;
             }
         }
 

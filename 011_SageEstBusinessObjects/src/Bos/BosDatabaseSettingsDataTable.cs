@@ -3,7 +3,6 @@ namespace Sage.EstBusinessObjects.Bos {
     using System.Data;
     using System.Xml;
     using System.Xml.Serialization;
-    using Sage.EstPervasiveDriver.Schema;
     using Sage.EstPervasiveDriver.Record;
     using Sage.EstPervasiveDriver.PInvoke;
     using Sage.EstPervasiveDriver;
@@ -176,7 +175,7 @@ namespace Sage.EstBusinessObjects.Bos {
         #region Pervasive
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.Tsio_GenericColDBF; }
+            get { return TsioRecordType.Record; }
         }
         
         public short RecordNumber
@@ -187,7 +186,7 @@ namespace Sage.EstBusinessObjects.Bos {
 
         public DataFileType FileType
         {
-            get { return DataFileType.Upd; }
+            get { return DataFileType.BoWinStandards; }
         }
 #endregion
         

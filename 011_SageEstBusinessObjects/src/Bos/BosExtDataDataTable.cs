@@ -134,7 +134,7 @@ namespace Sage.EstBusinessObjects.Bos {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Fixed;
+                return TsioRecordType.Record;
             }
         }
         
@@ -146,7 +146,7 @@ namespace Sage.EstBusinessObjects.Bos {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ExtensionData;
+                return Sage.EstPervasiveDriver.DataFileType.BoWinStandards;
             }
         }
         #endregion

@@ -212,7 +212,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Table;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -227,7 +227,7 @@ namespace Sage.EstBusinessObjects.Bos {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ItemPrice;
+                return Sage.EstPervasiveDriver.DataFileType.BoWinStandards;
             }
         }
 

@@ -93,11 +93,11 @@ namespace Sage.EstBusinessObjects.Bos {
                 return this.Rows.Count;
             }
         }
-        public TsioRecordType RecordType { get { return TsioRecordType.Unknown; } }
+        public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
 
         public short RecordNumber { get { return 0x05; } }
 
-        public DataFileType FileType { get { return DataFileType.BOM; } }
+        public DataFileType FileType { get { return DataFileType.BoWinStandards; } }
         #endregion
 
         #region Initialize Component

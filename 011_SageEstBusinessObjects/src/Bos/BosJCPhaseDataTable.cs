@@ -75,7 +75,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// <inheritdoc />
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Data;
+                return TsioRecordType.Record;
             }
         }
 
@@ -89,7 +89,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// <inheritdoc />
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.JobCostPhase;
+                return Sage.EstPervasiveDriver.DataFileType.BoWinStandards;
             }
         }
 

@@ -265,11 +265,11 @@ namespace Sage.EstBusinessObjects.Bos {
             }
         }
 
-        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 
         public short RecordNumber => 4;
 
-        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.JOB_COST_SETTINGS;
+        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.BoWinStandards;
 
         private void InitializeComponent() {
             this.m_Jcitype = new DataColumn("JCITYPE", typeof(ushort), null, MappingType.Element);

@@ -133,7 +133,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// file type below. Changing them remaps the stored record.
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TSIO_FIXED; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -141,7 +141,7 @@ namespace Sage.EstBusinessObjects.Bos {
         }
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.BO_KEYFACTORY; }
+            get { return Sage.EstPervasiveDriver.DataFileType.BoWinStandards; }
         }
         
         private void InitializeComponent() {

@@ -101,12 +101,12 @@ namespace Sage.EstBusinessObjects.Bos
 		/// <summary>
 		/// Return the RecordType for the table
 		/// </summary>
-		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.FixedLength; } }
+		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; } }
 		/// <summary>
 		/// return the RecordNumber for the table
 		/// </summary>
 		public System.Int16 RecordNumber { get { return 8; } }
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.ApTermsFile; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.BoWinStandards; } }
 		#endregion
 
 		private void InitializeComponent()

@@ -150,7 +150,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// <returns>Type of the record.</returns>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -170,7 +170,7 @@ namespace Sage.EstBusinessObjects.Bos {
         /// <returns>File Type</returns>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.StdPriceSettings;
+                return Sage.EstPervasiveDriver.DataFileType.BoWinStandards;
             }
         }
         

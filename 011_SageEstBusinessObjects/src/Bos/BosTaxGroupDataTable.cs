@@ -28,7 +28,7 @@ namespace Sage.EstBusinessObjects.Bos {
             get { return this.Rows.Count; }
         }
         public TsioRecordType RecordType {
-            get { return TsioRecordType.Normal; }
+            get { return TsioRecordType.Record; }
         }
         /// <summary>
         /// Record 3 of the tax file is where the tax groups are stored.
@@ -37,7 +37,7 @@ namespace Sage.EstBusinessObjects.Bos {
             get { return 3; }
         }
         public DataFileType FileType {
-            get { return DataFileType.TaxFile; }
+            get { return DataFileType.BoWinStandards; }
         }
         public TaxGroupRow  this[int index] {
             get {

@@ -142,7 +142,7 @@ namespace Sage.EstBusinessObjects.Bos {
 
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.TRC_TYPE_RECORD_NORMAL; }
+            get { return TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -152,7 +152,7 @@ namespace Sage.EstBusinessObjects.Bos {
 
         public DataFileType FileType
         {
-            get { return DataFileType.BosTaxSetup; }
+            get { return DataFileType.BoWinStandards; }
         }
 
         #endregion

@@ -87,7 +87,7 @@ namespace Sage.EstBusinessObjects.Bow {
         }
 
         public TsioRecordType RecordType {
-            get { return TsioRecordType.FixedLength; }
+            get { return TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -95,7 +95,7 @@ namespace Sage.EstBusinessObjects.Bow {
         }
 
         public DataFileType FileType {
-            get { return DataFileType.Company; }
+            get { return DataFileType.BoWinWorkfile; }
         }
 
         private void InitializeComponent() {

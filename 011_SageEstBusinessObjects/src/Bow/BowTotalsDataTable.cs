@@ -245,7 +245,7 @@ namespace Sage.EstBusinessObjects.Bow {
 			}
 
 			public TsioRecordType RecordType {
-				get { return TsioRecordType.ONEFIXED; }
+				get { return TsioRecordType.Record; }
 			}
 
 			public short RecordNumber {
@@ -253,7 +253,7 @@ namespace Sage.EstBusinessObjects.Bow {
 			}
 
 			public DataFileType FileType {
-				get { return DataFileType.BowSpTotals; }
+				get { return DataFileType.BoWinWorkfile; }
 			}
 
 			private void InitializeComponent() {

@@ -1358,7 +1358,7 @@ namespace Sage.EstBusinessObjects.Bow {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.BowWBSDataTable; }
+            get { return Sage.EstPervasiveDriver.DataFileType.BoWinWorkfile; }
         }
 
         private void InitializeComponent() {

@@ -107,7 +107,7 @@ namespace Sage.EstBusinessObjects.Bow {
 		///Gets the indentifier of the address book lookup record represented by this data table.
 		///</summary>
 		public TsioRecordType RecordType {
-			get { return TsioRecordType.DataRecord; }
+			get { return TsioRecordType.Record; }
 		}
 		
 		/// <summary>
@@ -121,7 +121,7 @@ namespace Sage.EstBusinessObjects.Bow {
 		///Gets the file type where the address book lookup table lives.
 		///</summary>
 		public DataFileType FileType {
-			get { return DataFileType.BusinessDbaMasters; }
+			get { return DataFileType.BoWinWorkfile; }
 		}
 
         /// <summary>

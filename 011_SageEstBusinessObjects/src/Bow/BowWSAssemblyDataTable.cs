@@ -167,7 +167,7 @@ namespace Sage.EstBusinessObjects.Bow {
         public TsioRecordType RecordType
         {
             get {
-                return TsioRecordType.TRC_TYPE_RECORD_EXTENSION;
+                return TsioRecordType.Record;
             }
         }
 
@@ -178,7 +178,7 @@ namespace Sage.EstBusinessObjects.Bow {
 		
         public DataFileType FileType
         {
-            get { return DataFileType.BowAssembly; }
+            get { return DataFileType.BoWinWorkfile; }
         }
 
         #endregion

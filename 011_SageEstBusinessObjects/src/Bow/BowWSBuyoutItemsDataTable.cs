@@ -3853,7 +3853,7 @@ namespace Sage.EstBusinessObjects.Bow {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Mixed; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -3869,7 +3869,7 @@ namespace Sage.EstBusinessObjects.Bow {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.BOWWSBUYITEMS; }
+            get { return Sage.EstPervasiveDriver.DataFileType.BoWinWorkfile; }
         }
         #endregion
 

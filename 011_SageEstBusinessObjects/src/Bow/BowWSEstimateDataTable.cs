@@ -125,12 +125,12 @@ namespace Sage.EstBusinessObjects.Bow
 		/// <summary>
 		/// Return the RecordType for the table
 		/// </summary>
-		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.FixedLength; } }
+		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; } }
 		/// <summary>
 		/// return the RecordNumber for the table
 		/// </summary>
 		public System.Int16 RecordNumber { get { return 7; } }
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.WsEstimatePRBWS; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.BoWinWorkfile; } }
 		#endregion
 
 		private void InitializeComponent()

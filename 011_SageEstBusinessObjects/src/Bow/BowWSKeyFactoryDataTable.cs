@@ -82,7 +82,7 @@ namespace Sage.EstBusinessObjects.Bow {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType 
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.VariableTailAllocation; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
         
         /// <summary>
@@ -98,7 +98,7 @@ namespace Sage.EstBusinessObjects.Bow {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType 
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.btrieve001; }
+            get { return Sage.EstPervasiveDriver.DataFileType.BoWinWorkfile; }
         }
 		#endregion
         

@@ -9,7 +9,6 @@ namespace Sage.EstBusinessObjects.Bow
     using Sage.EstPervasiveDriver;
     using Sage.EstPervasiveDriver.Record;
     using Sage.EstPervasiveDriver.PInvoke;
-    using StringUtility;
 
     [Serializable()]
     [XmlSchemaProviderAttribute("GetTypedTableSchema")]
@@ -152,7 +151,7 @@ namespace Sage.EstBusinessObjects.Bow
         {
             get { 
                 
-                return TsioRecordType.TSIO_RECORD; 
+                return TsioRecordType.Record; 
             }
         }
 
@@ -172,7 +171,7 @@ namespace Sage.EstBusinessObjects.Bow
         public DataFileType FileType
         {
             get {
-                return DataFileType.BOWWSORDERPO;
+                return DataFileType.BoWinWorkfile;
             }
         }
         

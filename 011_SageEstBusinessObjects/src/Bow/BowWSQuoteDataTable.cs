@@ -199,7 +199,7 @@ namespace Sage.EstBusinessObjects.Bow {
 
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -211,7 +211,7 @@ namespace Sage.EstBusinessObjects.Bow {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.Job;
+                return global::Sage.EstPervasiveDriver.DataFileType.BoWinWorkfile;
             }
         }
 

@@ -126,7 +126,7 @@ namespace Sage.EstBusinessObjects.Bow {
 
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.Variable; }
+            get { return TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -136,7 +136,7 @@ namespace Sage.EstBusinessObjects.Bow {
 
         public DataFileType FileType
         {
-            get { return DataFileType.BOWDat; }
+            get { return DataFileType.BoWinWorkfile; }
         }
 
         #endregion

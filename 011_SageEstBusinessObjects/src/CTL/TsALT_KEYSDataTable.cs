@@ -107,7 +107,7 @@ namespace Sage.EstBusinessObjects.CTL {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -122,7 +122,7 @@ namespace Sage.EstBusinessObjects.CTL {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ALT_KEYS;
+                return Sage.EstPervasiveDriver.DataFileType.ControlFile;
             }
         }
         #endregion Properties

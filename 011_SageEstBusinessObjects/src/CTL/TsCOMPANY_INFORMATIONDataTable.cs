@@ -182,7 +182,7 @@ namespace Sage.EstBusinessObjects.CTL {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.tsioRecordTypeFixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -194,7 +194,7 @@ namespace Sage.EstBusinessObjects.CTL {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ctl__company_information;
+                return Sage.EstPervasiveDriver.DataFileType.ControlFile;
             }
         }
 

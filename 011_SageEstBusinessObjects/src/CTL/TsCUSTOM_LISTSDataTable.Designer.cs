@@ -132,7 +132,7 @@ namespace Sage.EstBusinessObjects.CTL {
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.SingleKeyRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -143,7 +143,7 @@ namespace Sage.EstBusinessObjects.CTL {
 
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.CtlCustomLists; }
+            get { return Sage.EstPervasiveDriver.DataFileType.ControlFile; }
         }
 
         private void InitializeComponent() {

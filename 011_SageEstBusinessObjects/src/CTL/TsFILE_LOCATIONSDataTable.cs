@@ -150,7 +150,7 @@ namespace Sage.EstBusinessObjects.CTL {
 		/// </summary>
 		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
 			get {
-				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.GS_IDX_DATA_RECORD;
+				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 			}
 		}
 		
@@ -165,7 +165,7 @@ namespace Sage.EstBusinessObjects.CTL {
 		
 		public Sage.EstPervasiveDriver.DataFileType FileType {
 			get {
-				return Sage.EstPervasiveDriver.DataFileType.GS_FILE_LOCATIONS;
+				return Sage.EstPervasiveDriver.DataFileType.ControlFile;
 			}
 		}
 

@@ -177,7 +177,7 @@ namespace Sage.EstBusinessObjects.CTL {
         /// record the rows map to.
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TSIO_FIXED; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -185,7 +185,7 @@ namespace Sage.EstBusinessObjects.CTL {
         }
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.TR_INTERFACE; }
+            get { return Sage.EstPervasiveDriver.DataFileType.ControlFile; }
         }
 
 

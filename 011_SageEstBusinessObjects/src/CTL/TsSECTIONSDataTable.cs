@@ -423,9 +423,9 @@ namespace Sage.EstBusinessObjects.CTL {
         }
         
         #region IPervasiveRecordImplementation
-        public TsioRecordType RecordType { get { return TsioRecordType.fixedWithEmbeddedFieldNames; } }
+        public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
         public short RecordNumber { get { return 3; } }
-        public DataFileType FileType { get { return DataFileType.ControlSections; } }
+        public DataFileType FileType { get { return DataFileType.ControlFile; } }
         #endregion IPervasiveRecordImplementation
 
 

@@ -166,7 +166,7 @@ namespace Sage.EstBusinessObjects.Mim {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Fixed;
+                return TsioRecordType.Record;
             }
         }
         
@@ -178,7 +178,7 @@ namespace Sage.EstBusinessObjects.Mim {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.MiscItemMaster;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
         #endregion

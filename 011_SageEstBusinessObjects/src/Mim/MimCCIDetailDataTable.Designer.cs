@@ -911,7 +911,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Btrieve;
+                return TsioRecordType.Record;
             }
         }
 
@@ -929,7 +929,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public DataFileType FileType {
             get {
-                return DataFileType.HMSPROMO;
+                return DataFileType.MiWinMeansData;
             }
         }
 

@@ -254,9 +254,9 @@ namespace Sage.EstBusinessObjects.Mim {
         }
 
         #region IPervasiveRecordImplementation
-            public TsioRecordType RecordType { get { return TsioRecordType.variableWithEmbeddedFieldNames; } }
+            public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
             public short RecordNumber { get { return 1; } }
-            public DataFileType FileType { get { return DataFileType.ConstantCostIndexes; } }
+            public DataFileType FileType { get { return DataFileType.MiWinMeansData; } }
         #endregion IPervasiveRecordImplementation
 
 

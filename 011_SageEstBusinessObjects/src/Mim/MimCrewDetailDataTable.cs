@@ -89,7 +89,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.TsioRtLive;
+                return TsioRecordType.Record;
             }
         }
 
@@ -111,7 +111,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.DiCrewDet;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
 

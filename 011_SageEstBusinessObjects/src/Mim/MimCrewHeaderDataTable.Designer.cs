@@ -128,7 +128,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsioRecordTypeFixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -146,7 +146,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.MimCrewHeader;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
 

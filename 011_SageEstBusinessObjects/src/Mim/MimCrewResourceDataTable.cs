@@ -132,7 +132,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Mim;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
         #endregion Properties

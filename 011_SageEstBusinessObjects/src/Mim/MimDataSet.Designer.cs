@@ -171,7 +171,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsioTypeReserved;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -189,7 +189,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.DUNAMIS;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
         
@@ -678,7 +678,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsioTypeReserved;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -696,7 +696,7 @@ namespace Sage.EstBusinessObjects.Mim {
         ///</summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.DUNAMIS;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
         

@@ -150,7 +150,7 @@ namespace Sage.EstBusinessObjects.Mim {
 		/// </summary>
 		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
 			get {
-				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsioFixed;
+				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
 		public Sage.EstPervasiveDriver.DataFileType FileType {
 			get {
-				return Sage.EstPervasiveDriver.DataFileType.ReportFormulas;
+				return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
 			}
 		}    
         

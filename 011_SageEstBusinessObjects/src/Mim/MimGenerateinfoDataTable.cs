@@ -371,13 +371,13 @@ namespace Sage.EstBusinessObjects.Mim {
         #region IPervasiveRecord Members
 
         public TsioRecordType RecordType {
-            get { return TsioRecordType.TsioRecInfoDef; }
+            get { return TsioRecordType.Record; }
         }
         public  short RecordNumber {
             get { return 2; }
         }
         public DataFileType FileType {
-            get { return DataFileType.Mim; }
+            get { return DataFileType.MiWinMeansData; }
         }
 
         #endregion

@@ -264,7 +264,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Data;
+                return TsioRecordType.Record;
             }
         }
 
@@ -284,7 +284,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public DataFileType FileType
         {
-            get { return DataFileType.ItemMasterLiveData; }
+            get { return DataFileType.MiWinMeansData; }
         }
 
 

@@ -139,7 +139,7 @@ namespace Sage.EstBusinessObjects.Mim {
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.SingleKeyRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -150,7 +150,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.LaborEquipmentFile; }
+            get { return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData; }
         }
 
         private void InitializeComponent() {

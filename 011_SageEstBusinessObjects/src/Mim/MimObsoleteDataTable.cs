@@ -133,7 +133,7 @@ namespace Sage.EstBusinessObjects.Mim {
 		/// </summary>
 		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
 			get {
-				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.GS_IDX_DATA_RECORD;
+				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 			}
 		}
 		
@@ -148,7 +148,7 @@ namespace Sage.EstBusinessObjects.Mim {
 		
 		public Sage.EstPervasiveDriver.DataFileType FileType {
 			get {
-				return Sage.EstPervasiveDriver.DataFileType.GS_OBSOLETE_RECNO;
+				return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
 			}
 		}
 

@@ -108,7 +108,7 @@ namespace Sage.EstBusinessObjects.Mim {
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get
             {                
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Single;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -125,7 +125,7 @@ namespace Sage.EstBusinessObjects.Mim {
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.MimPhase;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
 

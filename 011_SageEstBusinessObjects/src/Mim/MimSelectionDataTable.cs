@@ -84,7 +84,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -96,7 +96,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.MimSection;
+                return Sage.EstPervasiveDriver.DataFileType.MiWinMeansData;
             }
         }
         #endregion

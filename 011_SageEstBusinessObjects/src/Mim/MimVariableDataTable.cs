@@ -111,7 +111,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.DataRecord;
+                return TsioRecordType.Record;
             }
         }
 
@@ -123,7 +123,7 @@ namespace Sage.EstBusinessObjects.Mim {
 
         public DataFileType FileType {
             get {
-                return DataFileType.Mimvars;
+                return DataFileType.MiWinMeansData;
             }
         }
         

@@ -923,7 +923,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.BtrvFixed; }
+            get { return TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -939,7 +939,7 @@ namespace Sage.EstBusinessObjects.Mim {
         /// </summary>
         public DataFileType FileType
         {
-            get { return DataFileType.Workpackage; }
+            get { return DataFileType.MiWinMeansData; }
         }
         
         private void InitializeComponent() {

@@ -122,7 +122,7 @@ namespace Sage.EstBusinessObjects.Options {
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Single;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -139,7 +139,7 @@ namespace Sage.EstBusinessObjects.Options {
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.OptionsStorage;
+                return Sage.EstPervasiveDriver.DataFileType.BoWinOptions;
             }
         }
 

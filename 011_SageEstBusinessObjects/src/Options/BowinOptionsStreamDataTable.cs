@@ -9,7 +9,6 @@ namespace Sage.EstBusinessObjects.Options
     using Sage.EstPervasiveDriver;
     using Sage.EstPervasiveDriver.Record;
     using Sage.EstPervasiveDriver.PInvoke;
-    using StringUtility;
 
     /// <summary>
     ///Represents the strongly named DataTable class.
@@ -125,7 +124,7 @@ namespace Sage.EstBusinessObjects.Options
         {
             get { 
                 
-                return TsioRecordType.TSIO_RECORD; 
+                return TsioRecordType.Record; 
             }
         }
 
@@ -145,7 +144,7 @@ namespace Sage.EstBusinessObjects.Options
         public DataFileType FileType
         {
             get {
-                return DataFileType.BOWINOPTIONS;
+                return DataFileType.BoWinOptions;
             }
         }
         

@@ -179,7 +179,7 @@ namespace Sage.EstBusinessObjects.Options {
         }
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -187,7 +187,7 @@ namespace Sage.EstBusinessObjects.Options {
         }
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.OptionsStorage; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinOptions; }
         }
         
         private void InitializeComponent() {

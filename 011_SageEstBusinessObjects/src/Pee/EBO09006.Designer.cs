@@ -146,13 +146,13 @@ namespace Sage.EstBusinessObjects.Pee {
         }
 
         /// <inheritdoc/>
-        public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DATA; } }
+        public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; } }
 
         /// <inheritdoc/>
         public short RecordNumber { get { return 36; } }
 
         /// <inheritdoc/>
-        public global::Sage.EstPervasiveDriver.DataFileType FileType { get { return global::Sage.EstPervasiveDriver.DataFileType.PeeOptions; } }
+        public global::Sage.EstPervasiveDriver.DataFileType FileType { get { return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; } }
 
         private void InitializeComponent() {
             this.columnMLIMNUM = new global::System.Data.DataColumn("MLIMNUM", typeof(uint));
@@ -558,13 +558,13 @@ namespace Sage.EstBusinessObjects.Pee {
         }
 
         /// <inheritdoc/>
-        public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.SYSTEM; } }
+        public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; } }
 
         /// <inheritdoc/>
         public short RecordNumber { get { return 7; } }
 
         /// <inheritdoc/>
-        public global::Sage.EstPervasiveDriver.DataFileType FileType { get { return global::Sage.EstPervasiveDriver.DataFileType.PeeOptions; } }
+        public global::Sage.EstPervasiveDriver.DataFileType FileType { get { return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; } }
 
         private void InitializeComponent() {
             this.columnLASTRES = new global::System.Data.DataColumn("LASTRES", typeof(uint), null, global::System.Data.MappingType.Element);

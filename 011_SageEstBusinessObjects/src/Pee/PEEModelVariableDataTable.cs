@@ -390,7 +390,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType { 
             get {
-                return TsioRecordType.DataRecord;
+                return TsioRecordType.Record;
             }
         }
         
@@ -402,7 +402,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public DataFileType FileType {
             get {
-                return DataFileType.PeeModelVariableMaster;
+                return DataFileType.PeWinEstimate;
             }
         }
 

@@ -393,7 +393,7 @@ namespace Sage.EstBusinessObjects.Pee {
         ///<value>The Pervasive DataFileType</value>
         public DataFileType FileType {
             get {
-                return DataFileType.Addon;
+                return DataFileType.PeWinEstimate;
             }
         }
 

@@ -142,7 +142,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.RecordType_FirstPageUp;
+                return TsioRecordType.Record;
             }
         }
 
@@ -155,7 +155,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public DataFileType FileType {
             get {
-                return DataFileType.sbPee;
+                return DataFileType.PeWinEstimate;
             }
         }
         

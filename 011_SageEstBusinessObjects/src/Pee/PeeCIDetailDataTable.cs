@@ -211,7 +211,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Ci;
+                return TsioRecordType.Record;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public DataFileType FileType {
             get {
-                return DataFileType.Tsio;
+                return DataFileType.PeWinEstimate;
             }
         }
         

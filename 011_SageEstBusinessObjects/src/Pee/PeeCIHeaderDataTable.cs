@@ -150,7 +150,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.NumberNameType;
+                return TsioRecordType.Record;
             }
         }
         
@@ -162,7 +162,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.CIHeadFile;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         

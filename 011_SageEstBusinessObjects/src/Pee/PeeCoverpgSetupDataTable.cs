@@ -992,7 +992,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.BigEndian;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -1002,7 +1002,7 @@ namespace Sage.EstBusinessObjects.Pee
         /// </summary>
         public short RecordNumber { get { return 4; } }
         
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.COVERPG; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; } }
 
         #region Column constructors
         

@@ -177,7 +177,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DATA;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         public short RecordNumber {
@@ -188,7 +188,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.CrewDetailPeeISAMDataTable;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         #endregion

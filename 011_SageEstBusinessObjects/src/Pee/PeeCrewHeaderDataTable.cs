@@ -109,7 +109,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -121,7 +121,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.PeeCrewHeader;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.DataRecord;
+                return TsioRecordType.Record;
             }
         }
 
@@ -165,7 +165,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public DataFileType FileType {
             get {
-                return DataFileType.Crewhrs;
+                return DataFileType.PeWinEstimate;
             }
         }
         

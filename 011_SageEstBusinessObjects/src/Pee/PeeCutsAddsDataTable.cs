@@ -179,7 +179,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// Identifies the type of the record used when calling SetKey2
         /// </summary>
         public TsioRecordType RecordType {
-            get { return TsioRecordType.TableName; }
+            get { return TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// identifies the the type of the data file 
         /// </summary>
         public DataFileType FileType {
-            get { return DataFileType.Quote; }
+            get { return DataFileType.PeWinEstimate; }
         }
         #endregion
         

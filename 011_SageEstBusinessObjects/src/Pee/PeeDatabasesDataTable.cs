@@ -141,7 +141,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.RecordType_FirstPageUp;
+                return TsioRecordType.Record;
             }
         }
 
@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public DataFileType FileType {
             get {
-                return DataFileType.sbPee;
+                return DataFileType.PeWinEstimate;
             }
         }
         

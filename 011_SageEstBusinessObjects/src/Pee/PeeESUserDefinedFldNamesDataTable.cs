@@ -240,7 +240,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return TsioRecordType.TsioRecTypeLogical;
+                return TsioRecordType.Record;
             }
         }
 
@@ -258,7 +258,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return DataFileType.Paradox;
+                return DataFileType.PeWinEstimate;
             }
         }
         #endregion

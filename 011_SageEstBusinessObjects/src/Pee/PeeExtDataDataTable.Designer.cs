@@ -98,7 +98,7 @@ namespace Sage.EstBusinessObjects.Pee {
         public TsioRecordType RecordType 
         {
             get {
-                return TsioRecordType.LogicalRecord;
+                return TsioRecordType.Record;
             }
         }
 
@@ -113,7 +113,7 @@ namespace Sage.EstBusinessObjects.Pee {
         {
             get 
             {
-                return DataFileType.ExternalData;
+                return DataFileType.PeWinEstimate;
             }
         }
 

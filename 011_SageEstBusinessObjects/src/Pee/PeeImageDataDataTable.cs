@@ -199,7 +199,7 @@ namespace Sage.EstBusinessObjects.Pee {
          [global::System.Diagnostics.DebuggerNonUserCode()]
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DataRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -219,7 +219,7 @@ namespace Sage.EstBusinessObjects.Pee {
          [global::System.Diagnostics.DebuggerNonUserCode()]
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.el_xml;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

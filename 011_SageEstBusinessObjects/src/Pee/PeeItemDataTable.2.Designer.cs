@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Data;
 using Sage.EstPervasiveDriver.Record;
 using System.Diagnostics.CodeAnalysis;
-using Sage.LS1.Core.Attributes;
 namespace Sage.EstBusinessObjects.Pee
 {
 	/// <summary>

@@ -672,7 +672,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// to code that uses it as an IPervasiveRecord.
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-		    get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Normal; }
+		    get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
 	    }
         
         /// <summary>
@@ -688,7 +688,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		/// contents or row count.
 		/// </summary>
 		public global::Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return global::Sage.EstPervasiveDriver.DataFileType.PEEITEM; }
+            get { return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; }
         }
 	}
 }

@@ -1,9 +1,6 @@
 namespace Sage.EstBusinessObjects.Pee {
     using System.Data;
 
-    [System.Serializable()]
-    [System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class PeeItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable, global::Sage.EstPervasiveDriver.Record.IPervasiveRecord {
         private void InitClass() {
 			this.Columns.Add(this.m_Phase);

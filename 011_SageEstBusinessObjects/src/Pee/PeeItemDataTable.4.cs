@@ -305,8 +305,8 @@ namespace Sage.EstBusinessObjects.Pee {
             base.OnRowChanged(e);
             // The event is raised only when there is at least one subscriber. e.Action passes
             // through unchanged, such as Add, Change or Commit.
-            if ((this.ItemRowChanged != null)) {
-                this.ItemRowChanged(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
+            if ((this.m_ItemRowChanged != null)) {
+                this.m_ItemRowChanged(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
             }
         }
         
@@ -315,8 +315,8 @@ namespace Sage.EstBusinessObjects.Pee {
             // The base handler runs first. An exception thrown by a subscriber here stops the
             // pending change from being applied.
             base.OnRowChanging(e);
-            if ((this.ItemRowChanging != null)) {
-                this.ItemRowChanging(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
+            if ((this.m_ItemRowChanging != null)) {
+                this.m_ItemRowChanging(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
             }
         }
         
@@ -325,8 +325,8 @@ namespace Sage.EstBusinessObjects.Pee {
             // By this point the row is in the Deleted state, so its current values can no longer
             // be read through the typed properties.
             base.OnRowDeleted(e);
-            if ((this.ItemRowDeleted != null)) {
-                this.ItemRowDeleted(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
+            if ((this.m_ItemRowDeleted != null)) {
+                this.m_ItemRowDeleted(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
             }
         }
         
@@ -335,8 +335,8 @@ namespace Sage.EstBusinessObjects.Pee {
             // The base handler runs first. A subscriber can still read the row's values here
             // because the delete has not happened yet.
             base.OnRowDeleting(e);
-            if ((this.ItemRowDeleting != null)) {
-                this.ItemRowDeleting(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
+            if ((this.m_ItemRowDeleting != null)) {
+                this.m_ItemRowDeleting(this, new ItemRowChangeEvent(((ItemRow)(e.Row)), e.Action));
             }
         }
         

@@ -4,7 +4,6 @@ namespace Sage.EstBusinessObjects.Pee {
     public partial class PeeItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable, global::Sage.EstPervasiveDriver.Record.IPervasiveRecord {
         public partial class ItemRow : global::System.Data.DataRow {
             
-            private PeeItemDataTable tablePeeItemDataTable;
             
             public bool IsMceqpprNull() {
                 return this.IsNull(this.tablePeeItemDataTable.MCEQPPRColumn);

@@ -4,9 +4,6 @@ namespace Sage.EstBusinessObjects.Pee {
 	/// <summary>
 	///Represents the strongly named DataTable class.
 	///</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-	[global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-	[global::System.Serializable()]
 	public partial class PeeItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable, Sage.EstPervasiveDriver.Record.IPervasiveRecord {
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]

@@ -130,7 +130,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// </summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsioRecordTypeFixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.PeeLocation;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

@@ -195,7 +195,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
       public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
    			get {
-   				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+   				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
    			}
       }
       
@@ -213,7 +213,7 @@ namespace Sage.EstBusinessObjects.Pee {
       /// </summary>
       public Sage.EstPervasiveDriver.DataFileType FileType {
    			get {
-   				return Sage.EstPervasiveDriver.DataFileType.Bom;
+   				return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
    			}
       } 
       #endregion             

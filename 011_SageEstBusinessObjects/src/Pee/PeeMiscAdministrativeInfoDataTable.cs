@@ -2,6 +2,7 @@ namespace Sage.EstBusinessObjects.Pee {
     using System;
     using System.Data;
     using System.Xml.Serialization;
+	using Sage.EstPervasiveDriver;
 	using Sage.EstPervasiveDriver.Record;
 	using Sage.EstPervasiveDriver.PInvoke;
     
@@ -67,7 +68,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		}
 
 		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-			get { return TsioRecordType.Fixed; }
+			get { return TsioRecordType.Record; }
 		}
 
 		public short RecordNumber {
@@ -75,7 +76,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		}
 
 		public Sage.EstPervasiveDriver.DataFileType FileType {
-			get { return DataFileType.RelationalCompanyData; }
+			get { return DataFileType.PeWinEstimate; }
 		}
 		#endregion
         

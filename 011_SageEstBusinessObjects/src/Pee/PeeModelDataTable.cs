@@ -500,7 +500,7 @@ namespace Sage.EstBusinessObjects.Pee {
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DataRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -516,7 +516,7 @@ namespace Sage.EstBusinessObjects.Pee {
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.PeeModelFileType;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

@@ -128,7 +128,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.LogicalRecord;
+                return TsioRecordType.Record;
             }
         }
 
@@ -140,7 +140,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public DataFileType FileType {
             get {
-                return DataFileType.ModelField;
+                return DataFileType.PeWinEstimate;
             }
         }
 

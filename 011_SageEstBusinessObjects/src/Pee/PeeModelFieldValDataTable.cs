@@ -125,7 +125,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// </summary>
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.TsioRtLive;
+                return TsioRecordType.Record;
             }
         }
 
@@ -147,7 +147,7 @@ namespace Sage.EstBusinessObjects.Pee {
         /// </summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.DiModFldVal;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

@@ -144,7 +144,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DataRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -156,7 +156,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.PeeModelFormula;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         #endregion

@@ -393,11 +393,11 @@ namespace Sage.EstBusinessObjects.Pee {
             }
         }
 
-        public TsioRecordType RecordType { get { return TsioRecordType.Normal; } }
+        public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
 
         public short RecordNumber { get { return 34; } }
 
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.ModelLine1; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; } }
 
         private void InitializeComponent() {
             this.m_Mlmdnum = new DataColumn("MLMDNUM", typeof(uint));

@@ -179,7 +179,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.DataRecord;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -195,7 +195,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ModelTakeoffPas;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

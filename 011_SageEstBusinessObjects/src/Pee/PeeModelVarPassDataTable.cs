@@ -110,7 +110,7 @@ public class PeeModelVarPassDataTable : DataTable, IEnumerable, IPervasiveRecord
     {
         get
         {
-            return TsioRecordType.Fixed;
+            return TsioRecordType.Record;
         }
     }
 
@@ -126,7 +126,7 @@ public class PeeModelVarPassDataTable : DataTable, IEnumerable, IPervasiveRecord
     {
         get
         {
-            return DataFileType.PEE;
+            return DataFileType.PeWinEstimate;
         }
     }
             

@@ -139,7 +139,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TsRecordTypeFixed; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -149,7 +149,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.Phase; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; }
         }
 
         #endregion

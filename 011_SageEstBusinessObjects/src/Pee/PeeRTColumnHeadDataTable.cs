@@ -111,7 +111,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Normal;
+                return TsioRecordType.Record;
             }
         }
         
@@ -125,7 +125,7 @@ namespace Sage.EstBusinessObjects.Pee {
         {
             get 
             {
-                return DataFileType.RT27Path;
+                return DataFileType.PeWinEstimate;
             }
         }
         

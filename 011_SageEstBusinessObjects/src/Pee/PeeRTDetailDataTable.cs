@@ -119,7 +119,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -131,7 +131,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ManagePeeTemplate;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         #endregion

@@ -146,7 +146,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
 		#region IPervasiveRecord Members.
 		public TsioRecordType RecordType {
-			get { return TsioRecordType.Data; }
+			get { return TsioRecordType.Record; }
 		}
 
 		public short RecordNumber {
@@ -154,7 +154,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		}
 
 		public DataFileType FileType {
-			get { return DataFileType.Sched; }
+			get { return DataFileType.PeWinEstimate; }
 		}
 		#endregion
 		

@@ -141,7 +141,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.XMLTBL;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -157,7 +157,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.EstDat;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         

@@ -647,7 +647,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable; }
+            get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -657,7 +657,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return global::Sage.EstPervasiveDriver.DataFileType.PeeSelfPerformsDataTable; }
+            get { return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; }
         }
 
         private void InitializeComponent() {

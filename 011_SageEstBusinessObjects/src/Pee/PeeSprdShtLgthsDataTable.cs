@@ -170,7 +170,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.SPRDSHT;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -186,7 +186,7 @@ namespace Sage.EstBusinessObjects.Pee
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.EstDat;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         

@@ -2,6 +2,7 @@ namespace Sage.EstBusinessObjects.Pee {
     using System;
     using System.Data;
     using System.Xml.Serialization;
+	using Sage.EstPervasiveDriver;
 	using Sage.EstPervasiveDriver.Record;
 	using Sage.EstPervasiveDriver.PInvoke;
     
@@ -130,7 +131,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		}
 
 		public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-			get { return TsioRecordType.FixedLength; }
+			get { return TsioRecordType.Record; }
 		}
 
 		public short RecordNumber {
@@ -138,7 +139,7 @@ namespace Sage.EstBusinessObjects.Pee {
 		}
 
 		public Sage.EstPervasiveDriver.DataFileType FileType {
-			get { return DataFileType.RelationalCompanyData; }
+			get { return DataFileType.PeWinEstimate; }
 		}
 		#endregion
         

@@ -219,7 +219,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         /// <inheritdoc />
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         /// <inheritdoc />
@@ -229,7 +229,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         /// <inheritdoc />
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.SubBIDS; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; }
         }
 
         #endregion

@@ -327,9 +327,9 @@ namespace Sage.EstBusinessObjects.Pee {
         }
 
         #region IPervasiveRecord members
-        public TsioRecordType RecordType { get { return TsioRecordType.MINOVIO; } }
+        public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
         public short RecordNumber { get { return 29; } }
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.TOAUDITACTION; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; } }
         #endregion
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]

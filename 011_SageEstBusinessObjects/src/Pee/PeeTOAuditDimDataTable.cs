@@ -196,7 +196,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.EbFixedLenType;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -208,7 +208,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.ToAud;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
         

@@ -121,7 +121,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Variable;
+                return TsioRecordType.Record;
             }
         }
         
@@ -133,7 +133,7 @@ namespace Sage.EstBusinessObjects.Pee {
         
         public DataFileType FileType {
             get {
-                return DataFileType.TimeAuditHeader;
+                return DataFileType.PeWinEstimate;
             }
         }
 

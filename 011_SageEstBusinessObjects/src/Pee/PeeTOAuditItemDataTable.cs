@@ -235,7 +235,7 @@ namespace Sage.EstBusinessObjects.Pee {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.Estimate;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
             }
         }
 

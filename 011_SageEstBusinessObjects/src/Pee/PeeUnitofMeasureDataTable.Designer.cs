@@ -164,13 +164,13 @@ namespace Sage.EstBusinessObjects.Pee {
         }
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TSIO_VARIABLE; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
         public short RecordNumber {
             get { return 23; }
         }
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.L; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate; }
         }
 
         private void InitializeComponent() {

@@ -22,7 +22,7 @@ namespace Sage.EstBusinessObjects.Pee {
             // Every instance reports the same standard record type. The value does not depend on
             // the rows held.
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Standard;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -45,7 +45,7 @@ namespace Sage.EstBusinessObjects.Pee {
 			// This ties the table to the WBS data file. Together with RecordNumber, it identifies
 			// where the columns are read from and written to.
 			get {
-				return Sage.EstPervasiveDriver.DataFileType.WBS;
+				return Sage.EstPervasiveDriver.DataFileType.PeWinEstimate;
 			}
 		}
 		#endregion
@@ -55,241 +55,44 @@ namespace Sage.EstBusinessObjects.Pee {
 		/// The per-level fields come in groups of four with a two-digit suffix, 01 through 40. The
 		/// suffix is always zero-padded, so level 7 is m_Wbsd07 and column "WBSD07", never "WBSD7".
 		/// </summary>
-		private global::System.Data.DataColumn m_Wbsd01;
-		private global::System.Data.DataColumn m_Wbss01;
-		private global::System.Data.DataColumn m_Wbst01;
-		private global::System.Data.DataColumn m_Wbsu01;
-		private global::System.Data.DataColumn m_Wbsd02;
-		private global::System.Data.DataColumn m_Wbss02;
-		private global::System.Data.DataColumn m_Wbst02;
-		private global::System.Data.DataColumn m_Wbsu02;
-		private global::System.Data.DataColumn m_Wbsd03;
-		private global::System.Data.DataColumn m_Wbss03;
-		private global::System.Data.DataColumn m_Wbst03;
-		private global::System.Data.DataColumn m_Wbsu03;
-		private global::System.Data.DataColumn m_Wbsd04;
-		private global::System.Data.DataColumn m_Wbss04;
-		private global::System.Data.DataColumn m_Wbst04;
-		private global::System.Data.DataColumn m_Wbsu04;
-		private global::System.Data.DataColumn m_Wbsd05;
-		private global::System.Data.DataColumn m_Wbss05;
-		private global::System.Data.DataColumn m_Wbst05;
-		private global::System.Data.DataColumn m_Wbsu05;
-		private global::System.Data.DataColumn m_Wbsd06;
-		private global::System.Data.DataColumn m_Wbss06;
-		private global::System.Data.DataColumn m_Wbst06;
-		private global::System.Data.DataColumn m_Wbsu06;
-		private global::System.Data.DataColumn m_Wbsd07;
-		private global::System.Data.DataColumn m_Wbss07;
-		private global::System.Data.DataColumn m_Wbst07;
-		private global::System.Data.DataColumn m_Wbsu07;
-		private global::System.Data.DataColumn m_Wbsd08;
-		private global::System.Data.DataColumn m_Wbss08;
-		private global::System.Data.DataColumn m_Wbst08;
-		private global::System.Data.DataColumn m_Wbsu08;
-		private global::System.Data.DataColumn m_Wbsd09;
-		private global::System.Data.DataColumn m_Wbss09;
-		private global::System.Data.DataColumn m_Wbst09;
-		private global::System.Data.DataColumn m_Wbsu09;
-		private global::System.Data.DataColumn m_Wbsd10;
-		private global::System.Data.DataColumn m_Wbss10;
-		private global::System.Data.DataColumn m_Wbst10;
-		private global::System.Data.DataColumn m_Wbsu10;
-		private global::System.Data.DataColumn m_Wbsd11;
-		private global::System.Data.DataColumn m_Wbss11;
-		private global::System.Data.DataColumn m_Wbst11;
-		private global::System.Data.DataColumn m_Wbsu11;
-		private global::System.Data.DataColumn m_Wbsd12;
-		private global::System.Data.DataColumn m_Wbss12;
-		private global::System.Data.DataColumn m_Wbst12;
-		private global::System.Data.DataColumn m_Wbsu12;
-		private global::System.Data.DataColumn m_Wbsd13;
-		private global::System.Data.DataColumn m_Wbss13;
-		private global::System.Data.DataColumn m_Wbst13;
-		private global::System.Data.DataColumn m_Wbsu13;
-		private global::System.Data.DataColumn m_Wbsd14;
-		private global::System.Data.DataColumn m_Wbss14;
-		private global::System.Data.DataColumn m_Wbst14;
-		private global::System.Data.DataColumn m_Wbsu14;
-		private global::System.Data.DataColumn m_Wbsd15;
-		private global::System.Data.DataColumn m_Wbss15;
-		private global::System.Data.DataColumn m_Wbst15;
-		private global::System.Data.DataColumn m_Wbsu15;
-		private global::System.Data.DataColumn m_Wbsd16;
-		private global::System.Data.DataColumn m_Wbss16;
-		private global::System.Data.DataColumn m_Wbst16;
-		private global::System.Data.DataColumn m_Wbsu16;
-		private global::System.Data.DataColumn m_Wbsd17;
-		private global::System.Data.DataColumn m_Wbss17;
-		private global::System.Data.DataColumn m_Wbst17;
-		private global::System.Data.DataColumn m_Wbsu17;
-		private global::System.Data.DataColumn m_Wbsd18;
-		private global::System.Data.DataColumn m_Wbss18;
-		private global::System.Data.DataColumn m_Wbst18;
-		private global::System.Data.DataColumn m_Wbsu18;
-		private global::System.Data.DataColumn m_Wbsd19;
-		private global::System.Data.DataColumn m_Wbss19;
-		private global::System.Data.DataColumn m_Wbst19;
-		private global::System.Data.DataColumn m_Wbsu19;
-		private global::System.Data.DataColumn m_Wbsd20;
-		private global::System.Data.DataColumn m_Wbss20;
-		private global::System.Data.DataColumn m_Wbst20;
-		private global::System.Data.DataColumn m_Wbsu20;
-		private global::System.Data.DataColumn m_Wbsd21;
-		private global::System.Data.DataColumn m_Wbss21;
-		private global::System.Data.DataColumn m_Wbst21;
-		private global::System.Data.DataColumn m_Wbsu21;
-		private global::System.Data.DataColumn m_Wbsd22;
-		private global::System.Data.DataColumn m_Wbss22;
-		private global::System.Data.DataColumn m_Wbst22;
-		private global::System.Data.DataColumn m_Wbsu22;
-		private global::System.Data.DataColumn m_Wbsd23;
-		private global::System.Data.DataColumn m_Wbss23;
-		private global::System.Data.DataColumn m_Wbst23;
-		private global::System.Data.DataColumn m_Wbsu23;
-		private global::System.Data.DataColumn m_Wbsd24;
-		private global::System.Data.DataColumn m_Wbss24;
-		private global::System.Data.DataColumn m_Wbst24;
-		private global::System.Data.DataColumn m_Wbsu24;
-		private global::System.Data.DataColumn m_Wbsd25;
-		private global::System.Data.DataColumn m_Wbss25;
-		private global::System.Data.DataColumn m_Wbst25;
-		private global::System.Data.DataColumn m_Wbsu25;
-		private global::System.Data.DataColumn m_Wbsd26;
-		private global::System.Data.DataColumn m_Wbss26;
-		private global::System.Data.DataColumn m_Wbst26;
-		private global::System.Data.DataColumn m_Wbsu26;
-		private global::System.Data.DataColumn m_Wbsd27;
-		private global::System.Data.DataColumn m_Wbss27;
-		private global::System.Data.DataColumn m_Wbst27;
-		private global::System.Data.DataColumn m_Wbsu27;
-		private global::System.Data.DataColumn m_Wbsd28;
-		private global::System.Data.DataColumn m_Wbss28;
-		private global::System.Data.DataColumn m_Wbst28;
-		private global::System.Data.DataColumn m_Wbsu28;
-		private global::System.Data.DataColumn m_Wbsd29;
-		private global::System.Data.DataColumn m_Wbss29;
-		private global::System.Data.DataColumn m_Wbst29;
-		private global::System.Data.DataColumn m_Wbsu29;
-		private global::System.Data.DataColumn m_Wbsd30;
-		private global::System.Data.DataColumn m_Wbss30;
-		private global::System.Data.DataColumn m_Wbst30;
-		private global::System.Data.DataColumn m_Wbsu30;
-		private global::System.Data.DataColumn m_Wbsd31;
-		private global::System.Data.DataColumn m_Wbss31;
-		private global::System.Data.DataColumn m_Wbst31;
-		private global::System.Data.DataColumn m_Wbsu31;
-		private global::System.Data.DataColumn m_Wbsd32;
-		private global::System.Data.DataColumn m_Wbss32;
-		private global::System.Data.DataColumn m_Wbst32;
-		private global::System.Data.DataColumn m_Wbsu32;
-		private global::System.Data.DataColumn m_Wbsd33;
-		private global::System.Data.DataColumn m_Wbss33;
-		private global::System.Data.DataColumn m_Wbst33;
-		private global::System.Data.DataColumn m_Wbsu33;
-		private global::System.Data.DataColumn m_Wbsd34;
-		private global::System.Data.DataColumn m_Wbss34;
-		private global::System.Data.DataColumn m_Wbst34;
-		private global::System.Data.DataColumn m_Wbsu34;
-		private global::System.Data.DataColumn m_Wbsd35;
-		private global::System.Data.DataColumn m_Wbss35;
-		private global::System.Data.DataColumn m_Wbst35;
-		private global::System.Data.DataColumn m_Wbsu35;
-		private global::System.Data.DataColumn m_Wbsd36;
-		private global::System.Data.DataColumn m_Wbss36;
-		private global::System.Data.DataColumn m_Wbst36;
-		private global::System.Data.DataColumn m_Wbsu36;
-		private global::System.Data.DataColumn m_Wbsd37;
-		private global::System.Data.DataColumn m_Wbss37;
-		private global::System.Data.DataColumn m_Wbst37;
-		private global::System.Data.DataColumn m_Wbsu37;
-		private global::System.Data.DataColumn m_Wbsd38;
-		private global::System.Data.DataColumn m_Wbss38;
-		private global::System.Data.DataColumn m_Wbst38;
-		private global::System.Data.DataColumn m_Wbsu38;
-		private global::System.Data.DataColumn m_Wbsd39;
-		private global::System.Data.DataColumn m_Wbss39;
-		private global::System.Data.DataColumn m_Wbst39;
-		private global::System.Data.DataColumn m_Wbsu39;
-		private global::System.Data.DataColumn m_Wbsd40;
-		private global::System.Data.DataColumn m_Wbss40;
-		private global::System.Data.DataColumn m_Wbst40;
-		private global::System.Data.DataColumn m_Wbsu40;
 		/// <summary>
 		/// From here on the fields are single settings rather than per-level groups. Each is
 		/// created once in InitializeComponent, after the forty levels.
 		/// </summary>
-		private global::System.Data.DataColumn m_Seq;
-		private global::System.Data.DataColumn m_Sqname1;
-		private global::System.Data.DataColumn m_Sqname2;
-		private global::System.Data.DataColumn m_Sqname3;
-		private global::System.Data.DataColumn m_Sqname4;
 		/// <summary>
 		/// LASTSEQ, SUFFIX2 and SUFFIX are ushort, so they hold only 0 to 65535. A negative or
 		/// larger value cannot be stored in these columns.
 		/// </summary>
-		private global::System.Data.DataColumn m_Lastseq;
-		private global::System.Data.DataColumn m_Suffix2;
-		private global::System.Data.DataColumn m_Suffix;
 		/// <summary>
 		/// The three hour settings are independent doubles. Nothing in this table derives one from
 		/// another, so a day of 8 does not make a week of 40 unless both are stored that way.
 		/// </summary>
-		private global::System.Data.DataColumn m_Hrsday;
-		private global::System.Data.DataColumn m_Hrsweek;
-		private global::System.Data.DataColumn m_Hrsmnth;
 		/// <summary>
 		/// CREWPRC is typed as string, not as a number. Callers that treat it as a price have to
 		/// parse it themselves.
 		/// </summary>
-		private global::System.Data.DataColumn m_Crewprc;
-		private global::System.Data.DataColumn m_Jcappl;
-		private global::System.Data.DataColumn m_Jcapnam;
 		/// <summary>
 		/// JCXMLID, JCJLENS and JCPLENS are uint, so they cannot hold a negative value.
 		/// </summary>
-		private global::System.Data.DataColumn m_Jcxmlid;
-		private global::System.Data.DataColumn m_Jcdir;
 		/// <summary>
 		/// ESSTYLE, JCUNITS, JCJCAPS and JCPCAPS are the only bool columns in the record.
 		/// </summary>
-		private global::System.Data.DataColumn m_Esstyle;
 		/// <summary>
 		/// The five job cost category columns, for labour, material, subcontract, equipment and
 		/// other, are plain strings with no link between them in this table.
 		/// </summary>
-		private global::System.Data.DataColumn m_Labjcat;
-		private global::System.Data.DataColumn m_Matjcat;
-		private global::System.Data.DataColumn m_Subjcat;
-		private global::System.Data.DataColumn m_Eqpjcat;
-		private global::System.Data.DataColumn m_Othjcat;
-		private global::System.Data.DataColumn m_Jcunits;
-		private global::System.Data.DataColumn m_Estmtid;
 		/// <summary>
 		/// The lengths and separators are split into a job set (JCJ) and a second set (JCP). The
 		/// job set has three JCJSDS columns and the second set has four JCPSDS columns, so the two
 		/// sets are not symmetric.
 		/// </summary>
-		private global::System.Data.DataColumn m_Jcjlens;
-		private global::System.Data.DataColumn m_Jcjseps;
-		private global::System.Data.DataColumn m_Jcplens;
-		private global::System.Data.DataColumn m_Jcpseps;
 		/// <summary>
 		/// JCJSDS1-3 and JCPSDS1-4 are numbered from 1, unlike the WBS levels, which are
 		/// zero-padded from 01.
 		/// </summary>
-		private global::System.Data.DataColumn m_Jcjsds1;
-		private global::System.Data.DataColumn m_Jcjsds2;
-		private global::System.Data.DataColumn m_Jcjsds3;
-		private global::System.Data.DataColumn m_Jcpsds1;
-		private global::System.Data.DataColumn m_Jcpsds2;
-		private global::System.Data.DataColumn m_Jcpsds3;
-		private global::System.Data.DataColumn m_Jcpsds4;
 		/// <summary>
 		/// JCJCAPS and JCPCAPS pair with the JCJ and JCP groups above, one flag per group.
 		/// </summary>
-		private global::System.Data.DataColumn m_Jcjcaps;
-		private global::System.Data.DataColumn m_Jcpcaps;
 
 		/// <summary>
 		/// Accessor for the dataColumn ESSTYLEColumn.

@@ -6,9 +6,6 @@ namespace Sage.EstBusinessObjects.Pee {
     /// <summary>
     ///Represents the strongly named DataTable class.
     ///</summary>
-    [Serializable()]
-    [System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class PeeWBSDataTable : DataTable, System.Collections.IEnumerable, IPervasiveRecord {
      
         /// <summary>

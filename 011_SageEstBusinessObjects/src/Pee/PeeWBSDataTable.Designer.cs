@@ -2,9 +2,6 @@ namespace Sage.EstBusinessObjects.Pee {
     /// <summary>
     ///Represents the strongly named DataTable class.
     ///</summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.Serializable()]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
     public partial class PeeWBSDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable, global::Sage.EstPervasiveDriver.Record.IPervasiveRecord {
         private void InitClass() {
             this.Columns.Add(this.m_Wbsd01);

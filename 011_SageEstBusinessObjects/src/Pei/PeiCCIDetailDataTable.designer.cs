@@ -179,7 +179,7 @@ namespace Sage.EstBusinessObjects.Pei {
         /// </summary>		
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Counted;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -197,7 +197,7 @@ namespace Sage.EstBusinessObjects.Pei {
         /// </summary>		
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.CCI_Data;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
         private void InitializeComponent() {

@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pei {
         // implement the IPervasiveRecord interface
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -165,7 +165,7 @@ namespace Sage.EstBusinessObjects.Pei {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.CCIndexHeader;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

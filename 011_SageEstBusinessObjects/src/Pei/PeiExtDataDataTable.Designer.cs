@@ -230,7 +230,7 @@ namespace Sage.EstBusinessObjects.Pei {
         // ** return table type
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType{
             get{
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TM_RECTYPE_PACK;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -244,7 +244,7 @@ namespace Sage.EstBusinessObjects.Pei {
         // ** Filetype
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Btrieve;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
         

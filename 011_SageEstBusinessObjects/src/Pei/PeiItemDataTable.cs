@@ -1123,7 +1123,7 @@ namespace Sage.EstBusinessObjects.Pei
 		{
 			get
 			{
-                return TsioRecordType.PHASEAMT;
+                return TsioRecordType.Record;
 			}
 		}
 
@@ -1139,7 +1139,7 @@ namespace Sage.EstBusinessObjects.Pei
 		{
 			get
 			{
-				return DataFileType.PAMTTF;
+				return DataFileType.PeWinItem;
 			}
 		}
 		#endregion
@@ -2225,7 +2225,7 @@ namespace Sage.EstBusinessObjects.Pei
                 // A null or empty item is returned as "" and the column is left unchanged.
                 if ((this.Item == null) || (this.Item.Equals("")))
                     return "";
-                Item = ZenmeZa.DataFormatFuncts.FormatItem (Item);
+                Item = Sage.EstBusinessObjects.DataFormatFuncts.FormatItem (Item);
                 return this.Item;
             }
 
@@ -2235,7 +2235,7 @@ namespace Sage.EstBusinessObjects.Pei
             /// </summary>
             public string FormatPhase(bool stripLeadingZeros, int phaseSuffix)
             {
-                Phase = ZenmeZa.DataFormatFuncts.FormatPhase(Phase, stripLeadingZeros, phaseSuffix);
+                Phase = Sage.EstBusinessObjects.DataFormatFuncts.FormatPhase(Phase, stripLeadingZeros, phaseSuffix);
                 return this.Phase;
             }
 

@@ -158,7 +158,7 @@ namespace Sage.EstBusinessObjects.Pei
 		
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.ETsioHd; }
+            get { return TsioRecordType.Record; }
         }
         
         public short RecordNumber
@@ -168,7 +168,7 @@ namespace Sage.EstBusinessObjects.Pei
         
         public DataFileType FileType
         {
-            get { return DataFileType.PervasiveDTA; }
+            get { return DataFileType.PeWinItem; }
         }
 
 		private void InitializeComponent() {

@@ -277,7 +277,7 @@ namespace Sage.EstBusinessObjects.Pei {
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.BTR_RECTYPE_FIXED;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -302,7 +302,7 @@ namespace Sage.EstBusinessObjects.Pei {
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.WORKORDER;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

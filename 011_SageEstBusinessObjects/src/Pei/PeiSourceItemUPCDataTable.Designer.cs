@@ -182,7 +182,7 @@ namespace Sage.EstBusinessObjects.Pei {
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.FixedLength;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -200,7 +200,7 @@ namespace Sage.EstBusinessObjects.Pei {
         /// </summary>
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.PEI_CONTROL;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

@@ -216,7 +216,7 @@ namespace Sage.EstBusinessObjects.Pei
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.RawData;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -232,7 +232,7 @@ namespace Sage.EstBusinessObjects.Pei
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.Index;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pei {
         /// </summary>
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.NormalRecord;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -168,7 +168,7 @@ namespace Sage.EstBusinessObjects.Pei {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.PEI;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

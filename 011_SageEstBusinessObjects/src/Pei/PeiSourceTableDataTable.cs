@@ -169,7 +169,7 @@ namespace Sage.EstBusinessObjects.Pei {
 
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Tsio_RandomAccessRecordType;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -181,7 +181,7 @@ namespace Sage.EstBusinessObjects.Pei {
 
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.Data;
+                return global::Sage.EstPervasiveDriver.DataFileType.PeWinItem;
             }
         }
 

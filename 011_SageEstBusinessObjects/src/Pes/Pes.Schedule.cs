@@ -520,11 +520,11 @@ namespace Sage.EstBusinessObjects.Pes {
         /// <summary>
         /// trans sql api record type 
         /// </summary>
-        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 
         /// <summary>
         /// data file type, price list/standard serial/etc 
         /// </summary>
-        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.Standard;
+        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
     }
 }

@@ -170,14 +170,14 @@ namespace Sage.EstBusinessObjects.Pes {
         }
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.FixedRecords; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
             get { return 16; }
         }
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.IndexFile; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinStandards; }
         }
 
         private void InitializeComponent() {
@@ -639,14 +639,14 @@ namespace Sage.EstBusinessObjects.Pei {
         }
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.VarRecords; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
             get { return 1; }
         }
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.DataFile; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinItem; }
         }
 
         private void InitializeComponent() {

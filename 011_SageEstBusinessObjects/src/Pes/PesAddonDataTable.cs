@@ -1206,7 +1206,7 @@ namespace  Sage.EstBusinessObjects.Pes
             get 
             {
                 // Tells the driver that records in this file are fixed-length.
-                return TsioRecordType.TSIO_RECORD_FIXED;
+                return TsioRecordType.Record;
             }
         }
 
@@ -1224,7 +1224,7 @@ namespace  Sage.EstBusinessObjects.Pes
             get
             {
                 // Ties this table to the add-ons data file in the driver.
-                return DataFileType.Addons;
+                return DataFileType.PeWinStandards;
             }
         }
         #endregion

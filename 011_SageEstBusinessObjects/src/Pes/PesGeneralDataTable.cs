@@ -548,7 +548,7 @@ namespace Sage.EstBusinessObjects.Pes {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-          get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.FiscalYear; }
+          get { return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -567,7 +567,7 @@ namespace Sage.EstBusinessObjects.Pes {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::Sage.EstPervasiveDriver.DataFileType FileType
         {
-          get { return global::Sage.EstPervasiveDriver.DataFileType.Security; }
+          get { return global::Sage.EstPervasiveDriver.DataFileType.PeWinStandards; }
         }
 
         /// <summary>

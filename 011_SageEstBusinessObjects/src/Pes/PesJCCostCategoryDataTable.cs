@@ -146,7 +146,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -160,7 +160,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.BSTCCG;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
             }
         }
         

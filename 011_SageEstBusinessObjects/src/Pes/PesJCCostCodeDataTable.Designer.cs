@@ -107,7 +107,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.GetByNumber;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -119,7 +119,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Standard;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
             }
         }
 

@@ -132,7 +132,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Variable;
+                return TsioRecordType.Record;
             }
         }
         
@@ -149,7 +149,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public DataFileType FileType {
             get {
-                return DataFileType.V6;
+                return DataFileType.PeWinStandards;
             }
         }
         

@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.PsqlRec;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -165,7 +165,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.VtrackFile;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
             }
         }
 

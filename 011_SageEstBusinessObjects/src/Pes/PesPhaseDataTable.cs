@@ -134,7 +134,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Data;
+                return TsioRecordType.Record;
             }
         }
         
@@ -146,7 +146,7 @@ namespace Sage.EstBusinessObjects.Pes {
         
         public DataFileType FileType {
             get {
-                return DataFileType.Phase;
+                return DataFileType.PeWinStandards;
             }
         }
         

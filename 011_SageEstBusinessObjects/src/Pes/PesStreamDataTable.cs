@@ -99,7 +99,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return TsioRecordType.Variable;
+                return TsioRecordType.Record;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return DataFileType.Indexed;
+                return DataFileType.PeWinStandards;
             }
         }
 

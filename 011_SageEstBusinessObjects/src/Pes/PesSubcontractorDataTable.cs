@@ -317,7 +317,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.DataRecord;
+                return TsioRecordType.Record;
             }
         }
 
@@ -329,7 +329,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public DataFileType FileType {
             get {
-                return DataFileType.Btrieve;
+                return DataFileType.PeWinStandards;
             }
         }
 

@@ -197,7 +197,7 @@ namespace Sage.EstBusinessObjects.Pes {
         ///</summary>
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.TSIO_DEFAULT;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -215,7 +215,7 @@ namespace Sage.EstBusinessObjects.Pes {
         ///</summary>
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Company;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
             }
         }
 

@@ -186,7 +186,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.RawData;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -202,7 +202,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.DataFiles;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinStandards;
             }
         }
 

@@ -98,7 +98,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return TsioRecordType.Variable;
+                return TsioRecordType.Record;
             }
         }
 
@@ -114,7 +114,7 @@ namespace Sage.EstBusinessObjects.Pes
         {
             get
             {
-                return DataFileType.Indexed;
+                return DataFileType.PeWinStandards;
             }
         }
 

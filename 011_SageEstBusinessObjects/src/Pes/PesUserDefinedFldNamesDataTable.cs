@@ -399,7 +399,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public TsioRecordType RecordType
         {
-            get { return TsioRecordType.eTsioRecFixed; }
+            get { return TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -409,7 +409,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public DataFileType FileType
         {
-            get { return DataFileType.eUserFieldNames; }
+            get { return DataFileType.PeWinStandards; }
         }
 
         #endregion

@@ -1281,7 +1281,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Fixed;
+                return TsioRecordType.Record;
             }
         }
 
@@ -1293,7 +1293,7 @@ namespace Sage.EstBusinessObjects.Pes {
 
         public DataFileType FileType {
             get {
-                return DataFileType.Btrieve;
+                return DataFileType.PeWinStandards;
             }
         }
 

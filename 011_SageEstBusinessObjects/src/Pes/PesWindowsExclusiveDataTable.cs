@@ -240,7 +240,7 @@ namespace Sage.EstBusinessObjects.Pes {
         /// write this record.
         /// </summary>
         public TsioRecordType RecordType {
-            get { return TsioRecordType.Fixed; }
+            get { return TsioRecordType.Record; }
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Sage.EstBusinessObjects.Pes {
         }
 
         public DataFileType FileType {
-            get { return DataFileType.Pes; }
+            get { return DataFileType.PeWinStandards; }
         }
 
         /// <summary>

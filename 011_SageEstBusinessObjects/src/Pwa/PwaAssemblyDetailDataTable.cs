@@ -259,7 +259,7 @@ namespace Sage.EstBusinessObjects.Pwa
 		{
 			get
 			{
-				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Key;
+				return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 			}
 		}
 
@@ -275,7 +275,7 @@ namespace Sage.EstBusinessObjects.Pwa
 		{
 			get
 			{
-				return Sage.EstPervasiveDriver.DataFileType.ASSEMBLYDETAIL;
+				return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly;
 			}
 		}
         #endregion

@@ -401,7 +401,7 @@ namespace Sage.EstBusinessObjects.Pwa
             get {
                 // Record type, record number and file type are constants that describe how this
                 // table maps to its Pervasive record. They are the same for every instance.
-                return TsioRecordType.HeadFixedLength;
+                return TsioRecordType.Record;
             }
         }
 
@@ -423,7 +423,7 @@ namespace Sage.EstBusinessObjects.Pwa
         {
             get {
                 // The same file type is reported whatever rows the table holds.
-                return DataFileType.LargeExtendableV12;
+                return DataFileType.PeWinAssembly;
             }
         }
 

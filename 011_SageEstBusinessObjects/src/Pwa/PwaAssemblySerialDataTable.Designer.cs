@@ -144,7 +144,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Config; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber
@@ -154,7 +154,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.Assembly; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly; }
         }
 
         private void InitializeComponent()

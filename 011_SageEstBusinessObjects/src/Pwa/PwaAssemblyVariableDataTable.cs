@@ -3,7 +3,6 @@ using System.Data;
 using Sage.EstPervasiveDriver;
 using Sage.EstPervasiveDriver.PInvoke;
 using Sage.EstPervasiveDriver.Record;
-using Sage.LS1.Core;
 namespace Sage.EstBusinessObjects.Pwa {
     /// <summary>
     ///Represents the strongly named DataTable class.
@@ -221,7 +220,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 		/// </summary>
 		public TsioRecordType RecordType
 		{
-			get { return TsioRecordType.Variable; }
+			get { return TsioRecordType.Record; }
 		}
 
 		public short RecordNumber
@@ -231,7 +230,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
 		public DataFileType FileType
 		{
-			get { return DataFileType.Parts; }
+			get { return DataFileType.PeWinAssembly; }
 		}
         /// <summary>
         /// Each column name given here must match its lookup in InitVars, and the typed accessors

@@ -141,7 +141,7 @@ namespace Sage.EstBusinessObjects.Pwa {
         
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.ItemTableDetail; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
         
         public short RecordNumber
@@ -151,7 +151,7 @@ namespace Sage.EstBusinessObjects.Pwa {
         
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.Pwa; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly; }
         }
         
         private void InitializeComponent() {

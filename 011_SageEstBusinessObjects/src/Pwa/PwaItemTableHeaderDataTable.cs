@@ -127,7 +127,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.AltCollSeqKeyRec;
+                return TsioRecordType.Record;
             }
         }
  
@@ -139,7 +139,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public DataFileType FileType {
             get {
-                return DataFileType.itt;
+                return DataFileType.PeWinAssembly;
             }
         }
 

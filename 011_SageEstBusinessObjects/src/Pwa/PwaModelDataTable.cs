@@ -536,7 +536,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.DataFile;
+                return TsioRecordType.Record;
             }
         }
 
@@ -548,7 +548,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Montage;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly;
             }
         }
 

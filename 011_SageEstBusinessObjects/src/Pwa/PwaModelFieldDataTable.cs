@@ -170,7 +170,7 @@ namespace Sage.EstBusinessObjects.Pwa
         {
             get
             {
-                return TsioRecordType.VariableRecord;
+                return TsioRecordType.Record;
             }
         }
         
@@ -186,7 +186,7 @@ namespace Sage.EstBusinessObjects.Pwa
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.Pwa;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly;
             }
         }
         

@@ -322,9 +322,9 @@ namespace Sage.EstBusinessObjects.Pwa
             }
         }
 
-        public TsioRecordType RecordType { get { return TsioRecordType.Variable; } }
+        public TsioRecordType RecordType { get { return TsioRecordType.Record; } }
         public short RecordNumber { get { return 12; } }
-        public DataFileType FileType { get { return DataFileType.ModelFormulaFile; } }
+        public DataFileType FileType { get { return DataFileType.PeWinAssembly; } }
         
         private void InitializeComponent() 
 		{

@@ -141,7 +141,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.GetByNumber;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -153,7 +153,7 @@ namespace Sage.EstBusinessObjects.Pwa {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Linked;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinAssembly;
             }
         }
 

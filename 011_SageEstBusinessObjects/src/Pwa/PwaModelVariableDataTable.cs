@@ -215,7 +215,7 @@ namespace Sage.EstBusinessObjects.Pwa {
         /// <summary>
         ///An Pervasive file program record type.
         ///</summary>
-        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType => Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
 
         /// <summary>
         ///An Pervasive file program record number.
@@ -225,7 +225,7 @@ namespace Sage.EstBusinessObjects.Pwa {
         /// <summary>
         ///An Pervasive program file type.
         ///</summary>
-        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.Program;
+        public Sage.EstPervasiveDriver.DataFileType FileType => Sage.EstPervasiveDriver.DataFileType.PeWinAssembly;
 
         private void InitializeComponent() {
             this.columnMLVMNUM = new global::System.Data.DataColumn("MLVMNUM", typeof(uint), null, global::System.Data.MappingType.Element);

@@ -176,7 +176,7 @@ namespace Sage.EstBusinessObjects.Pwc {
             get
             {
                 // Solix1a
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Solix1a;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -195,7 +195,7 @@ namespace Sage.EstBusinessObjects.Pwc {
         {
             get
             {
-                return EstPervasiveDriver.DataFileType.Master;
+                return EstPervasiveDriver.DataFileType.PeWinCrew;
     }
 }
         

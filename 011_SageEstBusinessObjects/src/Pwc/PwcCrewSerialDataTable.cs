@@ -152,7 +152,7 @@ namespace Sage.EstBusinessObjects.Pwc {
         {
             get 
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -169,7 +169,7 @@ namespace Sage.EstBusinessObjects.Pwc {
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.CrewSerial;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinCrew;
             }
         }
 

@@ -112,7 +112,7 @@ namespace Sage.EstBusinessObjects.Pwc
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -128,7 +128,7 @@ namespace Sage.EstBusinessObjects.Pwc
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.EmployeeCrewDetail;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinCrew;
             }
         }
 		

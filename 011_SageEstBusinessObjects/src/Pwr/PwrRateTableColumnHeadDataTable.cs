@@ -140,7 +140,7 @@ namespace Sage.EstBusinessObjects.Pwr {
 
         public TsioRecordType RecordType { 
             get { 
-                return TsioRecordType.RecordTypeFixed; 
+                return TsioRecordType.Record; 
             }
         }
         
@@ -152,7 +152,7 @@ namespace Sage.EstBusinessObjects.Pwr {
         
         public DataFileType FileType { 
             get { 
-                return DataFileType.PlannedRateTableColumnHeads; 
+                return DataFileType.PeWinRateTable; 
             }
         }
         

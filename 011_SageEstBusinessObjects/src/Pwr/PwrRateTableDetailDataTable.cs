@@ -87,7 +87,7 @@ namespace Sage.EstBusinessObjects.Pwr {
         }
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType
         {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Pr; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
         public short RecordNumber
         {
@@ -95,7 +95,7 @@ namespace Sage.EstBusinessObjects.Pwr {
         }
         public Sage.EstPervasiveDriver.DataFileType FileType
         {
-            get { return Sage.EstPervasiveDriver.DataFileType.RateTableDetail; }
+            get { return Sage.EstPervasiveDriver.DataFileType.PeWinRateTable; }
         }
         private void InitializeComponent() {
             this.m_Rdrtseq = new System.Data.DataColumn("RDRTSEQ", typeof(uint), null, System.Data.MappingType.Element);

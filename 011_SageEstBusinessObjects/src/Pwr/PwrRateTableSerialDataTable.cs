@@ -135,7 +135,7 @@ namespace Sage.EstBusinessObjects.Pwr
         {
             get
             {
-                return TsioRecordType.FixedRecord;
+                return TsioRecordType.Record;
             }
         }
         
@@ -151,7 +151,7 @@ namespace Sage.EstBusinessObjects.Pwr
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.Pwr;
+                return Sage.EstPervasiveDriver.DataFileType.PeWinRateTable;
             }
         }
         

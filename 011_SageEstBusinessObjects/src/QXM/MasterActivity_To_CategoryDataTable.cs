@@ -203,7 +203,7 @@ namespace Sage.EstBusinessObjects.QXM
         {
             get
             {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Master;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace Sage.EstBusinessObjects.QXM
         {
             get
             {
-                return Sage.EstPervasiveDriver.DataFileType.SOD;
+                return Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
         #region Interface Helper funcions

@@ -268,7 +268,7 @@ namespace Sage.EstBusinessObjects.QXM {
             // Reports this table to the Pervasive driver as a data record, and not as any other
             // record type.
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -289,7 +289,7 @@ namespace Sage.EstBusinessObjects.QXM {
             // Marks the table as belonging to the system data file, as opposed to a user data
             // file.
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.SystemData;
+                return global::Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
 

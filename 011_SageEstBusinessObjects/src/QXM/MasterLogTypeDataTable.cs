@@ -140,7 +140,7 @@ namespace Sage.EstBusinessObjects.QXM {
 		///Gets the indentifier of the log type record represented by this data table.
 		///</summary>
 		public TsioRecordType RecordType {
-			get { return TsioRecordType.DataRecord; }
+			get { return TsioRecordType.Record; }
 		}
 		
 		/// <summary>
@@ -154,7 +154,7 @@ namespace Sage.EstBusinessObjects.QXM {
 		///Gets the file type where the log type table lives.
 		///</summary>
 		public DataFileType FileType {
-			get { return DataFileType.MasterCompany; }
+			get { return DataFileType.SecurityQXM; }
 		}
 		
 		/// <summary>

@@ -207,7 +207,7 @@ namespace Sage.EstBusinessObjects.QXM {
 		#region IPervasiveRecord
 		public TsioRecordType RecordType {
 			get {
-				return TsioRecordType.TSIO_RECORD_VARIABLE_LENGTH;
+				return TsioRecordType.Record;
 			}
 		}
 		
@@ -219,7 +219,7 @@ namespace Sage.EstBusinessObjects.QXM {
 		
 		public DataFileType FileType {
 			get {
-				return DataFileType.MASTER;
+				return DataFileType.SecurityQXM;
 			}
 		}
 		#endregion IPervasiveRecord

@@ -175,7 +175,7 @@ namespace Sage.EstBusinessObjects.QXM {
         
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.TSIO_RECORD_FIXED;
+                return TsioRecordType.Record;
             }
         }
         
@@ -187,7 +187,7 @@ namespace Sage.EstBusinessObjects.QXM {
         
         public DataFileType FileType {
             get {
-                return DataFileType.Btrieve;
+                return DataFileType.SecurityQXM;
             }
         }
         

@@ -133,9 +133,9 @@ namespace Sage.EstBusinessObjects.QXM {
 
         public event SecurityRoleRowChangeEventHandler SecurityRoleRowDeleting;
 
-        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Fixed; } }
+        public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType { get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; } }
         public short RecordNumber { get { return 4; } }
-        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.QuoteXpertFile; } }
+        public Sage.EstPervasiveDriver.DataFileType FileType { get { return Sage.EstPervasiveDriver.DataFileType.SecurityQXM; } }
 
         private void InitializeComponent() {
             m_Srrlid = new DataColumn("SRRLID", typeof(string), null, System.Data.MappingType.Element);

@@ -129,7 +129,7 @@ namespace Sage.EstBusinessObjects.QXM {
         }
 
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
-            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Data; }
+            get { return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record; }
         }
 
         public short RecordNumber {
@@ -137,7 +137,7 @@ namespace Sage.EstBusinessObjects.QXM {
         }
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
-            get { return Sage.EstPervasiveDriver.DataFileType.Data;  }
+            get { return Sage.EstPervasiveDriver.DataFileType.SecurityQXM;  }
         }
 
         private void InitializeComponent() {

@@ -95,7 +95,7 @@ namespace Sage.EstBusinessObjects.QXM {
         
         public global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType._FixedLength;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -107,7 +107,7 @@ namespace Sage.EstBusinessObjects.QXM {
         
         public global::Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return global::Sage.EstPervasiveDriver.DataFileType.QuickBooks;
+                return global::Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
 

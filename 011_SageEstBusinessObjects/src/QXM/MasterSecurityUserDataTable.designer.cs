@@ -506,7 +506,7 @@ namespace Sage.EstBusinessObjects.QXM {
         {
             get
             {
-                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable;
+                return global::Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -530,7 +530,7 @@ namespace Sage.EstBusinessObjects.QXM {
         {
             get
             {
-                return global::Sage.EstPervasiveDriver.DataFileType.SecurityUser;
+                return global::Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
         #endregion

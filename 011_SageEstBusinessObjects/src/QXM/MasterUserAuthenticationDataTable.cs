@@ -178,7 +178,7 @@ namespace Sage.EstBusinessObjects.QXM {
         // Return the Record Type of Array, Btrieve, or XML
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Btrieve;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
 
@@ -192,7 +192,7 @@ namespace Sage.EstBusinessObjects.QXM {
         // Method: FileType, returns the Data File Type
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.MasterData;
+                return Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
         #endregion

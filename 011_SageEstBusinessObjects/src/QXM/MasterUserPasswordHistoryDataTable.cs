@@ -154,7 +154,7 @@ namespace Sage.EstBusinessObjects.QXM {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.Primary;
+                return TsioRecordType.Record;
             }
         }
 
@@ -166,7 +166,7 @@ namespace Sage.EstBusinessObjects.QXM {
 
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.Master;
+                return Sage.EstPervasiveDriver.DataFileType.SecurityQXM;
             }
         }
 

@@ -188,7 +188,7 @@ namespace Sage.EstBusinessObjects.QYM {
         
         public Sage.EstPervasiveDriver.PInvoke.TsioRecordType RecordType {
             get {
-                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Variable;
+                return Sage.EstPervasiveDriver.PInvoke.TsioRecordType.Record;
             }
         }
         
@@ -203,7 +203,7 @@ namespace Sage.EstBusinessObjects.QYM {
         
         public Sage.EstPervasiveDriver.DataFileType FileType {
             get {
-                return Sage.EstPervasiveDriver.DataFileType.MASFIL;
+                return Sage.EstPervasiveDriver.DataFileType.SecurityQYM;
             }
         }
         

@@ -292,7 +292,7 @@ namespace Sage.EstBusinessObjects.QYM {
 
         public TsioRecordType RecordType {
             get {
-                return TsioRecordType.FixedLength;
+                return TsioRecordType.Record;
             }
         }
 
@@ -304,7 +304,7 @@ namespace Sage.EstBusinessObjects.QYM {
 
         public DataFileType FileType {
             get {
-                return DataFileType.Standard;
+                return DataFileType.SecurityQYM;
             }
         }
 

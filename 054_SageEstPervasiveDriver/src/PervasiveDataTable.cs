@@ -165,9 +165,13 @@ namespace Sage.EstPervasiveDriver
 			return true;
 		}
 
+		/// <summary>
+		/// Finds the row's record on file by its original key; a record without a key is found by
+		/// all its original values.
+		/// </summary>
 		private bool locate(TsioCursor cursor, DataRow row)
 		{
-			setFields(cursor, row, DataRowVersion.Original, true);
+			setFields(cursor, row, DataRowVersion.Original, m_record.Keys.Count > 0);
 			return cursor.Search(SearchCriteria.ExactMatch);
 		}
 

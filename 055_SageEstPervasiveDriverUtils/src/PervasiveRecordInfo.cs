@@ -39,7 +39,7 @@ namespace Sage.EstPervasiveDriverUtils
             m_recordType = record.RecordType;
             // The cast is valid only because a Standard record type is expected to be a
             // StandardRecord. Other types have no primary key names here.
-            if (record.RecordType == TsioRecordType.Standard)
+            if (record.RecordType == TsioRecordType.Record)
             {
                 m_primaryKeyFieldNames = ((StandardRecord)record).PrimaryKeyFieldNames;
             }

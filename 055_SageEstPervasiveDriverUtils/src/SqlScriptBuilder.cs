@@ -66,7 +66,7 @@ namespace Sage.EstPervasiveDriverUtils
 				{
 					try
 					{
-						if(dbFile.Open(dataFile, TsioOpenMode.Normal))
+						if(dbFile.Open(dataFile, TsioOpenMode.ReadWrite))
 						{
 							createTables(dbFile, script);
 						}
@@ -387,7 +387,7 @@ namespace Sage.EstPervasiveDriverUtils
 					else if (column.DataType == typeof(bool))
 					{
 						script.Append("[bit]");
-						if (column.DefaultValue != null)
+						if (column.DefaultValue != null && column.DefaultValue != DBNull.Value)
 						{
 							if (Convert.ToBoolean(column.DefaultValue))
 							{

@@ -298,7 +298,7 @@ namespace Sage.EstPervasiveDriver.PInvoke
 			return read(fileNumber, recordNumber, ReadMove.Current);
 		}
 
-		/// <summary>Reads the first record whose key equals the key fields in the buffer.</summary>
+		/// <summary>Reads the first record whose key (all fields, for a record without one) equals the buffer's.</summary>
 		public static short tsio_rd_record(short fileNumber, short recordNumber, short keyNumber, short lockOption)
 		{
 			return read(fileNumber, recordNumber, ReadMove.Equal);
@@ -628,20 +628,30 @@ namespace Sage.EstPervasiveDriver.PInvoke
 					case ReadMove.Equal:
 					case ReadMove.GreaterOrEqual:
 					case ReadMove.Greater:
-						if (record.KeyFields.Length == 0)
+						// a record without a key is searched for equal on all its fields
+						short[] keyFields = record.KeyFields;
+						if (keyFields.Length == 0)
 						{
-							return (short)TsioCriticalError.IoInvalidKeyNumber;
+							if (move != ReadMove.Equal)
+							{
+								return (short)TsioCriticalError.IoInvalidKeyNumber;
+							}
+							keyFields = new short[record.Table.Fields.Count];
+							for (int i = 0; i < keyFields.Length; i++)
+							{
+								keyFields[i] = (short)(record.StartField + i);
+							}
 						}
 						StringBuilder keyColumns = new StringBuilder();
 						StringBuilder keyValues = new StringBuilder();
 						StringBuilder equal = new StringBuilder();
-						for (int i = 0; i < record.KeyFields.Length; i++)
+						for (int i = 0; i < keyFields.Length; i++)
 						{
-							StoreField field = file.Fields[record.KeyFields[i] - 1];
+							StoreField field = file.Fields[keyFields[i] - 1];
 							keyColumns.Append(i == 0 ? "" : ", ").Append(TsioStore.Quote(field.Name));
 							keyValues.Append(i == 0 ? "@k" : ", @k").Append(i);
-							equal.Append(i == 0 ? "" : " AND ").Append(TsioStore.Quote(field.Name)).Append(" = @k").Append(i);
-							addParameter(command, "k" + i, field, file.Buffer[record.KeyFields[i]]);
+							equal.Append(i == 0 ? "" : " AND ").Append(TsioStore.Quote(field.Name)).Append(" IS NOT DISTINCT FROM @k").Append(i);
+							addParameter(command, "k" + i, field, file.Buffer[keyFields[i]]);
 						}
 						if (move == ReadMove.Equal)
 						{

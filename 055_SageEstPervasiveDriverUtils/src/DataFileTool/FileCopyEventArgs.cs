@@ -82,7 +82,7 @@ namespace Sage.EstPervasiveDriverUtils.DataFileTool
         /// <summary>
         /// Defaults to Import, but the constructor always overwrites it with the caller's option.
         /// </summary>
-        private EstPervasiveDriver.FileListOption m_fileListOption = EstPervasiveDriver.FileListOption.Import;
+        private EstPervasiveDriver.FileListOption m_fileListOption = EstPervasiveDriver.FileListOption.LimitToCoreDataFiles;
 
         public DataFilePreCopiedEventArgs(EstPervasiveDriver.PervasiveDataFileInfo sourceDataFileInfo, EstPervasiveDriver.FileListOption option)
         {

@@ -143,9 +143,9 @@ namespace Sage.EstPervasiveDriverUtils.DataFileTool
 			FileInfo info = new FileInfo(directory);
 
 			bool shouldContinue = false;
-			// In SearchAndFilter mode the filter receives the directory itself, and no files are
+			// In Directory mode the filter receives the directory itself, and no files are
 			// listed here.
-			if (m_fileFilter.FileFilter == FilterType.SearchAndFilter)
+			if (m_fileFilter.FileFilter == FileFilterType.Directory)
 			{
 				// let the filter decide if we should stop
 				m_fileFilter.Check(info, m_results, out shouldContinue);

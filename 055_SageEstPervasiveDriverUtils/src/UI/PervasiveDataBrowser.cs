@@ -18,7 +18,7 @@ namespace Sage.EstPervasiveDriverUtils.UI
         public static EstPervasiveDriver.DataFileType MakeDataFileType(string dataFileName)
         {
             if (dataFileName == null)
-                return EstPervasiveDriver.DataFileType.None;
+                return EstPervasiveDriver.DataFileType.Unknown;
 
             // Path.GetFileNameWithoutExtension throws on illegal path characters, so a malformed
             // name throws here rather than returning None.
@@ -28,7 +28,7 @@ namespace Sage.EstPervasiveDriverUtils.UI
             // extension still returns None.
             if (!EstPervasiveDriver.PervasiveDataFileDefs.IsSupportedExtension(extension))
             {
-                return EstPervasiveDriver.DataFileType.None;
+                return EstPervasiveDriver.DataFileType.Unknown;
             }
 
             // Values are walked as int, so a DataFileType with a non-int underlying type would
@@ -44,7 +44,7 @@ namespace Sage.EstPervasiveDriverUtils.UI
                     return dataFileType;
             }
 
-            return EstPervasiveDriver.DataFileType.None;
+            return EstPervasiveDriver.DataFileType.Unknown;
 
         }
         #endregion
@@ -157,20 +157,20 @@ namespace Sage.EstPervasiveDriverUtils.UI
                 // The order here is the order shown in the dialog's drop-down.
                 string[] extensionList = new string[] 
 			    { 
-				    String.Format("Standard Database Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardAccountingControl)),
-				    String.Format("Estimating Database Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingAccountingControl)),
-				    String.Format("Buyout Work Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingBuyoutWork)),
-				    String.Format("Means Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingMeans)),
-				    String.Format("Estimating Option Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingOption)),
-				    String.Format("Buyout Option Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingBuyoutOption)),
-				    String.Format("Address Book Files1 (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardAddressBook)),
-				    String.Format("Address Book Files2 (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardAddressBook2)),
-				    String.Format("Job Cost Master Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardJobCostMaster)),
-				    String.Format("Job Cost Transaction Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardJobCostTransaction)),
-				    String.Format("Accounting Control Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardAccountingControlOption)),
-				    String.Format("Accounts Payable Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.EstimatingAccountsPayable)),
-                    String.Format("Security1 Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardSecurity1)),
-                    String.Format("Security2 Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.StandardSecurity2)),
+				    String.Format("Standard Database Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.ControlFile)),
+				    String.Format("Estimating Database Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.ControlFile)),
+				    String.Format("Buyout Work Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.BoWinWorkfile)),
+				    String.Format("Means Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.MiWinMeansData)),
+				    String.Format("Estimating Option Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.PeWinOptions)),
+				    String.Format("Buyout Option Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.BoWinOptions)),
+				    String.Format("Address Book Files1 (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.AddressBookMaster)),
+				    String.Format("Address Book Files2 (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.SubscriptionBookMaster)),
+				    String.Format("Job Cost Master Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.JobCostMaster)),
+				    String.Format("Job Cost Transaction Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.JobCostTransaction)),
+				    String.Format("Accounting Control Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.ControlFile)),
+				    String.Format("Accounts Payable Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.AccountsPayableMaster)),
+                    String.Format("Security1 Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.SecurityQXM)),
+                    String.Format("Security2 Files (*{0})|*{0}", EstPervasiveDriver.PervasiveDataFileDefs.GetExtensionByDataFileType(EstPervasiveDriver.DataFileType.SecurityQYM)),
 			    };
 
                 StringBuilder sBuilder = new StringBuilder();

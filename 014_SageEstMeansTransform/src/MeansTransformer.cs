@@ -15,9 +15,6 @@ using Sage.EstMeansTransform.Data;
 using Sage.EstMeansTransform.Resources;
 using Sage.EstMeansTransform.Transform;
 using Sage.EstPervasiveDriver;
-using Sage.MINOVIO.DataAccess.COMTracking;
-using Sage.MINOVIO.DataAccess.COMTracking.TdkptLibrary;
-using Sage.LS1.LibraryManagement.Eula;
 using Sage.EstMeansTransform.UI;
 using Sage.EstMeansTransform.Reports;
 using System.Runtime.InteropServices;
@@ -52,14 +49,14 @@ namespace Sage.EstMeansTransform
         #region StaticMethods
 
         /// <summary>
-        /// Shows nothing under DoNotShowMessages, or when errorMsg is null, for example when the
+        /// Shows nothing under Never, or when errorMsg is null, for example when the
         /// failure came before a TransformDatabase was built. A confirmed stop replaces the step's
         /// error with the stop message. If the error text is null and the state is not Stopped, no
         /// box appears.
         /// </summary>
         internal static void ShowFailureStatus(String caption, StopProcessObj stopProcessObj, IErrorMsg errorMsg)
         {
-            if (m_notificationOption == NotificationOption.DoNotShowMessages)
+            if (m_notificationOption == NotificationOption.Never)
                 return;
 
             if (errorMsg != null)
@@ -76,11 +73,11 @@ namespace Sage.EstMeansTransform
         }
 
         /// <summary>
-        /// Success boxes are suppressed under both DoNotShowMessages and ShowOnlyErrors.
+        /// Success boxes are suppressed under both Never and ShowOnlyErrors.
         /// </summary>
         internal static void ShowSuccessStatus(String caption, String successMsg)
         {
-            if (m_notificationOption == NotificationOption.DoNotShowMessages || m_notificationOption == NotificationOption.ShowOnlyErrors)
+            if (m_notificationOption == NotificationOption.Never || m_notificationOption == NotificationOption.ShowOnlyErrors)
                 return;
 
             if (caption != null && successMsg != null)

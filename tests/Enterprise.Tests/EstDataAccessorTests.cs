@@ -33,6 +33,19 @@ namespace Enterprise.Tests
                 AddItem(items, "01000000", "20", "Temporary office");
                 AddItem(items, "02000000", "10", "Excavation");
                 Assert.True(accessor.Update(items));
+
+                // the one-record tables every estimate holds
+                PesGeneralDataTable general = accessor.PesDbAccessor.BuildPesGeneralDataTable(false);
+                PesGeneralDataTable.GeneralRow settings = general.NewGeneralRow();
+                settings.Suffix2 = 0;
+                general.AddGeneralRow(settings);
+                Assert.True(accessor.Update(general));
+                PesWBSDataTable wbs = accessor.PesDbAccessor.BuildPesWBSDataTable(false);
+                wbs.AddWBSRow(wbs.NewWBSRow());
+                Assert.True(accessor.Update(wbs));
+                PesWindowsExclusiveDataTable exclusive = accessor.PesDbAccessor.BuildPesWindowsExclusiveDataTable(false);
+                exclusive.AddWindowsExclusiveRow(exclusive.NewWindowsExclusiveRow());
+                Assert.True(accessor.Update(exclusive));
             }
             return folder;
         }

@@ -56,8 +56,8 @@ namespace Enterprise.Tests
             Assert.True(scanner.Search(Path.GetDirectoryName(estimate)) > 0);
             PervasiveDatabaseInfo found = scanner.Results.Find("Estimate");
             Assert.Equal(estimate, found.FullPathDatabaseFolder);
-            Assert.Equal(1, scanner.Results.GetPeWinDatabases(InstallableDatabaseType.None).Count);
-            Assert.Equal(0, scanner.Results.GetPeWinDatabases().Count);
+            Assert.Single(scanner.Results.GetPeWinDatabases(InstallableDatabaseType.None));
+            Assert.Empty(scanner.Results.GetPeWinDatabases());
 
             Assert.True(InstallableDatabaseUtility.IsInstallableDatabaseFolderName("ext commercial gc", InstallableDatabaseType.Sample));
             Assert.False(InstallableDatabaseUtility.IsInstallableDatabaseFolderName("Ext Commercial GC", InstallableDatabaseType.Means));

@@ -80,7 +80,12 @@ namespace Sage.EstMeansTransform.Data
                 // The resource name is built from the enum name, so an enum member must match its
                 // embedded file name exactly.
                 string resourceFile = string.Format("Sage.EstMeansTransform.Data.{0}.xml", conversionDataType.ToString());
-                Stream fileStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceFile);
+                // The mapping rows don't ship: a run reads them from the folder named by the setting
+                // SAGE_MEANS_CONVERSION_DATA (<type>.xml), else the rowless embedded file is read.
+                string runData = Environment.GetEnvironmentVariable("SAGE_MEANS_CONVERSION_DATA");
+                Stream fileStream = !string.IsNullOrEmpty(runData) && File.Exists(Path.Combine(runData, conversionDataType + ".xml"))
+                    ? File.OpenRead(Path.Combine(runData, conversionDataType + ".xml"))
+                    : Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceFile);
                 m_baseConversionData.ReadXml(fileStream);
                 return true;
             }

@@ -27,7 +27,7 @@ namespace Sage.EstMeansTransform.Data
         }
 
         /// <summary>
-        /// A null table is invalid. A Pervasive record table with RecordType None and no rows is
+        /// A null table is invalid. A Pervasive record table with no defined RecordType and no rows is
         /// also invalid. Every other table passes, including an empty table that has a record type.
         /// </summary>
         private static bool ValidateDataTable(System.Data.DataTable table)
@@ -38,7 +38,7 @@ namespace Sage.EstMeansTransform.Data
             }
 
             if (table is Sage.EstPervasiveDriver.Record.IPervasiveRecord
-                && (((Sage.EstPervasiveDriver.Record.IPervasiveRecord)table).RecordType == Sage.EstPervasiveDriver.PInvoke.TsioRecordType.None)
+                && !System.Enum.IsDefined(typeof(Sage.EstPervasiveDriver.PInvoke.TsioRecordType), ((Sage.EstPervasiveDriver.Record.IPervasiveRecord)table).RecordType)
                 && (table.Rows.Count < 1))
             {
                 return false;

@@ -8,10 +8,8 @@
 using System;
 using System.Collections;
 using Sage.EstBusinessObjects.Pei;
-using Sage.EstMeansTransform.ItemTemplateData;
 using Sage.EstMeansTransform.Resources;
 using ZenmeZa;
-using Sage.DataObjectConversion;
 
 namespace Sage.EstMeansTransform.Reports
 {

@@ -3,7 +3,6 @@ using Sage.EstBusinessObjects.Pes;
 
 using Sage.EstDataAccessor;
 using Sage.EstMeansTransform.Data;
-using Sage.EstMeansTransform.DBDriver;
 using Sage.EstMeansTransform.Reports;
 using Sage.EstMeansTransform.Shared;
 using ZenmeZa;

@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 using Sage.EstMeansTransform.Data;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstMeansTransform.Analysis;
-using Sage.EstMeansTransform.Templates;
-using Sage.EstMeansTransform.ItemTemplateData;
 using Sage.EstMeansTransform.Resources;
 using Sage.EstMeansTransform.Transform.SourceDbSteps;
 using Sage.EstMeansTransform.Transform.DestinationDbSteps;

@@ -2,7 +2,7 @@ using Sage.EstBusinessObjects.Pei;
 using Sage.EstMeansTransform.Reports;
 using Sage.EstMeansTransform.Resources;
 using Sage.EstMeansTransform.Transform.ItemConversion;
-using ConversionData=Sage.EstMeansTransform.Data.Definitions.ConversionData;
+using ConversionData=Sage.EstMeansTransform.ConversionData;
 namespace Sage.EstMeansTransform.Transform.DestinationDbSteps
 {
     /// <summary>

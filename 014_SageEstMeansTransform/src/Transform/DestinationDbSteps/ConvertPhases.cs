@@ -3,7 +3,7 @@ using Sage.EstBusinessObjects.Pes;
 using Sage.EstMeansTransform.Reports;
 using Sage.EstMeansTransform.Resources;
 using Sage.EstMeansTransform.Transform.PhaseConversion;
-using ConversionData = Sage.EstMeansTransform.Data.Definitions.ConversionData;
+using ConversionData = Sage.EstMeansTransform.ConversionData;
 
 namespace Sage.EstMeansTransform.Transform.DestinationDbSteps
 {

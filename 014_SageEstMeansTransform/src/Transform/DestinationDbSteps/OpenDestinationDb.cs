@@ -4,13 +4,10 @@
  * message. The base class receives the session and the step id, and the progress title and message
  * come from string resources.
  */
-using Sage.DataObjectConversion;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstMeansTransform.Resources;
 using Sage.EstMeansTransform.UI;
 using Sage.EstPervasiveDriver;
-using Sage.MINOVIO.DataAccess.COMTracking;
-using Sage.MINOVIO.DataAccess.COMTracking.TdkptLibrary;
 
 namespace Sage.EstMeansTransform.Transform.DestinationDbSteps
 {

@@ -57,16 +57,15 @@ namespace Sage.EstMeansTransform.Transform.ItemConversion
             return;
          
          // Check the hashtable first - otherwise search the GroupPhaseFinder object
-         if (m_groupPhaseHashtable.ContainsKey(sourceItemRow.Phase))
+         if (m_groupPhaseHashtable.ContainsKey(newItemRow.Phase))
          {
-            newItemRow.SetGroupPhaseValue(m_groupPhaseHashtable[sourceItemRow.Phase] as string, false);
+            newItemRow.SetGroupPhaseValue(m_groupPhaseHashtable[newItemRow.Phase] as string, false);
          }
          else
          {
-            // The lookup uses the new phase but the cache key is the old phase, so this relies on
-            // each old phase always converting to the same new phase.
+            // The group phase depends on the new phase alone, so the cache is keyed by it.
             string groupPhase = m_groupPhaseFinder.Find(newItemRow.Phase);
-            m_groupPhaseHashtable[sourceItemRow.Phase] = groupPhase;
+            m_groupPhaseHashtable[newItemRow.Phase] = groupPhase;
             newItemRow.SetGroupPhaseValue(groupPhase, false);
          }
       }

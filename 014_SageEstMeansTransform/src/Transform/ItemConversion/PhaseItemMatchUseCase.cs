@@ -5,7 +5,6 @@ namespace Sage.EstMeansTransform.Transform.ItemConversion
 	using Sage.EstMeansTransform.Transform.PhaseConversion;
 	using Sage.EstBusinessObjects;
 	using Sage.EstMeansTransform.Reports;
-	using Sage.EstMeansTransform.Reports.Interfaces;
 
 	/// <summary>
 	/// PhaseItem conversion use case.  A situation where the N5691 source phase value is mapped to an MF04 phase,

@@ -12,7 +12,7 @@ namespace Sage.EstMeansTransform.Transform.PhaseConversion
     {
         public BasePhaseUseCaseConversion(TransformSession session, StatisticsReport statisticsReport) : base(session, statisticsReport) {}
 
-        public abstract bool Convert(Data.ConversionData.PhaseMappingRow matchedPhaseMappingRow, string oldPhaseVal, PesPhaseDataTable.PhaseRow sourcePhaseRow);
+        public abstract bool Convert(ConversionData.PhaseMappingRow matchedPhaseMappingRow, string oldPhaseVal, PesPhaseDataTable.PhaseRow sourcePhaseRow);
 
         protected void DumpConvertedPhase(string oldPhaseValue, string newPhaseValue, bool isNewMapCreated)
         {

@@ -5,13 +5,9 @@ using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
 using Sage.EstDataAccessor;
 using Sage.EstMeansTransform.Data;
-using Sage.EstMeansTransform.DBDriver;
-using Sage.EstMeansTransform.DBQuery;
 using Sage.EstMeansTransform.Reports;
 using Sage.EstMeansTransform.Shared;
 using Sage.EstMeansTransform.UI;
-using Sage.LS1.Core;
-using Sage.LS1.Core.Security;
 
 using StringUtility=ZenmeZa;
 using EstMeansTransformResources=Sage.EstMeansTransform.Resources;

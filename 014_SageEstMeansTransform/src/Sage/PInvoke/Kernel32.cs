@@ -1,0 +1,48 @@
+/*
+ * The kernel32.dll declarations that TdkWrapper calls. lib/Sage.PInvoke declares a Kernel32 class
+ * without them (and not partial), so they stand here; this class is used in place of that one
+ * within this assembly (warning CS0436).
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace Sage.PInvoke
+{
+	/// <summary>
+	/// Declarations of kernel32.dll: process id and named file mappings.
+	/// </summary>
+	public static class Kernel32
+	{
+		[DllImport("kernel32.dll")]
+		public static extern uint GetCurrentProcessId();
+
+		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
+		public static extern IntPtr CreateFileMapping(IntPtr hFile, IntPtr lpAttributes, PageProtection flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName);
+
+		[DllImport("kernel32.dll", SetLastError = true)]
+		public static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, FileMapAccess dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
+
+		[DllImport("kernel32.dll", SetLastError = true)]
+		public static extern bool CloseHandle(IntPtr handle);
+	}
+
+	/// <summary>
+	/// Page protection of a file mapping (PAGE_*).
+	/// </summary>
+	[Flags]
+	public enum PageProtection : uint
+	{
+		ReadOnly = 0x02,
+		ReadWrite = 0x04
+	}
+
+	/// <summary>
+	/// Access to a view of a file mapping (FILE_MAP_*).
+	/// </summary>
+	[Flags]
+	public enum FileMapAccess : uint
+	{
+		Write = 0x02,
+		Read = 0x04
+	}
+}

@@ -1,0 +1,143 @@
+/*
+ * Plays the native host that creates a COM-visible class of the suite and calls it. There is no
+ * COM under Mono, so the class is found by its [ProgId] (or full name) among the assemblies beside
+ * this program, created, and its methods are called by reflection, in the order given:
+ *
+ *   ComHost <ProgId> <Method> [args...] [-- <Method> [args...]]...
+ *
+ * A method whose name starts with "." is called on the object that the last call without a dot
+ * returned (for example an interface that a factory method hands out); a name that is a property
+ * is read.
+ * Arguments are converted to the parameter types (text, numbers, true/false, enum member names).
+ * Each result is printed; the exit code is 0, or 1 when a call fails.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace ComHost
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: ComHost <ProgId> <Method> [args...] [-- <Method> [args...]]...");
+                return 1;
+            }
+            try
+            {
+                Type type = FindClass(args[0]);
+                if (type == null)
+                {
+                    Console.Error.WriteLine("No class with ProgId " + args[0]);
+                    return 1;
+                }
+                object instance = Activator.CreateInstance(type);
+                object returned = instance;
+                List<string> call = new List<string>();
+                for (int i = 1; i <= args.Length; i++)
+                {
+                    if (i < args.Length && args[i] != "--")
+                    {
+                        call.Add(args[i]);
+                        continue;
+                    }
+                    string name = call[0];
+                    object result = Call(name.StartsWith(".") ? returned : instance, name.TrimStart('.'), call.GetRange(1, call.Count - 1).ToArray());
+                    if (!name.StartsWith("."))
+                    {
+                        returned = result;
+                    }
+                    Console.WriteLine("{0} = {1}", name, result);
+                    call.Clear();
+                }
+                return 0;
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.Error.WriteLine(e.InnerException);
+                return 1;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+                return 1;
+            }
+        }
+
+        private static Type FindClass(string progId)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            List<string> files = new List<string>(Directory.GetFiles(folder, "*.dll"));
+            files.AddRange(Directory.GetFiles(folder, "*.exe"));
+            foreach (string file in files)
+            {
+                Assembly assembly;
+                try
+                {
+                    assembly = Assembly.LoadFrom(file);
+                }
+                catch (BadImageFormatException)
+                {
+                    continue;
+                }
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types;
+                }
+                foreach (Type type in types)
+                {
+                    if (type == null || !type.IsClass)
+                    {
+                        continue;
+                    }
+                    ProgIdAttribute attribute = (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute));
+                    if (type.FullName == progId || (attribute != null && attribute.Value == progId))
+                    {
+                        return type;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private static object Call(object target, string name, string[] arguments)
+        {
+            List<Type> types = new List<Type>(target.GetType().GetInterfaces());
+            types.Insert(0, target.GetType());
+            foreach (Type type in types)
+            {
+                foreach (MethodInfo method in type.GetMethods())
+                {
+                    ParameterInfo[] parameters = method.GetParameters();
+                    if (method.Name == name && parameters.Length == arguments.Length)
+                    {
+                        object[] values = new object[parameters.Length];
+                        for (int i = 0; i < values.Length; i++)
+                        {
+                            Type parameterType = parameters[i].ParameterType;
+                            values[i] = parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
+                                : Convert.ChangeType(arguments[i], parameterType);
+                        }
+                        return method.Invoke(target, values);
+                    }
+                }
+                PropertyInfo property = type.GetProperty(name);
+                if (property != null && arguments.Length == 0)
+                {
+                    return property.GetValue(target, null);
+                }
+            }
+            throw new MissingMethodException(target.GetType().FullName, name);
+        }
+    }
+}

@@ -31,7 +31,10 @@ namespace Enterprise.Tests
 
         private static string RunComHost(string mapping, params string[] calls)
         {
-            ProcessStartInfo info = new ProcessStartInfo("xvfb-run", "-a mono \"" + Suite.Bin("ComHost.exe") + "\" Sage.EstMeansTransform.MeansTransformer " + string.Join(" ", calls));
+            // Under the test run's own display where there is one; a second xvfb-run would race for a display.
+            string mono = Environment.GetEnvironmentVariable("DISPLAY") == null ? "xvfb-run" : "mono";
+            string arguments = "\"" + Suite.Bin("ComHost.exe") + "\" Sage.EstMeansTransform.MeansTransformer " + string.Join(" ", calls);
+            ProcessStartInfo info = new ProcessStartInfo(mono, mono == "mono" ? arguments : "-a mono " + arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             info.EnvironmentVariables["SAGE_MEANS_CONVERSION_DATA"] = mapping;

@@ -61,7 +61,16 @@ namespace Sage.EstMeansTransform.UI
             // alive.
             m_thread.IsBackground = true;
             m_thread.ApartmentState = ApartmentState.STA;        
-            m_thread.Start();
+            // Close and the other calls marshal to the form's thread only once the form has a handle,
+            // so wait for it; closing earlier would dispose the form before ShowDialog runs.
+            using (ManualResetEvent handleCreated = new ManualResetEvent(false))
+            {
+                EventHandler created = delegate { handleCreated.Set(); };
+                threadedForm.ThreadedForm.HandleCreated += created;
+                m_thread.Start();
+                handleCreated.WaitOne();
+                threadedForm.ThreadedForm.HandleCreated -= created;
+            }
         }
 
         private static void HandleTopMost()

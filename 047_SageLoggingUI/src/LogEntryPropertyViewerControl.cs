@@ -217,8 +217,12 @@ namespace Sage.Logging.UI
             this.linkLabelDetails.Enabled = isHtml;
             this.linkLabelDetails.LinkBehavior = isHtml ? LinkBehavior.SystemDefault : LinkBehavior.NeverUnderline;
 
-            this.webBrowser1.Document.OpenNew(true);
-            this.webBrowser1.Document.Write(isHtml ? details : WebUtility.HtmlEncode(details));
+            // A browser without an HTML engine (Mono) has no document; the text box still shows plain details.
+            if (this.webBrowser1.Document != null)
+            {
+                this.webBrowser1.Document.OpenNew(true);
+                this.webBrowser1.Document.Write(isHtml ? details : WebUtility.HtmlEncode(details));
+            }
 
             if (!isHtml)
             {

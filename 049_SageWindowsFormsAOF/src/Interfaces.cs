@@ -53,6 +53,11 @@ namespace Sage.Windows.Forms.AOF
         /// Adds a checkbox column to the grid.
         /// </summary>
         CheckboxSelect = 3,
+
+        /// <summary>
+        /// A click selects the whole row; several rows can be selected.
+        /// </summary>
+        FullRow = 4,
     }
 	#endregion
 

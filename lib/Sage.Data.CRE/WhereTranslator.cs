@@ -12,10 +12,11 @@ namespace Sage.Data.CRE
     /// Turns the engine's where language into a PostgreSQL condition. The language has fields
     /// (<c>FIELD</c> or <c>TABLE.FIELD</c>), the comparisons = &lt;&gt; &lt; &gt; &lt;= &gt;= and LIKE, AND, OR,
     /// parentheses, true/false, string literals in single or double quotes, numbers, <c>__paramX</c>
-    /// tokens whose values are in the parameter table, and <c>_RNF_ = first,count</c>, which limits
-    /// the records read (a negative or zero count reads none). Two conditions with nothing between
-    /// them are joined by AND. Every value becomes a command parameter; a field compared with a null
-    /// value becomes IS NULL or IS NOT NULL.
+    /// tokens whose values are in the parameter table, <c>_RNF_ = first,count</c>, which limits the
+    /// records read (a negative or zero count reads none), and <c>_PUSHDOWN_ = level</c>, which asked
+    /// the engine to evaluate the condition in the store (here it always is). Two conditions with
+    /// nothing between them are joined by AND. Every value becomes a command parameter; a field
+    /// compared with a null value becomes IS NULL or IS NOT NULL.
     /// </summary>
     internal sealed class WhereTranslator
     {
@@ -142,6 +143,13 @@ namespace Sage.Data.CRE
                 Expect(",");
                 int count = int.Parse(Next(), CultureInfo.InvariantCulture);
                 RecordRange = new[] { first, count };
+                return null;
+            }
+            if (string.Equals(Peek(), "_PUSHDOWN_", StringComparison.OrdinalIgnoreCase))
+            {
+                m_position++;
+                Expect("=");
+                Next();
                 return null;
             }
             object leftValue;

@@ -21,7 +21,8 @@ namespace Sage.Logging
         Information,
         Informational,
         Warning,
-        Error
+        Error,
+        Critical
     }
 
     /// <summary>One entry of the suite's log: filled in, then written by <see cref="Create"/>.</summary>
@@ -43,15 +44,16 @@ namespace Sage.Logging
     /// <summary>
     /// A log entry written to the "Log" table of the system database (the session's
     /// "SystemConnection" when the process working set holds a session, else the data store of
-    /// the setting SAGE_PG_CONNECTION), with the time, machine, program and user it comes from.
+    /// the setting SAGE_PG_CONNECTION), with the time, machine, program and user it comes from and
+    /// the company (data folder) of the session.
     /// </summary>
     public class LogEntry : ILogEntry
     {
         private const string InsertCommand =
             "INSERT INTO \"Log\" (\"LogId\", \"CreatedOn\", \"LogTypeId\", \"LogSeverityId\", \"Message\", \"Details\", \"Task\", " +
-            "\"ClientApplication\", \"ClientMachine\", \"CreatedByUser\", \"WindowsUser\") VALUES ([!String:@LogId], " +
+            "\"ClientApplication\", \"ClientMachine\", \"CreatedByUser\", \"WindowsUser\", \"DatabaseId\") VALUES ([!String:@LogId], " +
             "[!DateTime:@CreatedOn], [!Int32:@LogTypeId], [!String:@LogSeverityId], [!String:@Message], [!String:@Details], " +
-            "[!String:@Task], [!String:@ClientApplication], [!String:@ClientMachine], [!String:@CreatedByUser], [!String:@WindowsUser])";
+            "[!String:@Task], [!String:@ClientApplication], [!String:@ClientMachine], [!String:@CreatedByUser], [!String:@WindowsUser], [!String:@DatabaseId])";
 
         public LogType LogType { get; set; }
 
@@ -79,6 +81,8 @@ namespace Sage.Logging
             values.SetValue("@CreatedByUser", CurrentUser());
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             values.SetValue("@WindowsUser", identity != null ? identity.Name : Environment.UserName);
+            CRESession company = Session() as CRESession;
+            values.SetValue("@DatabaseId", company != null ? company.CompanyDataFolder : null);
             using (DataAccessor accessor = new DataAccessor(Connection()))
             {
                 accessor.ExecuteNonQueryCommand(InsertCommand, values);

@@ -1,6 +1,8 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using Sage.AOF;
+using Sage.Business.AOF;
 
 namespace Sage.UI.AppShell
 {
@@ -30,8 +32,10 @@ namespace Sage.UI.AppShell
         }
 
         /// <summary>
-        /// Opens the content window of the type named by the arguments (the assembly file, then the
-        /// class name) and runs the shell until its frame is closed.
+        /// Opens the data session the shell's windows share (the process working set's Session, from
+        /// the entity service's session factory), then the content window of the type named by the
+        /// arguments (the assembly file, then the class name), and runs the shell until its frame is
+        /// closed.
         /// </summary>
         [STAThread]
         public static int Main(string[] args)
@@ -42,6 +46,7 @@ namespace Sage.UI.AppShell
                 return 1;
             }
             Application.EnableVisualStyles();
+            new WorkingSet().SetValue(Constants.Session, SessionFactoryLoader.GetSession(), WorkingSetScope.Process);
             Type type = Assembly.LoadFrom(args[0]).GetType(args[1], true);
             FormContentWindow window = (FormContentWindow)Activator.CreateInstance(type);
             Application.Run(new AppShell().OpenContentWindow(window));

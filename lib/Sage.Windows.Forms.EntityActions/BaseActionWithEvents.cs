@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using Sage.AOF;
+
+namespace Sage.Windows.Forms.EntityActions
+{
+    /// <summary>
+    /// Base of the actions that a data-maintenance screen offers on its records (created by type
+    /// name from the screen's metadata). The screen asks <see cref="Available"/> for the current
+    /// record and runs <see cref="Perform"/> on the selected ones; an action that shows one record
+    /// at a time asks the screen where that record lies and moves to the next or previous one through
+    /// the events.
+    /// </summary>
+    public abstract class BaseActionWithEvents : Component
+    {
+        /// <summary>Asks the screen where a record lies among the shown ones.</summary>
+        public event EventHandler<QueryRowPositionEventArgs> QueryRowPosition;
+
+        /// <summary>Asks the screen to move from a record to the next or previous shown one.</summary>
+        public event EventHandler<RowSelectionChangeEventArgs> RowSelectionChanged;
+
+        /// <summary>Whether the action can run on the record (the current one of the screen, or null).</summary>
+        public bool Available(DataRow dr, DataColumn dc, TaskSession ts)
+        {
+            return IsAvailable(dr, dc, ts);
+        }
+
+        /// <summary>Runs the action.</summary>
+        public void Perform(ActionEventArgs args)
+        {
+            OnPerform(args);
+        }
+
+        /// <summary>By default an action needs a record.</summary>
+        protected virtual bool IsAvailable(DataRow dr, DataColumn dc, TaskSession ts)
+        {
+            return dr != null;
+        }
+
+        protected abstract void OnPerform(ActionEventArgs args);
+
+        protected void FireQueryRowPosition(object sender, QueryRowPositionEventArgs e)
+        {
+            if (QueryRowPosition != null)
+            {
+                QueryRowPosition(sender, e);
+            }
+        }
+
+        protected void FireRowSelectionChanged(object sender, RowSelectionChangeEventArgs e)
+        {
+            if (RowSelectionChanged != null)
+            {
+                RowSelectionChanged(sender, e);
+            }
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -30,7 +31,7 @@ namespace Sage.Logging.UI
             types.Columns.Add("Name", 260);
             using (DataBridge bridge = new DataBridge(null))
             {
-                foreach (DataRow row in bridge.ExecuteScan("LOGTYPE", string.Empty, null, new System.Collections.Hashtable(), null, null, LockAction.None, "LOGTYPEID").Rows)
+                foreach (DataRow row in bridge.ExecuteScan("LOGTYPE", string.Empty, null, new Hashtable(), null, null, LockAction.None, "LOGTYPEID").Rows)
                 {
                     types.Items.Add(new ListViewItem(new[] { row["LOGTYPEID"].ToString(), (string)row["NAME"] }));
                 }

@@ -215,6 +215,22 @@ namespace Enterprise.Tests
             Assert.Equal(marker + " single/There are no details for this log entry.", shown);
         }
 
+        [Fact]
+        public void SettingsActionShowsTheLogTypes()
+        {
+            string[] types = null;
+            using (Viewer viewer = new Viewer(Suite.TempFolder(), Marker()))
+            using (new Dialogs(form =>
+            {
+                types = All(form).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                form.Close();
+            }))
+            {
+                viewer.Click("Settings");
+            }
+            Assert.Equal(new[] { "General", "Error", "Permanent" }, types);
+        }
+
         private static string Marker()
         {
             return "log" + Guid.NewGuid().ToString("N").Substring(0, 10);

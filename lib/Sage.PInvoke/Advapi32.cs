@@ -44,7 +44,7 @@ namespace Sage.PInvoke
     /// <summary>
     /// Declarations of kernel32.dll.
     /// </summary>
-    public static class Kernel32
+    public static partial class Kernel32
     {
         [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
         public static extern int FormatMessage(int dwFlags, ref IntPtr lpSource, int dwMessageId, int dwLanguageId, ref string lpBuffer, int nSize, IntPtr Arguments);

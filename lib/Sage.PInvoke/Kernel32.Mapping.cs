@@ -1,8 +1,3 @@
-/*
- * The kernel32.dll declarations that TdkWrapper calls. lib/Sage.PInvoke declares a Kernel32 class
- * without them (and not partial), so they stand here; this class is used in place of that one
- * within this assembly (warning CS0436).
- */
 using System;
 using System.Runtime.InteropServices;
 
@@ -11,7 +6,7 @@ namespace Sage.PInvoke
 	/// <summary>
 	/// Declarations of kernel32.dll: process id and named file mappings.
 	/// </summary>
-	public static class Kernel32
+	public static partial class Kernel32
 	{
 		[DllImport("kernel32.dll")]
 		public static extern uint GetCurrentProcessId();
@@ -21,9 +16,6 @@ namespace Sage.PInvoke
 
 		[DllImport("kernel32.dll", SetLastError = true)]
 		public static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, FileMapAccess dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
-
-		[DllImport("kernel32.dll", SetLastError = true)]
-		public static extern bool CloseHandle(IntPtr handle);
 	}
 
 	/// <summary>

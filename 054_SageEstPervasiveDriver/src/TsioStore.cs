@@ -12,7 +12,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Security.Cryptography;
@@ -52,12 +51,7 @@ namespace Sage.EstPervasiveDriver
 		{
 			get
 			{
-				string value = Environment.GetEnvironmentVariable("SAGE_PG_CONNECTION");
-				if (string.IsNullOrEmpty(value))
-				{
-					value = ConfigurationManager.AppSettings["SAGE_PG_CONNECTION"];
-				}
-				return string.IsNullOrEmpty(value) ? DefaultConnection : value;
+				return Sage.Configuration.LibraryManager.Setting("SAGE_PG_CONNECTION") ?? DefaultConnection;
 			}
 		}
 

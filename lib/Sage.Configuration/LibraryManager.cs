@@ -74,7 +74,11 @@ namespace Sage.Configuration
             return null;
         }
 
-        internal static string Setting(string name)
+        /// <summary>
+        /// A setting of the suite: the environment variable of that name, else the appSettings key;
+        /// null when neither is set.
+        /// </summary>
+        public static string Setting(string name)
         {
             string value = Environment.GetEnvironmentVariable(name);
             if (string.IsNullOrEmpty(value))

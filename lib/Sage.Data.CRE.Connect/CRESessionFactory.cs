@@ -82,12 +82,10 @@ namespace Sage.Data.CRE
 
     /// <summary>
     /// The system database (the suite's PostgreSQL store): the connection string is the setting
-    /// SAGE_PG_CONNECTION (environment), by default the local store.
+    /// SAGE_PG_CONNECTION, by default the local store (the company engine's own default).
     /// </summary>
     public class SystemDatabaseConnection : ConnectionInfo
     {
-        private const string DefaultConnection = "Host=localhost;Username=sage;Password=sage;Database=sage";
-
         public SystemDatabaseConnection()
             : base(DataAccessor.SystemDBType)
         {
@@ -100,8 +98,7 @@ namespace Sage.Data.CRE
 
         protected override string GetConnectionString()
         {
-            string connection = Environment.GetEnvironmentVariable("SAGE_PG_CONNECTION");
-            return string.IsNullOrEmpty(connection) ? DefaultConnection : connection;
+            return Sage.Data.CRE.DataBridge.ConnectionString(null);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 
 namespace Sage.Data.CRE
 {
@@ -27,7 +26,7 @@ namespace Sage.Data.CRE
         /// <summary>The session object name of the company-data connection.</summary>
         public const string CompanyConnectionType = "CREAccountingConnectionInfo";
 
-        private string _companyDataFolder = CompanyFolderSetting();
+        private string _companyDataFolder = Sage.Configuration.LibraryManager.Setting("SAGE_COMPANY_FOLDER");
         private string _userName;
         private string _password;
         private AccountingConnectionInfo _companyConnection;
@@ -75,16 +74,6 @@ namespace Sage.Data.CRE
                 _password = password;
                 _companyConnection = null;
             }
-        }
-
-        private static string CompanyFolderSetting()
-        {
-            string folder = Environment.GetEnvironmentVariable("SAGE_COMPANY_FOLDER");
-            if (string.IsNullOrEmpty(folder))
-            {
-                folder = ConfigurationManager.AppSettings["SAGE_COMPANY_FOLDER"];
-            }
-            return string.IsNullOrEmpty(folder) ? null : folder;
         }
     }
 }

@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
 using Npgsql;
+using Sage.Configuration;
 
 namespace Sage.Data.CRE
 {
@@ -44,7 +44,7 @@ namespace Sage.Data.CRE
         /// </summary>
         public static string ConnectionString(string companyFolder)
         {
-            NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(Setting("SAGE_PG_CONNECTION") ?? DefaultConnection);
+            NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(LibraryManager.Setting("SAGE_PG_CONNECTION") ?? DefaultConnection);
             string name = string.IsNullOrEmpty(companyFolder)
                 ? null
                 : Path.GetFileName(companyFolder.Replace('\\', '/').TrimEnd('/'));
@@ -55,7 +55,7 @@ namespace Sage.Data.CRE
                 {
                     key.Append(char.IsLetterOrDigit(c) ? c : '_');
                 }
-                builder.Database = Setting(key.ToString()) ?? builder.Database;
+                builder.Database = LibraryManager.Setting(key.ToString()) ?? builder.Database;
             }
             return builder.ConnectionString;
         }
@@ -284,15 +284,6 @@ namespace Sage.Data.CRE
             m_connection.Dispose();
         }
 
-        private static string Setting(string name)
-        {
-            string value = Environment.GetEnvironmentVariable(name);
-            if (string.IsNullOrEmpty(value))
-            {
-                value = ConfigurationManager.AppSettings[name];
-            }
-            return string.IsNullOrEmpty(value) ? null : value;
-        }
 
         // A table of the tables argument: a name, or a __paramX token whose value is the name.
         private static string TableName(string table, Hashtable parameters)

@@ -143,6 +143,12 @@ namespace Sage.AOF
             _agents.Add(agent);
         }
 
+        /// <summary>The agents it activates, in order.</summary>
+        public IList<IAgent> SubAgents
+        {
+            get { return _agents; }
+        }
+
         protected override void OnActivate()
         {
             foreach (IAgent agent in _agents)

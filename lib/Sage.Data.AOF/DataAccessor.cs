@@ -32,6 +32,10 @@
  * - Any other text is plain SQL: each spec is replaced by its "@name" placeholder in place.
  * Reads return the first result set (IDataReader) as a DataTable inside a new DataSet; writes return
  * the records-affected count (ExecuteNonQuery). Values always go to the store as parameters.
+ *
+ * Write commands of a read: a table read by a command of a command group is written back through the
+ * insert, update and delete commands that the store's connection works out from the read command
+ * (IWriteCommandProvider; the company-data connection gives its procedures' own commands).
  */
 using System;
 using System.Collections;
@@ -72,6 +76,7 @@ namespace Sage.Data.AOF
 
         private readonly IConnectionInfo _connectionInfo;
         private readonly DataProvider _provider;
+        private readonly List<DataRow> _writtenInTransaction = new List<DataRow>();
         private IDbTransaction _transaction;
 
         public DataAccessor(IConnectionInfo connectionInfo)
@@ -130,10 +135,37 @@ namespace Sage.Data.AOF
         }
 
         /// <summary>
+        /// Writes the added, modified and deleted rows of a table that the command of the command group
+        /// read, through the write commands that the store works out from that read command (see the
+        /// contract above).
+        /// </summary>
+        public void UpdateFromDataTable(string commandGroup, string command, DataTable table, WorkingSet workingSet)
+        {
+            string read = GetCommandText(commandGroup, command);
+            Hashtable commands = new Hashtable();
+            try
+            {
+                IWriteCommandProvider store = _provider.Open() as IWriteCommandProvider;
+                if (store == null)
+                {
+                    throw new NotSupportedException(string.Format("The store of '{0}' works out no write commands.", _connectionInfo.DBType));
+                }
+                commands["InsertCmd"] = store.WriteCommand(read, DataRowState.Added);
+                commands["UpdateCmd"] = store.WriteCommand(read, DataRowState.Modified);
+                commands["DeleteCmd"] = store.WriteCommand(read, DataRowState.Deleted);
+            }
+            finally
+            {
+                FreeConnection();
+            }
+            UpdateFromDataTable(commands, table, workingSet, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted);
+        }
+
+        /// <summary>
         /// Writes the rows of the table in the given states: added rows through commands["InsertCmd"],
         /// modified ones through "UpdateCmd", deleted ones through "DeleteCmd", each row's values
-        /// bound by its specs, the working set's for the rest. A written row's changes are accepted.
-        /// A state without its command is skipped.
+        /// bound by its specs, the working set's for the rest. A written row's changes are accepted,
+        /// inside a transaction when it commits. A state without its command is skipped.
         /// </summary>
         public void UpdateFromDataTable(Hashtable commands, DataTable table, WorkingSet workingSet, DataViewRowState rowState)
         {
@@ -157,7 +189,14 @@ namespace Sage.Data.AOF
                 }
                 DataRowVersion current = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
                 Run(command, workingSet, row, current, dbCommand => dbCommand.ExecuteNonQuery());
-                row.AcceptChanges();
+                if (_transaction == null)
+                {
+                    row.AcceptChanges();
+                }
+                else
+                {
+                    _writtenInTransaction.Add(row);
+                }
             }
         }
 
@@ -335,11 +374,17 @@ namespace Sage.Data.AOF
             }
             IDbTransaction transaction = _transaction;
             _transaction = null;
+            List<DataRow> written = new List<DataRow>(_writtenInTransaction);
+            _writtenInTransaction.Clear();
             try
             {
                 if (commit)
                 {
                     transaction.Commit();
+                    foreach (DataRow row in written)
+                    {
+                        row.AcceptChanges();
+                    }
                 }
                 else
                 {
@@ -513,6 +558,19 @@ namespace Sage.Data.AOF
             }
             return false;
         }
+    }
+
+    /// <summary>
+    /// A connection of a store that works out the commands writing the rows that a read command
+    /// returned (see the contract in DataAccessor).
+    /// </summary>
+    public interface IWriteCommandProvider
+    {
+        /// <summary>
+        /// The command that writes a row of the state (added, modified or deleted) back to where the
+        /// read command read it from; null when the store has none.
+        /// </summary>
+        string WriteCommand(string readCommand, DataRowState state);
     }
 
     /// <summary>

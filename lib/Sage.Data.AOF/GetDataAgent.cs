@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Specialized;
 using System.Data;
 using Sage.AOF;
 
@@ -10,7 +9,7 @@ namespace Sage.Data.AOF
     /// the key that the value "DefaultConnectionKey" names), with the working set's values as its
     /// parameters. The result table, named ResultingTableName, goes into the working set's DataSet
     /// ParentDataSetName when one is named (made when missing), else into the working set under
-    /// ResultingObjectName (else ResultingTableName, else "Table"), which is added to the
+    /// ResultingObjectName (else ResultingTableName, else "Table"); that name is added to the
     /// "OutputParameterNames" of the request when it has them.
     /// The command text is the command of the command group (DataAccessor.GetCommandText: the group's
     /// command provider; "RAW_DB_COMMANDS" takes the command as the text). When the working set holds a
@@ -70,22 +69,7 @@ namespace Sage.Data.AOF
 
         protected override void OnActivate()
         {
-            string command = DataAccessor.GetCommandText(_commandGroup, _command);
-            DataAccessor accessor = _transactionName.Length > 0 ? workingSet.GetValue(_transactionName) as DataAccessor : null;
-            if (accessor == null)
-            {
-                IConnectionInfo connection = null;
-                if (workingSet.Contains("DefaultConnectionKey"))
-                {
-                    connection = workingSet.GetValue(workingSet.GetValue("DefaultConnectionKey").ToString()) as IConnectionInfo;
-                }
-                if (connection == null)
-                {
-                    throw new InvalidOperationException("The working set holds no default connection.");
-                }
-                accessor = new DataAccessor(connection);
-            }
-            DataTable table = accessor.GetDataTable(command, workingSet);
+            DataTable table = AgentData.Accessor(workingSet, _transactionName).GetDataTable(DataAccessor.GetCommandText(_commandGroup, _command), workingSet);
             table.TableName = _resultingTableName.Length > 0 ? _resultingTableName : "Table";
             if (_parentDataSetName.Length > 0)
             {
@@ -101,15 +85,12 @@ namespace Sage.Data.AOF
                 }
                 table.DataSet.Tables.Remove(table);
                 parent.Tables.Add(table);
+                AgentData.AddOutput(workingSet, _parentDataSetName);
                 return;
             }
             string name = _resultingObjectName.Length > 0 ? _resultingObjectName : table.TableName;
             workingSet.SetValue(name, table);
-            StringCollection outputs = workingSet.GetValue("OutputParameterNames") as StringCollection;
-            if (outputs != null && !outputs.Contains(name))
-            {
-                outputs.Add(name);
-            }
+            AgentData.AddOutput(workingSet, name);
         }
     }
 }

@@ -92,10 +92,11 @@ namespace Sage.Data.CRE
         public DataSet Execute(out int recordsAffected)
         {
             IDataBridge bridge = _connection == null ? null : _connection.DataBridge;
-            Match call = CallPattern.Match(_commandText);
-            if (call.Success)
+            Type type;
+            string method;
+            if (CallTarget(_commandText, out type, out method))
             {
-                return Call(call.Groups["target"].Value, bridge, out recordsAffected);
+                return Call(type, method, bridge, out recordsAffected);
             }
             Match select = SelectPattern.Match(_commandText);
             if (!select.Success)
@@ -170,16 +171,33 @@ namespace Sage.Data.CRE
         {
         }
 
-        // Calls "<assembly>;<type>;<method>" with the parameters' values, the engine and the out count.
-        private DataSet Call(string target, IDataBridge bridge, out int recordsAffected)
+        /// <summary>
+        /// The procedure library type and the procedure name of a "call &lt;assembly&gt;;&lt;type&gt;;&lt;method&gt;"
+        /// text (value specs after the method are ignored); false for any other text.
+        /// </summary>
+        internal static bool CallTarget(string text, out Type type, out string method)
         {
+            type = null;
+            method = null;
+            Match call = CallPattern.Match(text);
+            if (!call.Success)
+            {
+                return false;
+            }
+            string target = call.Groups["target"].Value;
             string[] parts = target.Split(';');
             if (parts.Length != 3)
             {
                 throw new ArgumentException("A call names an assembly, a type and a method, separated by ';': " + target);
             }
-            Type type = Assembly.LoadFrom(PathRegistrar.ResolveUrl(parts[0].Trim())).GetType(parts[1].Trim(), true);
-            string name = parts[2].Trim();
+            type = Assembly.LoadFrom(PathRegistrar.ResolveUrl(parts[0].Trim())).GetType(parts[1].Trim(), true);
+            method = parts[2].Trim().Split(' ')[0];
+            return true;
+        }
+
+        // Calls the procedure with the parameters' values, the engine and the out count.
+        private DataSet Call(Type type, string name, IDataBridge bridge, out int recordsAffected)
+        {
             MethodInfo method = type.GetMethod(name, BindingFlags.Public | BindingFlags.Static);
             if (method == null)
             {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Reflection;
+using Sage.Data.AOF;
 
 namespace Sage.Data.CRE
 {
@@ -13,8 +15,10 @@ namespace Sage.Data.CRE
     /// The engine of a connection string is opened once and kept for the process, as the engine kept
     /// its connections: records that one connection locks stay locked for every connection with the
     /// same string until they are unlocked, and are refused to the others.
+    /// The rows that a procedure read are written back by the procedures of the same name with
+    /// "_INSERT", "_UPDATE" and "_DELETE", called as their StoredProcedureCall attribute says.
     /// </summary>
-    public class tsDbConnection : IDbConnection
+    public class tsDbConnection : IDbConnection, IWriteCommandProvider
     {
         private static readonly Dictionary<string, DataBridge> s_bridges = new Dictionary<string, DataBridge>();
 
@@ -115,6 +119,22 @@ namespace Sage.Data.CRE
         public void Dispose()
         {
             Close();
+        }
+
+        public string WriteCommand(string readCommand, DataRowState state)
+        {
+            Type type;
+            string method;
+            if (!tsDbCommand.CallTarget(readCommand, out type, out method))
+            {
+                return null;
+            }
+            string suffix = state == DataRowState.Added ? "_INSERT" : state == DataRowState.Modified ? "_UPDATE" : state == DataRowState.Deleted ? "_DELETE" : null;
+            MethodInfo writer = suffix == null ? null : type.GetMethod(method + suffix, BindingFlags.Public | BindingFlags.Static);
+            StoredProcedureCallAttribute call = writer == null
+                ? null
+                : (StoredProcedureCallAttribute)Attribute.GetCustomAttribute(writer, typeof(StoredProcedureCallAttribute));
+            return call == null ? null : call.Call;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Data;
 using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Messaging;
-using Sage.Messaging.Interfaces;
 
 namespace Sage.Business.CRE.CashManagement
 {

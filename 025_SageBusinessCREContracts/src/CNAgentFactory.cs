@@ -73,8 +73,8 @@ namespace Sage.Business.CRE.Contracts
                     IAgent getContractAgent = GetAgent("GetCNActiveContract");
                     workingAgent.AddAgent(getContractAgent);
 
-                    IAgent getContractItemsAgent = GetAgent("GetCNActiveContractItems");
-                    workingAgent.AddAgent(getContractItemsAgent);
+                    IAgent getContractItemsSubAgent = GetAgent("GetCNActiveContractItems");
+                    workingAgent.AddAgent(getContractItemsSubAgent);
 
                     IAgent getContractDerivedAgent = GetAgent("GetCNActiveContractDerived");
                     workingAgent.AddAgent(getContractDerivedAgent);

@@ -8,10 +8,11 @@ using Sage.Messaging;
 namespace Sage.Data.AOF
 {
     /// <summary>
-    /// What the data agents share: the accessor they run on, the tables they work on in the working
-    /// set, the dictionary description of a source table and the output names of a request.
+    /// What the agents that work on data share: the accessor they run on, the tables they work on in
+    /// the working set, the dictionary description of a source table, the output names of a request
+    /// and the report of a refused value.
     /// </summary>
-    internal static class AgentData
+    public static class AgentData
     {
         private static readonly Dictionary<string, DataTable> s_sourceTables = new Dictionary<string, DataTable>();
 

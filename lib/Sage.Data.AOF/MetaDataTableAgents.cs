@@ -218,11 +218,14 @@ namespace Sage.Data.AOF
             set { _workingSetColumnsKey = value; }
         }
 
-        protected override void OnActivate()
+        /// <summary>
+        /// An empty table of the name shaped like the store's table: its fields (those listed, or all)
+        /// and their types.
+        /// </summary>
+        public static DataTable BuildTable(WorkingSet workingSet, string sourceTableName, string tableName, StringCollection columns)
         {
-            DataTable source = AgentData.SourceTable(workingSet, _sourceTableName);
-            StringCollection columns = workingSet.GetValue(_workingSetColumnsKey) as StringCollection;
-            DataTable table = new DataTable(_dataTableName);
+            DataTable source = AgentData.SourceTable(workingSet, sourceTableName);
+            DataTable table = new DataTable(tableName);
             foreach (DataColumn field in source.Columns)
             {
                 if (columns == null || columns.Contains(field.ColumnName))
@@ -230,6 +233,12 @@ namespace Sage.Data.AOF
                     table.Columns.Add(field.ColumnName, field.DataType);
                 }
             }
+            return table;
+        }
+
+        protected override void OnActivate()
+        {
+            DataTable table = BuildTable(workingSet, _sourceTableName, _dataTableName, workingSet.GetValue(_workingSetColumnsKey) as StringCollection);
             DataSet set = workingSet.GetValue(_dataSetName) as DataSet;
             if (set == null)
             {

@@ -21,3 +21,17 @@ CREATE TABLE "CTL_TS_COMPANY_INFORMATION" (
     "DATAFID" text,
     "DFDESC" text
 );
+
+-- The company's formatting of code fields: the sections of each field code (FLEN characters each, in
+-- order), and the fields that hold a code of a field code.
+CREATE TABLE "CTL_TS_FORMAT_SECTION" (
+    "FCODE" smallint,
+    "FSECT" smallint,
+    "FLEN" smallint
+);
+
+CREATE TABLE "CTL_TS_FORMAT_FIELD" (
+    "FTABLE" text,
+    "FFIELD" text,
+    "FCODE" smallint
+);

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using Sage.Data.AOF;
+using Sage.Data.CRE;
+
+namespace Sage.Business.CRE
+{
+    /// <summary>
+    /// The company's formatting of code fields (such as cost codes): a field code's sections, each of
+    /// a length (table CTL_TS_FORMAT_SECTION), and the fields that hold a code of a field code
+    /// (CTL_TS_FORMAT_FIELD), read from the company's data. A code is stored raw, its sections one
+    /// after the other, each right-aligned in its length; it is shown with "-" between its sections.
+    /// Section 0 stands for the whole code.
+    /// </summary>
+    public class FormattingService
+    {
+        /// <summary>The separator between the sections of a code as users see it.</summary>
+        public const char SectionSeparator = '-';
+
+        private readonly IConnectionInfo _connection;
+        private Dictionary<int, List<int>> _sections;
+        private Dictionary<string, int> _fieldCodes;
+
+        /// <summary>
+        /// The formatting of the company of the session.
+        /// </summary>
+        public FormattingService()
+            : this(CRESessionFactory.GetCRESession().CompanyDataFolderConnection)
+        {
+        }
+
+        /// <summary>
+        /// The formatting of the company of the connection.
+        /// </summary>
+        public FormattingService(IConnectionInfo connection)
+        {
+            _connection = connection;
+        }
+
+        /// <summary>The field code of a field; 0 when it holds no formatted code.</summary>
+        public int GetFieldCode(string tableName, string fieldName)
+        {
+            Load();
+            int code;
+            return _fieldCodes.TryGetValue(tableName.ToUpperInvariant() + "." + fieldName.ToUpperInvariant(), out code) ? code : 0;
+        }
+
+        /// <summary>The number of sections of the code that a field holds.</summary>
+        public int GetSectionCount(string tableName, string fieldName)
+        {
+            return Sections(GetFieldCode(tableName, fieldName)).Count;
+        }
+
+        /// <summary>The length of a section of a field code (0: the whole code); 0 when it has no such section.</summary>
+        public int GetSectionLength(int fieldCode, int section)
+        {
+            List<int> sections = Sections(fieldCode);
+            if (section == 0)
+            {
+                int total = 0;
+                sections.ForEach(length => total += length);
+                return total;
+            }
+            return section > 0 && section <= sections.Count ? sections[section - 1] : 0;
+        }
+
+        /// <summary>
+        /// A section (0: all) of a raw code that a field holds, as stored; the text itself when the
+        /// field holds no formatted code.
+        /// </summary>
+        public string GetSection(string tableName, string fieldName, int section, string text)
+        {
+            List<string> parts = RawSections(Sections(GetFieldCode(tableName, fieldName)), text);
+            if (parts == null || section == 0)
+            {
+                return text;
+            }
+            return section > 0 && section <= parts.Count ? parts[section - 1] : string.Empty;
+        }
+
+        /// <summary>
+        /// A raw code that a field holds as users see it: its sections (or the one asked for) without
+        /// their padding, separated by "-"; the text itself when the field holds no formatted code.
+        /// </summary>
+        public string FormatText(string tableName, string fieldName, string text, int section)
+        {
+            List<string> parts = RawSections(Sections(GetFieldCode(tableName, fieldName)), text);
+            if (parts == null)
+            {
+                return text;
+            }
+            parts = parts.ConvertAll(part => part.Trim());
+            if (section != 0)
+            {
+                return section > 0 && section <= parts.Count ? parts[section - 1] : string.Empty;
+            }
+            return string.Join(SectionSeparator.ToString(), parts.ToArray());
+        }
+
+        /// <summary>
+        /// A code of a field as stored: a text with "-" between its sections becomes its sections, each
+        /// right-aligned in its length; any other text is returned as it is.
+        /// </summary>
+        public string UnformatText(string tableName, string fieldName, string text)
+        {
+            List<int> sections = Sections(GetFieldCode(tableName, fieldName));
+            if (sections.Count == 0 || text == null || text.IndexOf(SectionSeparator) < 0)
+            {
+                return text;
+            }
+            string[] parts = text.Split(SectionSeparator);
+            StringBuilder raw = new StringBuilder();
+            for (int i = 0; i < sections.Count; i++)
+            {
+                raw.Append((i < parts.Length ? parts[i].Trim() : string.Empty).PadLeft(sections[i]));
+            }
+            return raw.ToString();
+        }
+
+        private static List<string> RawSections(List<int> sections, string text)
+        {
+            if (sections.Count == 0 || text == null)
+            {
+                return null;
+            }
+            List<string> parts = new List<string>();
+            int start = 0;
+            foreach (int length in sections)
+            {
+                parts.Add(start < text.Length ? text.Substring(start, Math.Min(length, text.Length - start)) : string.Empty);
+                start += length;
+            }
+            return parts;
+        }
+
+        private List<int> Sections(int fieldCode)
+        {
+            Load();
+            List<int> sections;
+            return _sections.TryGetValue(fieldCode, out sections) ? sections : new List<int>();
+        }
+
+        private void Load()
+        {
+            if (_sections != null)
+            {
+                return;
+            }
+            DataAccessor accessor = new DataAccessor(_connection);
+            Dictionary<int, List<int>> sections = new Dictionary<int, List<int>>();
+            foreach (DataRow row in accessor.GetDataTable("select * from CTL_TS_FORMAT_SECTION").Select(string.Empty, "FCODE, FSECT"))
+            {
+                int code = Convert.ToInt32(row["FCODE"]);
+                if (!sections.ContainsKey(code))
+                {
+                    sections.Add(code, new List<int>());
+                }
+                sections[code].Add(Convert.ToInt32(row["FLEN"]));
+            }
+            Dictionary<string, int> fieldCodes = new Dictionary<string, int>();
+            foreach (DataRow row in accessor.GetDataTable("select * from CTL_TS_FORMAT_FIELD").Rows)
+            {
+                fieldCodes[Convert.ToString(row["FTABLE"]).ToUpperInvariant() + "." + Convert.ToString(row["FFIELD"]).ToUpperInvariant()] = Convert.ToInt32(row["FCODE"]);
+            }
+            _fieldCodes = fieldCodes;
+            _sections = sections;
+        }
+    }
+}

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using ExtensionMethods;
 using Sage.BISQL;
-using Sage.LS1.LibraryManagement;
 using Sage.MINOVIO.Core.Reporting;
 using Sage.MINOVIO.Core.Utilities;
 

@@ -30,6 +30,7 @@ using Sage.MINOVIO.Core.Reporting;
 using ExportFormatType = Sage.MINOVIO.Core.Reporting.ExportFormatType;
 using ExportDestinationType = Sage.MINOVIO.Core.Reporting.ExportDestinationType;
 using ToolPanelViewType = Sage.MINOVIO.Core.Reporting.ToolPanelViewType;
+using ReportObjectKind = CrystalDecisions.Shared.ReportObjectKind;
 
 namespace QuariTia
 {

@@ -8,9 +8,7 @@ using System.ComponentModel;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using Sage.LS1.LibraryManagement;
 using Sage.BISQL;
-using ExtensionMethods;
 
 #endregion
 

@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Net.Mail;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
-using Sage.LS1.LibraryManagement;
-using Sage.Stg;
 using Sage.BISQL;
 using System.Reflection.Emit;
 using System.Security.Policy;
-using ExtensionMethods;
 
 #endregion
 

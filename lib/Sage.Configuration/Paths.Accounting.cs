@@ -15,6 +15,15 @@ namespace Sage.Configuration
             {
                 get { return LibraryManager.Setting("SAGE_ACCOUNTING_SERVER_NAME"); }
             }
+
+            /// <summary>
+            /// The accounting server's folder of global data: the tspath root
+            /// "accounting.global" (setting TSPATH_ACCOUNTING_GLOBAL).
+            /// </summary>
+            public static string GlobalFolder
+            {
+                get { return PathRegistrar.RootFolder("accounting.global"); }
+            }
         }
     }
 }

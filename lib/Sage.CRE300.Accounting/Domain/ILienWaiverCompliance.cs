@@ -1,0 +1,74 @@
+using System;
+
+namespace Sage.CRE300.Accounting.Domain
+{
+    /// <summary>
+    /// A lien waiver that a vendor owes for an invoice on a job and commitment. Types: 1 conditional,
+    /// 2 unconditional, 3 final conditional, 4 final unconditional. Vendor level 1 is the primary
+    /// vendor, 2 a secondary vendor of the commitment. Payment types: 2 check, 3 electronic, 4 credit
+    /// card. Amounts are in dollars.
+    /// </summary>
+    public interface ILienWaiverCompliance
+    {
+        double LienWaiverId { get; set; }
+        string PrimaryVendor { get; set; }
+        double SecondaryVendorId { get; set; }
+        string SecondaryVendorRelationship { get; set; }
+        short VendorLevel { get; set; }
+        string Job { get; set; }
+        string Commitment { get; set; }
+        string Invoice { get; set; }
+        short LienWaiverType { get; set; }
+        double LienWaiverAmount { get; set; }
+        double InvoiceAmount { get; set; }
+        DateTime? DateIssued { get; set; }
+        DateTime? ThroughDate { get; set; }
+        bool Received { get; set; }
+        DateTime? DateReceived { get; set; }
+        string ReceivedBy { get; set; }
+        bool Override { get; set; }
+        bool Voided { get; set; }
+        double PaymentID { get; set; }
+        short PaymentType { get; set; }
+        string BankAccount { get; set; }
+        uint Check { get; set; }
+        string EFTRefNum { get; set; }
+        string CreditCardRefNum { get; set; }
+        double CreditCardID { get; set; }
+    }
+
+    /// <summary>
+    /// The record of a lien waiver (JCM_MASTER_LIEN_WAIVER_COMPLIANCE), with the task that made it and,
+    /// on a secondary vendor's waiver, the primary vendor's waiver.
+    /// </summary>
+    public class LienWaiverCompliance : ILienWaiverCompliance
+    {
+        public double LienWaiverId { get; set; }
+        public string PrimaryVendor { get; set; }
+        public double SecondaryVendorId { get; set; }
+        public string SecondaryVendorRelationship { get; set; }
+        public short VendorLevel { get; set; }
+        public string Job { get; set; }
+        public string Commitment { get; set; }
+        public string Invoice { get; set; }
+        public short LienWaiverType { get; set; }
+        public double LienWaiverAmount { get; set; }
+        public double InvoiceAmount { get; set; }
+        public DateTime? DateIssued { get; set; }
+        public DateTime? ThroughDate { get; set; }
+        public bool Received { get; set; }
+        public DateTime? DateReceived { get; set; }
+        public string ReceivedBy { get; set; }
+        public bool Override { get; set; }
+        public bool Voided { get; set; }
+        public double PaymentID { get; set; }
+        public short PaymentType { get; set; }
+        public string BankAccount { get; set; }
+        public uint Check { get; set; }
+        public string EFTRefNum { get; set; }
+        public string CreditCardRefNum { get; set; }
+        public double CreditCardID { get; set; }
+        public string OriginalLWSource { get; set; }
+        public double PrimaryLienWaiverId { get; set; }
+    }
+}

@@ -8,7 +8,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
     {
 
         public enum LaunchedFromDM : int
-        { Set = 1, NotSet = 0 }
+        { Set = 1, NotSet = 0, Role = 2, CashMgtReconcile = Set }
 
         public ExtendSecurityAdmin.LaunchedFromDM _LaunchedFromDM;
 

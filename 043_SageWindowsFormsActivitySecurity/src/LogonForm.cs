@@ -254,7 +254,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
               Strings.LogOnErrorInvalidUserNameOrPassword_Tip);
             break;
 
-          case UserServices.UserError.UserIsDisabled:
+          case UserServices.UserError.DisabledUser:
             VerboseTrace.WriteLine(this, "The security user is disabled.");
             TaskMessageBox.Show(
               Strings.LogOnErrorAccountIsDisabled_Instruction,
@@ -265,7 +265,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
               Strings.LogOnErrorAccountIsDisabled_Details);
             break;
 
-          case UserServices.UserError.UserIsLocked:
+          case UserServices.UserError.LockedUser:
             VerboseTrace.WriteLine(this, "The security user is locked.");
 
             StringBuilder instruction = new StringBuilder();
@@ -317,7 +317,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
 
             break;
 
-          case UserServices.UserError.UserPasswordIsExpired:
+          case UserServices.UserError.ExpiredPassword:
             VerboseTrace.WriteLine(this, "The security user's password is expired.");
 
             SecureString newPassword = new SecureString();
@@ -333,7 +333,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
 
             break;
 
-          case UserServices.UserError.NoneError:
+          case UserServices.UserError.NoError:
             // The service returned false but reports no error, and this case is treated as
             // success.
             result = true;

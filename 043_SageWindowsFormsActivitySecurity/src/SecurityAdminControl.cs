@@ -11,12 +11,10 @@ using System.IO;
 using System.Reflection;
 using System.Security;
 using System.Windows.Forms;
-using Sage.Business.Activity;
 using Sage.Business.Security;
 using Sage.Logging.UI;
 using Sage.AOF;
 using Sage.Diagnostics;
-using Sage.Windows.Forms.ActivitySecurity.Properties;
 using Sage.Windows.Forms.Controls;
 
 namespace Sage.Windows.Forms.ActivitySecurity
@@ -408,7 +406,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
             }
             catch (Exception ex)
             {
-                if (!ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler,
+                if (!ReportErrorExceptionHandler.HandleException(ex, Sage.AOF.Constants.DataAccessExceptionHandler,
 					Strings.SecuritySettings,
                     new ReportError(TaskMessageBox.ReportError)))
                 {
@@ -599,9 +597,9 @@ namespace Sage.Windows.Forms.ActivitySecurity
 
             Cursor.Current = Cursors.WaitCursor;
             WorkingSet workingSet = new WorkingSet();
-            if (workingSet.Contains(Constants.Session, WorkingSetScope.Request))
+            if (workingSet.Contains(Sage.AOF.Constants.Session, WorkingSetScope.Request))
             {
-                session = workingSet.GetValue(Constants.Session, WorkingSetScope.Request) as ISession;
+                session = workingSet.GetValue(Sage.AOF.Constants.Session, WorkingSetScope.Request) as ISession;
             }
 
             if (session != null && session.GetObject("SystemConnection") != null)

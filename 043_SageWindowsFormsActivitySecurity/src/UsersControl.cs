@@ -16,7 +16,6 @@ using Sage.Windows.Forms.Controls;
 using Sage.Windows.Forms.ActivitySecurity.Internal;
 using Sage.Business.Security;
 using Sage.AOF;
-using Sage.Windows.Forms.Controls.Elements;
 using System.Globalization;
 
 namespace Sage.Windows.Forms.ActivitySecurity

@@ -149,6 +149,49 @@ namespace Sage.Business.Security
 			}
 		}
 
+		/// <summary>
+		/// Warn of the password's expiry from PasswordWarningDuration days before it expires.
+		/// </summary>
+		public bool WarnPasswordExpiration(int iPasswordAge)
+		{
+			return PasswordMaximumDuration > 0 && PasswordWarningDuration > 0
+				&& iPasswordAge > PasswordMaximumDuration - PasswordWarningDuration;
+		}
+
+		public void SetPasswordDuration(int minimumDuration, int maximumDuration, int warningDuration)
+		{
+			PasswordMinimumDuration = minimumDuration;
+			PasswordMaximumDuration = maximumDuration;
+			PasswordWarningDuration = warningDuration;
+		}
+
+		/// <summary>
+		/// Checks that the minimum and warning durations are below an expiring password's maximum
+		/// duration; throws a row/column exception (an error message naming the column) if not.
+		/// </summary>
+		public bool VerifyPolicy()
+		{
+			if (PasswordMaximumDuration > 0 && PasswordMinimumDuration >= PasswordMaximumDuration)
+			{
+				throw new Sage.Data.AOF.RowColumnException(null, "PasswordMinimumDuration",
+					string.Format(PasswordMinimumDuration == 1 ? Properties.Resources.PasswordMinimumDurationSingularError : Properties.Resources.PasswordMinimumDurationError, PasswordMinimumDuration),
+					DataRowAction.Nothing, Sage.Data.AOF.RowColumnException.MessageType.ErrorMessage);
+			}
+			if (PasswordMaximumDuration > 0 && PasswordWarningDuration >= PasswordMaximumDuration)
+			{
+				throw new Sage.Data.AOF.RowColumnException(null, "PasswordWarningDuration",
+					string.Format(PasswordWarningDuration == 1 ? Properties.Resources.PasswordWarningDurationSingularError : Properties.Resources.PasswordWarningDurationError, PasswordWarningDuration),
+					DataRowAction.Nothing, Sage.Data.AOF.RowColumnException.MessageType.ErrorMessage);
+			}
+			return true;
+		}
+
+		/// <summary>Loads the policy from the store of the session.</summary>
+		public void Load(Sage.AOF.ISession session)
+		{
+			Load(EntityServiceFactory.Create(session));
+		}
+
 		public void Load(IEntityService ies)
 		{
 			DataTable policy = ies.GetEntity(EntityName, RetrievePolicyOperation).Tables[0];

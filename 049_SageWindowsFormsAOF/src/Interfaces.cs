@@ -58,6 +58,15 @@ namespace Sage.Windows.Forms.AOF
         /// A click selects the whole row; several rows can be selected.
         /// </summary>
         FullRow = 4,
+
+        /// <summary>
+        /// Cells are selected, not rows.
+        /// </summary>
+        CellSelection = 5,
+
+        Single = SingleSelect,
+
+        MultipleSelect = MultiSelect,
     }
 	#endregion
 

@@ -58,12 +58,25 @@ namespace Sage.Windows.Forms.Controls
     /// </summary>
     public static class TaskMessageBox
     {
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(text, caption, buttons, icon, null, null, null);
+        }
+
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, TaskMessageBoxOptions options)
         {
-            return Show(text, caption, buttons, icon, options, null);
+            return Show(text, caption, buttons, icon, options, null, null);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, TaskMessageBoxOptions options, string details)
+        {
+            return Show(text, caption, buttons, icon, options, details, null);
+        }
+
+        /// <summary>
+        /// Shows the box; the tip, when given, stands below the details.
+        /// </summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, TaskMessageBoxOptions options, string details, string tip)
         {
             using (Form form = new Form())
             {
@@ -98,6 +111,16 @@ namespace Sage.Windows.Forms.Controls
                     detailBox.Text = details;
                     layout.Controls.Add(detailBox);
                     form.ClientSize = new Size(420, 220);
+                }
+
+                if (!string.IsNullOrEmpty(tip))
+                {
+                    Label tipLabel = new Label();
+                    tipLabel.AutoSize = true;
+                    tipLabel.MaximumSize = new Size(400, 0);
+                    tipLabel.Text = tip;
+                    layout.Controls.Add(tipLabel);
+                    form.ClientSize = new Size(form.ClientSize.Width, form.ClientSize.Height + 40);
                 }
 
                 if (options != null && options.ShowCheckBox)

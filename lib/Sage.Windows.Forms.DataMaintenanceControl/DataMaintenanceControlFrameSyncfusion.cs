@@ -36,7 +36,11 @@ namespace Sage.Windows.Forms.DataMaintenanceControl
         public enum ConnectionType
         {
             QLDataAccess,
-            DataServicesFramework
+            DataServicesFramework,
+            DataService,
+            InProcess,
+            AutoDetect,
+            AlwaysOn
         }
 
         private const string FilterKey = "Filter";
@@ -273,6 +277,7 @@ namespace Sage.Windows.Forms.DataMaintenanceControl
             _actions.Add(action);
             action.QueryRowPosition += OnQueryRowPosition;
             action.RowSelectionChanged += OnRowSelectionChanged;
+            action.RefreshData += delegate { RefreshBrowserData(); };
             if (RegisterAdditionalActionEvents != null)
             {
                 RegisterAdditionalActionEvents(this, new EntityActionEventArgs(action));
@@ -325,7 +330,7 @@ namespace Sage.Windows.Forms.DataMaintenanceControl
             {
                 ProvideAdditionalInformationForAction(this, new TaskSessionEventArgs(_taskSession));
             }
-            action.Perform(new ActionEventArgs(_table == null ? null : _table.DefaultView, selected == null ? new DataRow[0] : selected.ToArray()));
+            action.Perform(new ActionEventArgs(_table == null ? null : _table.DefaultView, selected == null ? new DataRow[0] : selected.ToArray(), _taskSession));
         }
 
         /// <summary>A double click on a record runs the first action.</summary>

@@ -20,6 +20,9 @@ namespace Sage.Windows.Forms.EntityActions
         /// <summary>Asks the screen to move from a record to the next or previous shown one.</summary>
         public event EventHandler<RowSelectionChangeEventArgs> RowSelectionChanged;
 
+        /// <summary>Asks the screen to read its records again (the action changed them).</summary>
+        public event EventHandler RefreshData;
+
         /// <summary>Whether the action can run on the record (the current one of the screen, or null).</summary>
         public bool Available(DataRow dr, DataColumn dc, TaskSession ts)
         {
@@ -45,6 +48,14 @@ namespace Sage.Windows.Forms.EntityActions
             if (QueryRowPosition != null)
             {
                 QueryRowPosition(sender, e);
+            }
+        }
+
+        protected void FireRefereshData()
+        {
+            if (RefreshData != null)
+            {
+                RefreshData(this, EventArgs.Empty);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Sage.AOF;
 using Sage.Windows.Forms.AOF;
 
 namespace Sage.Windows.Forms.EntityActions
@@ -29,11 +30,19 @@ namespace Sage.Windows.Forms.EntityActions
     {
         private readonly DataView _dataView;
         private readonly DataRow[] _selectedRows;
+        private readonly TaskSession _taskSession;
 
-        public ActionEventArgs(DataView dataView, DataRow[] selectedRows)
+        public ActionEventArgs(DataView dataView, DataRow[] selectedRows, TaskSession taskSession)
         {
             _dataView = dataView;
             _selectedRows = selectedRows;
+            _taskSession = taskSession;
+        }
+
+        /// <summary>The task session of the screen that runs the action.</summary>
+        public TaskSession TaskSession
+        {
+            get { return _taskSession; }
         }
 
         public DataView DataView

@@ -8,9 +8,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Sage.AOF;
-using Sage.AOF.PropertyMetadata;
-using Sage.Integration.Messaging;
-using Sage.Resources;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.Controls;
 

@@ -442,9 +442,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ActivitySetupControl));
             this.rolesControl = new Sage.Windows.Forms.ActivitySecurity.Internal.RolesControl();
-            this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-            this.nameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-            this.rolesHeadingControl = new Sage.Windows.Forms.ActivitySecurity.Internal.HeadingControl();
+            this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+            this.nameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+            this.rolesHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
             this.disabledAlertControl = new Sage.Windows.Forms.ActivitySecurity.Internal.AlertControl();
             this.alertSpacerPanel = new System.Windows.Forms.Panel();
             this.radioListPanel = new System.Windows.Forms.Panel();

@@ -17,7 +17,6 @@ using Sage.Windows.Forms.Controls;
 using Sage.Business.Security;
 using Sage.AOF;
 using Sage.Windows.Forms.AOF;
-using Sage.Resources.LS1.Localization;
 
 namespace Sage.Windows.Forms.ActivitySecurity.Internal
 {
@@ -238,19 +237,19 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 					UserServices.UpdatePasswordError error = this._userServices.GetLastUpdatePasswordError();
 					switch(error)
 					{
-						case UserServices.UpdatePasswordError.MissingUpdatePasswordPermission:
+						case UserServices.UpdatePasswordError.UserCannotUpdatePassword:
 							TaskMessageBox.Show(Strings.ChangePasswordErrorNoPermissions_Instruction, Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.Warning, new TaskMessageBoxOptions(), Strings.ChangePasswordErrorNoPermissions_Details);
 							break;
-						case UserServices.UpdatePasswordError.PasswordLengthInvalid:
+						case UserServices.UpdatePasswordError.PasswordMinLengthError:
 							// The message is filled in with the policy's minimum length.
 							TaskMessageBox.Show(string.Format(CultureInfo.CurrentCulture, Strings.PasswordErrorPasswordLength_Instruction, this._passwordPolicy.PasswordMinimumLength), Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.None);
 							this.setPasswordControl.Focus();
 							break;
-						case UserServices.UpdatePasswordError.PasswordComplexityInvalid:
+						case UserServices.UpdatePasswordError.PasswordComplexityError:
 							TaskMessageBox.Show(Strings.PasswordErrorPasswordComplexity_Instructions, Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.None, new TaskMessageBoxOptions(), Strings.PasswordErrorPasswordComplexity_Details);
 							this.setPasswordControl.Focus();
 							break;
-						case UserServices.UpdatePasswordError.CannotChangePassword:
+						case UserServices.UpdatePasswordError.PasswordDurationError:
 						{
 							// Days left before the policy allows a change: a minimum duration of 3
 							// and a password age of 1 gives 2, shown with the plural word; exactly
@@ -264,7 +263,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 							TaskMessageBox.Show(string.Format(CultureInfo.CurrentCulture, Strings.ChangePasswordErrorCannotChangePassword_Instruction, daysRemaining, daysText), Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 							break;
 						}
-						case UserServices.UpdatePasswordError.PasswordAlreadyUsed:
+						case UserServices.UpdatePasswordError.PasswordReuseError:
 							string errorInstructionText = String.Empty;
 							// A history count of 1 uses a message without a number; any other
 							// count, for example 5, is formatted into the plural message.
@@ -297,7 +296,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 							ErrorTrace.WriteLine(this, Strings.Assert_YouShouldNotBeHereAuthenticationNotRequired);
 							break;
 						}
-						case UserServices.UpdatePasswordError.None:
+						case UserServices.UpdatePasswordError.NoError:
 							// A false return that reports no error is treated as success and
 							// closes the dialog.
 							DialogResult = DialogResult.OK;
@@ -356,7 +355,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 					password.AppendChar(c);
 				}
 				this._userServices.ClearTextPassword = password;
-				ret = this._userServices.ValidateCredentials(Sage.Business.Security.UserServices.AuthenticationIdentifier.UserIdentifier, false);
+				ret = this._userServices.ValidateCredentials(Sage.Business.Security.UserServices.AuthenticationIdentifier.SageIdentifier, false);
 				// If the user was not authenticated, the reason why will be stored.
 				if(ret == false)
 				{
@@ -366,10 +365,10 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 						case UserServices.UserError.InvalidUserNameOrPassword:
 							TaskMessageBox.Show(Strings.ChangePasswordErrorInvalidUserNameOrPassword_Instruction, Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.None, new TaskMessageBoxOptions(), string.Empty, Strings.LogOnErrorInvalidUserNameOrPassword_Tip);
 							break;
-						case UserServices.UserError.FailedToAuthenticate_Account_Is_Disabled:
+						case UserServices.UserError.DisabledUser:
                             TaskMessageBox.Show(Strings.LogOnErrorAccountIsDisabled_Instruction, Strings.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.Warning, new TaskMessageBoxOptions(), Strings.LogOnErrorAccountIsDisabled_Details);
                             break;
-						case UserServices.UserError.FailedToAuthenticate_User_Is_Locked:
+						case UserServices.UserError.LockedUser:
 						{
 							StringBuilder instructionString = new StringBuilder();
 							StringBuilder detailString = new StringBuilder();
@@ -411,7 +410,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 
 							break;
 						}
-						case UserServices.UserError.PasswordHasExpired:
+						case UserServices.UserError.ExpiredPassword:
 						{
 							// An expired password still lets the change go ahead, unless no forced
 							// update is pending and the policy refuses a change at the current
@@ -433,7 +432,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 							}
 							break;
 					}
-						case UserServices.UserError.None:
+						case UserServices.UserError.NoError:
 						{
 							// A false result that reports no error is traced but treated as
 							// authenticated, so the change continues.
@@ -507,8 +506,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			this.passwordIsExpiredAlertControl = new AlertControl();
 			this.agentControlExtender = new Sage.Windows.Forms.AOF.AgentControlExtender();
 			this.setPasswordControl = new Sage.Windows.Forms.ActivitySecurity.Internal.SetPasswordControl();
-			this.oldPasswordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-			this.userNameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
+			this.oldPasswordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+			this.userNameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
 			this.formValidationManagerAgent = new Sage.Windows.Forms.AOF.FormValidationManagerAgentSyncfusion();
 			this.helpProvider = new Sage.UI.Help.HelpProvider();
             this.buttonPanel.SuspendLayout();

@@ -421,10 +421,10 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
             // durations, so both lists must change together.
             _passwordSettings.PasswordMinimumLength = _passwordPolicy.PasswordMinimumLength;
             _passwordSettings.PasswordComplexityEnforced = _passwordPolicy.PasswordComplexityEnforced;
-            _passwordSettings.PasswordMinimumDuration = _passwordPolicy.PasswordMinimumDuration;
-            _passwordSettings.PasswordMaximumDuration = _passwordPolicy.PasswordMaximumDuration;
-            _passwordSettings.PasswordWarningDuration = _passwordPolicy.PasswordWarningDuration;
-            _passwordSettings.PasswordHistoryCount = _passwordPolicy.PasswordHistoryCount;
+            _passwordSettings.PasswordMinimumDuration = (short)_passwordPolicy.PasswordMinimumDuration;
+            _passwordSettings.PasswordMaximumDuration = (short)_passwordPolicy.PasswordMaximumDuration;
+            _passwordSettings.PasswordWarningDuration = (short)_passwordPolicy.PasswordWarningDuration;
+            _passwordSettings.PasswordHistoryCount = (short)_passwordPolicy.PasswordHistoryCount;
         }
 
 		/// <summary>

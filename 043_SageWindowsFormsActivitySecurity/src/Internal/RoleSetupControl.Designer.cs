@@ -37,13 +37,13 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
             this.activitiesCannotBeChangedLabel = new System.Windows.Forms.Label();
             this.activityControl = new Sage.Windows.Forms.ActivitySecurity.Internal.ActivityControl();
             this.usersPage = new System.Windows.Forms.TabPage();
-            this.usersControl = new Sage.Windows.Forms.ActivitySecurity.Internal.UsersControl("Role Setup - Add Users");
+            this.usersControl = new Sage.Windows.Forms.ActivitySecurity.UsersControl("Role Setup - Add Users");
             this.formValidationManagerAgent = new Sage.Windows.Forms.AOF.FormValidationManagerAgentSyncfusion();
             this.agentControlExtender = new Sage.Windows.Forms.AOF.AgentControlExtender();
-            this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-            this.nameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
+            this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+            this.nameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
             this.bodyPanel = new System.Windows.Forms.Panel();
-            this.usersHeadingControl = new Sage.Windows.Forms.ActivitySecurity.Internal.HeadingControl();
+            this.usersHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
             this.tabControl.SuspendLayout();
             this.activitiesPage.SuspendLayout();
             this.activitiesPanel.SuspendLayout();

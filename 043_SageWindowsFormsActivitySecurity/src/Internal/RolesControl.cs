@@ -21,7 +21,6 @@ using Sage.Business.AOF;
 using Sage.Business.Security;
 using Sage.Diagnostics;
 using Sage.Formatting;
-using Sage.LS1.ActivitySecurity.WinForms;
 using Sage.Windows.Forms.Controls;
 using Syncfusion.Windows.Forms.Tools;
 

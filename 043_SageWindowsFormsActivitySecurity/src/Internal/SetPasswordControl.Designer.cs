@@ -29,8 +29,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetPasswordControl));
-            this.confirmPasswordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-            this.passwordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
+            this.confirmPasswordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+            this.passwordLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
             this.SuspendLayout();
             // 
             // confirmPasswordLabeledTextBoxControl

@@ -1,3 +1,5 @@
+using Sage.Windows.Forms.AOF;
+
 namespace Sage.Windows.Forms.ActivitySecurity.Internal
 {
     partial class SetPasswordForm

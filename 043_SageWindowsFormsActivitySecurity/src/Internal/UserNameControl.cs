@@ -152,8 +152,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserNameControl));
 			this.windowsUserPanel = new System.Windows.Forms.Panel();
 			this.windowsUserControl = new Sage.Windows.Forms.ActivitySecurity.Internal.CommonSecurityControls.WindowsUserControl();
-			this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
-			this.userNameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.LabeledTextBoxControl();
+			this.descriptionLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
+			this.userNameLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
 			this.windowsUserPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 

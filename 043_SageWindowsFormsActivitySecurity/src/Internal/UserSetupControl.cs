@@ -9,7 +9,6 @@
  * apply when saving.
  */
 using Sage.AOF;
-using Sage.AOF.Presentation;
 using Sage.Business.AOF;
 using Sage.Business.Security;
 using Sage.Data.AOF;
@@ -26,7 +25,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Security;
 using System.Windows.Forms;
-using Sage.Windows.Forms.Controls.Elements;
 using Sage.Windows.Forms.SyncfusionExtensions;
 
 namespace Sage.Windows.Forms.ActivitySecurity.Internal
@@ -240,6 +238,14 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 		}
 
 		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// True when the cached user differs from the stored one.
+		/// </summary>
+		public bool HasDataChanged()
+		{
+			return _userServices.UserModified();
+		}
 
 		public void CancelChanges()
 		{
@@ -1020,7 +1026,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			this.disableAccount = new System.Windows.Forms.RadioButton();
 			this.disabledAlertSpacerPanel = new System.Windows.Forms.Panel();
 			this.disabledAlertControl = new Sage.Windows.Forms.ActivitySecurity.Internal.AlertControl();
-			this.accountSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.Internal.HeadingControl();
+			this.accountSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
 			this.passwordSettingsPanel = new System.Windows.Forms.Panel();
 			this.passwordNeverExpiresCheckBox = new System.Windows.Forms.CheckBox();
 			this.cannotChangePasswordCheckBox = new System.Windows.Forms.CheckBox();
@@ -1031,7 +1037,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			this.setPasswordControl = new Sage.Windows.Forms.ActivitySecurity.Internal.SetPasswordControl();
 			this.setPasswordRadioButton = new System.Windows.Forms.RadioButton();
 			this.passwordEqualsUserNameRadioButton = new System.Windows.Forms.RadioButton();
-			this.passwordSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.Internal.HeadingControl();
+			this.passwordSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
 			this.rolesPanel = new System.Windows.Forms.Panel();
 			this.rolesControl = new Sage.Windows.Forms.ActivitySecurity.Internal.RolesControl();
 			this.lockedAlertSpacerPanel = new System.Windows.Forms.Panel();
@@ -1043,7 +1049,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			this.cannotChangePasswordLabel = new System.Windows.Forms.Label();
 			this.changePasswordAtLogonLabel = new System.Windows.Forms.Label();
 			this.noPasswordSettingsLabel = new System.Windows.Forms.Label();
-			this.readOnlyPasswordSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.Internal.HeadingControl();
+			this.readOnlyPasswordSettingsHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
 			this.rolesPage = new System.Windows.Forms.TabPage();
 			this.lockedAlertControl = new Sage.Windows.Forms.ActivitySecurity.Internal.AlertControl();
 			this.formValidationManagerAgent = new Sage.Windows.Forms.AOF.FormValidationManagerAgentSyncfusion();

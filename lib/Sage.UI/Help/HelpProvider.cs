@@ -20,6 +20,11 @@ namespace Sage.UI.Help
         {
         }
 
+        public HelpProvider(IContainer container)
+        {
+            container.Add(this);
+        }
+
         /// <summary>The help file of the form.</summary>
         public string FormHelpFile
         {

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridSortBehavior { None, SingleClick, DoubleClick }
+    public enum GridSortBehavior { None, SingleClick, DoubleClick, SortMultipleColumns, SortOnClickAndUseSortArrow }
 
     public abstract partial class GridControlBase : DataGridView
     {
@@ -51,6 +51,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool ThemesEnabled { get; set; }
         public bool WantKeys { get; set; } = true;
         public bool WantEscapeKey { get; set; } = true;
+        public bool WantEnterKey { get; set; } = true;
+        public bool SmartSizeBox { get; set; }
         public bool HScrollPixel { get; set; }
         public bool AllowDragSelectedCols { get { return AllowUserToOrderColumns; } set { AllowUserToOrderColumns = value; } }
         public bool AllowResizeToFit { get; set; } = true;
@@ -557,6 +559,7 @@ namespace Syncfusion.Windows.Forms.Grid
         internal GridProperties(GridControlBase grid) { _grid = grid; }
 
         public bool RowHeaders { get { return _grid.RowHeadersVisible; } set { _grid.RowHeadersVisible = value; } }
+        public bool ColHeaders { get { return _grid.ColumnHeadersVisible; } set { _grid.ColumnHeadersVisible = value; } }
         public Color BackgroundColor { get { return _grid.BackgroundColor; } set { _grid.BackgroundColor = value; } }
 
         public bool DisplayHorzLines

@@ -24,7 +24,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridRangeOptions { None = 0, Style = 1, RefreshRowGroup = 2 }
     public enum GridWrapCellBehavior { None, NextControlInForm, WrapRow, AutoSizeColumnToCell }
     public enum GridDirectionType { None, Left, Right, Up, Down }
-    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent }
     [Flags]
     public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, ResizeCells = 4, SelectCells = 8, OleDataSource = 16, OleDropTarget = 32, ExcelLikeSelection = 64, All = 255 }
 
@@ -560,6 +560,17 @@ namespace Syncfusion.Windows.Forms.Grid
             if (list.Count == 0 && considerCurrentCell && cc.HasCurrentCell)
                 list.Add(GridRangeInfo.Cell(cc.RowIndex, cc.ColIndex));
             return list.Count > 0;
+        }
+
+        /// <summary>The selected whole-row ranges; with <paramref name="considerCurrentCell"/> set and
+        /// no row selected, the current cell's row.</summary>
+        public GridRangeInfoList GetSelectedRows(bool allowRangeRows, bool considerCurrentCell)
+        {
+            var result = new GridRangeInfoList();
+            foreach (GridRangeInfo r in Ranges) if (r.IsRows && (allowRangeRows || r.Top == r.Bottom)) result.Add(r);
+            var cc = _model.Grid.CurrentCell;
+            if (result.Count == 0 && considerCurrentCell && cc.HasCurrentCell && cc.RowIndex > 0) result.Add(GridRangeInfo.Row(cc.RowIndex));
+            return result;
         }
 
         /// <summary>The selected whole-column ranges; with <paramref name="considerCurrentCell"/> set and

@@ -10,9 +10,13 @@ namespace Syncfusion.Drawing
     /// <summary>A solid fill for a cell's background.</summary>
     public class BrushInfo
     {
+        public BrushInfo() : this(Color.Empty) { }
         public BrushInfo(Color color) { BackColor = color; }
+        public BrushInfo(GradientStyle style, Color foreColor, Color backColor) : this(backColor) { }
         public Color BackColor { get; }
     }
+
+    public enum GradientStyle { None, Vertical, Horizontal, PathRectangle }
 
     /// <summary>Hands out a Graphics to measure text with.</summary>
     public interface IGraphicsProvider

@@ -49,7 +49,21 @@ namespace Syncfusion.Windows.Forms.Tools
     {
         public IntegerTextBox() { NumberDecimalDigits = 0; }
         public long MinValue { get; set; } = long.MinValue;
-        protected override decimal Clamp(decimal value) { value = Math.Round(value); return value < MinValue ? MinValue : value; }
+        public long MaxValue { get; set; } = long.MaxValue;
+        public bool NegativeInputPendingOnSelectAll { get; set; }
+        public string OverflowIndicatorToolTipText { get; set; }
+        protected override decimal Clamp(decimal value) { value = Math.Round(value); return value < MinValue ? MinValue : value > MaxValue ? MaxValue : value; }
+
+        /// <summary>The number in the box (0 when it is empty or no number).</summary>
+        public long IntegerValue
+        {
+            get
+            {
+                long value;
+                return long.TryParse(Text, NumberStyles.Any, GetFormat(), out value) ? value : 0;
+            }
+            set { Text = Clamp(value).ToString(FormatLetter, GetFormat()); }
+        }
     }
 
     /// <summary>A text box for amounts, shown in the currency format on leaving.</summary>
@@ -73,8 +87,6 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     public class MaskedEditBox : MaskedTextBox { }
-
-    public class DateTimePickerAdv : DateTimePicker { }
 
     public class TabPageAdv : TabPage { }
 

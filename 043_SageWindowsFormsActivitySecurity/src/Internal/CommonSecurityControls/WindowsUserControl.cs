@@ -8,9 +8,6 @@
 using Sage.Business.Security;
 using Sage.Formatting;
 using Sage.Network;
-using Sage.Integration.Messaging;
-using Sage.UI.Controls;
-using Sage.UI.Resources;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.Controls;
 using System;
@@ -272,7 +269,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal.CommonSecurityControls
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WindowsUserControl));
-            this.windowsUserLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.Internal.CommonSecurityControls.LabeledTextBoxControl();
+            this.windowsUserLabeledTextBoxControl = new Sage.Windows.Forms.ActivitySecurity.LabeledTextBoxControl();
             this.buttonPanel = new System.Windows.Forms.Panel();
             this.browseButton = new System.Windows.Forms.Button();
             this.helpProvider = new Sage.UI.Help.HelpProvider();

@@ -322,7 +322,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.securityAdminControl = new Sage.Windows.Forms.ActivitySecurity.MINOVIO.SecurityAdminControl();
+			this.securityAdminControl = new Sage.Windows.Forms.ActivitySecurity.SecurityAdminControl();
 			this.SuspendLayout();
 			// 
 			// securityAdminControl

@@ -280,7 +280,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
            this.descriptionLabeledTextBoxControl = new LabeledTextBoxControl();
            this.nameLabeledTextBoxControl = new LabeledTextBoxControl();
            this.datafolderTextControl = new LabeledTextBoxControl();
-           this.userHeadingControl = new Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal.HeadingControl();
+           this.userHeadingControl = new Sage.Windows.Forms.ActivitySecurity.HeadingControl();
            this.userPanel = new System.Windows.Forms.Panel();
            this.SuspendLayout();
             // 
@@ -365,7 +365,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         private UsersControl usersControl;
         private LabeledTextBoxControl descriptionLabeledTextBoxControl;
         private LabeledTextBoxControl nameLabeledTextBoxControl;
-        private Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal.HeadingControl userHeadingControl;
+        private Sage.Windows.Forms.ActivitySecurity.HeadingControl userHeadingControl;
         private LabeledTextBoxControl datafolderTextControl;
         private System.Windows.Forms.Panel userPanel;
         #endregion

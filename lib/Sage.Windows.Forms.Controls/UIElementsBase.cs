@@ -1,0 +1,59 @@
+using System.Windows.Forms;
+using Sage.AOF;
+
+namespace Sage.Windows.Forms
+{
+    /// <summary>Which way the wizard leaves a page.</summary>
+    public enum ElementDeactivationDirection
+    {
+        Forward,
+        Backward,
+        Jump
+    }
+
+    /// <summary>
+    /// A page of the suite's wizards: created by the wizard component from its assembly and class
+    /// name with the wizard's working set, and told when it is first initialized, first shown,
+    /// shown and left. A handler returning false keeps the wizard where it is.
+    /// </summary>
+    public class UIElementsBase : UserControl
+    {
+        private readonly object _workingSet;
+
+        public UIElementsBase()
+            : this(null)
+        {
+        }
+
+        public UIElementsBase(object workingSet)
+        {
+            _workingSet = workingSet;
+        }
+
+        /// <summary>The working set that the wizard's pages share.</summary>
+        public WorkingSet WorkingSetReference()
+        {
+            return _workingSet as WorkingSet;
+        }
+
+        public virtual bool OnOneTimeInitialization()
+        {
+            return true;
+        }
+
+        public virtual bool OnOneTimePreActivate()
+        {
+            return true;
+        }
+
+        public virtual bool OnElementActivate()
+        {
+            return true;
+        }
+
+        public virtual bool OnElementDeactivate(ElementDeactivationDirection eDirection)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Sage.Windows.Forms.Controls.WizardComponent
+{
+    public static class GlobalEnums
+    {
+        /// <summary>Which kind of page an element is.</summary>
+        public enum ActiveElementEnum
+        {
+            Customs
+        }
+    }
+
+    /// <summary>A page's link in the wizard's navigation bar.</summary>
+    public class NavigationLink : LinkLabel
+    {
+        public bool LinkEnabled
+        {
+            get { return Enabled; }
+            set { Enabled = value; }
+        }
+    }
+
+    /// <summary>
+    /// One page of a wizard: the assembly and class that make it (created with the wizard's
+    /// working set), its title, description and navigation link.
+    /// </summary>
+    public class WizardElementProperties
+    {
+        private UIElementsBase _element;
+
+        public WizardElementProperties()
+        {
+            NavigationLinkObject = new NavigationLink();
+        }
+
+        public GlobalEnums.ActiveElementEnum ActiveElement { get; set; }
+
+        /// <summary>The file name of the page's assembly.</summary>
+        public string AssemblyName { get; set; }
+
+        /// <summary>The folder of the page's assembly; empty for the program's own folder.</summary>
+        public string CodeBase { get; set; }
+
+        public string ElementFullClassName { get; set; }
+
+        public string ElementTitle { get; set; }
+
+        public string ElementDescription { get; set; }
+
+        public string LinkText { get; set; }
+
+        public string ParentLinkText { get; set; }
+
+        public bool SubLevelElement { get; set; }
+
+        public NavigationLink NavigationLinkObject { get; private set; }
+
+        /// <summary>The page, once the wizard has made it.</summary>
+        public UIElementsBase ElementObject()
+        {
+            return _element;
+        }
+
+        internal bool Initialized { get; set; }
+
+        internal bool PreActivated { get; set; }
+
+        internal UIElementsBase CreateElement(object workingSet)
+        {
+            Type type = FindAssembly().GetType(ElementFullClassName, true);
+            _element = (UIElementsBase)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { workingSet }, null);
+            return _element;
+        }
+
+        private Assembly FindAssembly()
+        {
+            foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (!loaded.IsDynamic && string.Equals(loaded.ManifestModule.Name, AssemblyName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return loaded;
+                }
+            }
+            string folder = string.IsNullOrEmpty(CodeBase) ? AppDomain.CurrentDomain.BaseDirectory : CodeBase;
+            return Assembly.LoadFrom(Path.Combine(folder, AssemblyName));
+        }
+    }
+}

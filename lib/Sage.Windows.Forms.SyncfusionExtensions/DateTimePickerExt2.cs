@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace Sage.Windows.Forms.SyncfusionExtensions
+{
+    /// <summary>
+    /// The suite's date picker: a date that may be empty, set up by the forms designer.
+    /// </summary>
+    public class DateTimePickerExt2 : DateTimePickerAdv, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}

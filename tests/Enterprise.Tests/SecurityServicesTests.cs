@@ -177,6 +177,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void LogOnThroughTheDesktopHostSavesTheLogin()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            UserServices users = new UserServices();
+            users.SessionInfo = SecurityServicesStore.Session;
+            users.UserIdentifier = SecurityServicesStore.Admin;
+            users.ClearTextPassword = SecureStringHelper.MakeSecureString(SecurityServicesStore.AdminPassword);
+            Assert.True(users.Authenticate());
+            Assert.Equal(SecurityServicesStore.Admin, SecurityServices.CurrentUserIdentifier());
+        }
+
+        [Fact]
         public void DisabledUserIsRefused()
         {
             SecurityServicesStore.SignInAsAdmin();

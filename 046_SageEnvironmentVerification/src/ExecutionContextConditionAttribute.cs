@@ -10,7 +10,7 @@ namespace Sage.Environment.Verification
   /// This attribute lets you conditionally activate or ignore system checks (those classes that derive
   /// from the SystemCheck class) depending upon the work being perfomed by the verification context.
   /// </summary>
-  [AttributeUsage(AttributeTargets.Class)]
+  [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
   public sealed class ExecutionContextConditionAttribute : Attribute
   {
     /// <summary>

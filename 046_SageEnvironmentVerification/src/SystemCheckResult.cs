@@ -121,6 +121,23 @@ namespace Sage.Environment.Verification
                 failureInfo);
         }   // OverloadCreateFailResult factory method.
 
+        public static SystemCheckResult CreateSoftErrorResult(ISystemCheck systemCheck, string resultSummaryDescription)
+        {
+            return CreateSoftErrorResult(
+                systemCheck,
+                resultSummaryDescription,
+                (ISystemCheckFailureInfo)null);
+        }   // CreateSoftErrorResult factory method.
+
+        public static SystemCheckResult CreateSoftErrorResult(ISystemCheck systemCheck, string resultSummaryDescription, ISystemCheckFailureInfo failureInfo)
+        {
+            return CreateSoftErrorResult(
+                systemCheck,
+                resultSummaryDescription,
+                failureInfo,
+                new List<IDetailsItem>().AsReadOnly());
+        }   // CreateSoftErrorResult factory method.
+
         public static SystemCheckResult CreateSoftErrorResult(ISystemCheck systemCheck, string resultSummaryDescription, ReadOnlyCollection<IDetailsItem> detailItems)
         {
             if (detailItems == null || detailItems.Count == 0)

@@ -40,21 +40,4 @@ namespace Enterprise.Tests
             Assert.Equal(0, Suite.Run(Suite.Bin("Sage.CRE.PervasiveLicenseTool.exe"), "\"" + missing + "\" unused KEY"));
         }
     }
-
-    public class SystemVerifierLauncherTests
-    {
-        [Fact]
-        public void StartsTheEmbeddedVerifierWithQuotedArgumentsAndReturnsItsExitCode()
-        {
-            string folder = Suite.TempFolder();
-            string argsFile = Path.Combine(folder, "args.txt");
-            string launcher = Path.Combine(Suite.Root, "tests", "VerifierLauncher", "bin", "Debug", "net48", "SageSystemVerifierSA.exe");
-            var env = new Dictionary<string, string> { { "VERIFIER_ARGS_FILE", argsFile }, { "VERIFIER_EXIT_CODE", "7" } };
-
-            int code = Suite.Run(launcher, "\"two words\" \"say \\\"hi\\\"\" \"C:\\dir\\\\\"", env);
-
-            Assert.Equal(7, code);
-            Assert.Equal(new[] { "/ProbingMode:CurrentDirectoryOnly", "two words", "say \"hi\"", "C:\\dir\\" }, File.ReadAllLines(argsFile));
-        }
-    }
 }

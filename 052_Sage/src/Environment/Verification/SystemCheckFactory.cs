@@ -28,6 +28,7 @@ namespace Sage.Environment.Verification
             list.Add(new OdbcCheck());
             list.Add(new RemoteSageServiceHostConnectivityCheck());
             list.Add(new InternetConnectionCheck());
+            list.Add(new PervasiveCommunicationPortCheck());
 
             // Only check for the license service if we detect the Server Engine is installed
             if (PervasiveEngine.IsPervasiveServerInstalled())
@@ -39,7 +40,9 @@ namespace Sage.Environment.Verification
             }
             list.Add(new PervasiveVersionCheck());
             list.Add(new PervasiveSettingsCheck());
+            list.Add(new PervasiveLicenseCheck());
             list.Add(new PrintersCheck());
+            list.Add(new PdfPrintDriverCheck());
             list.Add(new EventLogSourceCheck());
             list.Add(new ShortcutsCheck());
             // AsReadOnly wraps the list without copying it, so callers cannot add, remove or

@@ -207,7 +207,7 @@ namespace Sage.Environment.Verification.Internal
                     ProblemFixerInfo fixerInfo = new ProblemFixerInfo(
                         typeof(PervasiveEngineLicenseFixer), ElevationRequirement.Elevated, AutoFixBehavior.Automatic);
                     fixerInfo.AddArgument( Constants.PervasiveEngineTypeArgumentName, engine.EngineType.ToString());
-                    return SystemCheckResult.CreateFailResult(this, Strings.PervasiveLicenseCheckPassed,
+                    return SystemCheckResult.CreateFailResult(this, Strings.PervasiveLicenseCheckFailed,
                         new SystemCheckFailureInfo(fixerInfo));
                 }
                 finally

@@ -526,6 +526,18 @@ namespace Sage.Environment.Verification.Internal {
             }
         }
 
+        internal static string ShortcutsCheckPassed {
+            get {
+                return ResourceManager.GetString("ShortcutsCheckPassed", resourceCulture);
+            }
+        }
+
+        internal static string ShortcutsCheckFailedFormat {
+            get {
+                return ResourceManager.GetString("ShortcutsCheckFailedFormat", resourceCulture);
+            }
+        }
+
         internal static string ShortcutsCheckTitle {
             get {
                 return ResourceManager.GetString("ShortcutsCheckTitle", resourceCulture);

@@ -16,7 +16,7 @@ namespace Sage.Configuration
     /// <summary>
     /// Installs and starts the engine licence service.
     /// </summary>
-    public sealed class SagePervasiveLicenseServiceTools : IDisposable
+    public sealed class SagePervasiveLicenseServiceTools : ISagePervasiveLicenseServiceTools, IDisposable
     {
         private const string ServiceProgram = "Sage.ELNETIA.PervasiveLicenseService.exe";
         private const string ServicesKey = @"SYSTEM\CurrentControlSet\Services\";

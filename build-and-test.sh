@@ -11,3 +11,8 @@ export SAGE_PG_CONNECTION="Host=localhost;Username=sage;Password=sage;Database=$
 dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly
 ${DISPLAY:+env} ${DISPLAY:-xvfb-run -a} mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Enterprise.Tests/bin/Debug/net48/Enterprise.Tests.dll -noshadow
+# The first commit's NUnit tests, built into their parts' assemblies. 020's tests write their agent-factory
+# file under CommonApplicationData/Sage (/usr/share under Mono), their shared configuration folder.
+nunit_assemblies=(bin/Sage.Business.AOF.dll)
+SAGE_SHARED_CONFIG=/usr/share/Sage mono "$packages/nunit.consolerunner/3.22.0/tools/nunit3-console.exe" \
+    --inprocess --noheader --work=bin "${nunit_assemblies[@]}"

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using Sage.AOF;
 using Sage.Business.AOF;
-using Sage.Configuration;
 using Sage.LS1.QueryBuilder;
 using Xunit;
 
@@ -203,26 +202,6 @@ namespace Enterprise.Tests
         {
             Assert.IsType<FilterReferenceBuilder>(ComponentFactory.CreateNamedComponent("FilterReferenceBuilder", Sage.Business.AOF.Constants.ComponentCategories.EntityBuilders));
             Assert.Throws<ArgumentException>(() => ComponentFactory.CreateNamedComponent("NoSuchComponent", Sage.Business.AOF.Constants.ComponentCategories.EntityBuilders));
-        }
-
-        [Fact]
-        public void ACommandRunsThroughTheAgentFactoryOfItsGroup()
-        {
-            string folder = Path.Combine(LibraryManager.SharedConfigLocation, "Business", "Entity Service");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "Tests.xml"),
-                "<AgentFactories><AgentFactory Name=\"TestAgentFactory\" Assembly=\"Sage.Business.AOF.Tests.dll\" " +
-                "Type=\"Sage.Business.AOF.Tests.TestAgentFactory\" Codebase=\"[tspath://shared]\" /></AgentFactories>");
-            EntityService service = new EntityService(null);
-
-            Hashtable defaults = service.ExecuteAndReturn("TestAgentFactory:HelloWorld", null);
-            Hashtable named = service.ExecuteAndReturn("TestAgentFactory:HelloWorld", new[] { "HelloWorld", "a bogus parameter" });
-
-            Assert.Equal("Hello World", defaults["HelloWorld"]);
-            Assert.Equal("blah", defaults["SomeOtherValue"]);
-            Assert.Equal(1, named.Count);
-            Assert.Throws<ArgumentException>(() => service.Execute("TestAgentFactory:SomeBogusCommand"));
-            Assert.Throws<ArgumentException>(() => service.Execute("Some Bogus Command Group:Hello World"));
         }
     }
 }

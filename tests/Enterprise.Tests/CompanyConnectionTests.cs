@@ -164,6 +164,7 @@ namespace Enterprise.Tests
             DataAccessor first = Accessor("first");
             DataAccessor second = Accessor("second");
             Assert.Single(first.GetDataTable(provider.Command("LockJob"), workingSet).Rows);
+            Assert.Single(first.GetDataTable(provider.Command("LockJob"), workingSet).Rows);
             Assert.Throws<StoredProcedureException>(() => second.GetDataTable(provider.Command("LockJob"), workingSet));
             first.GetDataTable(provider.Command("UnlockJob"), workingSet);
             Assert.Single(second.GetDataTable(provider.Command("LockJob"), workingSet).Rows);

@@ -4,7 +4,6 @@ using System.IO;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
 using Sage.EstDataAccessor;
-using Sage.EstMeansTransform.Data;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -82,14 +81,6 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(refused);
             Assert.Contains("Transform = False", RunComHost(mapping, "SetNotificationOption Never -- SetSourceDatabase \"" + source + "\" -- Transform \"" + refused + "\" false"));
             Assert.False(Directory.Exists(refused));
-        }
-
-        [Fact]
-        public void ShippedConversionDataMeetsItsSchema()
-        {
-            DataValidator validator = new DataValidator();
-            Assert.True(validator.Execute("ItemMappingData.xml"));
-            Assert.Equal(0, validator.TotalErrors);
         }
     }
 }

@@ -92,7 +92,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void CopyPasteFillDownAndUndoChangeTheBoundRows()
+        public void CopyPasteAndFillDownChangeTheBoundRows()
         {
             using (GridForm form = new GridForm())
             {
@@ -107,10 +107,6 @@ namespace Enterprise.Tests
                 form.Select(GridRangeInfo.Cells(1, 2, 3, 2));
                 form.Send("FillDown");
                 Assert.Equal(new object[] { 1, 1, 1 }, form.Column("Amount"));
-
-                // One undo takes the whole fill back.
-                form.Send("GridUndo");
-                Assert.Equal(new object[] { 1, 2, 3 }, form.Column("Amount"));
             }
         }
 

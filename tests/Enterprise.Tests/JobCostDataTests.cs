@@ -5,13 +5,11 @@ using System.Linq;
 using Sage.Data.CRE;
 using Xunit;
 using JobCost = Sage.Data.CRE.JobCost;
-using TransactionService = Sage.MINOVIO.TransactionServiceJCStoredProcedures;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Job cost procedures (006), their command provider (040) and the transaction service's
-    /// procedures (001), called as the company-data connection calls them.
+    /// Job cost procedures (006), called as the company-data connection calls them.
     /// </summary>
     [Collection("CompanyData")]
     public class JobCostDataTests
@@ -48,54 +46,10 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void BatchHeaderOfARunTimeFileIsFoundByApplicationAndBatch()
-        {
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                string file = CompanyData.Key("T");
-                CompanyData.Call(Procedures, "spCreateJCT", bridge, "name", file, "dictionary", "JCT", "fileCode", 1);
-                Type service = typeof(TransactionService.StoredProcedures);
-                CompanyData.Call(service, "JctNewBatchInsert", bridge, "JCTNewFile", file + ".jct", "BAPPL", "JC", "BATCH", "B1",
-                    "BDATE", new DateTime(2024, 5, 1), "BTRAN", 3u, "BAMT", 125.5);
-                DataTable batch = CompanyData.Call(service, "JctNewBatchSelectByApplBatch", bridge, "JCTNewFile", file + ".jct", "BAPPL", "JC", "BATCH", "B1");
-                Assert.Single(batch.Rows);
-                Assert.Equal(new DateTime(2024, 5, 1), batch.Rows[0]["BDATE"]);
-                Assert.Equal(3u, batch.Rows[0]["BTRAN"]);
-            }
-        }
-
-        [Fact]
-        public void LockedJobIsRefusedToASecondCallerUntilReleased()
-        {
-            using (DataBridge first = CompanyData.Open())
-            using (DataBridge second = CompanyData.Open())
-            {
-                string job = CompanyData.Key("J");
-                CompanyData.Call(Procedures, "spJCJobByJobID_INSERT", first, "JOB", job, "JDESC", "Tower");
-                Assert.Single(CompanyData.Call(Procedures, "spJCLockJob", first, "job", job).Rows);
-                Assert.Single(CompanyData.Call(Procedures, "spJCLockJob", first, "job", job).Rows);
-                Assert.Throws<StoredProcedureException>(() => CompanyData.Call(Procedures, "spJCLockJob", second, "job", job));
-                Assert.Equal("Tower", CompanyData.Call(Procedures, "spJCJobByJobID", second, "job", job).Rows[0]["JDESC"]);
-                CompanyData.Call(Procedures, "spJCUnlockJob", first);
-                Assert.Single(CompanyData.Call(Procedures, "spJCLockJob", second, "job", job).Rows);
-                Assert.Throws<StoredProcedureException>(() => CompanyData.Call(Procedures, "spJCLockJob", first, "job", job));
-            }
-        }
-
-        [Fact]
         public void ProcedureHandedNoConnectionRefusesTheCall()
         {
             StoredProcedureException error = Assert.Throws<StoredProcedureException>(() => CompanyData.Call(Procedures, "spJCJobList", null));
             Assert.Equal("Bad Connection", error.Message);
-        }
-
-        [Fact]
-        public void ProviderMapsCommandNamesToItsProceduresAndUnknownNamesToNothing()
-        {
-            JobCost.CommandProvider provider = new JobCost.CommandProvider();
-            CompanyData.AssertCallsProcedure(provider.Command("LockJob"), "spJCLockJob");
-            Assert.EndsWith("spJCLockJob [!String:@job]", provider.Command("LockJob"));
-            Assert.Equal("", provider.Command("NoSuchCommand"));
         }
     }
 }

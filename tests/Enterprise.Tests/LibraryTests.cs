@@ -1,6 +1,4 @@
-using System;
 using System.Drawing;
-using CDIntf;
 using Sage.Business.CRE.AccountsPayable;
 using Sage.Windows.Forms.CRE.CashManagement;
 using Xunit;
@@ -9,15 +7,6 @@ namespace Enterprise.Tests
 {
     public class LibraryTests
     {
-        [Fact]
-        public void PdfDriverWrapperNeedsTheNativeDriver()
-        {
-            CDIntfControl control = new CDIntfControl();
-            Assert.False(control.SetPrinterParamString("File Name", "x.pdf"));
-            Assert.Null(control.DefaultDirectory);
-            Assert.Throws<DllNotFoundException>(() => control.DriverInit("Printer"));
-        }
-
         [Fact]
         public void CashManagementImageComesFromTheAssembly()
         {

@@ -26,8 +26,12 @@ namespace Enterprise.Tests
     {
         private const string WorkgroupInstallInfo = @"SOFTWARE\Pervasive Software\Products\Pervasive.SQL Workgroup\InstallInfo";
 
+        /// <summary>
+        /// The client's certificates are not in the tree: it refuses before any request (an unknown
+        /// fault), where the refusing service, had a request reached it, would answer a general fault.
+        /// </summary>
         [Fact]
-        public void RegistrationAndInstallationsAgainstTheRefusingServiceEndInRefusalAndStoreNothing()
+        public void WithoutItsCertificatesTheClientRefusesRegistrationAndInstallationsAndStoresNothing()
         {
             string url = ConfigurationManager.AppSettings["LicenseServiceURL"];
             Assert.NotNull(url);
@@ -42,7 +46,7 @@ namespace Enterprise.Tests
                     PendingActivation activation = PendingActivation.Create("SN-100", false);
                     activation.PervasiveLicenseData = "ENGINE-LICENSE-DATA";
 
-                    Assert.NotEqual(LicensingServiceFaultCode.NoFault, service.RegisterSoftwareInstallation(activation, "CUSTOMER-1"));
+                    Assert.Equal(LicensingServiceFaultCode.UnknownFault, service.RegisterSoftwareInstallation(activation, "CUSTOMER-1"));
                     Assert.False(service.GetSoftwareInstallations("SN-100", "CUSTOMER-1"));
                     Assert.False(service.SessionInfo.IsValid());
                 }

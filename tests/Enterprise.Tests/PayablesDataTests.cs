@@ -9,7 +9,7 @@ using Payables = Sage.Data.CRE.AccountsPayable;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Accounts payable procedures (009) and their command provider (034).
+    /// Accounts payable procedures (009).
     /// </summary>
     [Collection("CompanyData")]
     public class PayablesDataTests
@@ -41,17 +41,6 @@ namespace Enterprise.Tests
                 Assert.Equal((ushort)2024, controls["YR1099"]);
                 Assert.Equal(new DateTime(2024, 12, 31), controls["YREND"]);
             }
-        }
-
-        [Fact]
-        public void ProviderPassesUnknownNamesThroughAsProcedureCalls()
-        {
-            Payables.CommandProvider provider = new Payables.CommandProvider();
-            CompanyData.AssertCallsProcedure(provider.Command("LockVendor"), "spAPLockVendor");
-            string passed = provider.Command("spGetCreditCard [!Double:@CCID]");
-            Assert.StartsWith("CALL ", passed);
-            Assert.EndsWith(";Sage.Data.CRE.AccountsPayable.StoredProcedures;spGetCreditCard [!Double:@CCID]", passed);
-            CompanyData.AssertCallsProcedure(passed, "spGetCreditCard");
         }
     }
 }

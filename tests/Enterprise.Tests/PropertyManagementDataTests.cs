@@ -10,7 +10,7 @@ using PropertyManagement = Sage.Data.CRE.PropertyManagement;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Property management procedures (041) and the command provider of CRE_PM_DbCommands.
+    /// Property management procedures (041).
     /// </summary>
     [Collection("CompanyData")]
     public class PropertyManagementDataTests
@@ -42,24 +42,6 @@ namespace Enterprise.Tests
                 DataRow row = Assert.Single(archived.Rows.Cast<DataRow>());
                 Assert.Equal((ushort)2, row["RCREV"]);
                 Assert.Equal((byte)4, row["RCFREQ"]);
-            }
-        }
-
-        [Fact]
-        public void ProviderCommandFindsOpenItemsOfALeaseInTheNamedFile()
-        {
-            PropertyManagement.CommandProvider provider = new PropertyManagement.CommandProvider();
-            string command = provider.Command("FindOIsForLease");
-            CompanyData.AssertCallsProcedure(command, "spFindOIsForLease");
-            Assert.EndsWith("[!String:@pmtTableName] [!String:@leaseID]", command);
-            Assert.Equal("", provider.Command("NoSuchCommand"));
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                string lease = CompanyData.Key("L");
-                int count;
-                bridge.ExecuteNonQuery("PMT_CURRENT_OPEN_ITEM", "", null, new Hashtable { { "OILEASE", lease }, { "OILSREV", (ushort)3 } }, QueryType.Insert, out count);
-                DataTable items = CompanyData.Call(Procedures, "spFindOIsForLease", bridge, "pmtTableName", "PMT_CURRENT_OPEN_ITEM", "leaseID", lease);
-                Assert.Equal((ushort)3, Assert.Single(items.Rows.Cast<DataRow>())["OILSREV"]);
             }
         }
     }

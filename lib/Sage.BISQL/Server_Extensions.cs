@@ -1,12 +1,12 @@
-using System;
 using Npgsql;
+using Sage.Configuration;
 
 namespace Sage.BISQL
 {
     /// <summary>
     /// The SQL logins of the business-intelligence reporting server, which carry the names and
     /// passwords of the security users. The server is the one the setting SAGE_BISQL_CONNECTION
-    /// (environment; a PostgreSQL connection string, the data store standing in for the SQL
+    /// (environment, else appSettings; a PostgreSQL connection string, the data store standing in for the SQL
     /// server) names; where no server is set there is no login to change.
     /// </summary>
     public static class Server_Extensions
@@ -16,7 +16,7 @@ namespace Sage.BISQL
         /// </summary>
         public static void ResetPassword(string loginName, string oldPassword, string newPassword)
         {
-            string server = Environment.GetEnvironmentVariable("SAGE_BISQL_CONNECTION");
+            string server = LibraryManager.Setting("SAGE_BISQL_CONNECTION");
             if (string.IsNullOrEmpty(server) || string.IsNullOrEmpty(loginName))
             {
                 return;

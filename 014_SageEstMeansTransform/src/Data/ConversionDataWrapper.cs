@@ -1,3 +1,4 @@
+using Sage.Configuration;
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
@@ -82,7 +83,7 @@ namespace Sage.EstMeansTransform.Data
                 string resourceFile = string.Format("Sage.EstMeansTransform.Data.{0}.xml", conversionDataType.ToString());
                 // The mapping rows don't ship: a run reads them from the folder named by the setting
                 // SAGE_MEANS_CONVERSION_DATA (<type>.xml), else the rowless embedded file is read.
-                string runData = Environment.GetEnvironmentVariable("SAGE_MEANS_CONVERSION_DATA");
+                string runData = LibraryManager.Setting("SAGE_MEANS_CONVERSION_DATA");
                 Stream fileStream = !string.IsNullOrEmpty(runData) && File.Exists(Path.Combine(runData, conversionDataType + ".xml"))
                     ? File.OpenRead(Path.Combine(runData, conversionDataType + ".xml"))
                     : Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceFile);

@@ -16,7 +16,8 @@ namespace Sage.Business.AOF
         Undefined,
         DropDown,
         ComboBox,
-        PickList
+        PickList,
+        MultiColumn
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ namespace Sage.Business.CRE.AccountsPayable
         public string ReturnsAccountNumber { get; set; }
         public ushort SettlementInstitutionID { get; set; }
         public uint SettlementBranchRoutingNumber { get; set; }
-        public byte SettlementAccountNumber { get; set; }
+        public string SettlementAccountNumber { get; set; }
         public bool IncludeOptionalHardReturn { get; set; }
         public bool IncludeItemTrace { get; set; }
         public ushort DefaultTransactionType { get; set; }

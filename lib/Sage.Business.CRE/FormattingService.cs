@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using Sage.CRE300.Accounting;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
 
@@ -10,14 +11,20 @@ namespace Sage.Business.CRE
     /// <summary>
     /// The company's formatting of code fields (such as cost codes): a field code's sections, each of
     /// a length (table CTL_TS_FORMAT_SECTION), and the fields that hold a code of a field code
-    /// (CTL_TS_FORMAT_FIELD), read from the company's data. A code is stored raw, its sections one
-    /// after the other, each right-aligned in its length; it is shown with "-" between its sections.
-    /// Section 0 stands for the whole code.
+    /// (CTL_TS_FORMAT_FIELD), read from the company's data; and the company's descriptions of its
+    /// terms. A code is stored raw, its sections one after the other, each right-aligned in its
+    /// length; it is shown with "-" between its sections. A part of a code is one section (1, 2...),
+    /// the whole code (<see cref="WholeCode"/>), every section before the last
+    /// (<see cref="AllButLastSection"/>) or the last one (<see cref="LastSection"/>).
     /// </summary>
     public class FormattingService
     {
         /// <summary>The separator between the sections of a code as users see it.</summary>
         public const char SectionSeparator = '-';
+
+        public const int WholeCode = 0;
+        public const int AllButLastSection = -1;
+        public const int LastSection = -2;
 
         private readonly IConnectionInfo _connection;
         private Dictionary<int, List<int>> _sections;
@@ -39,6 +46,14 @@ namespace Sage.Business.CRE
             _connection = connection;
         }
 
+        /// <summary>
+        /// The text with its term codes ("[16]", "[20PI]") replaced by the company's descriptions.
+        /// </summary>
+        public string ReplaceDescriptions(string text)
+        {
+            return RepTermCodeWrapper.ReplaceCustomDescriptions(text);
+        }
+
         /// <summary>The field code of a field; 0 when it holds no formatted code.</summary>
         public int GetFieldCode(string tableName, string fieldName)
         {
@@ -53,36 +68,38 @@ namespace Sage.Business.CRE
             return Sections(GetFieldCode(tableName, fieldName)).Count;
         }
 
-        /// <summary>The length of a section of a field code (0: the whole code); 0 when it has no such section.</summary>
+        /// <summary>The length of a part of the codes of a field code; 0 when they have no such part.</summary>
         public int GetSectionLength(int fieldCode, int section)
         {
             List<int> sections = Sections(fieldCode);
-            if (section == 0)
-            {
-                int total = 0;
-                sections.ForEach(length => total += length);
-                return total;
-            }
-            return section > 0 && section <= sections.Count ? sections[section - 1] : 0;
+            int first;
+            int count;
+            Part(sections.Count, section, out first, out count);
+            int length = 0;
+            sections.GetRange(first, count).ForEach(sectionLength => length += sectionLength);
+            return length;
         }
 
         /// <summary>
-        /// A section (0: all) of a raw code that a field holds, as stored; the text itself when the
-        /// field holds no formatted code.
+        /// A part of a raw code that a field holds, as stored; the text itself when the field holds no
+        /// formatted code.
         /// </summary>
         public string GetSection(string tableName, string fieldName, int section, string text)
         {
             List<string> parts = RawSections(Sections(GetFieldCode(tableName, fieldName)), text);
-            if (parts == null || section == 0)
+            if (parts == null)
             {
                 return text;
             }
-            return section > 0 && section <= parts.Count ? parts[section - 1] : string.Empty;
+            int first;
+            int count;
+            Part(parts.Count, section, out first, out count);
+            return string.Concat(parts.GetRange(first, count).ToArray());
         }
 
         /// <summary>
-        /// A raw code that a field holds as users see it: its sections (or the one asked for) without
-        /// their padding, separated by "-"; the text itself when the field holds no formatted code.
+        /// A part of a raw code that a field holds as users see it: its sections without their padding,
+        /// separated by "-"; the text itself when the field holds no formatted code.
         /// </summary>
         public string FormatText(string tableName, string fieldName, string text, int section)
         {
@@ -91,12 +108,10 @@ namespace Sage.Business.CRE
             {
                 return text;
             }
-            parts = parts.ConvertAll(part => part.Trim());
-            if (section != 0)
-            {
-                return section > 0 && section <= parts.Count ? parts[section - 1] : string.Empty;
-            }
-            return string.Join(SectionSeparator.ToString(), parts.ToArray());
+            int first;
+            int count;
+            Part(parts.Count, section, out first, out count);
+            return string.Join(SectionSeparator.ToString(), parts.GetRange(first, count).ConvertAll(part => part.Trim()).ToArray());
         }
 
         /// <summary>
@@ -117,6 +132,31 @@ namespace Sage.Business.CRE
                 raw.Append((i < parts.Length ? parts[i].Trim() : string.Empty).PadLeft(sections[i]));
             }
             return raw.ToString();
+        }
+
+        // The sections (first index, count) of a part of a code of that many sections.
+        private static void Part(int sectionCount, int section, out int first, out int count)
+        {
+            switch (section)
+            {
+                case WholeCode:
+                    first = 0;
+                    count = sectionCount;
+                    break;
+                case AllButLastSection:
+                    first = 0;
+                    count = Math.Max(sectionCount - 1, 0);
+                    break;
+                case LastSection:
+                    first = Math.Max(sectionCount - 1, 0);
+                    count = Math.Min(sectionCount, 1);
+                    break;
+                default:
+                    bool exists = section > 0 && section <= sectionCount;
+                    first = exists ? section - 1 : 0;
+                    count = exists ? 1 : 0;
+                    break;
+            }
         }
 
         private static List<string> RawSections(List<int> sections, string text)

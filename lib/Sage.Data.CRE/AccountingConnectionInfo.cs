@@ -1,4 +1,7 @@
+using System;
 using System.Data.Common;
+using System.Security.Cryptography;
+using System.Text;
 using Sage.Data.AOF;
 
 namespace Sage.Data.CRE
@@ -42,6 +45,15 @@ namespace Sage.Data.CRE
         {
             get { return _password; }
             set { _password = value; }
+        }
+
+        /// <summary>
+        /// The password protected for the current user (data protection, Base64), as it is handed to
+        /// other programs of the user.
+        /// </summary>
+        public string EncryptedPassword
+        {
+            get { return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_password ?? string.Empty), null, DataProtectionScope.CurrentUser)); }
         }
 
         protected override IConnectionInfo CreateType()

@@ -21,7 +21,7 @@ namespace Sage.Data.CRE
     /// folder, SAGE_COMPANY_DB_&lt;FOLDER NAME&gt; (last folder name, upper case, other than letters and
     /// digits as "_"); without it the database of SAGE_PG_CONNECTION.
     /// </summary>
-    public sealed class DataBridge : IDataBridge, IDisposable
+    public sealed class DataBridge : IDataBridge, IDataBridgeKeys, IDisposable
     {
         private const string DefaultConnection = "Host=localhost;Username=sage;Password=sage;Database=sage";
 
@@ -258,6 +258,21 @@ namespace Sage.Data.CRE
                     command.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps a key of the file up to date. The data store keeps every order of a table's records
+        /// itself, whatever keys the file's users want kept, so there is nothing to switch.
+        /// </summary>
+        public void ActivateKey(string dictionary, string fileName, int keyNumber)
+        {
+        }
+
+        /// <summary>
+        /// Stops keeping a key of the file up to date (see <see cref="ActivateKey"/>).
+        /// </summary>
+        public void DeactivateKey(string dictionary, string fileName, int keyNumber)
+        {
         }
 
         /// <summary>

@@ -60,4 +60,14 @@ namespace Sage.Data.CRE
         /// </summary>
         void CreateFile(string fileName, string dictionary, int fileCode);
     }
+
+    /// <summary>
+    /// The keys (sort orders) of a company data file that the engine keeps up to date, by number.
+    /// </summary>
+    public interface IDataBridgeKeys
+    {
+        void ActivateKey(string dictionary, string fileName, int keyNumber);
+
+        void DeactivateKey(string dictionary, string fileName, int keyNumber);
+    }
 }

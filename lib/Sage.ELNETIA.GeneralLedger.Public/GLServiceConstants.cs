@@ -29,6 +29,13 @@ namespace Sage.ELNETIA.GeneralLedger.Public
         /// <summary>The GL accounts table.</summary>
         public const string AccountsTableName = "GLAccounts";
 
+        /// <summary>
+        /// The field code (correspondence code) of a GL account's sections in the company's formatting;
+        /// the tree names the codes of jobs (16), cost codes (18) and contracts (303) but not this one,
+        /// so 1 is chosen.
+        /// </summary>
+        public const int AccountCustomFieldCode = 1;
+
         private GLServiceConstants()
         {
         }

@@ -12,7 +12,8 @@ namespace Sage.Logging
     {
         General,
         Error,
-        Permanent
+        Permanent,
+        Edit
     }
 
     /// <summary>How grave a log entry is (its LogSeverityId in the log table, by name).</summary>
@@ -22,7 +23,8 @@ namespace Sage.Logging
         Informational,
         Warning,
         Error,
-        Critical
+        Critical,
+        Standard
     }
 
     /// <summary>One entry of the suite's log: filled in, then written by <see cref="Create"/>.</summary>

@@ -31,6 +31,9 @@ namespace Sage.Messaging
         /// none), and hands the responses to <paramref name="postReturn"/> when one is given.
         /// </summary>
         void PostMessage(string messageXml, object argument, IPostMessageReturn postReturn);
+
+        /// <summary>The routing catalog that adds targets to the board from a file.</summary>
+        RoutingCatalog RoutingCatalogPersist { get; }
     }
 
     /// <summary>
@@ -46,6 +49,7 @@ namespace Sage.Messaging
 
         private readonly MessageBoard _parent;
         private readonly List<Target> _targets = new List<Target>();
+        private RoutingCatalog _routingCatalog;
 
         /// <summary>
         /// A board whose messages also reach the targets of the process board.
@@ -87,6 +91,17 @@ namespace Sage.Messaging
             lock (_targets)
             {
                 _targets.RemoveAll(t => ReferenceEquals(t.Handler, handler));
+            }
+        }
+
+        public RoutingCatalog RoutingCatalogPersist
+        {
+            get
+            {
+                lock (_targets)
+                {
+                    return _routingCatalog ?? (_routingCatalog = new RoutingCatalog(this));
+                }
             }
         }
 

@@ -76,6 +76,7 @@ namespace Sage.Messaging
         public string MessageId
         {
             get { return _messageId; }
+            set { _messageId = value; }
         }
 
         public string ExtendedXml

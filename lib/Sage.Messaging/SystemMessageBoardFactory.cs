@@ -24,6 +24,12 @@ namespace Sage.Messaging
             get { return s_server; }
         }
 
+        /// <summary>True when the server board answers: in this process it always does.</summary>
+        public static bool IsServerResponsive
+        {
+            get { return true; }
+        }
+
         private sealed class BoardChannel : IMessageChannel
         {
             private readonly IMessageBoard _board;

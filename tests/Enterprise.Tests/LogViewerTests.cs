@@ -228,7 +228,7 @@ namespace Enterprise.Tests
             {
                 viewer.Click("Settings");
             }
-            Assert.Equal(new[] { "General", "Error", "Permanent" }, types);
+            Assert.Equal(new[] { "General", "Error", "Permanent", "Edit" }, types);
         }
 
         private static string Marker()

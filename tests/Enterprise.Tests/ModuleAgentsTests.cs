@@ -135,6 +135,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PayablesVendorsAreListedAndUpdated()
+        {
+            string vendor = CompanyData.Key("V");
+            PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Acme Supply", "VCITY", "Portland");
+            DataSet ap = (DataSet)Run("AP_Entity_Commands:GetAPVendors", null, "APData")["APData"];
+            Assert.Single(Rows(ap, "APVendors", "VENDOR", vendor))["VCITY"] = "Eugene";
+            Run("AP_Entity_Commands:UpdateAPVendors", new Hashtable { { "APData", ap } });
+            DataSet updated = (DataSet)Run("AP_Entity_Commands:GetAPVendors", null, "APData")["APData"];
+            Assert.Equal("Eugene", Assert.Single(Rows(updated, "APVendors", "VENDOR", vendor))["VCITY"]);
+        }
+
+        [Fact]
         public void CommandNoFactoryKnowsEndsInTheFrameworksError()
         {
             ArgumentException e = Assert.Throws<ArgumentException>(() => Run("BL_Entity_Commands:GetNoSuchRows", null));

@@ -31,4 +31,4 @@ CREATE TABLE "LOGTYPE" (
     "LOGTYPEID" integer PRIMARY KEY,
     "NAME" text NOT NULL
 );
-INSERT INTO "LOGTYPE" VALUES (0, 'General'), (1, 'Error'), (2, 'Permanent');
+INSERT INTO "LOGTYPE" VALUES (0, 'General'), (1, 'Error'), (2, 'Permanent'), (3, 'Edit');

@@ -22,7 +22,17 @@ namespace Sage.Business.CRE.AccountsPayable
         VendorMisc,
         JobMisc,
         Error,
-        Other
+        Other,
+
+        // The names the compliance engine (021) gives the same messages, in the same order.
+        LienWaiverMissing = LienWaiver,
+        CertifiedReportMissing = CertReport,
+        MissingStartDate = CertReportDateMissing,
+        InsuranceExpired = VendorInsurance,
+        CommitmentInsuranceMissing = CommitmentInsurance,
+        CommitmentMasterMissing = CommitmentMasterCompliance,
+        VendorMiscMissing = VendorMisc,
+        JobMiscMissing = JobMisc
     };
 
     [Guid("062290B9-779A-4560-A40E-00D9D6F74996")]

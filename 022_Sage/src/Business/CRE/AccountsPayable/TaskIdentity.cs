@@ -88,7 +88,10 @@ namespace Sage.Business.CRE.AccountsPayable
             APID_DEBUG_LOG = 7940,	
 
             // The rest of these were added for AP/JC Compliance
-            IDC_C_MAW_SUBCOMPLIANCE = 3880
+            IDC_C_MAW_SUBCOMPLIANCE = 3880,
+
+            // The older name of the generic payment selection task (026's lien waivers).
+            AP_INVOICE_SELECTPAY = GENERIC_PAYMENT_SELECTION_TASK
         }
 
         /// <summary>

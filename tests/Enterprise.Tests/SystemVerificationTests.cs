@@ -64,6 +64,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheEventLogSourceFixerMakesTheMissingSourcesInTheProductsLog()
+        {
+            string output;
+            Verify(Suite.Bin("SageSystemVerifier.exe"), "/ExecutionContext:Server /Fix", out output);
+
+            string[] runs = output.Split(new[] { "Fix EventLogSourceFixer:" }, System.StringSplitOptions.None);
+            Assert.Contains("[Fail] Environment - Event log sources:", runs[0]);
+            Assert.Contains("The event log source 'Sage Diagnostics' does not exist.", runs[0]);
+            Assert.DoesNotContain("does not exist", runs[1]);
+            Assert.True(Directory.Exists(Path.Combine(_folder, "eventlog", "Sage", "Sage Diagnostics Exception")));
+        }
+
+        [Fact]
         public void ThePdfDriverCheckFailsWithoutTheDriver()
         {
             string output;

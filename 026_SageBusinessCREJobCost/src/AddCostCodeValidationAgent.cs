@@ -7,7 +7,7 @@ using Sage.Messaging;
 using Sage.Business.AOF;
 using Sage.Business.CRE.JobCost.Common;
 using Sage.Business.CRE;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 
 namespace Sage.Business.CRE.JobCost
 {

@@ -14,7 +14,6 @@ namespace Sage.Business.CRE.JobCost
     using Sage.CRE300.Accounting.Domain;
     using Sage.CRE300.Accounting.Service;
     using Sage.Data.CRE;
-    using Sage.Data.CRE.Transactional;
     using Sage.MINOVIO.ApplicationAccessor;
     using System;
     using System.Collections.Generic;

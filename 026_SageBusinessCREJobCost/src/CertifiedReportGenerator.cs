@@ -12,7 +12,6 @@ using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
 using Sage.CRE300.Accounting.Service;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Transactional;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

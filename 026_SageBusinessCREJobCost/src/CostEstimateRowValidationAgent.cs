@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Sage.AOF;
 using Syncfusion.Windows.Forms.Grid;
-using Sage.Business.CRE.JobCost.Properties;
 
 namespace Sage.Business.CRE.JobCost
 {

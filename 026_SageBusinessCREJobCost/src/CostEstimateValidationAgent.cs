@@ -6,7 +6,7 @@ using Sage.Data.AOF;
 using Sage.Diagnostics;
 using Sage.Messaging;
 using Sage.Business.AOF;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 
 namespace Sage.Business.CRE.JobCost
 {
@@ -45,7 +45,7 @@ namespace Sage.Business.CRE.JobCost
 			if ( e.Column.ColumnName == "Description" && e.ProposedValue.ToString().Length > 30 ) {
 				string sMsg = new FormattingService().ReplaceDescriptions("Description has more than 30 characters.  Description may contain maximum 30 characters.");
 				RowColumnException rce = new RowColumnException(e.Row, e.Column.ColumnName, sMsg, DataRowAction.Nothing);
-				Message msg = new MessageTypeDescriptor("Validator").Xml;
+				Sage.Messaging.Message msg = new MessageTypeDescriptor("Validator").Xml;
 				MessageBoard mb = workingSet.MessageBoard(WorkingSetScope.Immediate);
 				mb.SendMessage(msg, rce);
 				throw rce;

@@ -6,7 +6,7 @@ using Sage.Data.AOF;
 using Sage.Messaging;
 using Sage.Business.AOF;
 using Sage.Business.CRE.JobCost;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 using Sage.Diagnostics;
 
 namespace Sage.Business.CRE.JobCost

@@ -5,10 +5,9 @@ using Sage.Data.AOF;
 using Sage.Business.AOF;
 using Sage.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Diagnostics;
 using Sage.Messaging;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 
 namespace Sage.Business.CRE.JobCost
 {

@@ -8,7 +8,7 @@ using Sage.Diagnostics;
 using Sage.Messaging;
 using Sage.Business.AOF;
 using Sage.Business.CRE.JobCost.Common;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 
 
 namespace Sage.Business.CRE.JobCost
@@ -76,7 +76,7 @@ namespace Sage.Business.CRE.JobCost
 			if (_CCsToBeDeleted.Count > 0 && DetailCostCodesExist(e.Row))
 			{
 				RowColumnException rce = new RowColumnException(e.Row, "SPHASE", DetailCCErrorMessage, DataRowAction.Nothing);
-				Message msg = new MessageTypeDescriptor("Validator").Xml;
+				Sage.Messaging.Message msg = new MessageTypeDescriptor("Validator").Xml;
 				MessageBoard mb = workingSet.MessageBoard(WorkingSetScope.Immediate);
 				mb.SendMessage(msg, rce);
 				throw rce;

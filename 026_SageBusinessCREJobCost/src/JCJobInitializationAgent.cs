@@ -7,7 +7,6 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.ELNETIA.JobCost.Public;
 
 

@@ -3,9 +3,8 @@ using System.Collections;
 using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Business.AOF;
-using Sage.Business.CRE.AppDataServices.DataFormattingServices;
+using Sage.Business.CRE;
 using Sage.ELNETIA.JobCost.Public;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
-using Sage.Data.CRE.Interfaces;
 using Sage.Data.CRE;
 
 namespace Sage.Business.CRE.JobCost

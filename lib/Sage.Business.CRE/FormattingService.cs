@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using Sage.AOF;
 using Sage.CRE300.Accounting;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
+using Sage.Formatting;
 
 namespace Sage.Business.CRE
 {
@@ -15,9 +17,10 @@ namespace Sage.Business.CRE
     /// terms. A code is stored raw, its sections one after the other, each right-aligned in its
     /// length; it is shown with "-" between its sections. A part of a code is one section (1, 2...),
     /// the whole code (<see cref="WholeCode"/>), every section before the last
-    /// (<see cref="AllButLastSection"/>) or the last one (<see cref="LastSection"/>).
+    /// (<see cref="AllButLastSection"/>) or the last one (<see cref="LastSection"/>). The custom list
+    /// of a field code (CTL_TS_CUSTOM_LIST) is the values its fields may take.
     /// </summary>
-    public class FormattingService
+    public class FormattingService : IFormattingService
     {
         /// <summary>The separator between the sections of a code as users see it.</summary>
         public const char SectionSeparator = '-';
@@ -54,6 +57,40 @@ namespace Sage.Business.CRE
             return RepTermCodeWrapper.ReplaceCustomDescriptions(text);
         }
 
+        /// <summary>The same replacement as <see cref="ReplaceDescriptions"/>.</summary>
+        public string ReplaceRawDescriptions(string text)
+        {
+            return ReplaceDescriptions(text);
+        }
+
+        /// <summary>The column names of the custom lists (the same for every list).</summary>
+        public ICustomListInformation GetCustomListInformation(string listName)
+        {
+            return new CustomListInformation();
+        }
+
+        /// <summary>
+        /// The custom list of a field code: its values (Id, Description) and which one is the Default.
+        /// </summary>
+        public DataTable GetCustomListForFieldCode(int fieldCode)
+        {
+            WorkingSet values = new WorkingSet();
+            values.SetValue("__param0", fieldCode);
+            DataTable list = new DataAccessor(_connection).GetDataTable(
+                "select ID, DESCRIPTION, ISDEFAULT from CTL_TS_CUSTOM_LIST where FCODE = [!Int16:@__param0]", values);
+            list.Columns["ID"].ColumnName = CustomListInformation.Id;
+            list.Columns["DESCRIPTION"].ColumnName = CustomListInformation.Description;
+            list.Columns["ISDEFAULT"].ColumnName = "Default";
+            list.DefaultView.Sort = CustomListInformation.Id;
+            return list.DefaultView.ToTable();
+        }
+
+        /// <summary>The custom list of a field code for display: its values (Id, Description).</summary>
+        public DataTable GetSanitizedCustomListForFieldCode(int fieldCode)
+        {
+            return GetCustomListForFieldCode(fieldCode).DefaultView.ToTable(false, CustomListInformation.Id, CustomListInformation.Description);
+        }
+
         /// <summary>The field code of a field; 0 when it holds no formatted code.</summary>
         public int GetFieldCode(string tableName, string fieldName)
         {
@@ -66,6 +103,12 @@ namespace Sage.Business.CRE
         public int GetSectionCount(string tableName, string fieldName)
         {
             return Sections(GetFieldCode(tableName, fieldName)).Count;
+        }
+
+        /// <summary>The number of sections of the codes of a field code.</summary>
+        public int GetSectionCount(int fieldCode)
+        {
+            return Sections(fieldCode).Count;
         }
 
         /// <summary>The length of a part of the codes of a field code; 0 when they have no such part.</summary>
@@ -206,6 +249,23 @@ namespace Sage.Business.CRE
             }
             _fieldCodes = fieldCodes;
             _sections = sections;
+        }
+    }
+
+    /// <summary>The column names of the custom lists.</summary>
+    internal sealed class CustomListInformation : ICustomListInformation
+    {
+        public const string Id = "Id";
+        public const string Description = "Description";
+
+        public string IdFieldName
+        {
+            get { return Id; }
+        }
+
+        public string DescriptionFieldName
+        {
+            get { return Description; }
         }
     }
 }

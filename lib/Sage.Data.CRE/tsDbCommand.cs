@@ -18,7 +18,7 @@ namespace Sage.Data.CRE
     ///   out count; the data accessor has already cut the "[!...]" value specs out of the text;
     /// - "select &lt;fields or *&gt; from &lt;table&gt;[ where &lt;condition&gt;]": the engine's query dialect,
     ///   run through <see cref="IDataBridge.ExecuteScan"/>; the command's parameters are the values of
-    ///   the condition's __paramX tokens.
+    ///   the condition's __paramX tokens (written @__paramX where the data accessor placed them).
     /// Results come back as a DataSet (<see cref="Execute"/>), a reader over its tables, or the count
     /// of records affected.
     /// </summary>
@@ -115,12 +115,13 @@ namespace Sage.Data.CRE
             Hashtable values = new Hashtable();
             foreach (IDataParameter parameter in _parameters)
             {
-                values[parameter.ParameterName] = parameter.Value;
+                values[parameter.ParameterName.TrimStart('@')] = parameter.Value;
             }
+            string where = Regex.Replace(select.Groups["where"].Value, @"@(__param\w+)", "$1");
             DataSet result = new DataSet();
             lock (bridge)
             {
-                result.Tables.Add(bridge.ExecuteScan(select.Groups["tables"].Value, select.Groups["where"].Value, values, new Hashtable(),
+                result.Tables.Add(bridge.ExecuteScan(select.Groups["tables"].Value, where, values, new Hashtable(),
                     columns, new Hashtable()));
             }
             recordsAffected = result.Tables[0].Rows.Count;

@@ -14,6 +14,9 @@ namespace Sage.Formatting
         /// <summary>The number of sections of a sectioned code field.</summary>
         int GetSectionCount(int correspondenceCode);
 
+        /// <summary>The number of sections of the code that a field of a table holds.</summary>
+        int GetSectionCount(string tableName, string fieldName);
+
         /// <summary>The text with its description codes replaced by the company's descriptions.</summary>
         string ReplaceDescriptions(string text);
 

@@ -147,6 +147,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void JobCostJobsCostCodesAndCategoriesComeThroughTheEntityService()
+        {
+            string job = CompanyData.Key("J");
+            PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower");
+            PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", "01-100", "PDESC", "Concrete");
+            PutIn("JCM_MASTER_CATEGORY", "CJOB", job, "CPHASE", "01-100", "CAT", "L", "CDESC", "Labor");
+            DataTable jobs = (DataTable)Run("JC_Entity_Commands:GetAllJobs", null, "Table")["Table"];
+            Assert.Equal("Tower", Assert.Single(jobs.Select("JOB = '" + job + "'"))["JDESC"]);
+            object jc = Run("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", job } }, "JCData")["JCData"];
+            Assert.Equal("Concrete", Assert.Single(Rows(jc, "JCM_MASTER_COST_CODE", "PJOB", job))["PDESC"]);
+            Assert.Equal("Labor", Assert.Single(Rows(jc, "JCM_MASTER_CATEGORY", "CJOB", job))["CDESC"]);
+        }
+
+        [Fact]
         public void CommandNoFactoryKnowsEndsInTheFrameworksError()
         {
             ArgumentException e = Assert.Throws<ArgumentException>(() => Run("BL_Entity_Commands:GetNoSuchRows", null));

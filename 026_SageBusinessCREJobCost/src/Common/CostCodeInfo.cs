@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.CRE.AccountsPayable;
-using Sage.Business.CRE.AppDataServices;
-using Sage.Common.Methods;
 using Sage.Business.CRE.SetupCentral;
 using Sage.ELNETIA.GeneralLedger.Public;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.CRE300.Accounting;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.FileOpenerUtility;
-using Sage.Data.CRE.Marshal;
 using Sage.Formatting;
-using Sage.LS1.Core;
 using Sage.Windows.Forms.CRE.Controls;
 
 namespace Sage.Business.CRE.JobCost.Common

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Sage.Business.CRE.AccountsPayable.TaskIdentity;
+using static Sage.Business.CRE.AccountsPayable.TaskIdentity;
 
 namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 {

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using Sage.Data.CRE;
 using Sage.CRE300.Accounting;
 using System.Collections.Generic;
-using Sage.Data.CRE.Marshal;
-using Sage.Business.CRE.Marshal.TerminologyUtils.Interfaces;
 using Sage.Business.CRE.AccountsPayable;
 using TaskID = Sage.Business.CRE.AccountsPayable.TaskIdentity.TaskID;
 

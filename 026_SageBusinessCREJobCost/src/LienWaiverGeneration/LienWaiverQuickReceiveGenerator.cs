@@ -6,7 +6,6 @@ using Sage.CRE300.Accounting;
 using System.Windows.Forms;
 using Sage.CRE300.Accounting.Domain;
 using System.Runtime.InteropServices;
-using Sage.Business.CRE.JobCost.Interfaces.Common;
 using Sage.Data.CRE;
 
 namespace Sage.Business.CRE.JobCost.LienWaiverGeneration

@@ -35,3 +35,12 @@ CREATE TABLE "CTL_TS_FORMAT_FIELD" (
     "FFIELD" text,
     "FCODE" smallint
 );
+
+-- The company's custom lists: the values a field of a field code may take (ID, DESCRIPTION), one of
+-- them the default.
+CREATE TABLE "CTL_TS_CUSTOM_LIST" (
+    "FCODE" smallint,
+    "ID" smallint,
+    "DESCRIPTION" text,
+    "ISDEFAULT" boolean
+);

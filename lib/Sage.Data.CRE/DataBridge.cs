@@ -25,6 +25,7 @@ namespace Sage.Data.CRE
     {
         private const string DefaultConnection = "Host=localhost;Username=sage;Password=sage;Database=sage";
 
+        private readonly string m_companyFolder;
         private readonly NpgsqlConnection m_connection;
         private readonly Dictionary<string, List<string>> m_heldRecords = new Dictionary<string, List<string>>();
         private readonly Dictionary<string, List<KeyValuePair<string, Type>>> m_fields =
@@ -35,6 +36,7 @@ namespace Sage.Data.CRE
         /// </summary>
         public DataBridge(string companyFolder)
         {
+            m_companyFolder = companyFolder;
             m_connection = new NpgsqlConnection(ConnectionString(companyFolder));
             m_connection.Open();
         }
@@ -221,7 +223,8 @@ namespace Sage.Data.CRE
         /// <summary>
         /// Makes the tables of each record of the dictionary for the file (e.g. "new2" of JCT gives
         /// JCT_NEW2_TRANSACTION, JCT_NEW2_BATCH...), shaped like the dictionary's tables already in the
-        /// store; tables that exist are kept as they are.
+        /// store; tables that exist are kept as they are. The company folder, when it exists, gets the
+        /// file itself (empty: its records are the tables' rows).
         /// </summary>
         public void CreateFile(string fileName, string dictionary, int fileCode)
         {
@@ -257,6 +260,14 @@ namespace Sage.Data.CRE
                         WhereTranslator.QuoteName(prefix + record.Key), WhereTranslator.QuoteName(record.Value));
                     command.ExecuteNonQuery();
                 }
+            }
+            string folder = string.IsNullOrEmpty(m_companyFolder) ? null : m_companyFolder.Replace('\\', Path.DirectorySeparatorChar);
+            string file = Path.GetFileName(fileName.Replace('\\', '/'));
+            file = Path.HasExtension(file) ? file : file + "." + dictionary;
+            if (folder != null && Directory.Exists(folder)
+                && !Array.Exists(Directory.GetFiles(folder), existing => string.Equals(Path.GetFileName(existing), file, StringComparison.OrdinalIgnoreCase)))
+            {
+                File.WriteAllBytes(Path.Combine(folder, file), new byte[0]);
             }
         }
 

@@ -7,7 +7,6 @@ using Sage.Messaging;
 using Sage.Business.AOF;
 using Sage.Business.CRE.JobCost.Common;
 using Sage.Business.CRE;
-using Sage.Business.CRE;
 
 namespace Sage.Business.CRE.JobCost
 {

@@ -8,8 +8,11 @@
  * A method whose name starts with "." is called on the object that the last call without a dot
  * returned (for example an interface that a factory method hands out); a name that is a property
  * is read.
- * Arguments are converted to the parameter types (text, numbers, true/false, enum member names).
- * Each result is printed; the exit code is 0, or 1 when a call fails.
+ * Arguments are converted to the parameter types (text, numbers, true/false, enum member names);
+ * "new:<ProgId>" is a new object of that class, which the following ".Name" calls then go to (as the
+ * host hands its own objects in and reads them back); an out parameter takes any placeholder.
+ * Each result is printed, after the values of the call's ref and out parameters; the exit code is
+ * 0, or 1 when a call fails.
  */
 using System;
 using System.Collections.Generic;
@@ -21,6 +24,8 @@ namespace ComHost
 {
     internal static class Program
     {
+        private static object s_made;
+
         private static int Main(string[] args)
         {
             if (args.Length < 2)
@@ -53,6 +58,11 @@ namespace ComHost
                         returned = result;
                     }
                     Console.WriteLine("{0} = {1}", name, result);
+                    if (s_made != null)
+                    {
+                        returned = s_made;
+                        s_made = null;
+                    }
                     call.Clear();
                 }
                 return 0;
@@ -125,10 +135,21 @@ namespace ComHost
                         for (int i = 0; i < values.Length; i++)
                         {
                             Type parameterType = parameters[i].ParameterType;
-                            values[i] = parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
+                            parameterType = parameterType.IsByRef ? parameterType.GetElementType() : parameterType;
+                            values[i] = parameters[i].IsOut ? null
+                                : arguments[i].StartsWith("new:") ? s_made = Activator.CreateInstance(FindClass(arguments[i].Substring(4)))
+                                : parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
                                 : Convert.ChangeType(arguments[i], parameterType);
                         }
-                        return method.Invoke(target, values);
+                        object result = method.Invoke(target, values);
+                        for (int i = 0; i < values.Length; i++)
+                        {
+                            if (parameters[i].ParameterType.IsByRef)
+                            {
+                                Console.WriteLine("  {0} = {1}", parameters[i].Name, values[i]);
+                            }
+                        }
+                        return result;
                     }
                 }
                 PropertyInfo property = type.GetProperty(name);

@@ -10,7 +10,7 @@ using System.Data;
 using System.Windows.Forms;
 using Sage.UI.Help;
 using Sage.Business.MINOVIO.ServerMigrator;
-using Sage.Data.CRE.Connect;
+using HelpProvider = Sage.UI.Help.HelpProvider;
 
 namespace Sage.MINOVIO.ServerDataMigrator
 {

@@ -39,12 +39,16 @@ namespace Sage.IO
         }
 
         /// <summary>
-        /// True when the folder is one that a report may be saved in without UAC virtualisation:
-        /// the user's documents, the user's temp folder or the Windows temp folder, or a folder
-        /// under one of them.
+        /// True when the folder (or, for a file's path, the file's folder) is one that a report
+        /// may be saved in without UAC virtualisation: the user's documents, the user's temp folder
+        /// or the Windows temp folder, or a folder under one of them.
         /// </summary>
         public static bool IsValidNonVistaUACPath(string directory)
         {
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory) && Path.HasExtension(directory))
+            {
+                directory = Path.GetDirectoryName(Path.GetFullPath(directory));
+            }
             if (string.IsNullOrEmpty(directory) || !Directory.Exists(directory))
             {
                 return false;
@@ -107,6 +111,62 @@ namespace Sage.IO
             {
                 CopyDirectory(directory, Path.Combine(destinationDirectory, Path.GetFileName(directory)), overwrite);
             }
+        }
+
+        /// <summary>
+        /// True for a path that names a folder of a server: a UNC path (\\server\share…), and,
+        /// on a system whose paths have no UNC form, any rooted path (a server's share is a folder
+        /// of this machine there).
+        /// </summary>
+        public static bool IsPathUNC(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                return false;
+            }
+            return path.StartsWith(@"\\", StringComparison.Ordinal)
+                || (Path.DirectorySeparatorChar == '/' && path.StartsWith("/", StringComparison.Ordinal));
+        }
+
+        /// <summary>
+        /// The two parts joined with one separator between them.
+        /// </summary>
+        public static string Combine(string path1, string path2)
+        {
+            string first = path1 ?? string.Empty;
+            AddTrailingSeparator(ref first);
+            return first + StripLeadingSlash(path2 ?? string.Empty);
+        }
+
+        /// <summary>
+        /// Puts a separator at the start of the path when it has none.
+        /// </summary>
+        public static void AddLeadingSeparator(ref string path)
+        {
+            if (path == null || !(path.StartsWith("\\", StringComparison.Ordinal) || path.StartsWith("/", StringComparison.Ordinal)))
+            {
+                path = Path.DirectorySeparatorChar + (path ?? string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Puts a separator at the end of the path when it has none.
+        /// </summary>
+        public static void AddTrailingSeparator(ref string path)
+        {
+            if (path == null || !(path.EndsWith("\\", StringComparison.Ordinal) || path.EndsWith("/", StringComparison.Ordinal)))
+            {
+                path = (path ?? string.Empty) + Path.DirectorySeparatorChar;
+            }
+        }
+
+        /// <summary>
+        /// The name of the last folder of the path (with or without a trailing separator).
+        /// </summary>
+        public static string GetFolderName(string path)
+        {
+            string stripped = StripTrailingSlash(path ?? string.Empty);
+            return stripped.Substring(stripped.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         private static bool IsSameOrBelow(string path, string root)

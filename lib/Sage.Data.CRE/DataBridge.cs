@@ -21,10 +21,11 @@ namespace Sage.Data.CRE
     /// folder, SAGE_COMPANY_DB_&lt;FOLDER NAME&gt; (last folder name, upper case, other than letters and
     /// digits as "_"); without it the database of SAGE_PG_CONNECTION.
     /// </summary>
-    public sealed class DataBridge : IDataBridge, IDisposable
+    public sealed class DataBridge : IDataBridge, IDataBridgeKeys, IDisposable
     {
         private const string DefaultConnection = "Host=localhost;Username=sage;Password=sage;Database=sage";
 
+        private readonly string m_companyFolder;
         private readonly NpgsqlConnection m_connection;
         private readonly Dictionary<string, List<string>> m_heldRecords = new Dictionary<string, List<string>>();
         private readonly Dictionary<string, List<KeyValuePair<string, Type>>> m_fields =
@@ -35,6 +36,7 @@ namespace Sage.Data.CRE
         /// </summary>
         public DataBridge(string companyFolder)
         {
+            m_companyFolder = companyFolder;
             m_connection = new NpgsqlConnection(ConnectionString(companyFolder));
             m_connection.Open();
         }
@@ -221,7 +223,8 @@ namespace Sage.Data.CRE
         /// <summary>
         /// Makes the tables of each record of the dictionary for the file (e.g. "new2" of JCT gives
         /// JCT_NEW2_TRANSACTION, JCT_NEW2_BATCH...), shaped like the dictionary's tables already in the
-        /// store; tables that exist are kept as they are.
+        /// store; tables that exist are kept as they are. The company folder, when it exists, gets the
+        /// file itself (empty: its records are the tables' rows).
         /// </summary>
         public void CreateFile(string fileName, string dictionary, int fileCode)
         {
@@ -258,6 +261,29 @@ namespace Sage.Data.CRE
                     command.ExecuteNonQuery();
                 }
             }
+            string folder = string.IsNullOrEmpty(m_companyFolder) ? null : m_companyFolder.Replace('\\', Path.DirectorySeparatorChar);
+            string file = Path.GetFileName(fileName.Replace('\\', '/'));
+            file = Path.HasExtension(file) ? file : file + "." + dictionary;
+            if (folder != null && Directory.Exists(folder)
+                && !Array.Exists(Directory.GetFiles(folder), existing => string.Equals(Path.GetFileName(existing), file, StringComparison.OrdinalIgnoreCase)))
+            {
+                File.WriteAllBytes(Path.Combine(folder, file), new byte[0]);
+            }
+        }
+
+        /// <summary>
+        /// Keeps a key of the file up to date. The data store keeps every order of a table's records
+        /// itself, whatever keys the file's users want kept, so there is nothing to switch.
+        /// </summary>
+        public void ActivateKey(string dictionary, string fileName, int keyNumber)
+        {
+        }
+
+        /// <summary>
+        /// Stops keeping a key of the file up to date (see <see cref="ActivateKey"/>).
+        /// </summary>
+        public void DeactivateKey(string dictionary, string fileName, int keyNumber)
+        {
         }
 
         /// <summary>

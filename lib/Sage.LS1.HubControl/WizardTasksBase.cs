@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Sage.AOF;
 
 namespace Sage.Windows.Forms.Controls.HubControl
 {
@@ -16,6 +17,9 @@ namespace Sage.Windows.Forms.Controls.HubControl
 
         /// <summary>The task's entry in the hub's configuration file.</summary>
         public TaskProperties TaskProperties { get; set; }
+
+        /// <summary>The working set the task's wizard works in.</summary>
+        public WorkingSet WorkingSet { get; set; }
 
         /// <summary>The window the task shows while it runs, if any.</summary>
         public Form TaskControl { get; set; }

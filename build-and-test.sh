@@ -16,3 +16,6 @@ ${DISPLAY:+env} ${DISPLAY:-xvfb-run -a} mono "$packages/xunit.runner.console/2.9
 nunit_assemblies=(bin/Sage.Business.AOF.dll)
 SAGE_SHARED_CONFIG=/usr/share/Sage mono "$packages/nunit.consolerunner/3.22.0/tools/nunit3-console.exe" \
     --inprocess --noheader --work=bin "${nunit_assemblies[@]}"
+# 051's tests are NUnit 2 tests (TestFixtureSetUp): built apart, beside NUnit 2's framework, and run by its runner.
+mono "$packages/nunit.runners.net4/2.6.4/tools/nunit-console.exe" -nologo -noshadow -nothread -noresult \
+    tests/Sage.Configuration.NUnit/bin/Debug/net48/Sage.Configuration.Tests.dll

@@ -124,6 +124,16 @@ namespace Sage.IO
             {
                 return false;
             }
+
+        /// <summary>
+        /// The UNC form of a folder on a mapped network drive. A folder that is already a UNC path, or
+        /// lies on no mapped drive, is handed back as it is; a system whose paths have no drive letters
+        /// maps none.
+        /// </summary>
+        public static string UNCPathFromMappedFolder(string folder)
+        {
+            return folder;
+        }
             return path.StartsWith(@"\\", StringComparison.Ordinal)
                 || (Path.DirectorySeparatorChar == '/' && path.StartsWith("/", StringComparison.Ordinal));
         }

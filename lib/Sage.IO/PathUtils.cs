@@ -124,6 +124,9 @@ namespace Sage.IO
             {
                 return false;
             }
+            return path.StartsWith(@"\\", StringComparison.Ordinal)
+                || (Path.DirectorySeparatorChar == '/' && path.StartsWith("/", StringComparison.Ordinal));
+        }
 
         /// <summary>
         /// The UNC form of a folder on a mapped network drive. A folder that is already a UNC path, or
@@ -133,9 +136,6 @@ namespace Sage.IO
         public static string UNCPathFromMappedFolder(string folder)
         {
             return folder;
-        }
-            return path.StartsWith(@"\\", StringComparison.Ordinal)
-                || (Path.DirectorySeparatorChar == '/' && path.StartsWith("/", StringComparison.Ordinal));
         }
 
         /// <summary>

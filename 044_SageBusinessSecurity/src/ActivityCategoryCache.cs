@@ -235,7 +235,7 @@ namespace Sage.Business.Security
 
 			return CopyDRACacheToNewTable(
 				ResortDRAByDisplayOrder(
-				dtAllCategories.Select(ActivityCategoryClass.ParentActivityCategoryIdentifier + "=''")
+				dtAllCategories.Select("ISNULL(" + ActivityCategoryClass.ParentActivityCategoryIdentifier + ", '')=''")
 					));
 		}
 

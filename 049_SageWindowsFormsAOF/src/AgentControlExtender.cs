@@ -17,7 +17,7 @@ namespace Sage.Windows.Forms.AOF
 	[ProvideProperty("MappingName", typeof(Control))]
 	[ProvideProperty("TableName", typeof(Control))]
 	[ProvideProperty("SourceTableName", typeof(Control))]
-	public class AgentControlExtender : Component, IExtenderProvider
+	public class AgentControlExtender : Component, IExtenderProvider, ISupportInitialize
 	{
 		private readonly Hashtable _names = new Hashtable();
 		private ContainerControl _containerControl;
@@ -37,6 +37,14 @@ namespace Sage.Windows.Forms.AOF
 		{
 			get { return _containerControl; }
 			set { _containerControl = value; }
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 
 		public bool CanExtend(object extendee)

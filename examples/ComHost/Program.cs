@@ -8,7 +8,8 @@
  * A method whose name starts with "." is called on the object that the last call without a dot
  * returned (for example an interface that a factory method hands out); a name that is a property
  * is read.
- * Arguments are converted to the parameter types (text, numbers, true/false, enum member names).
+ * Arguments are converted to the parameter types (text, numbers, true/false, enum member names, window
+ * handles as numbers).
  * Each result is printed; the exit code is 0, or 1 when a call fails.
  */
 using System;
@@ -126,6 +127,7 @@ namespace ComHost
                         {
                             Type parameterType = parameters[i].ParameterType;
                             values[i] = parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
+                                : parameterType == typeof(IntPtr) ? new IntPtr(long.Parse(arguments[i]))
                                 : Convert.ChangeType(arguments[i], parameterType);
                         }
                         return method.Invoke(target, values);

@@ -134,10 +134,13 @@ namespace Sage.Windows.Forms.CompositeControls
                 _split.SplitterDistance = Math.Min(_defaultListWidth, Math.Max(0, _split.Width - 50));
             }
 
-            _newButton.Visible = DisplayAddButton && manager is INewRow;
-            _copyButton.Visible = DisplayCopyButton && manager is ICopyRow && !HideList;
-            _deleteButton.Visible = DisplayDeleteButton && manager is IDeleteRow && !HideList;
-            _toolStrip.Visible = _newButton.Visible || _copyButton.Visible || _deleteButton.Visible;
+            bool add = DisplayAddButton && manager is INewRow;
+            bool copy = DisplayCopyButton && manager is ICopyRow && !HideList;
+            bool delete = DisplayDeleteButton && manager is IDeleteRow && !HideList;
+            _newButton.Visible = add;
+            _copyButton.Visible = copy;
+            _deleteButton.Visible = delete;
+            _toolStrip.Visible = add || copy || delete;
             _saveButton.Visible = DisplaySaveButton && manager is ISave && details is IEditableDetails;
             _cancelButton.Visible = DisplayCancelButton || !HideList;
             _cancelButton.Text = HideList ? "&Cancel" : "&Close";

@@ -62,7 +62,10 @@ namespace Sage.Windows.Forms.CompositeControls
             DataView = view;
         }
 
-        /// <summary>The listed records; setting it keeps the selected record where it can.</summary>
+        /// <summary>
+        /// The listed records; setting it keeps the selected record selected where it can, without
+        /// telling of a change of selection.
+        /// </summary>
         public DataView DataView
         {
             get { return _view; }
@@ -74,15 +77,17 @@ namespace Sage.Windows.Forms.CompositeControls
                 {
                     _view = value;
                     _grid.DataSource = value;
+                    _selectedRow = null;
+                    int index = IndexOf(selected);
+                    if (index >= 0)
+                    {
+                        _grid.CurrentCell = _grid.Rows[index].Cells[0];
+                        _selectedRow = _view[index].Row;
+                    }
                 }
                 finally
                 {
                     _selecting = false;
-                }
-                _selectedRow = null;
-                if (selected != null)
-                {
-                    SelectRow(selected);
                 }
             }
         }

@@ -45,8 +45,11 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override decimal Clamp(decimal value) { return MinValue > (double)decimal.MinValue && value < (decimal)MinValue ? (decimal)MinValue : value; }
     }
 
-    public class IntegerTextBox : NumericTextBox
+    public class IntegerTextBox : NumericTextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public IntegerTextBox() { NumberDecimalDigits = 0; }
         public long MinValue { get; set; } = long.MinValue;
         public long MaxValue { get; set; } = long.MaxValue;

@@ -221,7 +221,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// A tree of <see cref="TreeNodeAdv"/> nodes: check boxes, load on demand, owner-drawn additions
     /// after a node's text (BeforeNodePaint), and cancelable selection and expansion.
     /// </summary>
-    public class TreeViewAdv : TreeView
+    public class TreeViewAdv : TreeView, ISupportInitialize
     {
         private TreeNodeAdvCollection _nodes;
         private bool _settingCheck;
@@ -269,6 +269,10 @@ namespace Syncfusion.Windows.Forms.Tools
             get { return base.SelectedNode as TreeNodeAdv; }
             set { base.SelectedNode = value; }
         }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
 
         public TreeNodeAdv GetNodeAtPoint(Point point)
         {

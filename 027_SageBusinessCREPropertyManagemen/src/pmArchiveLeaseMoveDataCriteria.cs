@@ -10,6 +10,7 @@ namespace Sage.Business.CRE.PropertyManagement.ArchiveLeases
 	using Sage.Data.CRE.PropertyManagement;
 	using Sage.ELNETIA.PropertyManagement.Public;
 	using Sage.Business.CRE;
+	using Sage.Business.CRE.MoveService;
 	using Sage.Data.AOF;
 
 	/// <summary>

@@ -18,6 +18,7 @@ namespace Sage.Data.AOF
     public abstract class ConnectionInfo : IConnectionInfo
     {
         private readonly string _dbType;
+        private ConnectionFlags _flags;
 
         protected ConnectionInfo(string dbType)
         {
@@ -34,9 +35,25 @@ namespace Sage.Data.AOF
             get { return GetConnectionString(); }
         }
 
+        /// <summary>Sets or clears an option of the connections of this description.</summary>
+        public void SetFlag(ConnectionFlags flag, bool value)
+        {
+            _flags = value ? _flags | flag : _flags & ~flag;
+        }
+
         /// <summary>A new description of the same kind.</summary>
         protected abstract IConnectionInfo CreateType();
 
         protected abstract string GetConnectionString();
+    }
+
+    /// <summary>Options of a connection description.</summary>
+    [System.Flags]
+    public enum ConnectionFlags
+    {
+        None = 0,
+
+        /// <summary>Check that the data files are of the version that the program reads.</summary>
+        DoCompatibilityCheck = 1
     }
 }

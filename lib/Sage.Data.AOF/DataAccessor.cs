@@ -33,15 +33,19 @@
  * Reads return the first result set (IDataReader) as a DataTable inside a new DataSet; writes return
  * the records-affected count (ExecuteNonQuery). Values always go to the store as parameters.
  *
- * Write commands of a read: a table read by a command of a command group is written back through the
- * insert, update and delete commands that the store's connection works out from the read command
- * (IWriteCommandProvider; the company-data connection gives its procedures' own commands).
+ * Write commands of a read: a table read by a command is written back through the insert, update and
+ * delete commands that the store's connection works out from the read command (IWriteCommandProvider;
+ * the company-data connection gives its procedures' own commands); on another store, those that the
+ * provider's command builder makes from the read (a plain SQL select of one table with a primary key).
+ * On PostgreSQL, "select top N ..." (the SQL Server form that some reads keep) is run as
+ * "select ... limit N".
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -65,6 +69,8 @@ namespace Sage.Data.AOF
         private static readonly Regex SpecPattern = new Regex(
             @"\[!(?<type>\w+):(?:(?<column>[^:\]]+):(?<version>\w+):)?(?<name>@\w+)\]", RegexOptions.Compiled);
         private static readonly Regex CallPattern = new Regex(@"^\s*call\s", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex TopPattern = new Regex(
+            @"^\s*select\s+top\s+(?<count>\d+)\s+(?<rest>.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
         private static readonly Regex ProcedurePattern = new Regex(
             @"^\s*call\s+(?:\[?dbo\]?\.)?\[?(?<name>[A-Za-z_][\w]*)\]?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
@@ -126,6 +132,11 @@ namespace Sage.Data.AOF
             return GetDataTable(command, workingSet).DataSet;
         }
 
+        public int ExecuteNonQueryCommand(string command)
+        {
+            return ExecuteNonQueryCommand(command, null);
+        }
+
         /// <summary>
         /// Runs a write and returns the number of records it affected.
         /// </summary>
@@ -141,14 +152,33 @@ namespace Sage.Data.AOF
         /// </summary>
         public void UpdateFromDataTable(string commandGroup, string command, DataTable table, WorkingSet workingSet)
         {
-            string read = GetCommandText(commandGroup, command);
+            UpdateFromDataTable(GetCommandText(commandGroup, command), table, workingSet);
+        }
+
+        public void UpdateFromDataTable(string commandGroup, string command, DataTable table)
+        {
+            UpdateFromDataTable(commandGroup, command, table, null);
+        }
+
+        /// <summary>
+        /// Writes the added, modified and deleted rows of a table that the read command (its text)
+        /// read, through the write commands worked out from that read command (see the contract above).
+        /// </summary>
+        public void UpdateFromDataTable(string readCommand, DataTable table)
+        {
+            UpdateFromDataTable(readCommand, table, null);
+        }
+
+        private void UpdateFromDataTable(string read, DataTable table, WorkingSet workingSet)
+        {
             Hashtable commands = new Hashtable();
             try
             {
                 IWriteCommandProvider store = _provider.Open() as IWriteCommandProvider;
                 if (store == null)
                 {
-                    throw new NotSupportedException(string.Format("The store of '{0}' works out no write commands.", _connectionInfo.DBType));
+                    UpdateThroughCommandBuilder(read, table, workingSet);
+                    return;
                 }
                 commands["InsertCmd"] = store.WriteCommand(read, DataRowState.Added);
                 commands["UpdateCmd"] = store.WriteCommand(read, DataRowState.Modified);
@@ -159,6 +189,50 @@ namespace Sage.Data.AOF
                 FreeConnection();
             }
             UpdateFromDataTable(commands, table, workingSet, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted);
+        }
+
+        /// <summary>
+        /// Writes the table's changes with the commands that the provider's command builder makes from
+        /// the read (rows matched on the table's primary key).
+        /// </summary>
+        private void UpdateThroughCommandBuilder(string read, DataTable table, WorkingSet workingSet)
+        {
+            DbConnection connection = _provider.Open() as DbConnection;
+            DbProviderFactory factory = connection == null ? null : DbProviderFactories.GetFactory(connection);
+            if (factory == null)
+            {
+                throw new NotSupportedException(string.Format("The store of '{0}' works out no write commands.", _connectionInfo.DBType));
+            }
+            using (DbDataAdapter adapter = factory.CreateDataAdapter())
+            using (DbCommandBuilder builder = factory.CreateCommandBuilder())
+            {
+                adapter.SelectCommand = connection.CreateCommand();
+                adapter.SelectCommand.Transaction = _transaction as DbTransaction;
+                Prepare(adapter.SelectCommand, read, workingSet, null, DataRowVersion.Current);
+                builder.DataAdapter = adapter;
+                builder.ConflictOption = ConflictOption.OverwriteChanges;
+                adapter.InsertCommand = builder.GetInsertCommand(true);
+                adapter.UpdateCommand = builder.GetUpdateCommand(true);
+                adapter.DeleteCommand = builder.GetDeleteCommand(true);
+                foreach (DbCommand command in new DbCommand[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand })
+                {
+                    command.Transaction = _transaction as DbTransaction;
+                }
+                adapter.AcceptChangesDuringUpdate = _transaction == null;
+                List<DataRow> changed = new List<DataRow>();
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState != DataRowState.Unchanged)
+                    {
+                        changed.Add(row);
+                    }
+                }
+                adapter.Update(changed.ToArray());
+                if (_transaction != null)
+                {
+                    _writtenInTransaction.AddRange(changed);
+                }
+            }
         }
 
         /// <summary>
@@ -441,6 +515,11 @@ namespace Sage.Data.AOF
                 }
                 return isCall ? string.Empty : name;
             });
+            Match top = isCall || !IsPostgreSql ? Match.Empty : TopPattern.Match(text);
+            if (top.Success)
+            {
+                text = string.Format("select {0} limit {1}", top.Groups["rest"].Value, top.Groups["count"].Value);
+            }
             if (isCall)
             {
                 text = Regex.Replace(text, @"[\s,]+$", string.Empty);

@@ -31,7 +31,7 @@ namespace Enterprise.Tests
         /// Puts a record into the table as the record files hold them: the fields named get their
         /// values, the others the empty value of their type.
         /// </summary>
-        private static void PutIn(string table, params object[] values)
+        internal static void PutIn(string table, params object[] values)
         {
             using (DataBridge bridge = CompanyData.Open())
             {

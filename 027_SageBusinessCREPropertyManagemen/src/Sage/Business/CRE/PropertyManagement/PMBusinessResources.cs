@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using System.Reflection;
-using Sage.Business.CRE.FormattingService;
 namespace Sage.Business.CRE.PropertyManagement
 {
 	public class PMBusinessResources
@@ -18,7 +17,7 @@ namespace Sage.Business.CRE.PropertyManagement
 		}
 		
 		[System.CLSCompliant(false)]
-		public string GetPMString(string id, ref FormattingService.FormattingService formattingSrvc)
+		public string GetPMString(string id, ref FormattingService formattingSrvc)
 		{
             string str = _resources.GetString(id);
             return formattingSrvc.ReplaceDescriptions(str);
@@ -34,18 +33,18 @@ namespace Sage.Business.CRE.PropertyManagement
 	        return this.TSFieldCodesFormat.ReplaceRawDescriptions(stringWithTSFieldCodes);
 		}
 
-		private FormattingService.FormattingService TSFieldCodesFormat
+		private FormattingService TSFieldCodesFormat
 		{
 		  get
 		  {
 		    if (this._fs == null)
 		    {
-		      this._fs = new FormattingService.FormattingService();
+		      this._fs = new FormattingService();
 		    }
 		    return this._fs;
 		  }
 		}
 
-		private FormattingService.FormattingService _fs;
+		private FormattingService _fs;
 	}
 }

@@ -1,4 +1,5 @@
 using Sage.Logging;
+using Sage.MINOVIO.ApplicationAccessor;
 
 namespace Sage.GoldInterop
 {
@@ -18,6 +19,12 @@ namespace Sage.GoldInterop
             entry.LogType = LogType.Error;
             entry.Severity = LogSeverity.Error;
             entry.Create();
+        }
+
+        /// <summary>True when the application (abbreviation) is installed in the session's company.</summary>
+        public static bool IsAppInstalled(string abbreviation)
+        {
+            return ApplicationAccessor.IsApplicationInstalled(abbreviation);
         }
     }
 }

@@ -9,6 +9,7 @@ using Sage.Windows.Forms.CRE.ServiceManagement.ArchiveWizard.TextBox;
 using Sage.Business.CRE;
 using Sage.Business.CRE.ServiceManagement.Archive;
 using Syncfusion.Windows.Forms.Tools;
+using IntegerTextBox = Sage.Windows.Forms.CRE.ServiceManagement.ArchiveWizard.TextBox.IntegerTextBox;
 
 
 namespace Sage.Windows.Forms.CRE.ServiceManagement.ArchiveWizard

@@ -25,9 +25,7 @@ using MessageBox = System.Windows.Forms.MessageBox;
 using Sage.AOF;
 using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.Controls;
-using Sage.Windows.Forms.Validation;
 using Sage.Windows.Forms.SyncfusionExtensions;
-using Sage.Windows.Forms.Elements;
 
 namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases {
     /// <summary>

@@ -17,19 +17,15 @@ using System.ComponentModel.Design;
 using System.Timers;
 
 using Sage.AOF;
-using Sage.AptLease.Business.PropertyManagement;
-using Sage.AptLease.ArchiveWizard;
 using Sage.Business.CRE.PropertyManagement;
 using Sage.Business.CRE.PropertyManagement.ArchiveLeases;
 using Sage.Data.CRE;
 using Sage.Data.AOF;
 using Sage.Windows.Forms.CompositeControls;
 using Sage.Windows.Forms.AOF;
-using Sage.Windows.Forms.SyncFusionExtensions;
 using Sage.Business.CRE;
 using Sage.Windows.Forms.CRE.ArchiveWizard;
 using Sage.Diagnostics;
-using Sage.Business.CRE.AppDataServices;
 
 namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
 {

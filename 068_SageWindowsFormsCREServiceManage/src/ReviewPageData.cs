@@ -47,17 +47,7 @@ namespace Sage.Windows.Forms.CRE.ServiceManagement.ArchiveWizard
             StringBuilder text = new StringBuilder();
             foreach (string part in parts)
             {
-                string line = string.Empty;
-                foreach (string word in new FormattingService().ReplaceDescriptions(part).Split(' '))
-                {
-                    if (line.Length > 0 && line.Length + 1 + word.Length > lineLength)
-                    {
-                        text.AppendLine(line);
-                        line = string.Empty;
-                    }
-                    line = line.Length == 0 ? word : line + " " + word;
-                }
-                text.AppendLine(line);
+                ReviewText.AppendWrapped(text, new FormattingService().ReplaceDescriptions(part), lineLength);
             }
             return text.ToString();
         }

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Sage.Windows.Forms.CRE.ArchiveWizard
+namespace Sage.Windows.Forms.CRE
 {
     /// <summary>
     /// Makes sure that the data files a page is about to work on can be opened in the company folder,

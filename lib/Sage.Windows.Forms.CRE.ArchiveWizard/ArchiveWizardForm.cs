@@ -16,7 +16,7 @@ namespace Sage.Windows.Forms.CRE.ArchiveWizard
     /// and the pages (<c>&lt;Page Assembly="x.dll" Type=".."/&gt;</c>, each made with the working set). The
     /// wizard also holds "IJournal" (<see cref="Journal"/>) and "PMDataAccessibilityChecker" (the session's
     /// company folder). After the last page it shows the criteria ("IReviewPage"); Finish runs the move
-    /// engine on the working set and shows the journal.
+    /// engine on the working set and shows the journal: the criteria as the pages described them, then its lines.
     /// </summary>
     public class ArchiveWizardForm : Form
     {
@@ -106,7 +106,7 @@ namespace Sage.Windows.Forms.CRE.ArchiveWizard
                 _journal.Lines.Add("The move stopped: " + e.Message);
             }
             Cursor = Cursors.Default;
-            _review.Lines = new List<string>(_journal.Lines).ToArray();
+            _review.Text = (_journal.CriteriaDescription ?? string.Empty) + Environment.NewLine + string.Join(Environment.NewLine, _journal.Lines);
             _cancel.Text = "Close";
         }
 

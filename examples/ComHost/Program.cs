@@ -8,17 +8,11 @@
  * A method whose name starts with "." is called on the object that the last call without a dot
  * returned (for example an interface that a factory method hands out); a name that is a property
  * is read.
-<<<<<<< HEAD
- * Arguments are converted to the parameter types (text, numbers, true/false, enum member names);
- * "new:<ProgId>" is a new object of that class, which the following ".Name" calls then go to (as the
- * host hands its own objects in and reads them back); an out parameter takes any placeholder.
- * Each result is printed, after the values of the call's ref and out parameters; the exit code is
- * 0, or 1 when a call fails.
-=======
  * Arguments are converted to the parameter types (text, numbers, true/false, enum member names, window
- * handles as numbers).
- * Each result is printed; the exit code is 0, or 1 when a call fails.
->>>>>>> i17
+ * handles as numbers); "new:<ProgId>" is a new object of that class, which the following ".Name" calls
+ * then go to (as the host hands its own objects in and reads them back); an out parameter takes any
+ * placeholder. Each result is printed, after the values of the call's ref and out parameters; the exit
+ * code is 0, or 1 when a call fails.
  */
 using System;
 using System.Collections.Generic;
@@ -141,15 +135,11 @@ namespace ComHost
                         for (int i = 0; i < values.Length; i++)
                         {
                             Type parameterType = parameters[i].ParameterType;
-<<<<<<< HEAD
                             parameterType = parameterType.IsByRef ? parameterType.GetElementType() : parameterType;
                             values[i] = parameters[i].IsOut ? null
                                 : arguments[i].StartsWith("new:") ? s_made = Activator.CreateInstance(FindClass(arguments[i].Substring(4)))
                                 : parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
-=======
-                            values[i] = parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
                                 : parameterType == typeof(IntPtr) ? new IntPtr(long.Parse(arguments[i]))
->>>>>>> i17
                                 : Convert.ChangeType(arguments[i], parameterType);
                         }
                         object result = method.Invoke(target, values);

@@ -32,12 +32,20 @@
  * - Any other text is plain SQL: each spec is replaced by its "@name" placeholder in place.
  * Reads return the first result set (IDataReader) as a DataTable inside a new DataSet; writes return
  * the records-affected count (ExecuteNonQuery). Values always go to the store as parameters.
+ *
+ * Write commands of a read: a table read by a command is written back through the insert, update and
+ * delete commands that the store's connection works out from the read command (IWriteCommandProvider;
+ * the company-data connection gives its procedures' own commands); on another store, those that the
+ * provider's command builder makes from the read (a plain SQL select of one table with a primary key).
+ * On PostgreSQL, "select top N ..." (the SQL Server form that some reads keep) is run as
+ * "select ... limit N".
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -61,6 +69,8 @@ namespace Sage.Data.AOF
         private static readonly Regex SpecPattern = new Regex(
             @"\[!(?<type>\w+):(?:(?<column>[^:\]]+):(?<version>\w+):)?(?<name>@\w+)\]", RegexOptions.Compiled);
         private static readonly Regex CallPattern = new Regex(@"^\s*call\s", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex TopPattern = new Regex(
+            @"^\s*select\s+top\s+(?<count>\d+)\s+(?<rest>.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
         private static readonly Regex ProcedurePattern = new Regex(
             @"^\s*call\s+(?:\[?dbo\]?\.)?\[?(?<name>[A-Za-z_][\w]*)\]?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
@@ -72,6 +82,7 @@ namespace Sage.Data.AOF
 
         private readonly IConnectionInfo _connectionInfo;
         private readonly DataProvider _provider;
+        private readonly List<DataRow> _writtenInTransaction = new List<DataRow>();
         private IDbTransaction _transaction;
 
         public DataAccessor(IConnectionInfo connectionInfo)
@@ -121,6 +132,11 @@ namespace Sage.Data.AOF
             return GetDataTable(command, workingSet).DataSet;
         }
 
+        public int ExecuteNonQueryCommand(string command)
+        {
+            return ExecuteNonQueryCommand(command, null);
+        }
+
         /// <summary>
         /// Runs a write and returns the number of records it affected.
         /// </summary>
@@ -130,10 +146,100 @@ namespace Sage.Data.AOF
         }
 
         /// <summary>
+        /// Writes the added, modified and deleted rows of a table that the command of the command group
+        /// read, through the write commands that the store works out from that read command (see the
+        /// contract above).
+        /// </summary>
+        public void UpdateFromDataTable(string commandGroup, string command, DataTable table, WorkingSet workingSet)
+        {
+            UpdateFromDataTable(GetCommandText(commandGroup, command), table, workingSet);
+        }
+
+        public void UpdateFromDataTable(string commandGroup, string command, DataTable table)
+        {
+            UpdateFromDataTable(commandGroup, command, table, null);
+        }
+
+        /// <summary>
+        /// Writes the added, modified and deleted rows of a table that the read command (its text)
+        /// read, through the write commands worked out from that read command (see the contract above).
+        /// </summary>
+        public void UpdateFromDataTable(string readCommand, DataTable table)
+        {
+            UpdateFromDataTable(readCommand, table, null);
+        }
+
+        private void UpdateFromDataTable(string read, DataTable table, WorkingSet workingSet)
+        {
+            Hashtable commands = new Hashtable();
+            try
+            {
+                IWriteCommandProvider store = _provider.Open() as IWriteCommandProvider;
+                if (store == null)
+                {
+                    UpdateThroughCommandBuilder(read, table, workingSet);
+                    return;
+                }
+                commands["InsertCmd"] = store.WriteCommand(read, DataRowState.Added);
+                commands["UpdateCmd"] = store.WriteCommand(read, DataRowState.Modified);
+                commands["DeleteCmd"] = store.WriteCommand(read, DataRowState.Deleted);
+            }
+            finally
+            {
+                FreeConnection();
+            }
+            UpdateFromDataTable(commands, table, workingSet, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted);
+        }
+
+        /// <summary>
+        /// Writes the table's changes with the commands that the provider's command builder makes from
+        /// the read (rows matched on the table's primary key).
+        /// </summary>
+        private void UpdateThroughCommandBuilder(string read, DataTable table, WorkingSet workingSet)
+        {
+            DbConnection connection = _provider.Open() as DbConnection;
+            DbProviderFactory factory = connection == null ? null : DbProviderFactories.GetFactory(connection);
+            if (factory == null)
+            {
+                throw new NotSupportedException(string.Format("The store of '{0}' works out no write commands.", _connectionInfo.DBType));
+            }
+            using (DbDataAdapter adapter = factory.CreateDataAdapter())
+            using (DbCommandBuilder builder = factory.CreateCommandBuilder())
+            {
+                adapter.SelectCommand = connection.CreateCommand();
+                adapter.SelectCommand.Transaction = _transaction as DbTransaction;
+                Prepare(adapter.SelectCommand, read, workingSet, null, DataRowVersion.Current);
+                builder.DataAdapter = adapter;
+                builder.ConflictOption = ConflictOption.OverwriteChanges;
+                adapter.InsertCommand = builder.GetInsertCommand(true);
+                adapter.UpdateCommand = builder.GetUpdateCommand(true);
+                adapter.DeleteCommand = builder.GetDeleteCommand(true);
+                foreach (DbCommand command in new DbCommand[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand })
+                {
+                    command.Transaction = _transaction as DbTransaction;
+                }
+                adapter.AcceptChangesDuringUpdate = _transaction == null;
+                List<DataRow> changed = new List<DataRow>();
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState != DataRowState.Unchanged)
+                    {
+                        changed.Add(row);
+                    }
+                }
+                adapter.Update(changed.ToArray());
+                if (_transaction != null)
+                {
+                    _writtenInTransaction.AddRange(changed);
+                }
+            }
+        }
+
+        /// <summary>
         /// Writes the rows of the table in the given states: added rows through commands["InsertCmd"],
         /// modified ones through "UpdateCmd", deleted ones through "DeleteCmd", each row's values
-        /// bound by its specs, the working set's for the rest. A written row's changes are accepted.
-        /// A state without its command is skipped.
+        /// bound by its specs, the working set's for the rest. A written row's changes are accepted,
+        /// inside a transaction when it commits. A state without its command is skipped.
         /// </summary>
         public void UpdateFromDataTable(Hashtable commands, DataTable table, WorkingSet workingSet, DataViewRowState rowState)
         {
@@ -157,7 +263,14 @@ namespace Sage.Data.AOF
                 }
                 DataRowVersion current = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
                 Run(command, workingSet, row, current, dbCommand => dbCommand.ExecuteNonQuery());
-                row.AcceptChanges();
+                if (_transaction == null)
+                {
+                    row.AcceptChanges();
+                }
+                else
+                {
+                    _writtenInTransaction.Add(row);
+                }
             }
         }
 
@@ -335,11 +448,17 @@ namespace Sage.Data.AOF
             }
             IDbTransaction transaction = _transaction;
             _transaction = null;
+            List<DataRow> written = new List<DataRow>(_writtenInTransaction);
+            _writtenInTransaction.Clear();
             try
             {
                 if (commit)
                 {
                     transaction.Commit();
+                    foreach (DataRow row in written)
+                    {
+                        row.AcceptChanges();
+                    }
                 }
                 else
                 {
@@ -396,6 +515,11 @@ namespace Sage.Data.AOF
                 }
                 return isCall ? string.Empty : name;
             });
+            Match top = isCall || !IsPostgreSql ? Match.Empty : TopPattern.Match(text);
+            if (top.Success)
+            {
+                text = string.Format("select {0} limit {1}", top.Groups["rest"].Value, top.Groups["count"].Value);
+            }
             if (isCall)
             {
                 text = Regex.Replace(text, @"[\s,]+$", string.Empty);
@@ -513,6 +637,19 @@ namespace Sage.Data.AOF
             }
             return false;
         }
+    }
+
+    /// <summary>
+    /// A connection of a store that works out the commands writing the rows that a read command
+    /// returned (see the contract in DataAccessor).
+    /// </summary>
+    public interface IWriteCommandProvider
+    {
+        /// <summary>
+        /// The command that writes a row of the state (added, modified or deleted) back to where the
+        /// read command read it from; null when the store has none.
+        /// </summary>
+        string WriteCommand(string readCommand, DataRowState state);
     }
 
     /// <summary>

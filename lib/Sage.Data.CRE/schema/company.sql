@@ -21,3 +21,26 @@ CREATE TABLE "CTL_TS_COMPANY_INFORMATION" (
     "DATAFID" text,
     "DFDESC" text
 );
+
+-- The company's formatting of code fields: the sections of each field code (FLEN characters each, in
+-- order), and the fields that hold a code of a field code.
+CREATE TABLE "CTL_TS_FORMAT_SECTION" (
+    "FCODE" smallint,
+    "FSECT" smallint,
+    "FLEN" smallint
+);
+
+CREATE TABLE "CTL_TS_FORMAT_FIELD" (
+    "FTABLE" text,
+    "FFIELD" text,
+    "FCODE" smallint
+);
+
+-- The company's custom lists: the values a field of a field code may take (ID, DESCRIPTION), one of
+-- them the default.
+CREATE TABLE "CTL_TS_CUSTOM_LIST" (
+    "FCODE" smallint,
+    "ID" smallint,
+    "DESCRIPTION" text,
+    "ISDEFAULT" boolean
+);

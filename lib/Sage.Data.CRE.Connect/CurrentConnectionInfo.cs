@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Sage.Data.AOF;
 
 namespace Sage.Data.CRE
 {
@@ -14,6 +15,18 @@ namespace Sage.Data.CRE
         public static AccountingConnectionInfo GetAccountingInfo()
         {
             return CRESessionFactory.GetCRESession().CompanyDataFolderConnection;
+        }
+
+        /// <summary>
+        /// The service-management database of the company: the server SAGE_SM_SERVER (default: the host of
+        /// SAGE_PG_CONNECTION) and the data source name SAGE_SM_DSN (default "SM"); its history is the
+        /// database of the same name with "H".
+        /// </summary>
+        public static IConnectionInfo GetSMConnectionInfo()
+        {
+            string server = Sage.Configuration.LibraryManager.Setting("SAGE_SM_SERVER")
+                ?? new Npgsql.NpgsqlConnectionStringBuilder(DataBridge.ConnectionString(null)).Host;
+            return new SMConnectionInfo(server, Sage.Configuration.LibraryManager.Setting("SAGE_SM_DSN") ?? "SM");
         }
 
         /// <summary>Makes the connection's company folder, user and password the session's.</summary>
@@ -73,6 +86,49 @@ namespace Sage.Data.CRE
             {
                 s_openFiles.Remove(fileNumber);
             }
+        }
+    }
+}
+
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// The service-management database of a server and data source name: a database of the data store
+    /// (SAGE_PG_CONNECTION with the server as its host and the data source name as its database).
+    /// </summary>
+    public class SMConnectionInfo : ConnectionInfo
+    {
+        private readonly string _serverName;
+        private readonly string _serverDSN;
+
+        public SMConnectionInfo(string serverName, string serverDSN)
+            : base(DataAccessor.SystemDBType)
+        {
+            _serverName = serverName;
+            _serverDSN = serverDSN;
+        }
+
+        public string ServerName
+        {
+            get { return _serverName; }
+        }
+
+        public string ServerDSN
+        {
+            get { return _serverDSN; }
+        }
+
+        protected override IConnectionInfo CreateType()
+        {
+            return new SMConnectionInfo(_serverName, _serverDSN);
+        }
+
+        protected override string GetConnectionString()
+        {
+            Npgsql.NpgsqlConnectionStringBuilder builder = new Npgsql.NpgsqlConnectionStringBuilder(DataBridge.ConnectionString(null));
+            builder.Host = _serverName;
+            builder.Database = _serverDSN;
+            return builder.ConnectionString;
         }
     }
 }

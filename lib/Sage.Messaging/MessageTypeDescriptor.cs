@@ -73,10 +73,21 @@ namespace Sage.Messaging
             get { return _name; }
         }
 
+        /// <summary>
+        /// The id of the message. A descriptor made without a type name takes the id as its name too,
+        /// as the callers that name a message by its id expect.
+        /// </summary>
         public string MessageId
         {
             get { return _messageId; }
-            set { _messageId = value; }
+            set
+            {
+                _messageId = value;
+                if (string.IsNullOrEmpty(_name))
+                {
+                    _name = value;
+                }
+            }
         }
 
         public string ExtendedXml

@@ -5,12 +5,14 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Sage.AOF;
 using Sage.Business.CRE.AccountsPayable;
 using Sage.Business.CRE.JobCost;
 using Sage.Business.CRE.JobCost.LienWaiverGeneration;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
 using Sage.Data.CRE;
+using Sage.Messaging;
 using Xunit;
 using TaskID = Sage.Business.CRE.AccountsPayable.TaskIdentity.TaskID;
 
@@ -286,6 +288,47 @@ namespace Enterprise.Tests
             string value;
             parser.GetAttribute("name", out value);
             Assert.Equal("Smith", value);
+        }
+
+        [Fact]
+        public void InvoiceEventsOfATransactionReachTheServerBoardsTargetsAtCommit()
+        {
+            PayableInvoiceTarget target = new PayableInvoiceTarget();
+            target.Activate(new TaskSession());
+            PayableInvoicesEventBroadcaster broadcaster = new PayableInvoicesEventBroadcaster();
+            bool ok;
+            string error;
+            broadcaster.Init("4711", "secret", false, out ok, out error);
+            CRESessionFactory.GetCRESession().Password = null;
+            Assert.True(ok, error);
+            broadcaster.IsServiceHostAvailable(out ok, out error);
+            Assert.True(ok, error);
+            broadcaster.StartTransaction();
+            broadcaster.InvoiceCreated("Entered", Vendor, "I-1", "", "");
+            Assert.Null(target.Received);
+            // The desktop's thread, which has no synchronization context: the board delivers at once.
+            System.Threading.Thread desktop = new System.Threading.Thread(broadcaster.CommitTransaction);
+            desktop.Start();
+            desktop.Join();
+            target.Dispose();
+            Assert.Contains("Vendor=\"" + Vendor + "\"", target.Received);
+            Assert.Contains("EventType=\"Entered\"", target.Received);
+            Assert.Contains("DataConnectionURL=\"" + Folder + "\"", target.Received);
+            Assert.False(string.IsNullOrEmpty(target.Password) || target.Password == "secret");
+        }
+
+        /// <summary>A listener of the server board, as Document Management would be.</summary>
+        [AgentTargets("PayableInvoiceCreated", WorkingSetScope.System)]
+        public class PayableInvoiceTarget : Agent
+        {
+            public string Received;
+            public string Password;
+
+            private void PayableInvoiceCreated(IMessageTypeDescriptorReader reader, object argument)
+            {
+                Received = reader.Xml;
+                Password = (string)argument;
+            }
         }
     }
 }

@@ -223,16 +223,19 @@ namespace Sage.Data.CRE
         /// <summary>
         /// Makes the tables of each record of the dictionary for the file (e.g. "new2" of JCT gives
         /// JCT_NEW2_TRANSACTION, JCT_NEW2_BATCH...), shaped like the dictionary's tables already in the
-        /// store; tables that exist are kept as they are. The company folder, when it exists, gets the
-        /// file itself (empty: its records are the tables' rows).
+        /// store; tables that exist are kept as they are. A record that a file holds once (its table is
+        /// commented "control record" in the schema) is there from the start, with no values. The
+        /// company folder, when it exists, gets the file itself (empty: its records are the tables' rows).
         /// </summary>
         public void CreateFile(string fileName, string dictionary, int fileCode)
         {
             string prefix = (dictionary + "_" + Path.GetFileNameWithoutExtension(fileName.Replace('\\', '/')) + "_").ToUpperInvariant();
             SortedDictionary<string, string> templates = new SortedDictionary<string, string>();
+            List<string> controlRecords = new List<string>();
             using (NpgsqlCommand command = m_connection.CreateCommand())
             {
-                command.CommandText = "SELECT table_name FROM information_schema.tables WHERE table_schema = current_schema() "
+                command.CommandText = "SELECT table_name, obj_description(to_regclass(quote_ident(table_name)), 'pg_class') = 'control record' "
+                    + "FROM information_schema.tables WHERE table_schema = current_schema() "
                     + "AND starts_with(table_name, @dictionary) ORDER BY table_name";
                 command.Parameters.AddWithValue("dictionary", dictionary.ToUpperInvariant() + "_");
                 using (NpgsqlDataReader reader = command.ExecuteReader())
@@ -244,6 +247,10 @@ namespace Sage.Data.CRE
                         if (fileEnd > 0 && !templates.ContainsKey(name.Substring(fileEnd + 1)))
                         {
                             templates.Add(name.Substring(fileEnd + 1), name);
+                        }
+                        if (fileEnd > 0 && !reader.IsDBNull(1) && reader.GetBoolean(1))
+                        {
+                            controlRecords.Add(name.Substring(fileEnd + 1));
                         }
                     }
                 }
@@ -259,6 +266,11 @@ namespace Sage.Data.CRE
                     command.CommandText = string.Format("CREATE TABLE IF NOT EXISTS {0} (LIKE {1} INCLUDING ALL)",
                         WhereTranslator.QuoteName(prefix + record.Key), WhereTranslator.QuoteName(record.Value));
                     command.ExecuteNonQuery();
+                    if (controlRecords.Contains(record.Key))
+                    {
+                        command.CommandText = string.Format("INSERT INTO {0} SELECT WHERE NOT EXISTS (SELECT 1 FROM {0})", WhereTranslator.QuoteName(prefix + record.Key));
+                        command.ExecuteNonQuery();
+                    }
                 }
             }
             string folder = string.IsNullOrEmpty(m_companyFolder) ? null : m_companyFolder.Replace('\\', Path.DirectorySeparatorChar);

@@ -2,6 +2,7 @@
 -- One table per record of a company data file, named DICTIONARY_FILE_RECORD as the stored procedures
 -- name it; fields and types as the procedures read and write them. The tables of one record in other
 -- files (NEW/CURRENT/HISTORY, ARCHIVE) have the same fields; run-time files are made like them.
+-- A record that a file holds once is commented 'control record': a file made gets it, with no values.
 
 CREATE TABLE "JCM_MASTER_CATEGORY" (
     "CJOB" text,
@@ -137,10 +138,12 @@ CREATE TABLE "JCM_MASTER_JC_COST_CONTROLS" (
     "RLSON" boolean,
     "IMPCUD" boolean
 );
+COMMENT ON TABLE "JCM_MASTER_JC_COST_CONTROLS" IS 'control record';
 
 CREATE TABLE "JCM_MASTER_JC_PROCESSING_CONTROLS" (
     "LASTBAT" text
 );
+COMMENT ON TABLE "JCM_MASTER_JC_PROCESSING_CONTROLS" IS 'control record';
 
 CREATE TABLE "JCM_MASTER_JOB" (
     "JOB" text,
@@ -255,6 +258,7 @@ CREATE TABLE "JCT_NEW_BATCH" (
 CREATE TABLE "JCT_NEW_GENERAL" (
     "LASTRUN" uint4
 );
+COMMENT ON TABLE "JCT_NEW_GENERAL" IS 'control record';
 
 CREATE TABLE "JCT_CURRENT_TRANSACTION" (
     "TJOB" text,

@@ -33,7 +33,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
                 var formattingService = new FormattingService();
                 var text = formattingService.ReplaceDescriptions(string.Format(stringTable.JOB_NOT_FOUND_FORMAT, jobId));
                 var cColEx = new RowColumnException(dr, dataColumName, text, DataRowAction.Nothing, RowColumnException.MessageType.Error);
-                ((WorkingSetV1) workingSet).MessageBoard(WorkingSetScope.Process).SendMessage(new MessageTypeDescriptor(TransactionService.ValidationMessageBoardKey).Xml, cColEx);
+                ((WorkingSetV1) workingSet).MessageBoard(WorkingSetScope.Process).SendMessage(new MessageTypeDescriptor(Sage.MINOVIO.TransactionService.TransactionService.ValidationMessageBoardKey).Xml, cColEx);
                 throw cColEx;
             }
 

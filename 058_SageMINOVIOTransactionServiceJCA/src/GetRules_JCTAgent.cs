@@ -3,6 +3,7 @@ using System.Data;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.CRE;
+using Sage.Data.AOF;
 using Sage.Diagnostics;
 using Sage.MINOVIO.TransactionServiceJCAddin;
 using static Sage.MINOVIO.TransactionServiceJCAddin.JctConstants;

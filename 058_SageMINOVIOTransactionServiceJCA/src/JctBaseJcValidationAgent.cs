@@ -4,7 +4,6 @@ using System.Collections;
 using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Messaging;
 using Sage.Diagnostics;
 using Sage.ELNETIA.JobCost.Public;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Sage.Data.AOF;
-using Sage.Data.CRE.Connect;
 using Sage.Messaging;
 using Sage.Diagnostics;
 using Sage.Business.CRE;

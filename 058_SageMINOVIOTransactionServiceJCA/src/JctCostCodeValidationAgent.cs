@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Messaging;
 using Sage.MINOVIO.TransactionService;

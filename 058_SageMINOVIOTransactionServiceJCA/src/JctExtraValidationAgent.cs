@@ -1,6 +1,5 @@
 using System;
 using Sage.Data.AOF;
-using Sage.Data.CRE.Connect;
 using Sage.Messaging;
 using Sage.Diagnostics;
 using Sage.Business.CRE;

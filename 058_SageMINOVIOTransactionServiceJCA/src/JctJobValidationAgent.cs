@@ -1,7 +1,7 @@
 using System;
 using System.Data;
+using Sage.AOF;
 using Sage.Data.AOF;
-using Sage.Data.CRE.Connect;
 using Sage.Messaging;
 using Sage.Diagnostics;
 using Sage.ELNETIA.JobCost.Public;

@@ -4,7 +4,6 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Diagnostics;
 using Sage.Messaging;
 using Sage.MINOVIO.TransactionService;

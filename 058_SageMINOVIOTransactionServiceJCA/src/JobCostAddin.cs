@@ -41,9 +41,9 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             // retrieve file names from working set
             var newFile = "";
             var curFile = "";
-            if (((WorkingSetV1) sessionState).Contains(TransactionService.EntityParametersKey))
+            if (((WorkingSetV1) sessionState).Contains(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey))
             {
-                var entityParams = (Hashtable) ((WorkingSetV1) sessionState).GetValue(TransactionService.EntityParametersKey);
+                var entityParams = (Hashtable) ((WorkingSetV1) sessionState).GetValue(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey);
                 if (entityParams.Contains(JctConstants.ParamNewJctFile)) newFile = (string) entityParams[JctConstants.ParamNewJctFile];
                 if (entityParams.Contains(JctConstants.ParamCurrentJctFile)) curFile = (string) entityParams[JctConstants.ParamCurrentJctFile];
             }
@@ -51,7 +51,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             Hashtable _fileNameHashtable = null;
 
             // retrieve fileNameHashtable from the working set
-            var fileNameHashKey = transactionAbbr + TransactionService.FileNameHashTableKey;
+            var fileNameHashKey = transactionAbbr + Sage.MINOVIO.TransactionService.TransactionService.FileNameHashTableKey;
             if (((WorkingSetV1) sessionState).Contains(fileNameHashKey))
                 _fileNameHashtable = (Hashtable) ((WorkingSetV1) sessionState).GetValue(fileNameHashKey);
             else
@@ -122,7 +122,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             // determine if the JCT file(s) reference can be resolved
             if (!_DoesFileExist("master", "JCM"))
                 throw new DataRetrievalException(stringTable.MASTER_FILE_NOT_FOUND);
-            var newFile = (string) ((Hashtable) ((WorkingSetV1) sessionState).GetValue(TransactionService.EntityParametersKey))["@JCTNewFile"];
+            var newFile = (string) ((Hashtable) ((WorkingSetV1) sessionState).GetValue(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey))["@JCTNewFile"];
             var newFileBaseName = Path.GetFileNameWithoutExtension(newFile);
             if (!_DoesFileExist(newFileBaseName, "JCT")) _CreateJctFile(newFileBaseName, 1);
         }
@@ -179,7 +179,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 
 
             // establish critical state variables from session parameters
-            _ValidateWorkingSetKey(TransactionService.TransactionServiceObjectKey, sessionState, "TransactionServiceObjectKey", "JobCostAddin:ProcessTransactions");
+            _ValidateWorkingSetKey(Sage.MINOVIO.TransactionService.TransactionService.TransactionServiceObjectKey, sessionState, "TransactionServiceObjectKey", "JobCostAddin:ProcessTransactions");
             _RetrieveOldEntityService(sessionState);
 
             // reserve Run Number and Sequence Starting Point (from Master file config tables)
@@ -253,12 +253,12 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             {
                 // validate the working set data
                 _ValidateWorkingSetKey(JctConstants.Batch.Entity, workingSet, "JctConstants.Batch.Entity", "JobCostAddin:PostTransactions");
-                _ValidateWorkingSetKey(TransactionService.EntityParametersKey, workingSet, "TransactionService.EntityParametersKey", "JobCostAddin:PostTransactions");
-                var entityParameters = (Hashtable) ((WorkingSetV1) workingSet).GetValue(TransactionService.EntityParametersKey);
+                _ValidateWorkingSetKey(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey, workingSet, "Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey", "JobCostAddin:PostTransactions");
+                var entityParameters = (Hashtable) ((WorkingSetV1) workingSet).GetValue(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey);
                 _ValidateHashtableKey(JctConstants.ParamNewJctFile, entityParameters, "JctConstants.ParamNewJctFile", "JobCostAddin:PostTransactions");
                 _ValidateHashtableKey(JctConstants.ParamCurrentJctFile, entityParameters, "JctConstants.ParamCurrentJctFile", "JobCostAddin:PostTransactions");
                 // create current JCT if it doesn't exist
-                var currentJCTFile = (string) ((Hashtable) ((WorkingSetV1) workingSet).GetValue(TransactionService.EntityParametersKey))[JctConstants.ParamCurrentJctFile];
+                var currentJCTFile = (string) ((Hashtable) ((WorkingSetV1) workingSet).GetValue(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey))[JctConstants.ParamCurrentJctFile];
                 var currentJCTFileBaseName = Path.GetFileNameWithoutExtension(currentJCTFile);
                 if (!_DoesFileExist(currentJCTFileBaseName, "JCT")) _CreateJctFile(currentJCTFileBaseName, 2);
 
@@ -415,8 +415,8 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             string[] tables = {_runDataTableName};
 
             // validate session param
-            _ValidateWorkingSetKey(TransactionService.EntityParametersKey, sessionState, "EntityParameterKey", "_GetNextRun");
-            var targetJCT = (string) ((Hashtable) ((WorkingSetV1) sessionState).GetValue(TransactionService.EntityParametersKey))["@JCTNewFile"];
+            _ValidateWorkingSetKey(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey, sessionState, "EntityParameterKey", "_GetNextRun");
+            var targetJCT = (string) ((Hashtable) ((WorkingSetV1) sessionState).GetValue(Sage.MINOVIO.TransactionService.TransactionService.EntityParametersKey))["@JCTNewFile"];
 
             var tableSetNames = new TableSetClassNames("JCT");
             var tableSetName = tableSetNames.FindName(Path.GetFileNameWithoutExtension(targetJCT));
@@ -468,9 +468,9 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
         private bool _OkayToPost(Sage.AOF.WorkingSet workingSet)
         {
             // If SecurityManagerObjectKey doesn't exist in Working Set then you are not coming from tss ... * throws exceptions!
-            if (!((WorkingSetV1) workingSet).Contains(TransactionService.SecurityManagerObjectKey)) throw new ArgumentException(stringTable.SECURITY_MANAGER_MISSING);
+            if (!((WorkingSetV1) workingSet).Contains(Sage.MINOVIO.TransactionService.TransactionService.SecurityManagerObjectKey)) throw new ArgumentException(stringTable.SECURITY_MANAGER_MISSING);
 
-            var securityInterface = (ISecurity) ((WorkingSetV1) workingSet).GetValue(TransactionService.SecurityManagerObjectKey);
+            var securityInterface = (ISecurity) ((WorkingSetV1) workingSet).GetValue(Sage.MINOVIO.TransactionService.TransactionService.SecurityManagerObjectKey);
             var postingAllowed = true;
             if (securityInterface.IsSecurityEnabled())
                 try
@@ -501,8 +501,8 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
         {
             if (_oldEntityService == null)
             {
-                _ValidateWorkingSetKey(TransactionService.OldEntityObjectKey, sessionState, "OldEnityObjectKey", "JobCostAddin:_RetrieveOldEntityService");
-                _oldEntityService = (EntityService) ((WorkingSetV1) sessionState).GetValue(TransactionService.OldEntityObjectKey);
+                _ValidateWorkingSetKey(Sage.MINOVIO.TransactionService.TransactionService.OldEntityObjectKey, sessionState, "OldEnityObjectKey", "JobCostAddin:_RetrieveOldEntityService");
+                _oldEntityService = (EntityService) ((WorkingSetV1) sessionState).GetValue(Sage.MINOVIO.TransactionService.TransactionService.OldEntityObjectKey);
             }
         }
 

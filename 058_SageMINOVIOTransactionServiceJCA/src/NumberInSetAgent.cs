@@ -79,7 +79,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 
 		private void OnColumnChanging( object sender, DataColumnChangeEventArgs e )
 		{
-			if(e.Column.ColumnName == _columnName && !_list.Contains(e.ProposedValue) && ! _ValueInRange(Convert.ToInt16(e.ProposedValue)))
+			if(e.Column.ColumnName == _columnName && !_list.Contains(Convert.ToInt32(e.ProposedValue)) && ! _ValueInRange(Convert.ToInt16(e.ProposedValue)))
 			{							
 				string message = string.Format( stringTable.NUMBER_NOT_IN_SET_FORMAT, e.ProposedValue, _columnName );
 				RowColumnException exception = new RowColumnException( e.Row,e.Column.ColumnName,message,DataRowAction.Nothing,RowColumnException.MessageType.Error,RowColumnException.MessageHint.NoHint );

@@ -69,7 +69,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to query does not exist.
+        ///   Looks up a localized string similar to CJOB = &apos;{0}&apos; AND CEXTRA = &apos;{1}&apos; AND CPHASE = &apos;{2}&apos; AND CAT = &apos;{3}&apos;.
         /// </summary>
         internal static string CATEGORY_ROW_QUERY {
             get {
@@ -105,7 +105,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to query does not exist.
+        ///   Looks up a localized string similar to PJOB = &apos;{0}&apos; AND PEXTRA = &apos;{1}&apos; AND PHASE = &apos;{2}&apos;.
         /// </summary>
         internal static string COSTCODE_ROW_QUERY {
             get {
@@ -141,7 +141,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to query does not exist.
+        ///   Looks up a localized string similar to XJOB = &apos;{0}&apos; AND EXTRA = &apos;{1}&apos;.
         /// </summary>
         internal static string EXTRA_ROW_QUERY {
             get {
@@ -168,7 +168,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The job number provided was not found..
+        ///   Looks up a localized string similar to JOB = &apos;{0}&apos;.
         /// </summary>
         internal static string JOB_ROW_QUERY {
             get {

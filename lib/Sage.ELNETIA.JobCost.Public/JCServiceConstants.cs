@@ -40,6 +40,15 @@ namespace Sage.ELNETIA.JobCost.Public
         public const string PJExists_ReturnParam = "PJExists";
         public const string PJJobExists_ReturnParam = "PJJobExists";
 
+        // Values of the company's job-cost fields. Billing levels (JBLEVEL of a job, PBLEVEL of the
+        // settings) count from the job: 1 is the job, 2 to 6 the sections of the cost code (the
+        // transaction-service add-in reads them so). The billing method (JBMETH) and the category
+        // usage (CCATUSG) are chosen: the tree gives no value.
+        public const short JobBillingLevel_Job = 1;
+        public const short JCSettingsBillingLevel_Job = 1;
+        public const short JobBillingMethod_UseQuickBill = 1;
+        public const short CategoryUsage_AlwaysUse = 1;
+
         private JCServiceConstants()
         {
         }

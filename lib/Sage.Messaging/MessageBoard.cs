@@ -16,6 +16,36 @@ namespace Sage.Messaging
     }
 
     /// <summary>
+    /// An object that receives the messages of the types it is registered for (see
+    /// <see cref="TargetCache.AddRunningTarget"/>), as the message's XML and the sender's argument.
+    /// </summary>
+    public interface IMessageTarget
+    {
+        void ReceiveMessage(string xmlTypeDescriptor, object argument);
+    }
+
+    /// <summary>
+    /// The targets of a message board that are running objects.
+    /// </summary>
+    public class TargetCache
+    {
+        private readonly MessageBoard _board;
+
+        internal TargetCache(MessageBoard board)
+        {
+            _board = board;
+        }
+
+        /// <summary>
+        /// Registers the object as a target of the message type.
+        /// </summary>
+        public void AddRunningTarget(string messageName, IMessageTarget target)
+        {
+            _board.AddTarget(messageName, target, typeof(IMessageTarget).GetMethod("ReceiveMessage"));
+        }
+    }
+
+    /// <summary>
     /// Delivers messages to the targets registered for their type name.
     /// </summary>
     public interface IMessageBoard
@@ -38,7 +68,8 @@ namespace Sage.Messaging
 
     /// <summary>
     /// A message board: each target is a method of an object, registered under a message type name
-    /// and called with the message's reader and the sender's argument. A method that returns a
+    /// and called with the message's reader (its XML when the method takes a string) and the
+    /// sender's argument. A method that returns a
     /// non-empty string answers with it (a response's Xml); one that throws answers with an error
     /// response. A board also delivers to the targets of <see cref="Shared"/>, the board of the
     /// whole process.
@@ -94,6 +125,14 @@ namespace Sage.Messaging
             }
         }
 
+        /// <summary>
+        /// The board's targets that are running objects.
+        /// </summary>
+        public TargetCache TargetCache
+        {
+            get { return new TargetCache(this); }
+        }
+
         public RoutingCatalog RoutingCatalogPersist
         {
             get
@@ -113,7 +152,8 @@ namespace Sage.Messaging
             {
                 try
                 {
-                    object answer = target.Method.Invoke(target.Handler, new object[] { message, argument });
+                    object reader = target.Method.GetParameters()[0].ParameterType == typeof(string) ? (object)message.Xml : message;
+                    object answer = target.Method.Invoke(target.Handler, new object[] { reader, argument });
                     string xml = answer as string;
                     if (!string.IsNullOrEmpty(xml))
                     {

@@ -105,10 +105,10 @@ namespace Sage.ELNETIA.Business.JC.Desktop
                     {
                         // first make sure there is some indication that this company data folder
                         //  uses new commitment CO's; if not then CCO policy will be off
-                        if(File.Exists(DataFolder + "\\master.pjm") &&
-                            File.Exists(DataFolder + "\\document.pjd"))
+                        if(CompanyFileExists("master.pjm") &&
+                            CompanyFileExists("document.pjd"))
                         {
-                            if(File.Exists(DataFolder + "\\master.jcm"))
+                            if(CompanyFileExists("master.jcm"))
                             {
                                 IDbConnection dbconn = new tsDbConnection();
                                 dbconn.ConnectionString = string.Format("provider=Accounting Data;dbq={0};uid={1};pwd={2};do_compatibility_check=true;", DataFolder, UserID, Password);
@@ -223,6 +223,14 @@ namespace Sage.ELNETIA.Business.JC.Desktop
             {
                 LogProblems(ex);
             }
+        }
+
+        // True when the company folder holds the data file, its name in any case (as the desktop's file
+        // system finds it).
+        private bool CompanyFileExists(string fileName)
+        {
+            return Directory.Exists(DataFolder) && Array.Exists(Directory.GetFiles(DataFolder),
+                file => string.Equals(Path.GetFileName(file), fileName, StringComparison.OrdinalIgnoreCase));
         }
 
         private void LogProblems(Exception error)

@@ -27,6 +27,11 @@ CREATE TABLE "JCM_MASTER_COMMITMENT" (
     "SUMEXPD" timestamp
 );
 
+-- The change orders of the commitments (only the field that the code reads is known).
+CREATE TABLE "JCM_MASTER_COMMITMENT_CO" (
+    "USUB" text
+);
+
 CREATE TABLE "JCM_MASTER_COST_CODE" (
     "PJOB" text,
     "PEXTRA" text,

@@ -12,5 +12,13 @@ namespace Sage.Configuration
         {
             get { return PathRegistrar.RootFolder("shared"); }
         }
+
+        /// <summary>
+        /// The path of a file in the shared folder.
+        /// </summary>
+        public static string SharedFolderItem(string item)
+        {
+            return System.IO.Path.Combine(SharedFolder, item);
+        }
     }
 }

@@ -15,5 +15,14 @@ namespace Sage.Configuration
             OperatingSystem os = Environment.OSVersion;
             return os.Platform == PlatformID.Win32NT && os.Version.Major >= 6;
         }
+
+        /// <summary>
+        /// True on Windows 2000 (Windows NT 5.0); false elsewhere.
+        /// </summary>
+        public static bool IsWindows2000()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            return os.Platform == PlatformID.Win32NT && os.Version.Major == 5 && os.Version.Minor == 0;
+        }
     }
 }

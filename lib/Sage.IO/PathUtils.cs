@@ -179,6 +179,57 @@ namespace Sage.IO
             return stripped.Substring(stripped.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
+        /// <summary>
+        /// True when the folder exists and its entries can be listed.
+        /// </summary>
+        public static bool IsAccessibleDirectory(string directory)
+        {
+            try
+            {
+                return !string.IsNullOrEmpty(directory) && Directory.Exists(directory) && Directory.GetFileSystemEntries(directory) != null;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// True for the root folder of a drive or of the file system (C:\, /).
+        /// </summary>
+        public static bool IsRoot(string directory)
+        {
+            if (string.IsNullOrEmpty(directory))
+            {
+                return false;
+            }
+            string full = Path.GetFullPath(directory);
+            return string.Equals(Normalize(Path.GetPathRoot(full)), Normalize(full), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// True when the path lies on a local drive of this machine: not a UNC path and not on a drive
+        /// that is mapped to a network share (a system whose paths have no drive letters has no mapped
+        /// drives).
+        /// </summary>
+        public static bool PathIsToNonSubstAndNonMappedDrive(string path)
+        {
+            if (string.IsNullOrEmpty(path) || path.StartsWith(@"\\", StringComparison.Ordinal))
+            {
+                return false;
+            }
+            if (Path.DirectorySeparatorChar == '/')
+            {
+                return true;
+            }
+            DriveInfo drive = new DriveInfo(Path.GetPathRoot(Path.GetFullPath(path)));
+            return drive.DriveType != DriveType.Network && drive.DriveType != DriveType.NoRootDirectory;
+        }
+
         private static bool IsSameOrBelow(string path, string root)
         {
             StringComparison comparison = Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;

@@ -50,7 +50,7 @@ namespace Sage.Environment.Verification.Internal
                 var solvinorDsnConnectionString = string.Format(CultureInfo.InvariantCulture,
                     "DSN=Solvinor Data Source\0Driver={0}\0" +
                     "StandardMode=1\0" +
-                    "MaxColSupport=1500\0\0", System.IO.Path.Combine(Paths.SharedFolder, "tsSimba.dll"));
+                    "MaxColSupport=1500\0\0", Paths.SharedFolderItem("tsSimba.dll"));
 
                 bool result = ODBCCP32.SQLConfigDataSource(IntPtr.Zero, 
                     RequestFlags.ODBC_ADD_DSN,

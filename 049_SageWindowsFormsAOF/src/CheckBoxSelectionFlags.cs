@@ -43,6 +43,13 @@ namespace Sage.Windows.Forms.AOF
 		/// Selection occurred because the user pressed the spacebar key
 		/// </summary>
         SpaceBar = 0x0000008,
+        Click = CheckBoxClick,
+        ShiftClick = 0x10,
+        ControlClick = 0x20,
+        ControlShiftClick = 0x40,
+        ShiftDown = 0x80,
+        ControlDown = 0x100,
+        All = 0x1ff,
     
         /// <summary>
         /// Sets the low eight bits, which cover all four defined actions. It is marked not

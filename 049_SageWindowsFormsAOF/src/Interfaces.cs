@@ -43,6 +43,7 @@ namespace Sage.Windows.Forms.AOF
         /// "Selected Records" can only be read by the grid, so that the user can then manipulate them as required.
         /// </summary>
         MultiSelect = 1,
+        MultipleRows = MultiSelect,
         /// <summary>
         /// Multi select retains selected state in the class property, so when the screen unloads the grid returns the "checked Records".
         /// "Checked Records" can be read by the grid and the calling code.

@@ -59,6 +59,11 @@ namespace Sage.AOF
             set { _instanceName = value; }
         }
 
+        public void Activate(IWorkingSet workingSet)
+        {
+            Activate((WorkingSet)workingSet);
+        }
+
         public void Activate(WorkingSet workingSet)
         {
             this.workingSet = workingSet;

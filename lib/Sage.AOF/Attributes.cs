@@ -207,5 +207,8 @@ namespace Sage.AOF
 
         /// <summary>The string formatter of the task.</summary>
         public const string StringFormatter = "StringFormatter";
+
+        /// <summary>The exception handler of data-access errors (see ReportErrorExceptionHandler).</summary>
+        public const string DataAccessExceptionHandler = "DataAccessExceptionHandler";
     }
 }

@@ -228,7 +228,14 @@ namespace Sage.AOF
     /// <summary>
     /// A working set.
     /// </summary>
-    public class WorkingSet : WorkingSetV1
+    public class WorkingSet : WorkingSetV1, IWorkingSet
+    {
+    }
+
+    /// <summary>
+    /// A working set, as agents are handed it.
+    /// </summary>
+    public interface IWorkingSet
     {
     }
 
@@ -265,5 +272,13 @@ namespace Sage.AOF
         {
             get { return _taskSession; }
         }
+    }
+
+    /// <summary>
+    /// Asks the handlers of an event for a working set: a handler sets <see cref="WorkingSetReference"/>.
+    /// </summary>
+    public class WorkingSetEventArgs : EventArgs
+    {
+        public WorkingSet WorkingSetReference { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Microsoft.Win32;
 
 namespace Sage.Diagnostics
 {
@@ -88,13 +89,25 @@ namespace Sage.Diagnostics
         }
 
         /// <summary>
-        /// Lets the log overwrite its oldest entries when full (or not).
+        /// Lets the log overwrite its oldest entries when full (or not). Where the event log can't set
+        /// it (Mono), the policy is written where Windows keeps it: the log's registry key, value
+        /// Retention (0: overwrite as needed; 0xFFFFFFFF: never overwrite).
         /// </summary>
         public static void SetOverflowPolicy(bool overwriteAsNeeded, string logName)
         {
-            using (EventLog log = new EventLog(logName))
+            try
             {
-                log.ModifyOverflowPolicy(overwriteAsNeeded ? OverflowAction.OverwriteAsNeeded : OverflowAction.DoNotOverwrite, 7);
+                using (EventLog log = new EventLog(logName))
+                {
+                    log.ModifyOverflowPolicy(overwriteAsNeeded ? OverflowAction.OverwriteAsNeeded : OverflowAction.DoNotOverwrite, 7);
+                }
+            }
+            catch (NotSupportedException)
+            {
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\EventLog\" + logName))
+                {
+                    key.SetValue("Retention", overwriteAsNeeded ? 0 : unchecked((int)0xFFFFFFFF), RegistryValueKind.DWord);
+                }
             }
         }
 

@@ -30,6 +30,34 @@ namespace Sage.Diagnostics
         }
     }
 
+    /// <summary>
+    /// Writes warning trace lines, under the category "Warning".
+    /// </summary>
+    public static class WarningTrace
+    {
+        /// <summary>
+        /// Writes one line for the source object (may be null); the text is formatted with the arguments.
+        /// </summary>
+        public static void WriteLine(object source, string format, params object[] args)
+        {
+            TraceWriter.WriteLine("Warning", source, format, args);
+        }
+    }
+
+    /// <summary>
+    /// Writes detailed trace lines, under the category "Verbose".
+    /// </summary>
+    public static class VerboseTrace
+    {
+        /// <summary>
+        /// Writes one line for the source object (may be null); the text is formatted with the arguments.
+        /// </summary>
+        public static void WriteLine(object source, string format, params object[] args)
+        {
+            TraceWriter.WriteLine("Verbose", source, format, args);
+        }
+    }
+
     internal static class TraceWriter
     {
         internal static void WriteLine(string category, object source, string format, params object[] args)

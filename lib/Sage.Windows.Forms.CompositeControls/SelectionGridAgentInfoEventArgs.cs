@@ -37,5 +37,9 @@ namespace Sage.Windows.Forms.CompositeControls
         public string SettingsCoordinatorName { get; set; }
 
         public RowSelectionModes RowSelectionMode { get; set; }
+
+        public CheckBoxSelectionFlags SelectionMethodFlags { get; set; }
+
+        public Sage.Formatting.IFormattingService StringFormatter { get; set; }
     }
 }

@@ -8,7 +8,10 @@ namespace Sage.Windows.Forms
     {
         Forward,
         Backward,
-        Jump
+        Jump,
+        ForceDeactivate,
+        Next = Forward,
+        Previous = Backward
     }
 
     /// <summary>
@@ -29,6 +32,9 @@ namespace Sage.Windows.Forms
         {
             _workingSet = workingSet;
         }
+
+        /// <summary>What the page asks of the user.</summary>
+        public string Description { get; set; }
 
         /// <summary>The working set that the wizard's pages share.</summary>
         public WorkingSet WorkingSetReference()

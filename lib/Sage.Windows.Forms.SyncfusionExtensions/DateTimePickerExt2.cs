@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace Sage.Windows.Forms.SyncfusionExtensions
@@ -6,14 +5,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
     /// <summary>
     /// The suite's date picker: a date that may be empty, set up by the forms designer.
     /// </summary>
-    public class DateTimePickerExt2 : DateTimePickerAdv, ISupportInitialize
+    public class DateTimePickerExt2 : DateTimePickerAdv
     {
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 }

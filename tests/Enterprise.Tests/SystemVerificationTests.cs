@@ -73,6 +73,7 @@ namespace Enterprise.Tests
             Assert.Contains("[Fail] Environment - Event log sources:", runs[0]);
             Assert.Contains("The event log source 'Sage Diagnostics' does not exist.", runs[0]);
             Assert.DoesNotContain("does not exist", runs[1]);
+            Assert.Contains("[Pass] Environment - Event log sources:", runs[1]);
             Assert.True(Directory.Exists(Path.Combine(_folder, "eventlog", "Sage", "Sage Diagnostics Exception")));
         }
 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridSortBehavior { None, SingleClick, DoubleClick, SortMultipleColumns, SortOnClickAndUseSortArrow }
+    public enum GridSortBehavior { None, SingleClick, DoubleClick, SortMultipleColumns, SortOnClickAndUseSortArrow, SingleHeaderClick }
 
     public abstract partial class GridControlBase : DataGridView
     {

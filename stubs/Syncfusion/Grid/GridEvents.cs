@@ -25,6 +25,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public delegate void GridActivateToolTipEventHandler(object sender, GridActivateToolTipEventArgs e);
     public delegate void GridSelectionChangedEventHandler(object sender, GridSelectionChangedEventArgs e);
     public delegate void GridRowRangeEventHandler(object sender, GridRowRangeEventArgs e);
+    public delegate void GridRowEventHandler(object sender, GridRowEventArgs e);
     public delegate void GridCurrentCellMovingEventHandler(object sender, GridCurrentCellMovingEventArgs e);
     public delegate void GridCurrentCellMovedEventHandler(object sender, GridCurrentCellMovedEventArgs e);
     public delegate void GridCurrentCellActivatingEventHandler(object sender, GridCurrentCellActivatingEventArgs e);
@@ -225,6 +226,13 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridRowRangeEventArgs(int from, int to) { From = from; To = to; }
         public int From { get; }
         public int To { get; }
+    }
+
+    /// <summary>A grid row is about to be edited or left; Cancel refuses it.</summary>
+    public class GridRowEventArgs : CancelEventArgs
+    {
+        public GridRowEventArgs(int rowIndex) { RowIndex = rowIndex; }
+        public int RowIndex { get; }
     }
 
     public class GridCurrentCellMovingEventArgs : CancelEventArgs

@@ -125,6 +125,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public Control Control { get { return Get<Control>("Control", null); } set { Set("Control", value); } }
         public ImageList ImageList { get { return Get<ImageList>("ImageList", null); } set { Set("ImageList", value); } }
         public int ImageIndex { get { return Get("ImageIndex", -1); } set { Set("ImageIndex", value); } }
+        public bool AutoSize { get { return Get("AutoSize", false); } set { Set("AutoSize", value); } }
+        public bool StrictValueType { get { return Get("StrictValueType", true); } set { Set("StrictValueType", value); } }
 
         public GridFontInfo Font { get { return Sub<GridFontInfo>("Font"); } }
         public Font GdipFont { get { return Font.GdipFont; } }

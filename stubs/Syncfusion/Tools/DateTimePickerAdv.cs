@@ -16,7 +16,7 @@ namespace Syncfusion.Windows.Forms
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>Which keys empty a date picker.</summary>
-    public enum NullModeKeyReset { Default, BackSpaceDelete, Delete, BackSpace }
+    public enum NullModeKeyReset { Default, BackSpaceDelete, Delete, BackSpace, FirstDigit }
 
     /// <summary>The settings of a date picker's drop-down calendar; the stand-in keeps them.</summary>
     public class MonthCalendarAdv : Control, ISupportInitialize
@@ -54,31 +54,44 @@ namespace Syncfusion.Windows.Forms.Tools
     /// A date picker whose date may be empty (IsNullDate): an empty date shows NullString, and
     /// setting a value makes it not empty.
     /// </summary>
-    public class DateTimePickerAdv : DateTimePicker
+    public class DateTimePickerAdv : DateTimePicker, ISupportInitialize
     {
         private bool _isNullDate;
         private string _nullString = string.Empty;
         private DateTimePickerFormat _format = DateTimePickerFormat.Long;
         private string _customFormat;
         private bool _showingNull;
+        private bool _droppedDown;
 
         public DateTimePickerAdv()
         {
             Calendar = new MonthCalendarAdv();
+            // Mono raises these events without calling OnDropDown/OnCloseUp.
+            DropDown += delegate { _droppedDown = true; };
+            CloseUp += delegate { _droppedDown = false; };
         }
 
         public BrushInfo BackgroundColor { get; set; }
+        public Border3DStyle Border3DStyle { get; set; }
+        public BorderStyle BorderStyle { get; set; }
         public MonthCalendarAdv Calendar { get; }
         public Size CalendarSize { get; set; }
         public CultureInfo Culture { get; set; }
         public int DigitYear { get; set; }
         public Image DropDownImage { get; set; }
+        public bool FlatDropButton { get; set; }
         public bool EnableNullDate { get; set; }
         public bool EnableNullKeys { get; set; }
         public bool NoneButtonVisible { get; set; }
         public NullModeKeyReset NullModeKeyReset { get; set; }
         public bool TabForwarding { get; set; }
         public bool UseCurrentCulture { get; set; }
+
+        public DateTime MinValue
+        {
+            get { return MinDate; }
+            set { MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; }
+        }
 
         public DateTime MaxValue
         {
@@ -136,14 +149,22 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        /// <summary>A date the user types or picks from the drop-down calendar (which takes the focus
+        /// from the picker) makes the date not empty.</summary>
         protected override void OnValueChanged(EventArgs eventargs)
         {
-            if (!_showingNull && _isNullDate && Focused)
+            if (!_showingNull && _isNullDate && (Focused || _droppedDown))
             {
                 IsNullDate = false;
             }
+            _droppedDown = false;
             base.OnValueChanged(eventargs);
         }
+
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -10,10 +10,8 @@ using Sage.Configuration;
 using Sage.Business.CRE;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.AOF;
-using Sage.AOF.Standards;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.AOF;
-using Sage.Windows.Forms.AOF.MasterDetail;
 using Sage.Windows.Forms.AOF.MINOVIO;
 using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.Controls;
@@ -24,7 +22,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 {
 	public class AddCostCodeForm : WindowStatePersistForm
 	{
-        private HelpProvider _jcHelpProvider;
+        private Sage.UI.Help.HelpProvider _jcHelpProvider;
         private Label _costCodeLbl;
         private TextBox _costCodeEdt;
         private Label _descriptionLbl;
@@ -1089,7 +1087,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 
         private void _InitializeHelp()
         {
-            _jcHelpProvider = new HelpProvider();
+            _jcHelpProvider = new Sage.UI.Help.HelpProvider();
             _jcHelpProvider.FormHelpFile = "JC.CHM";
             _jcHelpProvider.SetHelpFile(this._costCodeEdt, null); 
             _jcHelpProvider.SetHelpPage(this._costCodeEdt, "COSTCODE\\40403_0.htm#40403_1");

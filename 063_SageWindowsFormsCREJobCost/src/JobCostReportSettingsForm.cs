@@ -24,7 +24,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 		public JobCostReportSettingsForm()
 		{
 			InitializeComponent();
-			_oHelpProvider = new HelpProvider();
+			_oHelpProvider = new Sage.UI.Help.HelpProvider();
 			_oHelpProvider.FormHelpFile = "jc.chm";
 			_oHelpProvider.FormHelpTopicPage = "SETTINGS/31_0.htm";
 			_oHelpProvider.Parent = null;

@@ -34,7 +34,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 		private Syncfusion.Windows.Forms.Grid.GridDataBoundGrid _jobListGrid;
 		private Sage.AOF.WorkingSet _workingSet;
 		private Sage.Windows.Forms.AOF.Design.GridAgentOrganizer _gridAgentOrganizer;
-		private Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent _gridReadOnlyAgent;
+		private Sage.Windows.Forms.AOF.GridReadOnlyAgent _gridReadOnlyAgent;
 		private Syncfusion.Windows.Forms.Grid.GridBoundColumn JOB_GridBoundColumn_for_jobListGrid;
 		private Syncfusion.Windows.Forms.Grid.GridBoundColumn JDESC_GridBoundColumn_for_jobListGrid;
 		private Syncfusion.Windows.Forms.Grid.GridBoundColumn JBMETH_GridBoundColumn_for_jobListGrid;
@@ -117,7 +117,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 			this._buttonEdit = new System.Windows.Forms.Button();
 			this._workingSet = new Sage.AOF.WorkingSet();
 			this._gridAgentOrganizer = new Sage.Windows.Forms.AOF.Design.GridAgentOrganizer(this.components);
-			this._gridReadOnlyAgent = new Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent();
+			this._gridReadOnlyAgent = new Sage.Windows.Forms.AOF.GridReadOnlyAgent();
 			this._gridColumnSaverAgent = new Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion();
 			this._gridFacilitiesAgent = new Sage.Windows.Forms.AOF.GridFacilitiesAgent();
 			this._agentControlExtender = new Sage.Windows.Forms.AOF.AgentControlExtender();

@@ -6,8 +6,6 @@ using Sage.Business.CRE;
 using Sage.CRE300.WordDocumentPlugin.Services;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
-using Sage.Data.CRE.Interfaces;
 using Sage.LS1.WordDocumentAddinSupport.Interfaces;
 using Sage.LS1.WordDocumentAddinSupport.Services;
 using Sage.LS1.WordDocumentAddinSupport.Services.ServerDocumentService;

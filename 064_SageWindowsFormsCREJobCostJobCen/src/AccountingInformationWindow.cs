@@ -20,7 +20,6 @@ using Sage.Windows.Forms.CompositeControls;
 using Sage.UI.Help;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.AOF;
-using Sage.Business.CRE.TextServices;
 
 /////////////////////////////////////////////////////////////////////////////
 // Purpose: This class is a UI window element that is part of a wizard.  The 

@@ -1872,23 +1872,23 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
       private void _UpdateTotalsControl()
       {
-         _labor.SubItems[1].Text = _totals.GetUnits(CostType.LABOR);
-         _labor.SubItems[2].Text = _totals.GetAmount(CostType.LABOR);
+         _labor.SubItems[1].Text = _totals.GetUnits(CostType.ct_labor);
+         _labor.SubItems[2].Text = _totals.GetAmount(CostType.ct_labor);
 
-         _mat.SubItems[1].Text = _totals.GetUnits(CostType.MAT);
-         _mat.SubItems[2].Text = _totals.GetAmount(CostType.MAT);
+         _mat.SubItems[1].Text = _totals.GetUnits(CostType.ct_materials);
+         _mat.SubItems[2].Text = _totals.GetAmount(CostType.ct_materials);
 
-         _sub.SubItems[1].Text = _totals.GetUnits(CostType.SUB);
-         _sub.SubItems[2].Text = _totals.GetAmount(CostType.SUB);
+         _sub.SubItems[1].Text = _totals.GetUnits(CostType.ct_subcontract);
+         _sub.SubItems[2].Text = _totals.GetAmount(CostType.ct_subcontract);
 
-         _eq.SubItems[1].Text = _totals.GetUnits(CostType.EQ);
-         _eq.SubItems[2].Text = _totals.GetAmount(CostType.EQ);
+         _eq.SubItems[1].Text = _totals.GetUnits(CostType.ct_equipment);
+         _eq.SubItems[2].Text = _totals.GetAmount(CostType.ct_equipment);
 
-         _overhead.SubItems[1].Text = _totals.GetUnits(CostType.OH);
-         _overhead.SubItems[2].Text = _totals.GetAmount(CostType.OH);
+         _overhead.SubItems[1].Text = _totals.GetUnits(CostType.ct_overhead);
+         _overhead.SubItems[2].Text = _totals.GetAmount(CostType.ct_overhead);
 
-         _other.SubItems[1].Text = _totals.GetUnits(CostType.OTHER);
-         _other.SubItems[2].Text = _totals.GetAmount(CostType.OTHER);
+         _other.SubItems[1].Text = _totals.GetUnits(CostType.ct_other);
+         _other.SubItems[2].Text = _totals.GetAmount(CostType.ct_other);
 
          _total.SubItems[1].Text = _totals.GetTotalUnits();
          _total.SubItems[2].Text = _totals.GetTotalAmount();

@@ -4,12 +4,9 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using System.Data;
-using tsAppShellInterfaces;
 using Interop.tsGoldDataConnection;
 using Interop.tsDataConnection;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
-using Sage.LS1.Messaging;
 using Sage.Business.CRE;
 using Sage.Business.AOF;
 using Sage.AOF;
@@ -42,7 +39,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
     public enum EntryMode
     {
       AddNewJob,
-      EditJob
+      EditJob,
+      NewJob = AddNewJob, NEW = AddNewJob, Add = AddNewJob, Edit = EditJob
     }
 
     private string _strJobID = "";

@@ -2,7 +2,6 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 {
 	using System;
 	using Sage.AOF;
-	using Sage.LS1.Core;
 	using Sage.Data.AOF;
 	using Sage.Business.AOF;
 	using Sage.Presentation.CRE;

@@ -29,7 +29,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 	// Sage.Windows.Forms.Controls.WizardComponent
 	using Sage.Windows.Forms.Controls;
 	using Sage.Windows.Forms.Controls.WizardComponent;
-	using Sage.Windows.Forms.Controls.WizardComponent.GlobalEnums;
+	using static Sage.Windows.Forms.Controls.WizardComponent.GlobalEnums;
 
 	// Sage.Windows.Forms.CommonLayoutControls
 	using Sage.Windows.Forms.CommonLayoutControls;

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Sage.Windows;
 using Sage.Windows.Forms;
 using Sage.Windows.Forms.CRE.Shared;
-using Sage.Data.CRE.HelperService;
 using Sage.AOF;
-using Sage.Windows.Forms.Message;
 using Sage.Business.CRE;
 using Sage.Windows.Forms.CompositeControls;
 

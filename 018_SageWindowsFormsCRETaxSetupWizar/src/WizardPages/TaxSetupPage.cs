@@ -3,17 +3,13 @@ using System.Data;
 using System.Drawing; 
 using System.Windows.Forms;
 using System.Reflection;
-using Sage.LS1.CompositeControls.Controls;
 using Sage.Business.CRE.SetupCentral;
 using Sage.Windows.Forms.CRE.SetupCentral;
 using Sage.Windows.Forms.Controls;
 using Sage.AOF;
-using Sage.MINOVIO.UIAgents;
 using Sage.Windows.Forms.CRE.Tax.SetupWizard;
 using Sage.Windows.Forms.CRE.Controls;
-using Sage.Business.CRE.AppDataServices;
 
-using Sage.Business.CRE.TextServices;
 using Sage.Windows.Forms.CompositeControls;
 
 

@@ -117,7 +117,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
             this.ReadyMadeGridColumnIndicatorsAgent = new Sage.Windows.Forms.AOF.GridColumnIndicatorsAgentSyncfusion();
             this.BaseChartAccountsAgentControlExtender = new AgentControlExtender();
             this.BaseAccountsFormValidationManagerAgent = new FormValidationManagerAgentSyncfusion();
-            this.ReadyMadeGridReadOnlyAgent = new Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent();
+            this.ReadyMadeGridReadOnlyAgent = new Sage.Windows.Forms.AOF.GridReadOnlyAgent();
             this.BaseChartAccountsControlInitializationAgent = new ControlInitializationAgent();
             ((System.ComponentModel.ISupportInitialize)(this.LengthIntegerTextBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ReadyMadeGridDataBoundGrid)).BeginInit();
@@ -743,7 +743,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 		private Sage.Windows.Forms.AOF.Design.GridAgentOrganizer ReadyMadeGridAgentOrganizer;
 		private Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion ReadyMadeGridColumnSaverAgent;
 		private Sage.Windows.Forms.AOF.GridFacilitiesAgent ReadyMadeGridFacilitiesAgent;
-		private Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent ReadyMadeGridReadOnlyAgent;
+		private Sage.Windows.Forms.AOF.GridReadOnlyAgent ReadyMadeGridReadOnlyAgent;
 		private Sage.Windows.Forms.AOF.GridFreezeColumnAgentSyncfusion ReadyMadeGridFreezeColumnAgent;
 		private Sage.Windows.Forms.AOF.GridShowHideColumnAgent ReadyMadeGridShowHideColumnAgent;
 		private Sage.Windows.Forms.AOF.GridColumnIndicatorsAgentSyncfusion ReadyMadeGridColumnIndicatorsAgent;

@@ -12,13 +12,11 @@ using System;
 using System.Windows.Forms;
 using Sage.Diagnostics;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
 using System.Linq;
 using Sage.Windows.Forms.Controls;
 using System.Collections.Generic;
-using Sage.MINOVIO.UIAgents.XML.Schemas;
 using Sage.UI.Help;
 
 namespace Sage.Windows.Forms.CRE.JobCost.CommitmentCompliance

@@ -65,7 +65,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
         private Sage.Windows.Forms.AOF.Design.GridAgentOrganizer ReadyMadeGridAgentOrganizer;
         private Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion ReadyMadeGridColumnSaverAgent;
         private Sage.Windows.Forms.AOF.GridFacilitiesAgent ReadyMadeGridFacilitiesAgent;
-        private Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent ReadyMadeGridReadOnlyAgent;
+        private Sage.Windows.Forms.AOF.GridReadOnlyAgent ReadyMadeGridReadOnlyAgent;
         private Sage.Windows.Forms.AOF.GridFreezeColumnAgentSyncfusion ReadyMadeGridFreezeColumnAgent;
         private Sage.Windows.Forms.AOF.GridShowHideColumnAgent ReadyMadeGridShowHideColumnAgent;
         private Sage.Windows.Forms.AOF.GridColumnIndicatorsAgentSyncfusion ReadyMadeGridColumnIndicatorsAgent;
@@ -142,7 +142,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			this.ReadyMadeGridAgentOrganizer = new Sage.Windows.Forms.AOF.Design.GridAgentOrganizer(this.components);
 			this.ReadyMadeGridColumnSaverAgent = new Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion();
 			this.ReadyMadeGridFacilitiesAgent = new Sage.Windows.Forms.AOF.GridFacilitiesAgent();
-			this.ReadyMadeGridReadOnlyAgent = new Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent();
+			this.ReadyMadeGridReadOnlyAgent = new Sage.Windows.Forms.AOF.GridReadOnlyAgent();
 			this.ReadyMadeGridFreezeColumnAgent = new Sage.Windows.Forms.AOF.GridFreezeColumnAgentSyncfusion();
 			this.ReadyMadeGridShowHideColumnAgent = new Sage.Windows.Forms.AOF.GridShowHideColumnAgent();
 			this.ReadyMadeGridColumnIndicatorsAgent = new Sage.Windows.Forms.AOF.GridColumnIndicatorsAgentSyncfusion();

@@ -56,7 +56,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 		private Button			_copyJobButton;
 		private Label			_importEstimatesLabel;
 		private Label			_copyJobLabel;
-        private Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent _jobSetupGridReadOnlyAgent;
+        private Sage.Windows.Forms.AOF.GridReadOnlyAgent _jobSetupGridReadOnlyAgent;
         private Sage.Windows.Forms.AOF.Design.GridAgentOrganizer _jobSetupGridAgentOrganizer;
         private Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion _jobSetupGridColumnSaverAgent;
         private Sage.Windows.Forms.AOF.GridFacilitiesAgent _jobSetupGridFacilitiesAgent;
@@ -129,7 +129,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
             this._importEstimatesLabel = new System.Windows.Forms.Label();
             this._copyJobButton = new System.Windows.Forms.Button();
             this._importEstimatesButton = new System.Windows.Forms.Button();
-            this._jobSetupGridReadOnlyAgent = new Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent();
+            this._jobSetupGridReadOnlyAgent = new Sage.Windows.Forms.AOF.GridReadOnlyAgent();
             this._jobSetupGridAgentOrganizer = new Sage.Windows.Forms.AOF.Design.GridAgentOrganizer(this.components);
             this._jobSetupGridColumnSaverAgent = new Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion();
             this._jobSetupGridFacilitiesAgent = new Sage.Windows.Forms.AOF.GridFacilitiesAgent();

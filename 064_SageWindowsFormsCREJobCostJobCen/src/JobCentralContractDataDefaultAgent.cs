@@ -1,0 +1,65 @@
+namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
+{
+	using System.Data;
+	using Sage.AOF;
+	using Sage.ELNETIA.JobCost.Public;
+
+	/// <summary>
+	/// Gives a job's contract (CNData) its defaults from the job: when the contract's number is set,
+	/// its description (CCDESC) and GL prefix (CCPREFX) take the job's (JDESC, JPREFIX) while they are
+	/// blank. The data manager stops it while it changes the contract itself.
+	/// </summary>
+	public class JobCentralContractDataDefaultAgent : Agent
+	{
+		private DataTable _jobTable;
+		private DataTable _contractTable;
+
+		/// <summary>The working-set key of the company-data connection.</summary>
+		public string ConnectionKey { get; set; }
+
+		protected override void OnActivate()
+		{
+			DataSet jobData = (DataSet)workingSet.GetValue(JCServiceConstants.DataSetName);
+			DataSet contractData = (DataSet)workingSet.GetValue("CNData");
+			_jobTable = jobData.Tables[JCServiceConstants.JobTableName];
+			_contractTable = contractData.Tables["CNC_ACTIVE_CONTRACT"];
+			ReqisterForContractColChanging(true);
+		}
+
+		/// <summary>Starts (true) or stops (false) following the changes of the contract.</summary>
+		public void ReqisterForContractColChanging(bool register)
+		{
+			_contractTable.ColumnChanged -= ContractTable_ColumnChanged;
+			if (register)
+			{
+				_contractTable.ColumnChanged += ContractTable_ColumnChanged;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _contractTable != null)
+			{
+				ReqisterForContractColChanging(false);
+			}
+			base.Dispose(disposing);
+		}
+
+		private void ContractTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+		{
+			if (e.Column.ColumnName != "CCC" || _jobTable.Rows.Count == 0)
+			{
+				return;
+			}
+			DataRow job = _jobTable.Rows[0];
+			if (e.Row["CCDESC"].ToString().Length == 0)
+			{
+				e.Row["CCDESC"] = job["JDESC"];
+			}
+			if (e.Row["CCPREFX"].ToString().Length == 0)
+			{
+				e.Row["CCPREFX"] = job["JPREFIX"];
+			}
+		}
+	}
+}

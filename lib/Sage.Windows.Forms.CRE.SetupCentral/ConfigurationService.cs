@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using Sage.Configuration;
+using Sage.Business.CRE.SetupCentral;
 using Sage.Data.CRE;
 
 namespace Sage.Windows.Forms.CRE.SetupCentral

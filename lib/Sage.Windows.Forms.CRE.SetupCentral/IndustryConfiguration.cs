@@ -6,14 +6,16 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
+using Sage.Windows.Forms.CRE.SetupCentral;
 
-namespace Sage.Windows.Forms.CRE.SetupCentral
+namespace Sage.Business.CRE.SetupCentral
 {
     /// <summary>
     /// What setup offers ready made for the construction industry (files of setup's supporting files
     /// folder, read as DataSets): lists of accounts (a chart of accounts with its default accounts) and
     /// lists of cost codes with their formats; and the formats of job, cost code and contract codes,
-    /// written to the company's code formatting (CTL_TS_FORMAT_SECTION).
+    /// written to the company's code formatting (CTL_TS_FORMAT_SECTION). Its callers know it in the
+    /// namespace of setup's business types.
     /// </summary>
     public class IndustryConfiguration
     {

@@ -207,7 +207,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			// _defAcctByCategGridColumnSaverAgent
 			// 
 			this._defAcctByCategGridColumnSaverAgent.InstanceName = "_defAcctByCategGridColumnSaverAgent";
-			this._defAcctByCategGridColumnSaverAgent.SettingsCoordinator = this.settingsCoordinator;
+			this._defAcctByCategGridColumnSaverAgent.SettingsCoordinator = settingsCoordinator;
 			// 
 			// _defAcctByCategGridFillDownAgent
 			// 

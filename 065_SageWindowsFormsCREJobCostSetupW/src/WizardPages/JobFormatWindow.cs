@@ -8,11 +8,8 @@ using System.Windows.Forms;
 
 using Sage.AOF;
 using Sage.Windows.Forms.Controls;
-using Sage.Windows.Forms.Controls.Elements;
 using Sage.Windows.Forms.CommonLayoutControls;
 
-using Sage.LS1.UIAgents;
-using Sage.MINOVIO.UIAgents;
 using Sage.Windows.Forms.CRE.Shared;
 
 // Must refer to Local-Only

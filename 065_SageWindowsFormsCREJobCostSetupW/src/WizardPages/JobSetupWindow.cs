@@ -13,7 +13,6 @@ using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.CRE.SetupCentral;
 using Syncfusion.Windows.Forms.Grid;
 using Sage.Business.AOF;
-using Sage.MINOVIO.UIAgents;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.Windows.Forms.AOF.MINOVIO;
 
@@ -29,7 +28,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 	{
         #region Delegates
 
-        public delegate void JobFormatWriteEventHandler(object sender, Sage.ELNETIA.JobCost.Public.JCShared.JobFormat option);
+        public delegate void JobFormatWriteEventHandler(object sender, JCShared.JobFormat option);
 
         #endregion
 

@@ -13,7 +13,6 @@ using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.CRE.SetupCentral;
 using Syncfusion.Windows.Forms.Grid;
 using Sage.Business.AOF;
-using Sage.MINOVIO.UIAgents;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.Windows.Forms.AOF.MINOVIO;
 
@@ -29,7 +28,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 	{
         #region Delegates
 
-        public delegate void JobFormatWriteEventHandler(object sender, Sage.ELNETIA.JobCost.Public.JCShared.JobFormat option);
+        public delegate void JobFormatWriteEventHandler(object sender, JCShared.JobFormat option);
 
         #endregion
 
@@ -56,7 +55,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 		private Button			_copyJobButton;
 		private Label			_importEstimatesLabel;
 		private Label			_copyJobLabel;
-        private Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent _jobSetupGridReadOnlyAgent;
+        private Sage.Windows.Forms.AOF.GridReadOnlyAgent _jobSetupGridReadOnlyAgent;
         private Sage.Windows.Forms.AOF.Design.GridAgentOrganizer _jobSetupGridAgentOrganizer;
         private Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion _jobSetupGridColumnSaverAgent;
         private Sage.Windows.Forms.AOF.GridFacilitiesAgent _jobSetupGridFacilitiesAgent;
@@ -129,7 +128,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
             this._importEstimatesLabel = new System.Windows.Forms.Label();
             this._copyJobButton = new System.Windows.Forms.Button();
             this._importEstimatesButton = new System.Windows.Forms.Button();
-            this._jobSetupGridReadOnlyAgent = new Sage.Windows.Forms.AOF.MINOVIO.GridReadOnlyAgent();
+            this._jobSetupGridReadOnlyAgent = new Sage.Windows.Forms.AOF.GridReadOnlyAgent();
             this._jobSetupGridAgentOrganizer = new Sage.Windows.Forms.AOF.Design.GridAgentOrganizer(this.components);
             this._jobSetupGridColumnSaverAgent = new Sage.Windows.Forms.AOF.GridColumnSaverAgentSyncfusion();
             this._jobSetupGridFacilitiesAgent = new Sage.Windows.Forms.AOF.GridFacilitiesAgent();

@@ -668,7 +668,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 						}
 						else
 						{
-							if ((formType == Form1099Type.NOT_SET) && (formTypeFromAPM == Form1099TypeFromAPM.UNDEFINED))
+							if ((formType == Form1099Type.UNDEFINED) && (formTypeFromAPM == Form1099TypeFromAPM.UNDEFINED))
 							{
 								return true;
 							}

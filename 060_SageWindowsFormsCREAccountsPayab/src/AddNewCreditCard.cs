@@ -10,6 +10,7 @@ using System;
 using Sage.Business.CRE;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
 using Sage.AOF;
+using Sage.Windows.Forms.CRE.Controls;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

@@ -12,6 +12,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sage.AOF;
+using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable

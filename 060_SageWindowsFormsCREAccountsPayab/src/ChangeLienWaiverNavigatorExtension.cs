@@ -35,9 +35,9 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             return members;
         }
 
-        public Dictionary<string, MINOVIO.MINOVIOBindingNavigator.LookupSeperators> LookupDisplaySeperators()
+        public Dictionary<string, MINOVIOBindingNavigator.LookupSeperators> LookupDisplaySeperators()
         {
-            Dictionary<string, MINOVIO.MINOVIOBindingNavigator.LookupSeperators> seperators = new Dictionary<string, MINOVIO.MINOVIOBindingNavigator.LookupSeperators>();
+            Dictionary<string, MINOVIOBindingNavigator.LookupSeperators> seperators = new Dictionary<string, MINOVIOBindingNavigator.LookupSeperators>();
 
             return seperators;
         }

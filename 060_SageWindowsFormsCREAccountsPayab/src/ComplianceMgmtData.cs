@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Sage.AOF;
+using Sage.Windows.Forms.CRE.Controls;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
 using Sage.Configuration;

@@ -23,7 +23,6 @@ using Sage.Business.CRE.AccountsPayable;
 using Sage.UI.WindowsAPI;
 using System.Collections;
 using Sage.Business.CRE.AppDataServices;
-using Sage.Business.CRE.FormattingService;
 using Sage.Windows.Forms.CRE.AccountsPayable.Controls;
 using Sage.Data.CRE.Provider;
 using Sage.Windows.Forms.CRE.Accounting.Controls;
@@ -239,7 +238,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             // Tries the data access handler first, then the Pervasive handler; both report through
             // TaskMessageBox.ReportError with this form's caption, and an exception that neither
             // accepts is traced and rethrown.
-            bool handled = ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler, _messageCaption, new Sage.Diagnostics.ReportError(TaskMessageBox.ReportError));
+            bool handled = ReportErrorExceptionHandler.HandleException(ex, Sage.AOF.Constants.DataAccessExceptionHandler, _messageCaption, new Sage.Diagnostics.ReportError(TaskMessageBox.ReportError));
 
             if (!handled)
             {

@@ -25,7 +25,6 @@ using Sage.Data.CRE.AccountsPayable;
 using Sage.Business.CRE.AccountsPayable;
 using Sage.UI.WindowsAPI;
 using Sage.Business.CRE.AppDataServices;
-using Sage.Business.CRE.FormattingService;
 using Sage.Windows.Forms.CRE.AccountsPayable.Controls;
 
 using Sage.Windows.Forms.CRE.Accounting.Controls;
@@ -232,7 +231,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         {
             // Tries the data access handler first, then the Pervasive handler, both reporting with
             // this form's caption; an exception that neither accepts is traced and rethrown.
-            bool handled = ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler, _messageCaption, new Sage.Diagnostics.ReportError(TaskMessageBox.ReportError));
+            bool handled = ReportErrorExceptionHandler.HandleException(ex, Sage.AOF.Constants.DataAccessExceptionHandler, _messageCaption, new Sage.Diagnostics.ReportError(TaskMessageBox.ReportError));
 
             if (!handled)
             {

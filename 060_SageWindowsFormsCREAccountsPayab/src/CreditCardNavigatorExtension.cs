@@ -13,6 +13,7 @@ using Interop.APPresentationLayer;
 using System.Windows.Forms;
 using System.Data;
 using Sage.AOF;
+using Sage.Windows.Forms.CRE.Controls;
 using Sage.Business.CRE;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable

@@ -36,11 +36,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private System.Windows.Forms.TextBox TelephoneTextBox;
         private System.Windows.Forms.Label YearLabel;
         private System.Windows.Forms.Label MonthLabel;
-        private Sage.Windows.Forms.Controls.DateTimePickerNullable IssueDateTimePickerExt2;
+        private DateTimePickerNullable IssueDateTimePickerExt2;
         private Sage.UI.Help.HelpProvider helpProvider;
-        private Sage.Windows.Forms.Controls.BindableNumericTextBox ExpirationMonthTextBox;
-        private Sage.Windows.Forms.Controls.BindableNumericTextBox ExpirationYearTextBox;
-        private Sage.Windows.Forms.Controls.BindableNumericTextBox CreditLimitTextBox;
+        private BindableNumericTextBox ExpirationMonthTextBox;
+        private BindableNumericTextBox ExpirationYearTextBox;
+        private BindableNumericTextBox CreditLimitTextBox;
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             this.TelephoneTextBox = new System.Windows.Forms.TextBox();
             this.MonthLabel = new System.Windows.Forms.Label();
             this.YearLabel = new System.Windows.Forms.Label();
-            this.ExpirationMonthTextBox = new Sage.Windows.Forms.Controls.BindableNumericTextBox();
-            this.ExpirationYearTextBox = new Sage.Windows.Forms.Controls.BindableNumericTextBox();
-            this.CreditLimitTextBox = new Sage.Windows.Forms.Controls.BindableNumericTextBox();
+            this.ExpirationMonthTextBox = new BindableNumericTextBox();
+            this.ExpirationYearTextBox = new BindableNumericTextBox();
+            this.CreditLimitTextBox = new BindableNumericTextBox();
             this.minovioBindingNavigator = new MINOVIOBindingNavigator();
-            this.IssueDateTimePickerExt2 = new Sage.Windows.Forms.Controls.DateTimePickerNullable();
+            this.IssueDateTimePickerExt2 = new DateTimePickerNullable();
             this.persistWindowStateComponent = new Sage.Windows.Forms.CompositeControls.PersistWindowStateComponent(this.components);
             this.helpProvider = new Sage.UI.Help.HelpProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.creditCardBindingSource)).BeginInit();

@@ -36,9 +36,9 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 	  private FormattingService _fs = new FormattingService();
 
 
-    Sage.Windows.Forms.Controls.BindingNumber<System.Byte> _monthBindingNumber = new Sage.Windows.Forms.Controls.BindingNumber<System.Byte>();
-    Sage.Windows.Forms.Controls.BindingNumber<System.UInt16> _yearBindingNumber = new Sage.Windows.Forms.Controls.BindingNumber<System.UInt16>();
-    Sage.Windows.Forms.Controls.BindingNumber<System.Double> _creditLimitBindingNumber = new Sage.Windows.Forms.Controls.BindingNumber<System.Double>();
+    BindingNumber<System.Byte> _monthBindingNumber = new BindingNumber<System.Byte>();
+    BindingNumber<System.UInt16> _yearBindingNumber = new BindingNumber<System.UInt16>();
+    BindingNumber<System.Double> _creditLimitBindingNumber = new BindingNumber<System.Double>();
 
 		#region Constructor/Destructor
     /// <summary>

@@ -6,6 +6,7 @@ using Sage.Data.AOF;
 using System.Windows.Forms;
 using Sage.Data.CRE;
 using Sage.Business.CRE;
+using Interop.APPresentationLayer;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

@@ -722,11 +722,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         // The image is the only signal of the current row's attachment state. It
                         // is reset on position change, in SetBindingSourcePosition, when the
                         // extension is assigned and after the dialog closes.
-                        attachmentToolStripButton.Image = Resources.attach_exist;
+                        attachmentToolStripButton.Image = Properties.Resources.attach_exist;
                     }
                     else
                     {
-                        attachmentToolStripButton.Image = Resources.attach;
+                        attachmentToolStripButton.Image = Properties.Resources.attach;
                     }
                 }
             }

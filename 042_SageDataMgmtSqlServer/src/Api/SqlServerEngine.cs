@@ -403,7 +403,7 @@ namespace Sage.DataMgmtSqlServer.Api
                 // All data and log file paths are gathered in the order given, because
                 // AttachDatabase receives the whole set in one call.
                 StringCollection files = new StringCollection();
-                foreach (DatabaseFile databaseFile in databaseDataFiles.DataFiles)
+                foreach (Sage.DataMgmtCommon.DbObjs.DatabaseFile databaseFile in databaseDataFiles.DataFiles)
                 {
                     writeDebugMsg("Adding file '{0}' to the list...", databaseFile.FullPath);
                     files.Add(databaseFile.FullPath);

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
-using Sage.DataMgmtCommon.ServerDefinition;
+using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.Diagnostics;
 using Sage.IO;

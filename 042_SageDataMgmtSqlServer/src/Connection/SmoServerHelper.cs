@@ -4,7 +4,9 @@ using System.Data;
 using System.Collections.Specialized;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
+#if SMO_REGISTERED_SERVERS
 using Microsoft.SqlServer.Management.Smo.RegisteredServers;
+#endif
 using Microsoft.SqlServer.Management.Sdk.Sfc;
 
 using Sage.Diagnostics;
@@ -178,6 +180,7 @@ namespace Sage.DataMgmtSqlServer.Connection
         #endregion / implementation /
 
         #region "Registered Server Support"
+#if SMO_REGISTERED_SERVERS
 
         public static StringCollection GetRegisteredServers()
         {
@@ -206,6 +209,7 @@ namespace Sage.DataMgmtSqlServer.Connection
             return retColl;
         }
 
+#endif
         #endregion "Registered Server Support"
                 
         public static ServerConnection BuildSmoConnection(ConnectionParams dbServerConnection)

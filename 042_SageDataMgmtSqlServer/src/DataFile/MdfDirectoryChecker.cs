@@ -257,7 +257,7 @@ namespace Sage.DataMgmtSqlServer.DataFile
       {
       
          // build a regex to test for Program Files and Sage CRE MDF folder
-         string CreProgramFilesDir = System.Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+         string CreProgramFilesDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
          Regex rgxProgramFilesDir = new Regex(Regex.Escape(CreProgramFilesDir), RegexOptions.IgnoreCase);
          Regex rgxSolvinorMdfDir = new Regex(SqlServerDefs.ProgramDirName, RegexOptions.IgnoreCase);
 

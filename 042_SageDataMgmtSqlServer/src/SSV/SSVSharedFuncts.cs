@@ -66,7 +66,7 @@ namespace Sage.DataMgmtSqlServer.SSV
         public bool CheckWindowsAdmin()
         {
             m_detailsProvider.AddDetailsHeaderItem(SSVStrings.WindowsLoginAdminHeader);
-            if (Security.PrivilegeHelper.DoesCurrentUserHaveAdminRights())
+            if (Sage.Security.PrivilegeHelper.DoesCurrentUserHaveAdminRights())
             {
                 // Pass
                 m_detailsProvider.AddDetailsNamedValueItem(SSVStrings.WindowsLoginAdminCheck, StandardStrings.Pass);

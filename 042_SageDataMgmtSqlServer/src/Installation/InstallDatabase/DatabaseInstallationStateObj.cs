@@ -5,8 +5,9 @@ using Sage.Parser;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtCommon.Engines;
 using Sage.DataMgmtCommon.DbObjs;
-using Sage.DataMgmtCommon.ServerDefinition;
+using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;
+using Sage.DataMgmtSqlServer.Installation.InstallDatabase.States;
 
 namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase
 {
@@ -16,6 +17,20 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase
     public class DatabaseInstallationStateObj : SqlServerInstallationStateObj
     {
         private DatabaseAction m_databaseAction;
+
+        // The state ids (and the exit code of the sysadmin check) under the names the controller and
+        // the states give them.
+        internal const int DatabaseInstallationId = (int)InstallationId.Database;
+        internal const int DatabaseInitializationState = (int)DatabaseInstallationStateId.Initialization;
+        internal const int DatabaseSysadminState = (int)DatabaseInstallationStateId.SysadminRoleCheck;
+        internal const int DatabaseConnectionMgrState = (int)DatabaseInstallationStateId.ConnectionManager;
+        internal const int DatabaseSecurityModeState = (int)DatabaseInstallationStateId.SecurityModeCheck;
+        internal const int DatabaseCollationState = (int)DatabaseInstallationStateId.CollationCheck;
+        internal const int DatabaseInspectionState = (int)DatabaseInstallationStateId.DatabaseInsection;
+        internal const int DatabaseAttachDbState = (int)DatabaseInstallationStateId.AttachDatabase;
+        internal const int DatabaseFailedState = (int)DatabaseInstallationStateId.Failed;
+        internal const int DatabaseSuccessfulState = (int)DatabaseInstallationStateId.Successful;
+        internal const int DatabaseEstablishConnectionState = (int)DatabaseInstallationStateExitCode.SysAdminRole;
 
         // contains the database files which need to be installed 
         private Collection<DatabaseDataFiles> m_requiredInstallationDataFiles = new Collection<DatabaseDataFiles>();

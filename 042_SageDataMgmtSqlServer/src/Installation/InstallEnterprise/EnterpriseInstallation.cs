@@ -31,7 +31,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
         }
 
         #region Properties
-        public override Int32 Id { get { return (int)InstallationType.Enterprise; } }
+        public override Int32 Id { get { return (int)Sage.DataMgmtCommon.Interfaces.InstallationId.Enterprise; } }
         public override string Name
         {
             get { return EnterpriseInstallationMsg.EnterpriseInstallationName; }

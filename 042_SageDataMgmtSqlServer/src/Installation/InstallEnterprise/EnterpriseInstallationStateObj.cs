@@ -3,9 +3,10 @@ using System.Data.SqlClient;
 using Sage.Installation;
 using Sage.Parser;
 using Sage.Configuration;
-using Sage.Configuration.Paths;
+using static Sage.Configuration.Paths;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtSqlServer.Api;
+using Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States;
 
 
 namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
@@ -13,6 +14,11 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
     public class EnterpriseInstallationStateObj : SqlServerInstallationStateObj
     {
         private SqlServerEngine m_sqlServerEngine;
+
+        // The state ids under the names the remote-server state gives them.
+        internal const int EnterpriseRemoteServerState = (int)EnterpriseInstallationStateId.RemoteServerValue;
+        internal const int EnterpriseSqlConnectionState = (int)EnterpriseInstallationStateId.FindRemoteServer;
+        internal const int EnterpriseFailedState = (int)EnterpriseInstallationStateId.Failed;
 
 
         #region Constructor
@@ -28,7 +34,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
         {
             get
             {
-                return (int)EnterpriseInstallationState.FailedState;
+                return (int)EnterpriseInstallationStateId.FailedState;
             }
         }
 
@@ -36,7 +42,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
         {
             get
             {
-                return (int)EnterpriseInstallationState.SuccessfulState;
+                return (int)EnterpriseInstallationStateId.SuccessfulState;
             }
         }
 

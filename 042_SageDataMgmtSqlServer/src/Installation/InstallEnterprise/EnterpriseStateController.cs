@@ -24,41 +24,41 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise
             AddState(new States.FindRemoteServerState(m_enterpriseInstallationStateObj));
             AddState(new States.ConnectRemoteServerState(m_enterpriseInstallationStateObj));
             AddState(new SharedStates.CollationCheckState(m_enterpriseInstallationStateObj, 
-                                                          (int)EnterpriseInstallationState.
+                                                          (int)EnterpriseInstallationStateId.
                                                               CollationCheckState,
-                                                          (int)EnterpriseInstallationState.SecurityModeCheckState,
-                                                          (int)EnterpriseInstallationState.RemoteServer,
-                                                          (int)EnterpriseInstallationState.CollationFailedState,
+                                                          (int)EnterpriseInstallationStateId.SecurityModeCheckState,
+                                                          (int)EnterpriseInstallationStateId.RemoteServer,
+                                                          (int)EnterpriseInstallationStateExitCode.CollationCheck,
                                                           false));
             AddState(new SharedStates.SecurityModeCheckState(m_enterpriseInstallationStateObj,
-                                                             (int)EnterpriseInstallationState.SecurityModeCheckState,
-                                                             (int)EnterpriseInstallationState.DatabasesCheckState,
-                                                             (int)EnterpriseInstallationState.RemoteServer,
-                                                             (int)EnterpriseInstallationState.SuccessfulState));
+                                                             (int)EnterpriseInstallationStateId.SecurityModeCheckState,
+                                                             (int)EnterpriseInstallationStateId.DatabasesCheckState,
+                                                             (int)EnterpriseInstallationStateId.RemoteServer,
+                                                             (int)EnterpriseInstallationStateId.SuccessfulState));
             AddState(new States.DatabaseCheckState(m_enterpriseInstallationStateObj));
             AddState(new SharedStates.ValidationTestState(m_enterpriseInstallationStateObj,
-                                                          (int)EnterpriseInstallationState.ValidationTestState,
-                                                          (int)EnterpriseInstallationState.SuccessfulState,
-                                                          (int)EnterpriseInstallationState.FailedState,
-                                                          (int)EnterpriseInstallationState.
-                                                              CollationFailedValidationState));
+                                                          (int)EnterpriseInstallationStateId.ValidationTestState,
+                                                          (int)EnterpriseInstallationStateId.SuccessfulState,
+                                                          (int)EnterpriseInstallationStateId.FailedState,
+                                                          (int)EnterpriseInstallationStateExitCode.
+                                                              ValidationTest));
             
         }
 
         protected override BaseInstallationState GetFirstState()
         {
-            return FindState((int)EnterpriseInstallationState.InitializationState);
+            return FindState((int)EnterpriseInstallationStateId.InitializationState);
         }
 
         protected override BaseInstallationState GetLastState()
         {
-            return FindState((int)EnterpriseInstallationState.SuccessfulState);
+            return FindState((int)EnterpriseInstallationStateId.SuccessfulState);
         }
 
         protected override bool IsLastState(BaseInstallationState state)
         {
-            if (state == FindState((int) EnterpriseInstallationState.FailedState) ||
-                state == FindState((int) EnterpriseInstallationState.SuccessfulState))
+            if (state == FindState((int)EnterpriseInstallationStateId.FailedState) ||
+                state == FindState((int)EnterpriseInstallationStateId.SuccessfulState))
                 return true;
             return false;
         }

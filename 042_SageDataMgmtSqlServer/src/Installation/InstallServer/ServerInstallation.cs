@@ -36,7 +36,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer
 
         public override int Id
         {
-            get { return (int)InstallationID.Server; }
+            get { return (int)Sage.DataMgmtCommon.Interfaces.InstallationId.Server; }
         }
 
 

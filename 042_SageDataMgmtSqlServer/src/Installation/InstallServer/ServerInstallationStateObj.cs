@@ -1,5 +1,6 @@
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtSqlServer.Api;
+using Sage.DataMgmtSqlServer.Installation.InstallServer.States;
 using Sage.DataMgmtSqlServer.Shared;
 using Sage.Installation.Msi;
 using Sage.Parser;
@@ -38,12 +39,12 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer
       /// <summary>
       /// exit code
       /// </summary>
-      public override int FailedStateId => (int)ServerInstallationStateExitCode.Failed;
+      public override int FailedStateId => (int)ServerInstallationStateId.Failed;
 
       /// <summary>
       /// exit code
       /// </summary>
-      public override int SuccessfulStateId => (int)ServerInstallationStateExitCode.Succeeded;
+      public override int SuccessfulStateId => (int)ServerInstallationStateId.Successful;
 
       /// <summary>
       /// Check if the server setup path is found

@@ -54,7 +54,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer
             // sa-sysadmin check
             AddState(new SqlSysadminCheckState(m_serverInstallationStateObj, (int)ServerInstallationStateId.SqlSysadminCheckState,
                                                (int)ServerInstallationStateId.CommunicationTestCheck, 
-                                               (int)ServerInstallationStateId.Failed, (int)ServerInstallationStateExitCode.SAValidationTest));
+                                               (int)ServerInstallationStateId.Failed, (int)ServerInstallationStateExitCode.SysAdminRole));
 
             // sql communication check
             AddState(new CommunicationTestCheckState(m_serverInstallationStateObj));

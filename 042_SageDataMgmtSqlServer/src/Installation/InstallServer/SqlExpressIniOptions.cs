@@ -125,18 +125,18 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer
             // Assume that we share the account name for both services
             if (m_sqlBrowserAccountName == ServiceAccountDefs.NTAuthorityLocalServiceUsername)
             {
-                return ServiceAccountType.NTAuthorityLocalService;
+                return ServiceAccountType.LocalServiceAccount;
             }
             else if (m_sqlBrowserAccountName == ServiceAccountDefs.NTAuthoritySystemUsername)
             {
-                return ServiceAccountType.NTAuthoritySystem;
+                return ServiceAccountType.LocalSystemAccount;
             }
             else if (m_sqlBrowserAccountName == ServiceAccountDefs.NTAuthorityNetworkServiceUsername)
             {
-                return ServiceAccountType.NTAuthorityNetworkService;
+                return ServiceAccountType.NetworkServiceAccount;
             }
 
-            return ServiceAccountType.OtherAccount;
+            return ServiceAccountType.UserDomainAccount;
         }
 
 

@@ -188,7 +188,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
                     MdfDirectoryChecker mdfDir = new MdfDirectoryChecker(destinationPath);
 
                     // destination directory does not pass the check
-                    if (mdfDir.TestProposedMdfAttachDirectory() != MdfDirectoryCheckerResult.Success)
+                    if (mdfDir.TestProposedMdfAttachDirectory() != MdfAttachPathTestResult.TestSuccessful)
                     {
                         string msg = mdfDir.GetTestResultMessage();
 

@@ -5,7 +5,7 @@ using Sage.Installation.StateMachine;
 using Sage.DataMgmtCommon.DbObjs;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtCommon.DataFile;
-using Sage.DataMgmtCommon.ServerDefinition;
+using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtCommon.Exceptions;
 using Sage.DataMgmtSqlServer.Registry;

@@ -89,6 +89,10 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
         /// <summary>
         /// <para>State ID for the install successful State.</para>
         /// </summary>
-        Successful
+        Successful,
+
+        // The names that the states of an older generation give the same states.
+        CheckSqlServerVersion = SysadminRoleCheck,
+        TerminateInstallation = Failed
     }
 }

@@ -30,7 +30,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
       #region BaseInstallationState overrides
       public override int StateId
       {
-         get { return (int)DatabaseInstallationState.Initialization; }
+         get { return (int)DatabaseInstallationStateId.Initialization; }
       }
 
       public override int NextStateId
@@ -38,9 +38,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
          get
          {
             if (Status == StateExecutionStatus.Success)
-               return (int)DatabaseInstallationState.CheckSqlServerVersion;
+               return (int)DatabaseInstallationStateId.CheckSqlServerVersion;
             else
-               return (int)DatabaseInstallationState.TerminateInstallation;
+               return (int)DatabaseInstallationStateId.TerminateInstallation;
          }
       }
 

@@ -25,7 +25,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
       #region BaseInstallationState overrides
       public override int StateId
       {
-         get { return (int)DatabaseInstallationState.ResetApplicationLogin; }
+         get { return (int)DatabaseInstallationStateId.ResetApplicationLogin; }
       }
 
       public override int NextStateId
@@ -33,9 +33,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
          get
          {
             if (Status == StateExecutionStatus.Success)
-               return (int)DatabaseInstallationState.AttachDatabase;
+               return (int)DatabaseInstallationStateId.ValidationTest;
             else
-               return (int)DatabaseInstallationState.TerminateInstallation;
+               return (int)DatabaseInstallationStateId.TerminateInstallation;
          }
       }
       

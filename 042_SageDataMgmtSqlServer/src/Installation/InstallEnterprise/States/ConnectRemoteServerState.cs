@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using Sage.Configuration.Paths;
+using static Sage.Configuration.Paths;
 using Sage.DataMgmtCommon;
 using Sage.DataMgmtCommon.Compatibility;
 using Sage.DataMgmtCommon.Interfaces;
@@ -23,7 +23,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
 
         public override int StateId
         {
-            get { return (int)EnterpriseInstallationState.ConnectRemoteServerState; }
+            get { return (int)EnterpriseInstallationStateId.ConnectRemoteServerState; }
         }
 
         public override int NextStateId
@@ -31,9 +31,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
             get
             {
                 if (Status == StateExecutionStatus.VetoRollback)
-                    return (int)EnterpriseInstallationState.FailedState;
+                    return (int)EnterpriseInstallationStateId.FailedState;
 
-                return (int)EnterpriseInstallationState.CollationCheckState;
+                return (int)EnterpriseInstallationStateId.CollationCheckState;
             }
         }
 

@@ -1,4 +1,4 @@
-using Sage.DataMgmtCommon.ServerDefinition;
+using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Installation.InstallEnterprise;
 using Sage.DataMgmtSqlServer.Resources;
@@ -19,7 +19,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
 
         public override int StateId
         {
-            get { return (int)EnterpriseInstallationState.DatabasesCheckState; }
+            get { return (int)EnterpriseInstallationStateId.DatabasesCheckState; }
         }
 
         public override int NextStateId
@@ -27,9 +27,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
             get
             {
                 if (Status == StateExecutionStatus.VetoRollback)
-                    return (int)EnterpriseInstallationState.FailedState;
+                    return (int)EnterpriseInstallationStateId.FailedState;
 
-                return (int)EnterpriseInstallationState.ValidationTestState;
+                return (int)EnterpriseInstallationStateId.ValidationTestState;
             }
         }
 

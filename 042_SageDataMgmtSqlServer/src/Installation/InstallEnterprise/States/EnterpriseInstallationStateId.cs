@@ -62,6 +62,16 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
         ///   An exit state for successful server installation.
         /// </summary>
         [TerminatorState(true)]
-        Successful
+        Successful,
+
+        // The names that the states of an older generation give the same states.
+        InitializationState = Initialization,
+        RemoteServer = RemoteServerValue,
+        ConnectRemoteServerState = ConnectRemoteServer,
+        SecurityModeCheckState = SecurityModeCheck,
+        DatabasesCheckState = DatabaseCheck,
+        ValidationTestState = ValidationTest,
+        FailedState = Failed,
+        SuccessfulState = Successful
     }
 }

@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using Sage.Configuration.Paths;
+using static Sage.Configuration.Paths;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Compatibility;
 using Sage.DataMgmtSqlServer.Installation.InstallEnterprise;
@@ -22,7 +22,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
 
         public override int StateId
         {
-            get { return (int) EnterpriseInstallationState.FindRemoteServer; }
+            get { return (int)EnterpriseInstallationStateId.FindRemoteServer; }
         }
 
         public override int NextStateId
@@ -30,9 +30,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
             get
             {
                 if (Status == StateExecutionStatus.VetoRollback)
-                    return (int) EnterpriseInstallationState.FailedState;
+                    return (int)EnterpriseInstallationStateId.FailedState;
 
-                return (int) EnterpriseInstallationState.ConnectRemoteServerState;
+                return (int)EnterpriseInstallationStateId.ConnectRemoteServerState;
             }
         }
 

@@ -21,7 +21,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
 
         public override int StateId
         {
-            get { return (int)EnterpriseInstallationState.InitializationState; }
+            get { return (int)EnterpriseInstallationStateId.InitializationState; }
         }
 
         public override int NextStateId
@@ -29,9 +29,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
             get
             {
                 if (Status == StateExecutionStatus.Successful)
-                    return (int)EnterpriseInstallationState.RemoteServer;
+                    return (int)EnterpriseInstallationStateId.RemoteServer;
 
-                return (int)EnterpriseInstallationState.FailedState;
+                return (int)EnterpriseInstallationStateId.FailedState;
             }
         }
 

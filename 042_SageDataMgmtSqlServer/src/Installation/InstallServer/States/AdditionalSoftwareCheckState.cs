@@ -28,7 +28,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
                return (int)ServerInstallationStateId.ExpressToolsInstallationState;
             } // end if
 
-            return (int)ServerInstallationStateExitCode.Succeeded; // end of the line
+            return (int)ServerInstallationStateId.Successful; // end of the line
          }
       }
 

@@ -29,7 +29,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
          {
             if (Status == StateExecutionStatus.SuspendedWaitingUserResponse)
             {
-               return (int)ServerInstallationStateExitCode.Failed;
+               return (int)ServerInstallationStateId.Failed;
             }
 
             return (int)ServerInstallationStateId.ExistingNamedInstanceState;
@@ -90,7 +90,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
       {
          errorMessage = null;
          MdfDirectoryChecker checker = new MdfDirectoryChecker(SqlServerDefs.GetDefaultInstallationPath());
-         if (checker.TestProposedMdfAttachDirectory() != MdfDirectoryChecker.MdfCheckResult.Valid)
+         if (checker.TestProposedMdfAttachDirectory() != MdfAttachPathTestResult.TestSuccessful)
          {
             errorMessage = checker.GetTestResultMessage();
             return false;

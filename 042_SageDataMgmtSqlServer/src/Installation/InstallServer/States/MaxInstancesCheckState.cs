@@ -23,7 +23,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
 
         public override int StateId
         {
-            get { return (int) ServerInstallationState.MaxInstancesCheckState; }
+            get { return (int)ServerInstallationStateId.MaxInstancesCheckState; }
         }
 
         public override int NextStateId
@@ -31,9 +31,9 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
             get
             {
                 if (Status == StateExecutionStatus.VetoRollback)
-                    return (int) ServerInstallationState.FailedState;
+                    return (int)ServerInstallationStateId.FailedState;
 
-                return (int) ServerInstallationState.PreInstallWarningCheckState;
+                return (int)ServerInstallationStateId.ExpressInstallation;
             }
         }
 

@@ -28,7 +28,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
          {
             if (Status == StateExecutionStatus.SuspendedWaitingUserResponse)
             {
-               return (int)ServerInstallationStateExitCode.Failed;
+               return (int)ServerInstallationStateId.Failed;
             }
 
             return (int)ServerInstallationStateId.PostInstallCheckState;

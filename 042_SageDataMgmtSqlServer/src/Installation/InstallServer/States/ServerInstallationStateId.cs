@@ -67,6 +67,25 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
         ///   An exit state for successful server installation.
         /// </summary>
         [TerminatorState(true)]
-        Successful
+        Successful,
+
+        // The names that the states of an older generation give the same states.
+        InitializationState = Initialization,
+        InitializationResourcesTest = WarningChecks,
+        PreInstallWarningCheckState = WarningChecks,
+        SqlSysadminCheckState = SysadminRoleCheck,
+        PostInstallCheckState = SysadminRoleCheck,
+        ExistingNamedInstanceState = ExistingNamedInstance,
+        PreInstallationCheckState = MaxInstancesCheck,
+        MaxInstancesCheckState = MaxInstancesCheck,
+        ExpressInstallationState = ExpressInstallation,
+        NewInstallationEngineCheckState = NewInstallationEngineCheck,
+        AdditionalSoftwareCheckState = AdditionalSoftwareCheck,
+        ExpressToolsInstallationState = SsmsExpressInstallation,
+        SsmsExpressInstallationState = SsmsExpressInstallation,
+        CommunicationTestCheckState = CommunicationTestCheck,
+        FailedState = Failed,
+        /// <summary>The server installation has no validation of its own: it ends.</summary>
+        ValidationTestState = Successful
     }
 }

@@ -21,14 +21,14 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
 
         public override int StateId
         {
-            get { return (int)ServerInstallationState.SsmsExpressInstallationState; }
+            get { return (int)ServerInstallationStateId.SsmsExpressInstallationState; }
         }
 
         public override int NextStateId
         {
             get
             {
-                return (int)ServerInstallationState.ValidationTestState;
+                return (int)ServerInstallationStateId.ValidationTestState;
             }
         }
 

@@ -25,14 +25,14 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
 
         public override int StateId
         {
-            get { return (int)ServerInstallationState.PreInstallWarningCheckState; }
+            get { return (int)ServerInstallationStateId.PreInstallWarningCheckState; }
         }
 
         public override int NextStateId
         {
             get
             {
-                return (int)ServerInstallationState.InitializationState;
+                return (int)ServerInstallationStateId.InitializationState;
             }
         }
 

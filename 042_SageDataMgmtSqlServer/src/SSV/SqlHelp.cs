@@ -1,0 +1,16 @@
+using System.Security;
+
+namespace Sage.DataMgmtSqlServer.SSV
+{
+    /// <summary>
+    /// Help links of the SQL Server checks.
+    /// </summary>
+    internal static class SqlHelp
+    {
+        /// <summary>An HTML link to an external help page.</summary>
+        internal static string CreateExternalSqlHyperlink(string uri, string text)
+        {
+            return string.Format("<a href=\"{0}\">{1}</a>", SecurityElement.Escape(uri), SecurityElement.Escape(text));
+        }
+    }
+}

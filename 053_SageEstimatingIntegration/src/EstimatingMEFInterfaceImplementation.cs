@@ -10,6 +10,7 @@ using Sage.EstimatingIntegration.ExportWizard.Views;
 using Sage.EstimatingIntegration.Properties;
 using Sage.EstimatingIntegration.Totals;
 using Sage.EstimatingIntegration.Validation;
+using Sage.Extensibility.Extensions;
 using Sage.Extensions;
 using Sage.JobCostIntegration;
 using Sage.Messaging;

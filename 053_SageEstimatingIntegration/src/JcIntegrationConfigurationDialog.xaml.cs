@@ -13,7 +13,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Sage.Business.CRE;
-using Sage.LS1.Core;
 using Sage.UI.Help;
 using System.IO;
 using Sage.JobCostIntegration;

@@ -72,6 +72,9 @@ namespace Sage.JobCostIntegration
 
         public string CategoryValue { get; set; }
 
+        /// <summary>The unit of the line's quantity.</summary>
+        public string UnitDescription { get; set; }
+
         /// <summary>The extra the line goes to (the value of the sort level).</summary>
         public string SortLevelValue { get; set; }
 
@@ -90,6 +93,9 @@ namespace Sage.JobCostIntegration
         public string CostCode { get; set; }
 
         public double ProductionUnit { get; set; }
+
+        /// <summary>The unit of the production units.</summary>
+        public string UnitDescription { get; set; }
     }
 
     /// <summary>An estimate to export: the job and its lines.</summary>

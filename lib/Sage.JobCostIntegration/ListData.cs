@@ -40,12 +40,4 @@ namespace Sage.JobCostIntegration
 
         public string UnitDescription { get; private set; }
     }
-
-    /// <summary>The cost account group of a job, which picks the standard codes' cost account.</summary>
-    public enum CostAccount
-    {
-        GroupA = 1,
-        GroupB = 2,
-        GroupC = 3
-    }
 }

@@ -158,7 +158,7 @@ namespace Sage.EstimatingIntegration.ExportWizard.Views
             if (allowClose)
             {
                 //now check if we need a report file path
-                if (this.ViewModel.SelectedReportOption == ReportOption.Text)
+                if (this.ViewModel.SelectedReportOption == JcExportDialogViewModel.ReportOptions.File)
                 {
                     FileLocationServices fileLocationServices = new FileLocationServices();
 

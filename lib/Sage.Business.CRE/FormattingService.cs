@@ -20,7 +20,7 @@ namespace Sage.Business.CRE
     /// (<see cref="AllButLastSection"/>) or the last one (<see cref="LastSection"/>). The custom list
     /// of a field code (CTL_TS_CUSTOM_LIST) is the values its fields may take.
     /// </summary>
-    public class FormattingService : IFormattingService
+    public class FormattingService : IFormattingService, IStringFormatter
     {
         /// <summary>The separator between the sections of a code as users see it.</summary>
         public const char SectionSeparator = '-';

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Sage.AOF;
 using Sage.Constants;
 using Sage.Windows.Forms.CRE.Controls;
 
@@ -62,6 +63,9 @@ namespace Sage.Windows.Forms.Controls.HubControl
 
         /// <summary>Asks the host for the instructions shown above the tasks.</summary>
         public event EventHandler<HubInstructionsEventArgs> OnUpdateInstructions;
+
+        /// <summary>Asks the host for the working set of a task it creates.</summary>
+        public event EventHandler<WorkingSetEventArgs> TaskRequestedWorkingSet;
 
         /// <summary>Installation tasks are left off the list (the hub runs for estimating).</summary>
         public bool HideInstallationTasks { get; set; }
@@ -128,6 +132,13 @@ namespace Sage.Windows.Forms.Controls.HubControl
                 if (!IsDone(state))
                 {
                     task = launcher.CreateTask(properties);
+                    EventHandler<WorkingSetEventArgs> workingSetHandler = TaskRequestedWorkingSet;
+                    if (workingSetHandler != null)
+                    {
+                        WorkingSetEventArgs workingSet = new WorkingSetEventArgs();
+                        workingSetHandler(this, workingSet);
+                        task.WorkingSet = workingSet.WorkingSetReference;
+                    }
                     if (!task.DisplayTask())
                     {
                         task.Dispose();

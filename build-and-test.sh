@@ -8,6 +8,9 @@ packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 testdb="${SAGE_TEST_DB:-sage_test}"
 db/setup.sh --reset "$testdb"
 export SAGE_PG_CONNECTION="Host=localhost;Username=sage;Password=sage;Database=$testdb"
+# The test database is also the service-management database; its history is the same name with "H".
+db/setup.sh --reset "${testdb}H"
+export SAGE_SM_DSN="$testdb"
 dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly
 ${DISPLAY:+env} ${DISPLAY:-xvfb-run -a} mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Enterprise.Tests/bin/Debug/net48/Enterprise.Tests.dll -noshadow

@@ -116,6 +116,7 @@ namespace Sage.Diagnostics
             switch (messageType)
             {
                 case MessageType.Error:
+                case MessageType.Critical:
                     return EventLogEntryType.Error;
                 case MessageType.Warning:
                     return EventLogEntryType.Warning;

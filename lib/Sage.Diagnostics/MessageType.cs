@@ -14,6 +14,9 @@ namespace Sage.Diagnostics
         /// <summary>An error.</summary>
         Error,
 
+        /// <summary>A critical error (written to the event log as an error).</summary>
+        Critical,
+
         /// <summary>An informational message (the same as <see cref="Information"/>).</summary>
         Info = Information
     }

@@ -3,15 +3,57 @@ using System.Reflection;
 using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.AOF;
+using Sage.Configuration;
 
 namespace Sage.UI.AppShell
 {
     /// <summary>
     /// The app shell host: opens a content window the way the shell does, in a frame of its own,
-    /// filling it with the window's form.
+    /// filling it with the window's form, and applies task policies. Its data folder is the session's
+    /// company (setting SAGE_COMPANY_FOLDER); its ID is a new GUID for each shell.
     /// </summary>
     public class AppShell : IAppShell
     {
+        private readonly string _id = Guid.NewGuid().ToString("B");
+        private readonly GlobalDataStore _globalDataStore = new GlobalDataStore();
+
+        public AppShell()
+        {
+            string dataFolder = LibraryManager.Setting("SAGE_COMPANY_FOLDER");
+            if (dataFolder != null)
+            {
+                _globalDataStore.SetData(_id + "DataFolder", dataFolder);
+            }
+        }
+
+        public string ID
+        {
+            get { return _id; }
+        }
+
+        public GlobalDataStore GlobalDataStore
+        {
+            get { return _globalDataStore; }
+        }
+
+        /// <summary>
+        /// Hands the policy this shell, then applies it.
+        /// </summary>
+        public void AddTaskPolicy(BasicPolicy policy)
+        {
+            policy.DoInitialize(this);
+            ApplyTaskPolicy(policy);
+        }
+
+        /// <summary>
+        /// Takes the policy's current value and shows what it means (its description); the shell has no
+        /// task list of its own for the value to switch.
+        /// </summary>
+        public void ApplyTaskPolicy(BasicPolicy policy)
+        {
+            Console.WriteLine(policy.GetPolicyDescription(policy.PolicyValue()));
+        }
+
         /// <summary>
         /// Hands the window this shell, creates its form and shows it inside a shell frame; the
         /// frame is returned (not yet shown).
@@ -35,7 +77,7 @@ namespace Sage.UI.AppShell
         /// Opens the data session the shell's windows share (the process working set's Session, from
         /// the entity service's session factory), then the content window of the type named by the
         /// arguments (the assembly file, then the class name), and runs the shell until its frame is
-        /// closed.
+        /// closed. A task policy of that name is applied instead (its description is written out).
         /// </summary>
         [STAThread]
         public static int Main(string[] args)
@@ -48,6 +90,11 @@ namespace Sage.UI.AppShell
             Application.EnableVisualStyles();
             new WorkingSet().SetValue(Constants.Session, SessionFactoryLoader.GetSession(), WorkingSetScope.Process);
             Type type = Assembly.LoadFrom(args[0]).GetType(args[1], true);
+            if (typeof(BasicPolicy).IsAssignableFrom(type))
+            {
+                new AppShell().AddTaskPolicy((BasicPolicy)Activator.CreateInstance(type));
+                return 0;
+            }
             FormContentWindow window = (FormContentWindow)Activator.CreateInstance(type);
             Application.Run(new AppShell().OpenContentWindow(window));
             return 0;

@@ -5,5 +5,18 @@ namespace Sage.UI.AppShell
     /// </summary>
     public interface IAppShell
     {
+        /// <summary>
+        /// The shell's identity: the keys of its values in the <see cref="GlobalDataStore"/> start with it
+        /// (ID + "DataFolder", ID + "UserID", ID + "Password").
+        /// </summary>
+        string ID { get; }
+
+        /// <summary>The values the shell shares with its windows and task policies.</summary>
+        GlobalDataStore GlobalDataStore { get; }
+
+        /// <summary>
+        /// Applies a task policy to the shell's tasks: the tasks it rules follow its current value.
+        /// </summary>
+        void ApplyTaskPolicy(BasicPolicy policy);
     }
 }

@@ -110,6 +110,8 @@ namespace Enterprise.Tests
             Add(table, "TRANTYP", (short)1, "TJOB", job, "TEXTRA", "", "TPHASE", "01-100", "TAMOUNT", 5000.0);
             Exception refused = Assert.ThrowsAny<Exception>(() => Add(table, "TRANTYP", (short)1, "TJOB", job, "TEXTRA", "", "TPHASE", "99-999", "TAMOUNT", 7.0));
             Assert.Equal("The value provided for the column named Cost code was not found.", refused.Message);
+            refused = Assert.ThrowsAny<Exception>(() => Add(table, "TRANTYP", (short)99, "TJOB", job));
+            Assert.Equal("The value '99' is not valid for the column named TRANTYP.", refused.Message);
             Add(table, "TRANTYP", (short)1, "TJOB", job, "TEXTRA", "", "TPHASE", "01-100", "TAMOUNT", 250.0);
             addin.ProcessTransactions(entry, workingSet, batch);
             entityService.UpdateEntity(entry, files, workingSet);

@@ -22,6 +22,7 @@ namespace Sage.Windows.Forms.AOF
 		private readonly Hashtable _names = new Hashtable();
 		private ContainerControl _containerControl;
 		private DataTable _dataTable;
+		private readonly System.Collections.ArrayList _dataTables = new System.Collections.ArrayList();
 
 		public AgentControlExtender()
 		{
@@ -68,6 +69,16 @@ namespace Sage.Windows.Forms.AOF
 		public void UseDataTable(DataTable table)
 		{
 			_dataTable = table;
+			if (table != null && !_dataTables.Contains(table))
+			{
+				_dataTables.Add(table);
+			}
+		}
+
+		/// <summary>The tables given to <see cref="UseDataTable"/>.</summary>
+		public System.Collections.ICollection DataTables
+		{
+			get { return _dataTables; }
 		}
 
 		/// <summary>

@@ -61,5 +61,11 @@ namespace Sage.Windows.Forms
         {
             return true;
         }
+
+        /// <summary>Called on every page that was shown when the wizard finishes; false keeps the wizard open.</summary>
+        public virtual bool OnElementFinalDeactivate()
+        {
+            return true;
+        }
     }
 }

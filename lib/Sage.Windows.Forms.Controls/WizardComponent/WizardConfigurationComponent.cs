@@ -259,6 +259,13 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             {
                 return;
             }
+            foreach (WizardElementProperties element in _elements)
+            {
+                if (element.Initialized && !element.ElementObject().OnElementFinalDeactivate())
+                {
+                    return;
+                }
+            }
             WizardCompleted = !Raise(FinishClicked);
         }
 

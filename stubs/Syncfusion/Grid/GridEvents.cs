@@ -33,6 +33,14 @@ namespace Syncfusion.Windows.Forms.Grid
     public delegate void GridRangeInsertedEventHandler(object sender, GridRangeInsertedEventArgs e);
     public delegate void GridRangeMovedEventHandler(object sender, GridRangeMovedEventArgs e);
     public delegate void GridCountChangedEventHandler(object sender, GridCountChangedEventArgs e);
+    public delegate void GridCellsChangedEventHandler(object sender, GridCellsChangedEventArgs e);
+
+    /// <summary>The cells whose values changed.</summary>
+    public class GridCellsChangedEventArgs : EventArgs
+    {
+        public GridCellsChangedEventArgs(GridRangeInfo range) { Range = range; }
+        public GridRangeInfo Range { get; private set; }
+    }
 
     /// <summary>Rows (or columns) were inserted at InsertAt.</summary>
     public class GridRangeInsertedEventArgs : EventArgs

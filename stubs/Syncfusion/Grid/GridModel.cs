@@ -145,6 +145,7 @@ namespace Syncfusion.Windows.Forms.Grid
             object old = Grid.GetCellValue(row, col);
             if (Equals(old, value)) return;
             Grid.SetCellValue(row, col, value);
+            RaiseCellsChanged(row, col);
             // While undoing or redoing, the stack files this under the other stack.
             CommandStack.Push(new GridChangeCellsCommand(this, row, col, old));
         }
@@ -262,6 +263,10 @@ namespace Syncfusion.Windows.Forms.Grid
         internal void RaiseFrozenColCountChanged(int oldCount, int newCount) { FrozenColCountChanged?.Invoke(this, new GridCountChangedEventArgs(oldCount, newCount)); }
         internal void RaiseRowsInserted(int insertAt, int count) { RowsInserted?.Invoke(this, new GridRangeInsertedEventArgs(insertAt, count)); }
 
+        internal void RaiseCellsChanged(int row, int col) { CellsChanged?.Invoke(this, new GridCellsChangedEventArgs(GridRangeInfo.Cell(row, col))); }
+
+        /// <summary>Raised after the value of cells changed (in the view or through the model).</summary>
+        public event GridCellsChangedEventHandler CellsChanged;
         public event GridRangeMovedEventHandler ColsMoved;
         public event GridCountChangedEventHandler FrozenColCountChanged;
         public event GridRangeInsertedEventHandler RowsInserted;

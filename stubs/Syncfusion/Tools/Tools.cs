@@ -111,6 +111,9 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     /// <summary>A combo box whose list is the control itself; a custom drop-down control may be set.</summary>
+    /// <summary>How a combo box of the tools draws its frame.</summary>
+    public enum ComboFlatStyle { Flat, Popup, Standard, System }
+
     public class ComboBoxBase : ComboBox
     {
         public HorizontalAlignment TextAlign { get; set; }

@@ -37,7 +37,7 @@ namespace Sage.Windows.Forms.CRE.Shared
             get { return _columnHeadings; }
         }
 
-        public StringCollection HiddenColumns
+        public virtual StringCollection HiddenColumns
         {
             get { return _hiddenColumns; }
         }

@@ -7,7 +7,8 @@ using Syncfusion.Windows.Forms.Grid;
 namespace Sage.Windows.Forms.CompositeControls
 {
     /// <summary>
-    /// Makes a data-bound grid a selection grid: on activation it asks its host how rows are selected
+    /// Makes a data-bound grid a selection grid: on activation the grid's records can no longer be
+    /// edited or added to, and it asks its host how rows are selected
     /// (RequestedInformationForAgents) and sets the grid's selection so.
     /// </summary>
     public class SelectionGridComponent : Component
@@ -28,6 +29,8 @@ namespace Sage.Windows.Forms.CompositeControls
         public void Activate(TaskSession taskSession)
         {
             TaskSession = taskSession;
+            GridControl.EnableEdit = false;
+            GridControl.EnableAddNew = false;
             SelectionGridAgentInfoEventArgs info = new SelectionGridAgentInfoEventArgs(GridControl);
             if (RequestedInformationForAgents != null)
             {

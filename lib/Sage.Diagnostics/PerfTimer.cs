@@ -10,10 +10,12 @@ namespace Sage.Diagnostics
         /// <summary>Where <see cref="Total"/> reports.</summary>
         public enum OutputType
         {
-            VerboseTrace
+            VerboseTrace,
+            Trace
         }
 
         private readonly Stopwatch _watch = new Stopwatch();
+        private double _lastInterval;
 
         public PerfTimer()
             : this(OutputType.VerboseTrace)
@@ -33,6 +35,18 @@ namespace Sage.Diagnostics
         public double TotalTime
         {
             get { return _watch.Elapsed.TotalSeconds; }
+        }
+
+        /// <summary>The seconds since the last reading of this value (the first time: since <see cref="Start"/>).</summary>
+        public double IntervalTime
+        {
+            get
+            {
+                double now = TotalTime;
+                double interval = now - _lastInterval;
+                _lastInterval = now;
+                return interval;
+            }
         }
 
         /// <summary>Reports the seconds since <see cref="Start"/>: the format's {0}.</summary>

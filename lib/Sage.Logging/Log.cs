@@ -13,7 +13,17 @@ namespace Sage.Logging
         General,
         Error,
         Permanent,
-        Edit
+        Edit,
+        Security,
+        System,
+        Inquiry,
+        FrontEnd,
+        Schedule,
+        Utility,
+        ErrorLog,
+        AlertLog,
+        AuditingLog,
+        WarningLog
     }
 
     /// <summary>How grave a log entry is (its LogSeverityId in the log table, by name).</summary>
@@ -24,7 +34,8 @@ namespace Sage.Logging
         Warning,
         Error,
         Critical,
-        Standard
+        Standard,
+        Fatal
     }
 
     /// <summary>One entry of the suite's log: filled in, then written by <see cref="Create"/>.</summary>
@@ -125,5 +136,21 @@ namespace Sage.Logging
             entry.Severity = severity;
             entry.Create();
         }
+
+        /// <summary>Lists the log type by its name in the log types table, unless it is listed there.</summary>
+        public static void UpdateLogTypeTable(LogType logType)
+        {
+            WorkingSet values = new WorkingSet();
+            values.SetValue("@LogTypeId", (int)logType);
+            values.SetValue("@Name", logType.ToString());
+            using (DataAccessor accessor = new DataAccessor(new SystemDatabaseConnection()))
+            {
+                accessor.ExecuteNonQueryCommand(UpdateLogTypeCommand, values);
+            }
+        }
+
+        private const string UpdateLogTypeCommand =
+            "INSERT INTO \"LOGTYPE\" (\"LOGTYPEID\", \"NAME\") SELECT [!Int32:@LogTypeId], [!String:@Name] " +
+            "WHERE NOT EXISTS (SELECT 1 FROM \"LOGTYPE\" WHERE \"LOGTYPEID\" = [!Int32:@LogTypeId])";
     }
 }

@@ -68,6 +68,7 @@ namespace Sage.UI.AppShell
             content.TopLevel = false;
             content.Dock = DockStyle.Fill;
             frame.Controls.Add(content);
+            window.OnLoad();
             content.Show();
             frame.FormClosed += delegate { content.Close(); };
             return frame;

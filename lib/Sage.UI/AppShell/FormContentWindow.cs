@@ -28,5 +28,12 @@ namespace Sage.UI.AppShell
         /// Creates the form that this window shows.
         /// </summary>
         protected abstract Form CreateContentWindow();
+
+        /// <summary>
+        /// Called by the shell when the window's form has been created and is about to be shown.
+        /// </summary>
+        public virtual void OnLoad()
+        {
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 	using System.Timers;
 	using System.Windows.Forms;
     using Sage.ActivitySecurity.Migration.MINOVIO; using Sage.Diagnostics;
+	using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 	using Sage.Windows.Forms.Controls;
 
 

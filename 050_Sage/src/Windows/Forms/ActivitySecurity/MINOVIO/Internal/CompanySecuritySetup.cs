@@ -211,6 +211,14 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         #region IEditableDetails Members
 
         /// <summary>
+        /// Indicates if the role's users have changes that need to be saved.
+        /// </summary>
+        public bool HasDataChanged()
+        {
+            return _roleServices.RoleModified();
+        }
+
+        /// <summary>
         /// Occurs when a the data on the control has changed by the user.
         /// </summary>
         public event EventHandler DataChanged;

@@ -18,7 +18,6 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 	using Sage.AOF;
 	using Sage.Business.AOF;
 	using Sage.Business.CRE;
-	using Sage.Business.CRE.CompanyManagementService;
 	using Sage.Business.Security;
 	using Sage.Windows.Forms.Controls;
 	using Sage.Windows.Forms.EntityActions;

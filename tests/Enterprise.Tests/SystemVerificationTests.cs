@@ -109,6 +109,30 @@ namespace Enterprise.Tests
             Assert.Contains(Suite.Bin("Sage.ELNETIA.PervasiveLicenseService.exe"), registration);
         }
 
+        [Fact]
+        public void TheSqlServerPrerequisitesPassWhereNoServerIsInstalledYet()
+        {
+            string output;
+            Verify(Suite.Bin("SageSystemVerifier.exe"), "/ExecutionContext:Setup", out output);
+
+            Assert.Contains("[Pass] Database server - SQL Server prerequisites: Prereq server not found successful summary", output);
+            // the oldest server that may run beside the plug-in's, from its server definition (SQL Server 2000 SP4)
+            Assert.Contains("Side by side compatibility check header: 8.0.2039.0", output);
+        }
+
+        [Fact]
+        public void TheSqlServerRuntimeCheckFailsWhenNoServerAnswers()
+        {
+            _environment["SAGE_SQL_SERVER_LOCATION"] = "nosqlserver.invalid";
+            string output;
+            int code = Verify(Suite.Bin("SageSystemVerifierSA.exe"), "/ExecutionContext:Workstation", out output);
+
+            Assert.Equal(1, code);
+            Assert.Contains("[Fail] Database server - SQL Server runtime: Runtime server not found summary", output);
+            Assert.Contains("Failed to connect to server nosqlserver.invalid\\SOLVINOROFFICE.", output);
+            Assert.Contains("How to fix: <a target='_blank' href=\"SqlServerHelp.htm#RemoteServerNotFoundEngineFailure\">", output);
+        }
+
         private int Verify(string exe, string arguments, out string output)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments);

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.Sql;
 using System.Collections.ObjectModel;
 using System.Globalization;
-using Sage.MINOVIO.Installation;
 using Sage.DataMgmtCommon.Connection;
 using Sage.Diagnostics;
 using ZenmeZa;

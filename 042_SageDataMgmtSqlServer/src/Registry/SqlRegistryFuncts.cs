@@ -36,6 +36,22 @@ namespace Sage.DataMgmtSqlServer.Registry
             return enabled is int && (int)enabled == 1;
         }
 
+        /// <summary>Turns the protocol on or off for the instance's server; false when the instance is not in the registry.</summary>
+        internal static bool SetNetworkSupport(string instanceName, NetworkProtocol protocol, bool enabled)
+        {
+            string instanceId = GetValue(SqlServerKey + @"\Instance Names\SQL", instanceName) as string;
+            if (instanceId == null)
+            {
+                return false;
+            }
+            string protocolKey = protocol == NetworkProtocol.TcpIp ? "Tcp" : protocol == NetworkProtocol.NamedPipes ? "Np" : "Sm";
+            using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(SqlServerKey + @"\" + instanceId + @"\MSSQLServer\SuperSocketNetLib\" + protocolKey))
+            {
+                key.SetValue("Enabled", enabled ? 1 : 0, RegistryValueKind.DWord);
+            }
+            return true;
+        }
+
         /// <summary>The edition of the installed client tools; null when none are installed.</summary>
         internal static string GetInstalledClientToolsEdition()
         {

@@ -6,8 +6,6 @@ using ZenmeZa;
 using Sage.Configuration;
 
 using Sage.Environment.Verification;
-using Sage.Environment.Verification.UI.Core;
-using Sage.Environment.Verification.UI.Controls;
 using Sage.Environment.Verification.ObjectModel;
 
 using Sage.DataMgmtSqlServer.Resources;

@@ -7,10 +7,10 @@ namespace Sage.DataMgmtSqlServer.SSV
     /// </summary>
     internal static class SqlHelp
     {
-        /// <summary>An HTML link to an external help page.</summary>
+        /// <summary>An HTML link to an external help page, opened in a new window.</summary>
         internal static string CreateExternalSqlHyperlink(string uri, string text)
         {
-            return string.Format("<a href=\"{0}\">{1}</a>", SecurityElement.Escape(uri), SecurityElement.Escape(text));
+            return string.Format("<a target='_blank' href=\"{0}\">{1}</a>", SecurityElement.Escape(uri), SecurityElement.Escape(text));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using System.IO;
 
-using Sage.MINOVIO.Instrumenting.Interface;
 using Sage.Instrumenting.Class;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtSqlServer.Api;

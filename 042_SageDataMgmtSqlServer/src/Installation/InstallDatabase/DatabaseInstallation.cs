@@ -1,6 +1,4 @@
 using Sage.Installation.StateMachine;
-using Sage.DataMgmtCommon.Resources;
-using Sage.DataMgmtCommon.Engines;
 using Sage.DataMgmtSqlServer.Resources;
 
 namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase

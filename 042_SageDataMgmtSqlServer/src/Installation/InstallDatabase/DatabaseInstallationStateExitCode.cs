@@ -1,6 +1,5 @@
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Connection;
-using Sage.Setup.StateMgmt;
 
 namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase
 {

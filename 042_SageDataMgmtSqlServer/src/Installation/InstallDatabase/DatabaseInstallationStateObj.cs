@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using Sage.Installation.StateMachine;
 using Sage.Parser;
 using Sage.DataMgmtCommon.Interfaces;
-using Sage.DataMgmtCommon.Engines;
 using Sage.DataMgmtCommon.DbObjs;
 using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;

@@ -4,7 +4,6 @@ using Sage.Diagnostics;
 using Sage.Installation.StateMachine;
 using Sage.DataMgmtCommon.DbObjs;
 using Sage.DataMgmtCommon.Interfaces;
-using Sage.DataMgmtCommon.DataFile;
 using static Sage.DataMgmtCommon.ServerDefinition;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtCommon.Exceptions;

@@ -6,7 +6,6 @@ using Sage.DataMgmtCommon.Exceptions;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Connection;
-using Sage.DataMgmtSqlServer.Installation.UnattendedInstallation;
 using Sage.DataMgmtSqlServer.Shared;
 
 using Sage.Environment.Verification;
@@ -15,9 +14,7 @@ using Sage.Environment.Verification.ObjectModel;
 using Sage.Diagnostics;
 
 using ZenmeZa;
-using Sage.AppGateway.Login.Scramble;
 
-using Sage.Setup.StateMgmt;
 
 using Sage.DataMgmtSqlServer.DataFile;
 

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using static Sage.Configuration.Paths;
 using Sage.DataMgmtCommon;
-using Sage.DataMgmtCommon.Compatibility;
 using Sage.DataMgmtCommon.Interfaces;
 using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Installation.InstallEnterprise;

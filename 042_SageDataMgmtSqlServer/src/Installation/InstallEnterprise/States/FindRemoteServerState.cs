@@ -4,7 +4,6 @@ using Sage.DataMgmtSqlServer.Api;
 using Sage.DataMgmtSqlServer.Compatibility;
 using Sage.DataMgmtSqlServer.Installation.InstallEnterprise;
 using Sage.DataMgmtSqlServer.Resources;
-using Sage.DataMgmtCommon.Compatibility;
 using Sage.Installation.StateMachine;
 
 namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States

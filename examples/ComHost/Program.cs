@@ -86,6 +86,13 @@ namespace ComHost
             files.AddRange(Directory.GetFiles(folder, "*.exe"));
             foreach (string file in files)
             {
+                // The framework's and NuGet's libraries beside the suite (SQL client, identity, JSON) hold no COM class;
+                // loading their types under Mono only prints signature errors.
+                string name = Path.GetFileName(file);
+                if (name.StartsWith("Microsoft.") || name.StartsWith("System.") || name.StartsWith("Azure."))
+                {
+                    continue;
+                }
                 Assembly assembly;
                 try
                 {

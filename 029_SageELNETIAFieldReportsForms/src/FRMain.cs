@@ -18,7 +18,6 @@ using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.Controls;
 using Sage.MINOVIO.ApplicationAccessor;
 
-using Settings = Sage.ELNETIA.FieldReportsBusiness.Settings;
 using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 using Syncfusion.Windows.Forms.Grid;
 using Sage.ELNETIA.FieldReportsForms.MainWindow;

@@ -14,6 +14,12 @@ namespace Sage.ELNETIA.FieldReportsForms
         /// <summary>
         /// Returns TRUE if the Register contains a Reg_DWord at HKEY_CURRENT_USER\Software\Solvinor\Project Management\UseNewFieldReportTabs and that value is 1 or 2!
         /// </summary>
+        /// <summary>True when the data store still holds the report.</summary>
+        public static bool DoesFieldReportExist(double fieldReportId)
+        {
+            return Sage.ELNETIA.FieldReportsBusiness.Utilities.DoesFieldReportExist(fieldReportId);
+        }
+
         public static bool EnableNewTabs()
         {
             bool newTabRule = false;

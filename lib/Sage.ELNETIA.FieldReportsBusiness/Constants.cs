@@ -30,13 +30,17 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static class FieldReportWeatherSiteCondition
         {
             public const string TableName = "FieldReportWeatherSiteCondition";
-            public const string Time = "Time";
-            public const string Weather = "Weather";
-            public const string Sky = "Sky";
-            public const string Wind = "Wind";
-            public const string Humidity = "Humidity";
-            public const string GroundConditions = "GroundConditions";
-            public const string Temperature = "Temperature";
+            public const string FromTime = "WTFRTIM";
+            public const string ToTime = "WTTOTIM";
+            public const string Weather = "WTWTHR";
+            public const string Precipitation = "WTPRCPT";
+            public const string PrecipitationUOM = "WTPRUOM";
+            public const string Humidity = "WTHMDTY";
+            public const string Wind = "WTWIND";
+            public const string Sky = "WTSKY";
+            public const string Temperature = "WTTMP";
+            public const string TemperatureUOM = "WTTMUOM";
+            public const string GroundConditions = "WTGDCDN";
             public const int WeatherCustomListFieldCode = 2201;
             public const int SkyCustomListFieldCode = 2202;
             public const int WindCustomListFieldCode = 2203;
@@ -76,42 +80,46 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static class FieldReportEquipment
         {
             public const string TableName = "FieldReportEquipment";
-            public const string Equipment = "Equipment";
-            public const string Description = "Description";
-            public const string OwnershipOrRental = "OwnershipOrRental";
-            public const string RentingParty = "RentingParty";
-            public const string Reading = "Reading";
-            public const string ReadingUOM = "ReadingUOM";
-            public const string Hours = "Hours";
+            public const string Equipment = "EQUIP";
+            public const string Description = "EQDESC";
+            public const string OwnershipOrRental = "EQOR";
+            public const string RentingParty = "EQRENT";
+            public const string Reading = "EQREAD";
+            public const string ReadingUOM = "EQRDUOM";
+            public const string ActiveHours = "EQAHRS";
+            public const string IdleHours = "EQIHRS";
             public const int ReadingUOMCustomListFieldCode = 2206;
         }
 
         public static class FieldReportMaterial
         {
             public const string TableName = "FieldReportMaterial";
-            public const string Description = "Description";
-            public const string Quantity = "Quantity";
-            public const string QuantityUOM = "QuantityUOM";
-            public const string PurchasedFrom = "PurchasedFrom";
-            public const string FreightCompany = "FreightCompany";
-            public const string ReceivedBy = "ReceivedBy";
+            public const string TicketNumber = "MTTNUM";
+            public const string Description = "MTDESC";
+            public const string Quantity = "MTQTY";
+            public const string QuantityUOM = "MTQTUOM";
+            public const string PurchaseOrder = "MTPO";
+            public const string PurchasedFrom = "MTPFROM";
+            public const string FreightCompany = "MTFRTCO";
+            public const string ReceivedBy = "MTRCDBY";
+            public const string ReceivedDateTime = "MTRDDTM";
         }
 
         public static class FieldReportWorkActivitiesAndProgress
         {
             public const string TableName = "FieldReportWorkActivitiesAndProgress";
-            public const string CostCode = "CostCode";
-            public const string Category = "Category";
-            public const string Extra = "Extra";
-            public const string Description = "Description";
-            public const string StartDate = "StartDate";
-            public const string EndDate = "EndDate";
-            public const string PercentComplete = "PercentComplete";
+            public const string CostCode = "WRCC";
+            public const string Category = "WRCAT";
+            public const string Extra = "WREXTRA";
+            public const string Description = "WRDESC";
+            public const string StartDate = "WRSTDT";
+            public const string EndDate = "WRENDDT";
+            public const string PercentComplete = "WRPCTCP";
             public const string CurrentPercentComplete = "CurrentPercentComplete";
-            public const string ProductionUnitsInPlace = "ProductionUnitsInPlace";
+            public const string ProductionUnitsInPlace = "WRPRUNT";
             public const string CurrentProductionUnitsInPlace = "CurrentProductionUnitsInPlace";
             public const string ProductionUnitsUOM = "ProductionUnitsUOM";
-            public const string ResponsibleCompany = "ResponsibleCompany";
+            public const string ResponsibleCompany = "WRRESCO";
             /// <summary>True once the line's progress went to Job Cost.</summary>
             public const string Processed = "Processed";
         }
@@ -133,17 +141,20 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static class FieldReportVisitor
         {
             public const string TableName = "FieldReportVisitor";
-            public const string VisitingCompany = "VisitingCompany";
-            public const string PersonVisited = "PersonVisited";
-            public const string InternalFollowUpContact = "InternalFollowUpContact";
-            public const string Description = "Description";
+            public const string VisitorNames = "VSNAMES";
+            public const string VisitingCompany = "VSCMPNY";
+            public const string PersonVisited = "VSPERSN";
+            public const string InternalFollowUpContact = "VSINTRN";
+            public const string ArrivalTime = "VSARTIM";
+            public const string DepartureTime = "VSDTTIM";
         }
 
         public static class FieldReportJournalEntry
         {
             public const string TableName = "FieldReportJournalEntry";
-            public const string Category = "Category";
-            public const string Entry = "Entry";
+            public const string Time = "JTIME";
+            public const string Category = "JCAT";
+            public const string Entry = "JDESC";
             public const int CategoryCustomListFieldCode = 2207;
         }
 

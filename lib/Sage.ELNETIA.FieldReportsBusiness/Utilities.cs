@@ -22,6 +22,35 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             }
         }
 
+        /// <summary>The field reports of a job (all jobs' when none is given), newest first.</summary>
+        public static DataTable GetFieldReports(string job)
+        {
+            using (NpgsqlConnection connection = FieldReportStore.Open())
+            {
+                DataTable reports = FieldReportStore.Read(connection, null, Constants.FieldReport.TableName,
+                    string.IsNullOrEmpty(job) ? null : Constants.FieldReport.Job, job);
+                reports.DefaultView.Sort = Constants.FieldReport.ReportDate + " DESC, " + Constants.FieldReport.FieldReportId + " DESC";
+                return reports;
+            }
+        }
+
+        /// <summary>The company's jobs (JOB, JDESC); closed jobs (status 3) only when allowed.</summary>
+        public static DataTable GetJobs(bool allowClosedJobs)
+        {
+            using (NpgsqlConnection connection = FieldReportStore.Open())
+            using (NpgsqlCommand command = new NpgsqlCommand(
+                "SELECT \"JOB\", \"JDESC\" FROM \"JCM_MASTER_JOB\" WHERE @closed OR coalesce(\"JSTATUS\", 0) <> 3 ORDER BY \"JOB\"", connection))
+            {
+                command.Parameters.AddWithValue("closed", allowClosedJobs);
+                DataTable jobs = new DataTable("JCM_MASTER_JOB");
+                using (NpgsqlDataReader reader = command.ExecuteReader())
+                {
+                    jobs.Load(reader);
+                }
+                return jobs;
+            }
+        }
+
         /// <summary>
         /// Brings the reports' list in line with the report after a save or delete: the list row of the
         /// report gets its values (a new report gets a row; a deleted one loses it). Returns the list row

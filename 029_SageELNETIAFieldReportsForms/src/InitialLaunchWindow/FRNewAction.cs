@@ -5,9 +5,7 @@ using System.Collections;
 using Sage.AOF;
 using Sage.AOF.Engine;
 using Sage.Data.AOF.Connect;
-using Sage.ELNETIA.BusinessObjectModel;
 using Sage.ELNETIA.FieldReportsBusiness;
-using Sage.ELNETIA.FieldReportsBusiness.BusinessObjectModel;
 using Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow;
 using Sage.Windows.Forms.EntityActions;
 

@@ -15,8 +15,8 @@ CREATE TABLE "FieldReport" (
 
 CREATE TABLE "FieldReportWeatherSiteCondition" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "Time" text, "Weather" text, "Sky" text, "Wind" text, "Humidity" text, "GroundConditions" text,
-    "Temperature" double precision,
+    "WTFRTIM" timestamp, "WTTOTIM" timestamp, "WTWTHR" text, "WTPRCPT" double precision, "WTPRUOM" text,
+    "WTHMDTY" text, "WTWIND" text, "WTSKY" text, "WTTMP" double precision, "WTTMUOM" text, "WTGDCDN" text,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 
@@ -37,24 +37,24 @@ CREATE TABLE "FieldReportSubcontractor" (
 
 CREATE TABLE "FieldReportEquipment" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "Equipment" text, "Description" text, "OwnershipOrRental" text, "RentingParty" text,
-    "Reading" double precision, "ReadingUOM" text, "Hours" double precision,
+    "EQUIP" text, "EQDESC" text, "EQOR" text, "EQRENT" text, "EQREAD" double precision, "EQRDUOM" text,
+    "EQAHRS" double precision, "EQIHRS" double precision,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 
 CREATE TABLE "FieldReportMaterial" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "Description" text, "Quantity" double precision, "QuantityUOM" text, "PurchasedFrom" text,
-    "FreightCompany" text, "ReceivedBy" text,
+    "MTTNUM" text, "MTDESC" text, "MTQTY" double precision, "MTQTUOM" text, "MTPO" text, "MTPFROM" text,
+    "MTFRTCO" text, "MTRCDBY" text, "MTRDDTM" timestamp,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 
 CREATE TABLE "FieldReportWorkActivitiesAndProgress" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "CostCode" text, "Category" text, "Extra" text, "Description" text, "StartDate" timestamp, "EndDate" timestamp,
-    "PercentComplete" double precision, "CurrentPercentComplete" double precision,
-    "ProductionUnitsInPlace" double precision, "CurrentProductionUnitsInPlace" double precision,
-    "ProductionUnitsUOM" text, "ResponsibleCompany" text, "Processed" boolean NOT NULL DEFAULT false,
+    "WRCC" text, "WRCAT" text, "WREXTRA" text, "WRDESC" text, "WRSTDT" timestamp, "WRENDDT" timestamp,
+    "WRPCTCP" double precision, "CurrentPercentComplete" double precision,
+    "WRPRUNT" double precision, "CurrentProductionUnitsInPlace" double precision,
+    "ProductionUnitsUOM" text, "WRRESCO" text, "Processed" boolean NOT NULL DEFAULT false,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 
@@ -70,13 +70,13 @@ CREATE TABLE "FieldReportEvent" (
 
 CREATE TABLE "FieldReportVisitor" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "VisitingCompany" text, "PersonVisited" text, "InternalFollowUpContact" text, "Description" text,
+    "VSNAMES" text, "VSCMPNY" text, "VSPERSN" text, "VSINTRN" text, "VSARTIM" timestamp, "VSDTTIM" timestamp,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 
 CREATE TABLE "FieldReportJournalEntry" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "Category" text, "Entry" text,
+    "JTIME" timestamp, "JCAT" text, "JDESC" text,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );
 

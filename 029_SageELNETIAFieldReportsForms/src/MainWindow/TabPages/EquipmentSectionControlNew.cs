@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using Sage.AOF;
-using Sage.ELNETIA.FieldReports.Entities;
 using Sage.MINOVIO.ApplicationAccessor;
 using System.Diagnostics;
 using System.Drawing;
@@ -23,14 +22,11 @@ using Sage.Windows.Forms.CRE.Controls;
 using Sage.LS1.Messaging.WorkflowMessages;
 using Sage.LS1.NotesAndAttachments;
 using Sage.LS1.CompositeControls;
-using Sage.ELNETIA.FieldReportsBusiness.Entities;
 using Telerik.WinControls;
 using Sage.Windows.Forms.CRE.Controls.ABListSelectors;
 using Sage.Windows.Forms.CRE.Controls.ABListSelectors.EventArgs;
 
-using CRE.FieldReports.CommonClasses.New.MU;
 using Sage.Data.AOF.SqlRepliLayer;
-using Sage.ELNETIA.FieldReports;
 using Sage.ELNETIA.ComboDataProviders;
 
 using Sage.Formatting;

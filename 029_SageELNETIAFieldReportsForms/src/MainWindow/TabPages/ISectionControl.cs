@@ -1,4 +1,3 @@
-using Sage.ELNETIA.BusinessObjectModel;
 using Sage.ELNETIA.FieldReportsBusiness;
 
 namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages

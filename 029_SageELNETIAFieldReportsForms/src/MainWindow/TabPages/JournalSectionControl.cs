@@ -3,7 +3,6 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
    using System;
    using Sage.AOF;
    using Sage.Business.AOF.Services;
-   using Sage.ELNETIA.FieldReportsBusiness.Constants.Entities;
    using Sage.LS1.NotesAndAttachments;
    using Sage.Formatting;
    using Sage.Windows.Forms.AOF;

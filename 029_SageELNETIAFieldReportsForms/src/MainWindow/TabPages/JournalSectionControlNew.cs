@@ -83,7 +83,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 		}
 		#endregion
 
-		public JournalSectionControlNew(Sage.ELNETIA.FieldReportsForms.MainWindow.FRMain mainForm)
+		public JournalSectionControlNew(Sage.ELNETIA.FieldReportsForms.FRMain mainForm)
         {
             InitializeComponent();
             this.MainForm = mainForm;

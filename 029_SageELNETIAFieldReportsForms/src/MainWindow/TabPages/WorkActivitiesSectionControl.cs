@@ -11,7 +11,6 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
     using Sage.ELNETIA.ComboDataProviders;
     using Sage.ELNETIA.FieldReportsBusiness;
     using Sage.ELNETIA.FieldReportsBusiness.Services;
-    using Sage.FieldReports.Entities.FieldReportDataSet;
     using Sage.LS1.NotesAndAttachments;
     using Sage.Windows.Forms.AOF;
     using Sage.Windows.Forms.AOF.MINOVIO;

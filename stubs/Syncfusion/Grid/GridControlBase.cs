@@ -10,6 +10,7 @@ using System.Windows.Forms;
 namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridSortBehavior { None, SingleClick, DoubleClick, SortMultipleColumns, SortOnClickAndUseSortArrow, SingleHeaderClick }
+    public enum GridCellActivateAction { None, SetCurrent, SelectAll, DblClickOnCell, ClickOnCell, PositionCaret }
 
     public abstract partial class GridControlBase : DataGridView
     {
@@ -54,6 +55,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool WantEnterKey { get; set; } = true;
         public bool SmartSizeBox { get; set; }
         public bool HScrollPixel { get; set; }
+        public bool VScrollPixel { get; set; }
+        public int MinResizeColSize { get; set; }
+        public int MinResizeRowSize { get; set; }
+        public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
         public bool AllowDragSelectedCols { get { return AllowUserToOrderColumns; } set { AllowUserToOrderColumns = value; } }
         public bool AllowResizeToFit { get; set; } = true;
         public bool OptimizeInsertRemoveCells { get; set; }
@@ -163,6 +168,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public event GridDrawCellDisplayTextEventHandler DrawCellDisplayText;
         public event GridActivateToolTipEventHandler ActivateToolTip;
         public event GridCurrentCellActivatingEventHandler CurrentCellActivating;
+        /// <summary>A record's cell was clicked and made current (after the selection has followed the click).</summary>
+        public event EventHandler CurrentCellActivated;
         public event GridCurrentCellMovingEventHandler CurrentCellMoving;
         public event GridCurrentCellMovedEventHandler CurrentCellMoved;
         public event CancelEventHandler CurrentCellStartEditing;
@@ -272,6 +279,9 @@ namespace Syncfusion.Windows.Forms.Grid
                     if (activating.Cancel) return;
                 }
                 SelectByMouse(r, c);
+                base.OnMouseDown(e);
+                if (r > 0) CurrentCellActivated?.Invoke(this, EventArgs.Empty);
+                return;
             }
             base.OnMouseDown(e);
         }

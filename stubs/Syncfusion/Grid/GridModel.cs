@@ -24,9 +24,9 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridRangeOptions { None = 0, Style = 1, RefreshRowGroup = 2 }
     public enum GridWrapCellBehavior { None, NextControlInForm, WrapRow, AutoSizeColumnToCell }
     public enum GridDirectionType { None, Left, Right, Up, Down }
-    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent, BlockInactive }
     [Flags]
-    public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, ResizeCells = 4, SelectCells = 8, OleDataSource = 16, OleDropTarget = 32, ExcelLikeSelection = 64, All = 255 }
+    public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, ResizeCells = 4, SelectCells = 8, OleDataSource = 16, OleDropTarget = 32, ExcelLikeSelection = 64, DragColumnHeader = 128, All = 255 }
 
     /// <summary>The grid's data and layout: row and column counts, sizes, hidden flags, styles, selections.</summary>
     public partial class GridModel

@@ -17,6 +17,10 @@ namespace Sage.Windows.Forms.AOF
 	{
 		Enabled, 
 		CurrentCellOnly,
-		Disabled
+		Disabled,
+		Always = Enabled,
+		Auto = Enabled,
+		MOVE_DOWN = Enabled,
+		MOVE_ACROSS = Enabled
 	}
 }

@@ -12,6 +12,14 @@ namespace Sage.Windows.Forms.AOF
 			get { return (ColumnHelp)List[index]; }
 		}
 
+		public void AddRange(ColumnHelp[] columnHelps)
+		{
+			foreach (ColumnHelp columnHelp in columnHelps)
+			{
+				Add(columnHelp);
+			}
+		}
+
 		public int Add(ColumnHelp columnHelp)
 		{
 			return List.Add(columnHelp);

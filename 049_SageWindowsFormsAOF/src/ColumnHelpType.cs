@@ -6,6 +6,8 @@ namespace Sage.Windows.Forms.AOF
 	public enum ColumnHelpType
 	{
 		HTMLHelp,
-		WinHelp
+		WinHelp,
+		HELP_FILE = HTMLHelp,
+		File = HTMLHelp
 	}
 }

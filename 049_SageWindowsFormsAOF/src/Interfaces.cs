@@ -68,6 +68,11 @@ namespace Sage.Windows.Forms.AOF
         Single = SingleSelect,
 
         MultipleSelect = MultiSelect,
+
+        /// <summary>
+        /// No row is selected by the user.
+        /// </summary>
+        None = 6,
     }
 	#endregion
 

@@ -1,4 +1,4 @@
-using System.Collections.Specialized;
+using System.Collections;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace Sage.Windows.Forms.AOF
@@ -10,12 +10,12 @@ namespace Sage.Windows.Forms.AOF
 	/// </summary>
 	public class StyleFilter
 	{
-		private readonly StringCollection _columnSet = new StringCollection();
+		private readonly ArrayList _columnSet = new ArrayList();
 		private readonly GridStyleInfo _style = new GridStyleInfo();
 
 		public string Criteria { get; set; }
 
-		public StringCollection ColumnSet
+		public ArrayList ColumnSet
 		{
 			get { return _columnSet; }
 		}

@@ -17,6 +17,8 @@ namespace Sage.CRE300.Accounting
 
         IEnumerable<string> GetJobsOnCommitment(string commitment);
 
+        JobComboItem GetJobComboItemByJob(string job);
+
         IEnumerable<JCSecondaryVendor> GetSecondaryVendors(string commitment);
 
         JCSecondaryVendor GetSecondaryVendor(double secondaryVendorId);

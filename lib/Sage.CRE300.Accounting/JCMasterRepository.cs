@@ -38,6 +38,12 @@ namespace Sage.CRE300.Accounting
             return status != null && Convert.ToInt16(status) == ClosedJobStatus;
         }
 
+        /// <summary>The job as a pick list shows it: its number and description.</summary>
+        public JobComboItem GetJobComboItemByJob(string job)
+        {
+            return new JobComboItem(job, (string)ReadValue(JobTable, "JDESC", "JOB = __param0", job) ?? string.Empty);
+        }
+
         public DayOfWeek GetDayOfWeekEndForCertifiedReports(string job)
         {
             JobCompliance compliance = ReadOne<JobCompliance>(JobComplianceTable, "JOB = __param0", job);

@@ -19,6 +19,7 @@ namespace Sage.Data.AOF
     {
         private readonly string _dbType;
         private ConnectionFlags _flags;
+        private readonly System.Collections.Generic.Dictionary<string, string> _namedFlags = new System.Collections.Generic.Dictionary<string, string>();
 
         protected ConnectionInfo(string dbType)
         {
@@ -39,6 +40,15 @@ namespace Sage.Data.AOF
         public void SetFlag(ConnectionFlags flag, bool value)
         {
             _flags = value ? _flags | flag : _flags & ~flag;
+        }
+
+        /// <summary>
+        /// Sets a named option of the connections of this description (such as "GUID", which gives the
+        /// description an identity of its own).
+        /// </summary>
+        public void SetFlag(string name, string value)
+        {
+            _namedFlags[name] = value;
         }
 
         /// <summary>A new description of the same kind.</summary>

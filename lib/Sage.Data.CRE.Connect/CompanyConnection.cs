@@ -37,6 +37,12 @@ namespace Sage.Data.CRE
             set { SetCompany(value, _userName, _password); }
         }
 
+        /// <summary>The company's name: the name of its data folder.</summary>
+        public string Company
+        {
+            get { return string.IsNullOrEmpty(_companyDataFolder) ? string.Empty : System.IO.Path.GetFileName(_companyDataFolder.Replace('\\', '/').TrimEnd('/')); }
+        }
+
         public string UserName
         {
             get { return _userName; }

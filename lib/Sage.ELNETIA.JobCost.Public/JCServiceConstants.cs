@@ -47,7 +47,19 @@ namespace Sage.ELNETIA.JobCost.Public
         public const short JobBillingLevel_Job = 1;
         public const short JCSettingsBillingLevel_Job = 1;
         public const short JobBillingMethod_UseQuickBill = 1;
+        public const short JobBillingMethod_UseContracts = 2;
         public const short CategoryUsage_AlwaysUse = 1;
+
+        // Whether the company tracks extras (PTRACKX of the cost controls).
+        public const short TrackingExtras_YES = 1;
+
+        // Where a job's costs find their GL account (CGLRETM of the cost controls), in the order of the
+        // JC setup wizard's cost account group options: by job, by cost code, by category, by the
+        // hierarchy (category, else cost code, else job).
+        public const short GLRetrievalMethod_RetrieveByJob = 1;
+        public const short GLRetrievalMethod_RetrieveCostCode = 2;
+        public const short GLRetrievalMethod_RetrieveByCategory = 3;
+        public const short GLRetrievalMethod_UseHierarchy = 4;
 
         private JCServiceConstants()
         {

@@ -11,7 +11,8 @@ namespace Sage.Windows.Forms
         Jump,
         ForceDeactivate,
         Next = Forward,
-        Previous = Backward
+        Previous = Backward,
+        GoingNext = Forward
     }
 
     /// <summary>
@@ -40,6 +41,12 @@ namespace Sage.Windows.Forms
         public WorkingSet WorkingSetReference()
         {
             return _workingSet as WorkingSet;
+        }
+
+        /// <summary>The working set the page was made with, as given.</summary>
+        public object WorkingSetReferenceAsObject
+        {
+            get { return _workingSet; }
         }
 
         public virtual bool OnOneTimeInitialization()

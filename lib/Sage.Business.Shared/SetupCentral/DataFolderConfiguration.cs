@@ -80,6 +80,15 @@ namespace Sage.Business.CRE.SetupCentral
         }
 
         /// <summary>
+        /// True when the source application passes its entries to the destination in this company:
+        /// both are installed.
+        /// </summary>
+        public bool InterfaceActive(string sourceApplication, string destinationApplication)
+        {
+            return ApplicationInstalled(sourceApplication) && ApplicationInstalled(destinationApplication);
+        }
+
+        /// <summary>
         /// The settings kept for a module file (abbreviation) under an id, each value as text; null
         /// when none are kept.
         /// </summary>

@@ -9,7 +9,8 @@ namespace Sage.Business.CRE.SetupCentral
     /// connection holds (see <see cref="DataFolderConfiguration"/>). Commands:
     /// FileExists (@filename, @extension) returns FileExists, true when the folder holds the data file;
     /// ApplicationInstalled (@abbr) returns ApplicationInstalled, 1 when the application is installed
-    /// in the company, else 0.
+    /// in the company, else 0; InterfaceActive (@sourceApp, @destApp) returns InterfaceActive, true when
+    /// the source application passes its entries to the destination.
     /// </summary>
     public class DataFolderConfigurationService : IAgentFactory
     {
@@ -25,6 +26,8 @@ namespace Sage.Business.CRE.SetupCentral
                     return new AnswerAgent("FileExists", (folder, ws) => folder.FileExists((string)ws.GetValue("@filename"), (string)ws.GetValue("@extension")));
                 case "ApplicationInstalled":
                     return new AnswerAgent("ApplicationInstalled", (folder, ws) => folder.ApplicationInstalled((string)ws.GetValue("@abbr")) ? 1 : 0);
+                case "InterfaceActive":
+                    return new AnswerAgent("InterfaceActive", (folder, ws) => folder.InterfaceActive((string)ws.GetValue("@sourceApp"), (string)ws.GetValue("@destApp")));
                 default:
                     return null;
             }

@@ -43,6 +43,28 @@ namespace Sage.CRE300.Accounting.Domain
     /// </summary>
     public class LienWaiverCompliance : ILienWaiverCompliance
     {
+        /// <summary>
+        /// The lien waiver types (LienWaiverType): the generator writes conditional and unconditional
+        /// waivers (1 to 4); a pre-lien notice received is the type after them.
+        /// </summary>
+        public static class LienWaiverTypeItems
+        {
+            public const short PreLien = 5;
+        }
+
+        /// <summary>Whose waiver it is (VendorLevel): the commitment's vendor or a secondary vendor.</summary>
+        public static class VendorLevelItems
+        {
+            public const short Primary = 1;
+            public const short Secondary = 2;
+        }
+
+        /// <summary>The payment a waiver is for (PaymentType); none for a pre-lien notice.</summary>
+        public static class PaymentTypeItems
+        {
+            public const short None = 0;
+        }
+
         public double LienWaiverId { get; set; }
         public string PrimaryVendor { get; set; }
         public double SecondaryVendorId { get; set; }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Sage.Formatting;
 using Sage.Windows.Forms.CommonLayoutControls;
 
 namespace Sage.Windows.Forms.Controls.WizardComponent
@@ -10,6 +11,9 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
     public delegate void FrameControlsCancelEventHandler(object sender, CancelEventArgs e);
 
     public delegate void ElementActivatedEventHandler(int nElementIndex);
+
+    /// <summary>Raised when the wizard has set its buttons for the current page; the host may change them.</summary>
+    public delegate void FrameControlsUpdateEventHandler();
 
     /// <summary>Which of the wizard's buttons show on the current page.</summary>
     public class WizardButtonDisplayEventArgs : EventArgs
@@ -38,6 +42,20 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             FinishButtonContainer = finish;
             CancelButton = NewButton("Cancel", out Panel cancel);
             CancelButtonContainer = cancel;
+            FinishLaterButton = NewButton("Finish &Later", out Panel finishLater);
+            FinishLaterButtonContainer = finishLater;
+            FinishLaterButtonContainer.Visible = false;
+        }
+
+        public Button FinishLaterButton { get; private set; }
+
+        public Panel FinishLaterButtonContainer { get; private set; }
+
+        /// <summary>The text of the Finish button.</summary>
+        public string AlternateTextForFinishButton
+        {
+            get { return FinishButton.Text; }
+            set { FinishButton.Text = value; }
         }
 
         public Button BackButton { get; private set; }
@@ -82,14 +100,16 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         private SimpleWizardLayoutControl _host;
         private int _currentElementIndex;
         private bool _initialized;
+        private IFormattingService _tokenReplacer;
 
         public WizardConfigurationComponent(IContainer container)
         {
             container.Add(this);
-            _frameControls.BackButton.Click += delegate { Move(_currentElementIndex - 1, ElementDeactivationDirection.Backward); };
-            _frameControls.NextButton.Click += delegate { Move(_currentElementIndex + 1, ElementDeactivationDirection.Forward); };
+            _frameControls.BackButton.Click += delegate { Move(NextActive(_currentElementIndex, -1), ElementDeactivationDirection.Backward); };
+            _frameControls.NextButton.Click += delegate { Move(NextActive(_currentElementIndex, 1), ElementDeactivationDirection.Forward); };
             _frameControls.FinishButton.Click += delegate { Finish(); };
             _frameControls.CancelButton.Click += delegate { Raise(CancelClicked); };
+            _frameControls.FinishLaterButton.Click += delegate { Raise(FinishLaterClicked); };
         }
 
         public event EventHandler<WizardButtonDisplayEventArgs> UpdateCommandButtonsDisplay;
@@ -97,6 +117,14 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         public event FrameControlsCancelEventHandler FinishClicked;
 
         public event FrameControlsCancelEventHandler CancelClicked;
+
+        public event FrameControlsCancelEventHandler FinishLaterClicked;
+
+        /// <summary>Raised when the wizard's host is closed other than through its buttons.</summary>
+        public event FrameControlsCancelEventHandler CloseClicked;
+
+        /// <summary>Raised after the buttons are set for the page shown.</summary>
+        public event FrameControlsUpdateEventHandler UpdateFrameControlsStatus;
 
         public event ElementActivatedEventHandler ElementActivated;
 
@@ -158,17 +186,13 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
                 return;
             }
             _initialized = true;
-            _host.FrameControlArea.Controls.AddRange(new Control[] { _frameControls.CancelButtonContainer, _frameControls.FinishButtonContainer,
-                _frameControls.NextButtonContainer, _frameControls.BackButtonContainer });
+            _host.FrameControlArea.Controls.AddRange(new Control[] { _frameControls.CancelButtonContainer, _frameControls.FinishLaterButtonContainer,
+                _frameControls.FinishButtonContainer, _frameControls.NextButtonContainer, _frameControls.BackButtonContainer });
             for (int i = 0; i < _elements.Count; i++)
             {
                 WizardElementProperties element = _elements[i];
-                UIElementsBase page = element.CreateElement(WorkingSetAsObjectReference);
-                page.Dock = DockStyle.Fill;
-                page.Visible = false;
-                _host.ContentArea.Controls.Add(page);
                 int index = i;
-                element.NavigationLinkObject.Text = element.LinkText;
+                element.NavigationLinkObject.Text = Replace(element.LinkText);
                 element.NavigationLinkObject.AutoSize = true;
                 element.NavigationLinkObject.Margin = new Padding(6, 4, 6, 4);
                 element.NavigationLinkObject.LinkClicked += delegate
@@ -179,10 +203,83 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             }
             if (_elements.Count > 0)
             {
-                int first = AlwaysShowFirstPage ? 0 : Math.Min(_currentElementIndex, _elements.Count - 1);
+                int first = AlwaysShowFirstPage ? 0 : Math.Max(0, Math.Min(_currentElementIndex, _elements.Count - 1));
                 _currentElementIndex = -1;
-                Activate(first);
+                first = NextActive(first - 1, 1);
+                if (first >= 0)
+                {
+                    Activate(first);
+                }
             }
+        }
+
+        /// <summary>Replaces the description codes of the wizard's titles and links with the company's terms.</summary>
+        public void SetCustomTokenReplacer(IFormattingService replacer)
+        {
+            _tokenReplacer = replacer;
+        }
+
+        /// <summary>The folder of the company's setup settings.</summary>
+        public void SetConfigurationFolderPath(string path)
+        {
+            ConfigurationFolderPath = path;
+        }
+
+        /// <summary>The wizard's abbreviation (the name of its settings).</summary>
+        public void SetWizardAbbreviation(string abbreviation)
+        {
+            WizardAbbreviation = abbreviation;
+        }
+
+        public string ConfigurationFolderPath { get; private set; }
+
+        public string WizardAbbreviation { get; private set; }
+
+        /// <summary>
+        /// Ends every page that was shown (their final deactivation, in order); false, and the wizard
+        /// stays, as soon as one refuses.
+        /// </summary>
+        public bool ProcessFinalDeactivations()
+        {
+            foreach (WizardElementProperties element in _elements)
+            {
+                if (element.Initialized && !element.ElementObject().OnElementFinalDeactivate())
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>True when the page shown agrees to be left for the host's closing.</summary>
+        public bool CanClose()
+        {
+            return _currentElementIndex < 0 || _elements[_currentElementIndex].ElementObject() == null
+                || _elements[_currentElementIndex].ElementObject().OnElementDeactivate(ElementDeactivationDirection.ForceDeactivate);
+        }
+
+        /// <summary>The host's window is closing: the wizard is closed as by its host.</summary>
+        public void OnContentWindowClose()
+        {
+            Raise(CloseClicked);
+        }
+
+        private string Replace(string text)
+        {
+            return _tokenReplacer == null || text == null ? text : _tokenReplacer.ReplaceDescriptions(text);
+        }
+
+        /// <summary>The index of the first shown element after (step 1) or before (step -1) the index, or -1.</summary>
+        private int NextActive(int from, int step)
+        {
+            for (int i = from + step; i >= 0 && i < _elements.Count; i += step)
+            {
+                if (_elements[i].IsShown)
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
         /// <summary>Leaves the current page (if it agrees) for the page at the index.</summary>
@@ -203,7 +300,12 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         private void Activate(int index)
         {
             WizardElementProperties element = _elements[index];
-            UIElementsBase page = element.ElementObject();
+            UIElementsBase page = element.ElementObject(WorkingSetAsObjectReference);
+            if (page.Parent != _host.ContentArea)
+            {
+                page.Dock = DockStyle.Fill;
+                _host.ContentArea.Controls.Add(page);
+            }
             if (!element.Initialized)
             {
                 element.Initialized = true;
@@ -221,7 +323,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             }
             _currentElementIndex = index;
             element.NavigationLinkObject.Font = new Font(_host.NavigationBar.Font, FontStyle.Bold);
-            _host.SetContentDescription(element.ElementTitle, element.ElementDescription);
+            _host.SetContentDescription(Replace(element.ElementTitle), Replace(string.IsNullOrEmpty(element.ElementDescription) ? page.Description : element.ElementDescription));
             page.Visible = true;
             page.OnElementActivate();
             UpdateButtons();
@@ -239,11 +341,19 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             {
                 UpdateCommandButtonsDisplay(this, display);
             }
-            bool last = _currentElementIndex == _elements.Count - 1;
-            Show(_frameControls.BackButtonContainer, display.ShowBack, _currentElementIndex > 0);
+            foreach (WizardElementProperties element in _elements)
+            {
+                element.NavigationLinkObject.Visible = element.IsShown && element.ActiveElement != GlobalEnums.ActiveElementEnum.Active_InvisibleInChoiceTree;
+            }
+            bool last = NextActive(_currentElementIndex, 1) < 0;
+            Show(_frameControls.BackButtonContainer, display.ShowBack, NextActive(_currentElementIndex, -1) >= 0);
             Show(_frameControls.NextButtonContainer, display.ShowNext, !last);
             Show(_frameControls.FinishButtonContainer, display.ShowFinish, last);
             Show(_frameControls.CancelButtonContainer, display.ShowCancel, true);
+            if (UpdateFrameControlsStatus != null)
+            {
+                UpdateFrameControlsStatus();
+            }
         }
 
         private static void Show(Panel container, bool visible, bool enabled)
@@ -258,13 +368,6 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             if (!current.OnElementDeactivate(ElementDeactivationDirection.Forward))
             {
                 return;
-            }
-            foreach (WizardElementProperties element in _elements)
-            {
-                if (element.Initialized && !element.ElementObject().OnElementFinalDeactivate())
-                {
-                    return;
-                }
             }
             WizardCompleted = !Raise(FinishClicked);
         }

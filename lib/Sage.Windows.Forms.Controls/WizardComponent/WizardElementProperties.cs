@@ -10,7 +10,13 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         /// <summary>Which kind of page an element is.</summary>
         public enum ActiveElementEnum
         {
-            Customs
+            Customs,
+            ElementIsActive,
+            ElementIsInactive,
+            ElementIsStepDependent,
+            Active_AstaticHidden,
+            Active_InvisibleInChoiceTree,
+            Active = ElementIsActive
         }
     }
 
@@ -63,6 +69,18 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         public UIElementsBase ElementObject()
         {
             return _element;
+        }
+
+        /// <summary>The page, made with the working set on the first request.</summary>
+        public UIElementsBase ElementObject(object workingSet)
+        {
+            return _element ?? CreateElement(workingSet);
+        }
+
+        /// <summary>False for an element that is inactive or hidden: the wizard neither shows nor makes it.</summary>
+        internal bool IsShown
+        {
+            get { return ActiveElement != GlobalEnums.ActiveElementEnum.ElementIsInactive && ActiveElement != GlobalEnums.ActiveElementEnum.Active_AstaticHidden; }
         }
 
         internal bool Initialized { get; set; }

@@ -147,6 +147,23 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Whether the column is hidden.</summary>
         public bool GetColHidden(int colIndex) { return Model.HideCols[colIndex]; }
 
+        /// <summary>Hides or shows the columns from..to.</summary>
+        public void SetColHidden(int from, int to, bool hide)
+        {
+            for (int col = from; col <= to; col++) Model.HideCols[col] = hide;
+        }
+
+        public GridResizeCellsBehavior ResizeRowsBehavior { get; set; }
+        public int MinResizeRowSize { get; set; }
+        public int MinResizeColSize { get; set; }
+
+        /// <summary>The style the grid's cells fall back to.</summary>
+        public GridStyleInfo TableStyle
+        {
+            get { return Model.TableStyle; }
+            set { Model.TableStyle.CopyFrom(value); }
+        }
+
         internal bool InSelection(int rowIndex, int colIndex)
         {
             foreach (GridRangeInfo r in Model.Selections.Ranges) if (r.Contains(rowIndex, colIndex)) return true;
@@ -163,6 +180,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public event GridDrawCellDisplayTextEventHandler DrawCellDisplayText;
         public event GridActivateToolTipEventHandler ActivateToolTip;
         public event GridCurrentCellActivatingEventHandler CurrentCellActivating;
+
+        /// <summary>Raised when a cell has become the current cell.</summary>
+        public event EventHandler CurrentCellActivated;
         public event GridCurrentCellMovingEventHandler CurrentCellMoving;
         public event GridCurrentCellMovedEventHandler CurrentCellMoved;
         public event CancelEventHandler CurrentCellStartEditing;
@@ -457,6 +477,7 @@ namespace Syncfusion.Windows.Forms.Grid
             CurrentCell.SyncFromView();
             base.OnCurrentCellChanged(e);
             CurrentCellMoved?.Invoke(this, new GridCurrentCellMovedEventArgs(CurrentCell.RowIndex, CurrentCell.ColIndex));
+            if (CurrentCell.HasCurrentCell) CurrentCellActivated?.Invoke(this, EventArgs.Empty);
         }
 
         internal bool RaiseCurrentCellMoving(int rowIndex, int colIndex)
@@ -515,6 +536,14 @@ namespace Syncfusion.Windows.Forms.Grid
                     ((DataGridView)_grid).CurrentCell = cell;
                 }
             }
+        }
+
+        /// <summary>Moves to the cell (see <see cref="MoveTo(int, int)"/>), giving the grid the focus when asked.</summary>
+        public bool MoveTo(int rowIndex, int colIndex, GridSetCurrentCellOptions options, bool scrollInView)
+        {
+            bool moved = MoveTo(rowIndex, colIndex);
+            if ((options & GridSetCurrentCellOptions.SetFocus) != 0) _grid.Focus();
+            return moved;
         }
 
         /// <summary>Moves to the cell when the CurrentCellMoving handlers allow it.</summary>

@@ -38,8 +38,11 @@ namespace Syncfusion.Windows.Forms.Grid
     /// <summary>The cells whose values changed.</summary>
     public class GridCellsChangedEventArgs : EventArgs
     {
-        public GridCellsChangedEventArgs(GridRangeInfo range) { Range = range; }
+        public GridCellsChangedEventArgs(GridRangeInfo range, GridStyleInfo[] savedCellsInfo) { Range = range; SavedCellsInfo = savedCellsInfo; }
         public GridRangeInfo Range { get; private set; }
+
+        /// <summary>The cells' styles before the change (their former values).</summary>
+        public GridStyleInfo[] SavedCellsInfo { get; private set; }
     }
 
     /// <summary>Rows (or columns) were inserted at InsertAt.</summary>

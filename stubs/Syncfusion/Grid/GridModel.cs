@@ -24,7 +24,14 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridRangeOptions { None = 0, Style = 1, RefreshRowGroup = 2 }
     public enum GridWrapCellBehavior { None, NextControlInForm, WrapRow, AutoSizeColumnToCell }
     public enum GridDirectionType { None, Left, Right, Up, Down }
-    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent, VisibleAlways, MarkerOnly, GridSelectionBorder }
+
+    /// <summary>How the user may resize rows or columns.</summary>
+    public enum GridResizeCellsBehavior { None, ResizeSingle, OutlineHeaders, InsideGrid }
+
+    /// <summary>What moving the current cell also does.</summary>
+    [System.Flags]
+    public enum GridSetCurrentCellOptions { None = 0, ScrollInView = 1, SetFocus = 2, EnsureVisible = 4, BeginEndUpdate = 8 }
     [Flags]
     public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, ResizeCells = 4, SelectCells = 8, OleDataSource = 16, OleDropTarget = 32, ExcelLikeSelection = 64, All = 255 }
 
@@ -145,7 +152,7 @@ namespace Syncfusion.Windows.Forms.Grid
             object old = Grid.GetCellValue(row, col);
             if (Equals(old, value)) return;
             Grid.SetCellValue(row, col, value);
-            RaiseCellsChanged(row, col);
+            RaiseCellsChanged(row, col, old);
             // While undoing or redoing, the stack files this under the other stack.
             CommandStack.Push(new GridChangeCellsCommand(this, row, col, old));
         }
@@ -263,7 +270,10 @@ namespace Syncfusion.Windows.Forms.Grid
         internal void RaiseFrozenColCountChanged(int oldCount, int newCount) { FrozenColCountChanged?.Invoke(this, new GridCountChangedEventArgs(oldCount, newCount)); }
         internal void RaiseRowsInserted(int insertAt, int count) { RowsInserted?.Invoke(this, new GridRangeInsertedEventArgs(insertAt, count)); }
 
-        internal void RaiseCellsChanged(int row, int col) { CellsChanged?.Invoke(this, new GridCellsChangedEventArgs(GridRangeInfo.Cell(row, col))); }
+        internal void RaiseCellsChanged(int row, int col, object oldValue)
+        {
+            CellsChanged?.Invoke(this, new GridCellsChangedEventArgs(GridRangeInfo.Cell(row, col), new[] { new GridStyleInfo { CellValue = oldValue } }));
+        }
 
         /// <summary>Raised after the value of cells changed (in the view or through the model).</summary>
         public event GridCellsChangedEventHandler CellsChanged;
@@ -517,6 +527,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridDirectionType EnterKeyBehavior { get; set; } = GridDirectionType.Down;
         public GridShowCurrentCellBorder ShowCurrentCellBorderBehavior { get; set; }
         public GridControllerOptions ControllerOptions { get; set; } = GridControllerOptions.All;
+        public bool AllowDragSelectedCols { get; set; }
     }
 
     /// <summary>The selected ranges of the grid.</summary>

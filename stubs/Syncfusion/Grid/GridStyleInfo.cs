@@ -44,6 +44,13 @@ namespace Syncfusion.Windows.Forms.Grid
 
         internal void SetValue(string name, object value) { Set(name, value); }
 
+        /// <summary>Takes the values set on the other style (not those it falls back to).</summary>
+        internal void CopyFrom(GridStyleValues other)
+        {
+            if (other._values == null) return;
+            foreach (var pair in other._values) Set(pair.Key, pair.Value);
+        }
+
         protected virtual void Set(string name, object value)
         {
             if (_values == null) _values = new Dictionary<string, object>();
@@ -221,6 +228,8 @@ namespace Syncfusion.Windows.Forms.Grid
     /// <summary>One side of a cell border.</summary>
     public class GridBorder
     {
+        public GridBorder(GridBorderStyle style) : this(style, SystemColors.ControlDark, GridBorderWeight.Thin) { }
+
         public GridBorder(GridBorderStyle style, Color color, GridBorderWeight weight)
         {
             Style = style;
@@ -241,12 +250,22 @@ namespace Syncfusion.Windows.Forms.Grid
         public string CurrencyGroupSeparator { get { return Get("CurrencyGroupSeparator", NumberFormatInfo.CurrentInfo.CurrencyGroupSeparator); } set { Set("CurrencyGroupSeparator", value); } }
         public int CurrencyNegativePattern { get { return Get("CurrencyNegativePattern", NumberFormatInfo.CurrentInfo.CurrencyNegativePattern); } set { Set("CurrencyNegativePattern", value); } }
         public string NullString { get { return Get("NullString", string.Empty); } set { Set("NullString", value); } }
+        public Syncfusion.Windows.Forms.Tools.CurrencyClipModes ClipMode { get { return Get("ClipMode", Syncfusion.Windows.Forms.Tools.CurrencyClipModes.IncludeFormatting); } set { Set("ClipMode", value); } }
+        public string CurrencyDecimalSeparator { get { return Get("CurrencyDecimalSeparator", NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator); } set { Set("CurrencyDecimalSeparator", value); } }
+        public int[] CurrencyGroupSizes { get { return Get("CurrencyGroupSizes", NumberFormatInfo.CurrentInfo.CurrencyGroupSizes); } set { Set("CurrencyGroupSizes", value); } }
+        public int CurrencyPositivePattern { get { return Get("CurrencyPositivePattern", NumberFormatInfo.CurrentInfo.CurrencyPositivePattern); } set { Set("CurrencyPositivePattern", value); } }
+        public string CurrencySymbol { get { return Get("CurrencySymbol", NumberFormatInfo.CurrentInfo.CurrencySymbol); } set { Set("CurrencySymbol", value); } }
+        public string NegativeSign { get { return Get("NegativeSign", NumberFormatInfo.CurrentInfo.NegativeSign); } set { Set("NegativeSign", value); } }
+        public Color NegativeColor { get { return Get("NegativeColor", Color.Red); } set { Set("NegativeColor", value); } }
+        public Color PositiveColor { get { return Get("PositiveColor", SystemColors.WindowText); } set { Set("PositiveColor", value); } }
+        public bool UseCultureInfo { get { return Get("UseCultureInfo", true); } set { Set("UseCultureInfo", value); } }
     }
 
     public partial class GridCellValidateValueInfo : GridStyleValues
     {
         public double Minimum { get { return Get("Minimum", double.NaN); } set { Set("Minimum", value); } }
         public double Maximum { get { return Get("Maximum", double.NaN); } set { Set("Maximum", value); } }
+        public bool NumberRequired { get { return Get("NumberRequired", false); } set { Set("NumberRequired", value); } }
     }
 
     public partial class GridCheckBoxCellInfo : GridStyleValues
@@ -265,7 +284,10 @@ namespace Syncfusion.Windows.Forms.Grid
             StyleInfo = style;
         }
 
-        public string Name { get; }
+        /// <summary>A base style that a designer names and fills, then adds to a grid's map.</summary>
+        public GridBaseStyle() : this(null, new GridStyleInfo()) { }
+
+        public string Name { get; set; }
         public GridStyleInfo StyleInfo { get; }
     }
 
@@ -291,6 +313,17 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             var style = new GridStyleInfo { Fallback = () => below };
             return _styles[name] = new GridBaseStyle(name, style);
+        }
+
+        /// <summary>Sets the styles' values over the base styles of their names (a new name is added).</summary>
+        public void AddRange(GridBaseStyle[] styles)
+        {
+            foreach (var style in styles)
+            {
+                var known = this[style.Name];
+                if (known == null) _styles[style.Name] = style;
+                else known.StyleInfo.CopyFrom(style.StyleInfo);
+            }
         }
 
         public GridBaseStyle this[string name]

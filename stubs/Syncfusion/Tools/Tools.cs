@@ -42,7 +42,23 @@ namespace Syncfusion.Windows.Forms.Tools
     public class DoubleTextBox : NumericTextBox
     {
         public double MinValue { get; set; } = double.MinValue;
-        protected override decimal Clamp(decimal value) { return MinValue > (double)decimal.MinValue && value < (decimal)MinValue ? (decimal)MinValue : value; }
+        public double MaxValue { get; set; } = double.MaxValue;
+        protected override decimal Clamp(decimal value)
+        {
+            if (MinValue > (double)decimal.MinValue && value < (decimal)MinValue) return (decimal)MinValue;
+            return MaxValue < (double)decimal.MaxValue && value > (decimal)MaxValue ? (decimal)MaxValue : value;
+        }
+
+        /// <summary>The number in the box (0 when it is empty or no number).</summary>
+        public double DoubleValue
+        {
+            get
+            {
+                double value;
+                return double.TryParse(Text, NumberStyles.Any, GetFormat(), out value) ? value : 0d;
+            }
+            set { Text = Clamp((decimal)value).ToString(FormatLetter, GetFormat()); }
+        }
     }
 
     public class IntegerTextBox : NumericTextBox, System.ComponentModel.ISupportInitialize
@@ -69,21 +85,45 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
+    /// <summary>What a currency cell's text holds when copied.</summary>
+    public enum CurrencyClipModes { ExcludeFormatting, IncludeFormatting }
+
     /// <summary>A text box for amounts, shown in the currency format on leaving.</summary>
     public class CurrencyTextBox : NumericTextBox
     {
         public int CurrencyDecimalDigits { get; set; } = NumberFormatInfo.CurrentInfo.CurrencyDecimalDigits;
         public string CurrencyGroupSeparator { get; set; } = NumberFormatInfo.CurrentInfo.CurrencyGroupSeparator;
         public decimal MinValue { get; set; } = decimal.MinValue;
+        public decimal MaxValue { get; set; } = decimal.MaxValue;
+        public int CurrencyNegativePattern { get; set; } = NumberFormatInfo.CurrentInfo.CurrencyNegativePattern;
+        public int CurrencyNumberDigits { get; set; }
+        public int NumberDigits { get; set; }
+        public string CurrencySymbol { get; set; } = NumberFormatInfo.CurrentInfo.CurrencySymbol;
+        public bool UseUserOverride { get; set; }
+        public bool NegativeInputPendingOnSelectAll { get; set; }
+        public string OverflowIndicatorToolTipText { get; set; }
+
+        /// <summary>The amount in the box (0 when it is empty or no number).</summary>
+        public decimal DecimalValue
+        {
+            get
+            {
+                decimal value;
+                return decimal.TryParse(Text, NumberStyles.Any, GetFormat(), out value) ? value : 0m;
+            }
+            set { Text = Clamp(value).ToString(FormatLetter, GetFormat()); }
+        }
 
         protected override string FormatLetter { get { return "C"; } }
-        protected override decimal Clamp(decimal value) { return value < MinValue ? MinValue : value; }
+        protected override decimal Clamp(decimal value) { return value < MinValue ? MinValue : value > MaxValue ? MaxValue : value; }
 
         protected override NumberFormatInfo GetFormat()
         {
             var nf = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
             nf.CurrencyDecimalDigits = CurrencyDecimalDigits;
             nf.CurrencyGroupSeparator = CurrencyGroupSeparator;
+            nf.CurrencyNegativePattern = CurrencyNegativePattern;
+            nf.CurrencySymbol = CurrencySymbol;
             NumberGroupSeparator = CurrencyGroupSeparator;
             return nf;
         }

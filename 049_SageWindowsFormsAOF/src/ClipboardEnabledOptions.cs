@@ -21,6 +21,7 @@ namespace Sage.Windows.Forms.AOF
 		Always = Enabled,
 		Auto = Enabled,
 		MOVE_DOWN = Enabled,
-		MOVE_ACROSS = Enabled
+		MOVE_ACROSS = Enabled,
+		Value = Enabled
 	}
 }

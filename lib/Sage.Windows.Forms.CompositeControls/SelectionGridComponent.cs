@@ -9,7 +9,8 @@ namespace Sage.Windows.Forms.CompositeControls
     /// <summary>
     /// Makes a data-bound grid a selection grid: on activation the grid's records can no longer be
     /// edited or added to, and it asks its host how rows are selected
-    /// (RequestedInformationForAgents) and sets the grid's selection so.
+    /// (RequestedInformationForAgents), sets the grid's selection so and shows its column headers with
+    /// the company's terms when the host gives a string formatter.
     /// </summary>
     public class SelectionGridComponent : Component
     {
@@ -35,6 +36,13 @@ namespace Sage.Windows.Forms.CompositeControls
             if (RequestedInformationForAgents != null)
             {
                 RequestedInformationForAgents(this, info);
+            }
+            if (info.StringFormatter != null)
+            {
+                foreach (GridBoundColumn column in GridControl.GridBoundColumns)
+                {
+                    column.HeaderText = info.StringFormatter.ReplaceDescriptions(column.HeaderText);
+                }
             }
             GridControl.ListBoxSelectionMode = info.RowSelectionMode == RowSelectionModes.SingleSelect
                 ? System.Windows.Forms.SelectionMode.One

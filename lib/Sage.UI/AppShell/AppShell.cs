@@ -12,8 +12,10 @@ namespace Sage.UI.AppShell
     /// filling it with the window's form, and applies task policies. Its data folder is the session's
     /// company (setting SAGE_COMPANY_FOLDER); its ID is a new GUID for each shell.
     /// </summary>
-    public class AppShell : IAppShell
+    public class AppShell : IAppShell, IActiveTaskRegistryProvider
     {
+        private readonly ActiveTaskRegistry _activeTaskRegistry = new ActiveTaskRegistry();
+        private Form _frame;
         private readonly string _id = Guid.NewGuid().ToString("B");
         private readonly GlobalDataStore _globalDataStore = new GlobalDataStore();
 
@@ -34,6 +36,18 @@ namespace Sage.UI.AppShell
         public GlobalDataStore GlobalDataStore
         {
             get { return _globalDataStore; }
+        }
+
+        /// <summary>The handle of the frame of the window last opened (zero before one is shown).</summary>
+        public IntPtr WindowHandle
+        {
+            get { return _frame != null && _frame.IsHandleCreated ? _frame.Handle : IntPtr.Zero; }
+        }
+
+        /// <summary>The tasks running in the shell.</summary>
+        public ActiveTaskRegistry ActiveTaskRegistry
+        {
+            get { return _activeTaskRegistry; }
         }
 
         /// <summary>
@@ -70,7 +84,13 @@ namespace Sage.UI.AppShell
             frame.Controls.Add(content);
             window.OnLoad();
             content.Show();
-            frame.FormClosed += delegate { content.Close(); };
+            frame.FormClosing += delegate(object sender, FormClosingEventArgs e) { e.Cancel = !window.CanClose(); };
+            frame.FormClosed += delegate
+            {
+                window.Close(true);
+                content.Close();
+            };
+            _frame = frame;
             return frame;
         }
 

@@ -24,10 +24,34 @@ namespace Sage.UI.AppShell
             get { return _form ?? (_form = CreateContentWindow()); }
         }
 
+        /// <summary>The window's name in the shell.</summary>
+        public string Name { get; set; }
+
         /// <summary>
         /// Creates the form that this window shows.
         /// </summary>
         protected abstract Form CreateContentWindow();
+
+        /// <summary>Asked by the shell before it closes the window; false keeps the window open.</summary>
+        protected virtual bool OnCanClose()
+        {
+            return true;
+        }
+
+        /// <summary>Called by the shell when it closes the window (closeContentWindow: the window goes away).</summary>
+        protected virtual void OnClose(bool closeContentWindow)
+        {
+        }
+
+        internal bool CanClose()
+        {
+            return OnCanClose();
+        }
+
+        internal void Close(bool closeContentWindow)
+        {
+            OnClose(closeContentWindow);
+        }
 
         /// <summary>
         /// Called by the shell when the window's form has been created and is about to be shown.

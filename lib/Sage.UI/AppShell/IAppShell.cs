@@ -14,6 +14,9 @@ namespace Sage.UI.AppShell
         /// <summary>The values the shell shares with its windows and task policies.</summary>
         GlobalDataStore GlobalDataStore { get; }
 
+        /// <summary>The handle of the shell's window (the owner of the dialogs of its windows).</summary>
+        System.IntPtr WindowHandle { get; }
+
         /// <summary>
         /// Applies a task policy to the shell's tasks: the tasks it rules follow its current value.
         /// </summary>

@@ -8,6 +8,8 @@ using Sage.AOF;
 using Sage.Business.CRE;
 using Sage.Business.CRE.MoveService;
 using Sage.Business.CRE.PropertyManagement.ArchiveLeases;
+using Sage.Business.CRE.ServiceManagement.Archive;
+using Sage.Data.AOF;
 using Sage.Data.CRE;
 using Xunit;
 
@@ -91,6 +93,64 @@ namespace Enterprise.Tests
             Assert.Equal(1, Count("PML_LEASE_LEASE", "LEASE", withOpenItem));
             Assert.Equal(0, Count("PML_LEASE_ARCHIVED_LEASE", "ALEASE", withOpenItem));
             Assert.Contains(journal.Lines, line => line.Contains(withOpenItem) && line.Contains("transaction activity exists for [403I]/Rev " + withOpenItem + "/1 in the current transaction file"));
+        }
+
+        private static int[] WorkOrders(DataAccessor database, string table, int first)
+        {
+            return database.GetDataTable("Select * from " + table).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["WRKORDNBR"]))
+                .Where(n => n >= first && n < first + 3).OrderBy(n => n).ToArray();
+        }
+
+        private static int Move(ArchiveCriteria criteria)
+        {
+            WorkingSet workingSet = new WorkingSet();
+            workingSet.SetValue("IMoveData", criteria);
+            workingSet.SetValue("IJournal", new Journal());
+            return new MoveEngine(workingSet).Run();
+        }
+
+        [Fact]
+        public void ClosedAndCancelledWorkOrdersMoveToTheHistoryAndOneComesBack()
+        {
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Suite.TempFolder();
+            SMConnectionInfo smDatabase = (SMConnectionInfo)CurrentConnectionInfo.GetSMConnectionInfo();
+            DataAccessor current = new DataAccessor(smDatabase);
+            DataAccessor history = new DataAccessor(new SMConnectionInfo(smDatabase.ServerName, smDatabase.ServerDSN + "H"));
+            int closed = 9000 + new Random().Next(900) * 3, cancelled = closed + 1, open = closed + 2;
+            DataTable workOrders = current.GetDataTable("Select * from WRKORDER where WRKORDNBR < 0");
+            workOrders.Rows.Add(closed, "Boiler", (int)WOStatus.CLOSED, 0, 0, new DateTime(2023, 1, 10), new DateTime(2023, 2, 1));
+            workOrders.Rows.Add(cancelled, "Visit", (int)WOStatus.CANCELLED, 0, 0, new DateTime(2023, 3, 5));
+            workOrders.Rows.Add(open, "Roof", (int)WOStatus.OPEN, 0, 0, new DateTime(2023, 3, 6));
+            current.UpdateFromDataTable("Select * from WRKORDER", workOrders);
+            DataTable items = current.GetDataTable("Select * from WOITEMS where WRKORDNBR < 0");
+            foreach (int workOrder in new[] { closed, cancelled, open })
+            {
+                items.Rows.Add(workOrder, 1, "Line", 1.0, 0);
+            }
+            current.UpdateFromDataTable("Select * from WOITEMS", items);
+
+            ArchiveCriteria archive = new ArchiveCriteria();
+            archive.MoveClosed = archive.MoveCanceled = true;
+            archive.UseWONumberRange = true;
+            archive.FromWONumber = closed;
+            archive.ToWONumber = open;
+            Assert.Equal(2, Move(archive));
+            Assert.Equal(new[] { open }, WorkOrders(current, "WRKORDER", closed));
+            Assert.Equal(new[] { open }, WorkOrders(current, "WOITEMS", closed));
+            Assert.Equal(new[] { closed, cancelled }, WorkOrders(history, "WRKORDER", closed));
+            Assert.Equal(new[] { closed, cancelled }, WorkOrders(history, "WOITEMS", closed));
+            Assert.Contains(history.GetDataTable("Select * from NOTES").Rows.Cast<DataRow>(),
+                r => Convert.ToInt32(r["TRANSNBR"]) == closed && ((string)r["SUBJECTLINE"]).EndsWith(" Archived"));
+
+            ArchiveCriteria restore = new ArchiveCriteria();
+            restore.SourceFolderName = "History";
+            restore.DestinationFolderName = "Current";
+            restore.MoveClosed = true;
+            restore.UseWONumberRange = true;
+            restore.FromWONumber = restore.ToWONumber = closed;
+            Assert.Equal(1, Move(restore));
+            Assert.Equal(new[] { closed, open }, WorkOrders(current, "WOITEMS", closed));
+            Assert.Equal(new[] { cancelled }, WorkOrders(history, "WRKORDER", closed));
         }
     }
 }

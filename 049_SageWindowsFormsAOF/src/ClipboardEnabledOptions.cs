@@ -17,6 +17,11 @@ namespace Sage.Windows.Forms.AOF
 	{
 		Enabled, 
 		CurrentCellOnly,
-		Disabled
+		Disabled,
+		Always = Enabled,
+		Auto = Enabled,
+		MOVE_DOWN = Enabled,
+		MOVE_ACROSS = Enabled,
+		Value = Enabled
 	}
 }

@@ -13,7 +13,10 @@ namespace Sage.Windows.Forms.CompositeControls
         Help,
         Custom,
         DID_YA_KNOW,
-        USER
+        USER,
+        Hover,
+        WindowImage,
+        Full
     }
 
     /// <summary>

@@ -18,6 +18,7 @@ namespace Sage.Windows.Forms.CompositeControls
         private readonly Label _title = new Label();
         private readonly Label _text = new Label();
         private readonly Label _leftImage = new Label();
+        private readonly PictureBox _rightImage = new PictureBox();
         private WebBrowser _browser;
         private StringCollection _textSources;
         private string _staticTextSource;
@@ -34,7 +35,11 @@ namespace Sage.Windows.Forms.CompositeControls
             _leftImage.Font = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Bold);
             _leftImage.ForeColor = SystemColors.HotTrack;
             _leftImage.Text = "i";
+            _rightImage.Dock = DockStyle.Right;
+            _rightImage.SizeMode = PictureBoxSizeMode.CenterImage;
+            _rightImage.Visible = false;
             Controls.Add(_text);
+            Controls.Add(_rightImage);
             Controls.Add(_title);
             Controls.Add(_leftImage);
             ShowTitle = true;
@@ -75,7 +80,11 @@ namespace Sage.Windows.Forms.CompositeControls
             set { _leftImage.Visible = value; }
         }
 
-        public bool ShowRightImage { get; set; }
+        public bool ShowRightImage
+        {
+            get { return _rightImage.Visible; }
+            set { _rightImage.Visible = value; }
+        }
 
         public bool ShowTitle
         {
@@ -116,6 +125,14 @@ namespace Sage.Windows.Forms.CompositeControls
         public void SetLeftImage(DataEntryTipType tipType)
         {
             _leftImage.Text = tipType == DataEntryTipType.Help ? "?" : "i";
+        }
+
+        /// <summary>Shows the image at the right of the text (RightImageWidth wide, else the image's width).</summary>
+        public void SetRightImage(Image image)
+        {
+            _rightImage.Image = image;
+            _rightImage.Width = RightImageWidth > 0 ? RightImageWidth : (image == null ? 0 : image.Width);
+            ShowRightImage = image != null;
         }
 
         /// <summary>Shows the HTML file (browser mode).</summary>

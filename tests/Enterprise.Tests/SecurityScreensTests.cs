@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Sage.Business.Security;
 using Sage.Windows.Forms.ActivitySecurity;
 using Sage.Windows.Forms.ActivitySecurity.ComCallableWrappers;
+using Sage.Windows.Forms.ActivitySecurity.MINOVIO.ComCallableWrappers;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -23,7 +24,9 @@ namespace Enterprise.Tests
             SecurityServicesStore.NewUser("estimator", "Est1mate!pass", false);
             List<string> messages = new List<string>();
 
-            bool loggedOn = User(() => LogonHelper.Logon(null),
+            // As the desktop starts it: the COM wrapper, with no owner window.
+            ILogon logon = new LogonWrapper();
+            bool loggedOn = User(() => logon.Logon(IntPtr.Zero),
                 LogOn("estimator", "Est1mate!wrong"), Dismiss(messages), LogOn("estimator", "Est1mate!pass"));
 
             Assert.True(loggedOn);

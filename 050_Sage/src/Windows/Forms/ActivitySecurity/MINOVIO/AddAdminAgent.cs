@@ -10,6 +10,7 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
 using Sage.MINOVIO.Security.Upgrade;
+using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {

@@ -13,6 +13,7 @@ using Sage.Business.Security;
 using Sage.Diagnostics;
 using Sage.MINOVIO.ApplicationAccessor;
 using Sage.MINOVIO.Security.Upgrade;
+using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {

@@ -12,6 +12,7 @@ using Sage.Business.AOF;
 using Sage.Business.Security;
 using Sage.Diagnostics;
 using Sage.MINOVIO.Security.Upgrade;
+using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {

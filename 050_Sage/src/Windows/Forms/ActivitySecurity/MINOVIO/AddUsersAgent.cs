@@ -5,8 +5,6 @@
 using System.Windows.Forms;
 using Sage.Business.AOF;
 using Sage.Diagnostics;
-using Sage.Messaging.Interfaces;
-using Sage.MINOVIO.ActivitySecurity.Internal;
 using Sage.Windows.Forms.Controls.HubControl;
 using Sage.Windows.Forms.SyncfusionExtensions;
 using Syncfusion.Windows.Forms.Grid;

@@ -4,7 +4,6 @@
  */
 using Sage.Business.CRE;
 using Sage.Formatting;
-using Sage.Formatting.Data;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {

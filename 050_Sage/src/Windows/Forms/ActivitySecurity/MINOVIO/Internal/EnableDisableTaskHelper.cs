@@ -63,7 +63,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 
 			//We need to replace the GetSelectedActivityNames API, which no longer works if GetActivities
 			//was passed null (which is being depreciated.)
-			List<System.Data.DataRow> rows = args.SelectedRows;
+			List<System.Data.DataRow> rows = new List<System.Data.DataRow>(args.SelectedRows);
 			
 			//We enable or disable all the activities that are in the same category as the selected activities.
 			foreach(System.Data.DataRow row in rows)

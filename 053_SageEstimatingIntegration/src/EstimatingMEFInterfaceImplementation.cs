@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using Sage.AOF;
 using Sage.Business.CRE;
 using Sage.Business.CRE.JobCost.Common;
+using Sage.Business.MINOVIO.ServerMigrator;
 using Sage.Configuration;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
@@ -392,7 +393,7 @@ namespace Sage.EstimatingIntegration
 			{
 				if (!string.IsNullOrEmpty(companyName))
 				{
-					if (string.Compare(companyName, company.CompanyName) == 0)
+					if (string.Compare(companyName, company.Name) == 0)
 					{
 						bFound = true;
 						break;

@@ -177,6 +177,74 @@ namespace Sage.Business.CRE
             return raw.ToString();
         }
 
+        /// <summary>
+        /// A code of a field code as stored: a text with "-" between its sections, or its sections one
+        /// after the other, becomes its sections, each right-aligned in its length (the part asked for;
+        /// see <see cref="WholeCode"/>); the text itself when the field code has no sections. A section
+        /// longer than its length is refused.
+        /// </summary>
+        public string FormatText(int fieldCode, int section, string text)
+        {
+            List<int> sections = Sections(fieldCode);
+            if (sections.Count == 0 || text == null)
+            {
+                return text;
+            }
+            List<string> parts = text.IndexOf(SectionSeparator) < 0 ? RawSections(sections, text) : new List<string>(text.Split(SectionSeparator));
+            if (parts.Count > sections.Count)
+            {
+                throw new DataException(string.Format("\"{0}\" has more than {1} sections.", text, sections.Count));
+            }
+            List<string> raw = new List<string>();
+            for (int i = 0; i < sections.Count; i++)
+            {
+                string part = i < parts.Count ? parts[i].Trim() : string.Empty;
+                if (part.Length > sections[i])
+                {
+                    throw new DataException(string.Format("Section {0} of \"{1}\" is longer than {2} characters.", i + 1, text, sections[i]));
+                }
+                raw.Add(part.PadLeft(sections[i]));
+            }
+            int first;
+            int count;
+            Part(raw.Count, section, out first, out count);
+            return string.Concat(raw.GetRange(first, count).ToArray());
+        }
+
+        /// <summary>
+        /// The sections of a field code: a row "0" for the whole code (its Length; Capitals,
+        /// RightJustify: not kept by the company, so empty), then one row per section (Section, Description, Length,
+        /// Punctuation: the separator that follows it, none after the last).
+        /// </summary>
+        public DataTable GetSectionsForFieldCode(int fieldCode)
+        {
+            DataTable table = new DataTable("Sections");
+            table.Columns.Add("Section", typeof(short));
+            table.Columns.Add("Description", typeof(string));
+            table.Columns.Add("Length", typeof(ushort));
+            table.Columns.Add("Punctuation", typeof(string));
+            table.Columns.Add("Capitals", typeof(bool));
+            table.Columns.Add("RightJustify", typeof(bool));
+            List<int> sections = Sections(fieldCode);
+            if (sections.Count == 0)
+            {
+                return table;
+            }
+            table.Rows.Add((short)0, string.Empty, (ushort)GetSectionLength(fieldCode, WholeCode), string.Empty, DBNull.Value, DBNull.Value);
+            for (int i = 0; i < sections.Count; i++)
+            {
+                table.Rows.Add((short)(i + 1), "Section " + (i + 1), (ushort)sections[i],
+                    i < sections.Count - 1 ? SectionSeparator.ToString() : string.Empty, DBNull.Value, DBNull.Value);
+            }
+            return table;
+        }
+
+        /// <summary>The length of a part of the codes of a term (see <see cref="GetSectionLength"/>).</summary>
+        public int GetCustomLength(SageWordKind kind, int section)
+        {
+            return GetSectionLength((int)kind, section);
+        }
+
         // The sections (first index, count) of a part of a code of that many sections.
         private static void Part(int sectionCount, int section, out int first, out int count)
         {
@@ -250,6 +318,15 @@ namespace Sage.Business.CRE
             _fieldCodes = fieldCodes;
             _sections = sections;
         }
+    }
+
+    /// <summary>The terms of the company whose codes are formatted, as their field codes.</summary>
+    public enum SageWordKind
+    {
+        Category = 12,
+        Extra = 15,
+        Job = 16,
+        Phase = 18
     }
 
     /// <summary>The column names of the custom lists.</summary>

@@ -22,6 +22,20 @@ namespace Sage.Configuration
             {
                 return Path.Combine(DefaultDataFolder, item);
             }
+
+            /// <summary>
+            /// The folder of the estimating program's log files: the tspath root "estimating.logs"
+            /// (setting TSPATH_ESTIMATING_LOGS).
+            /// </summary>
+            public static string LogfileFolder
+            {
+                get { return PathRegistrar.RootFolder("estimating.logs"); }
+            }
+
+            public static string LogfileFolderItem(string item)
+            {
+                return Path.Combine(LogfileFolder, item);
+            }
         }
     }
 }

@@ -20,5 +20,11 @@ namespace Sage.Configuration
         {
             return System.IO.Path.Combine(SharedFolder, item);
         }
+
+        /// <summary>The file or folder that a tspath:// URL names (see <see cref="PathRegistrar.ResolveUrl"/>).</summary>
+        public static string ResolveUrl(string url)
+        {
+            return PathRegistrar.ResolveUrl(url);
+        }
     }
 }

@@ -18,5 +18,11 @@ namespace Sage.MINOVIO.TransactionService
 
         /// <summary>The parameter of <see cref="CreateCommand"/> that takes the file's name.</summary>
         public string CreateCommandNameParameter { get; set; }
+
+        /// <summary>Whether the file was found (or made) in the company folder.</summary>
+        public bool Resolved { get; set; }
+
+        /// <summary>The file found; null until it is resolved.</summary>
+        public Sage.Presentation.CRE.ResolvedName ResolvedName { get; set; }
     }
 }

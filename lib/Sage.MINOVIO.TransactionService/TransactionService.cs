@@ -4,7 +4,7 @@ namespace Sage.MINOVIO.TransactionService
     /// The keys under which the transaction service hands its add-ins what they work with, in the
     /// working set it passes them.
     /// </summary>
-    public class TransactionService
+    public partial class TransactionService
     {
         /// <summary>The parameters of the entities (a Hashtable, e.g. "@JCTNewFile" → the new JCT file).</summary>
         public const string EntityParametersKey = "TransactionService.EntityParameters";

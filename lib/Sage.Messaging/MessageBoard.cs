@@ -25,6 +25,14 @@ namespace Sage.Messaging
     }
 
     /// <summary>
+    /// A target that answers each message with its response (the XML of a <see cref="MessageResponse"/>).
+    /// </summary>
+    public interface IMessageTargetWithReturn
+    {
+        string ReceiveMessage(string xmlTypeDescriptor, object argument);
+    }
+
+    /// <summary>
     /// The targets of a message board that are running objects.
     /// </summary>
     public class TargetCache
@@ -42,6 +50,14 @@ namespace Sage.Messaging
         public void AddRunningTarget(string messageName, IMessageTarget target)
         {
             _board.AddTarget(messageName, target, typeof(IMessageTarget).GetMethod("ReceiveMessage"));
+        }
+
+        /// <summary>
+        /// Registers the object as a target of the message type; its answers are the message's responses.
+        /// </summary>
+        public void AddRunningTarget(string messageName, IMessageTargetWithReturn target)
+        {
+            _board.AddTarget(messageName, target, typeof(IMessageTargetWithReturn).GetMethod("ReceiveMessage"));
         }
     }
 

@@ -6,6 +6,7 @@ using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
+using Sage.MINOVIO.TransactionService;
 
 namespace Sage.Presentation.CRE
 {
@@ -50,35 +51,6 @@ namespace Sage.Presentation.CRE
         }
     }
 
-    /// <summary>A company data file that a table set resolved to.</summary>
-    public class ResolvedName
-    {
-        private readonly string _folder;
-
-        internal ResolvedName(string folder, string name)
-        {
-            _folder = folder;
-            Name = name;
-        }
-
-        /// <summary>The file's name ("NEW.JCT").</summary>
-        public string Name { get; private set; }
-
-        /// <summary>The file in the company folder.</summary>
-        public string FullName
-        {
-            get { return Path.Combine(_folder, Name); }
-        }
-
-        /// <summary>The table of a record of the file ("transaction" of NEW.JCT: JCT_NEW_TRANSACTION).</summary>
-        public string TableName(string record)
-        {
-            string extension = Path.GetExtension(Name).TrimStart('.');
-            string table = extension + "_" + Path.GetFileNameWithoutExtension(Name) + "_" + record.Replace("'", string.Empty).Replace(' ', '_');
-            return table.ToUpperInvariant();
-        }
-    }
-
     /// <summary>
     /// Finds the company data file of a table set (a dictionary and the code of one of its files):
     /// the master file (code 0) of a dictionary, the new (1) and current (2) job cost transaction
@@ -97,9 +69,26 @@ namespace Sage.Presentation.CRE
 
         private readonly IConnectionInfo _connection;
 
+        private readonly TableSetResolverInfo _info;
+
         public TableSetResolver(IConnectionInfo connection)
         {
             _connection = connection;
+        }
+
+        /// <summary>
+        /// Resolves the table set that an add-in of the transaction service names; the info is told
+        /// the file found.
+        /// </summary>
+        public TableSetResolver(TableSetResolverInfo info, IConnectionInfo connection)
+            : this(connection)
+        {
+            _info = info;
+            Dictionary = info.Dictionary;
+            Code = info.Code;
+            Creatable = info.Creatable;
+            CreateCommand = info.CreateCommand;
+            CreateCommandNameParameter = info.CreateCommandNameParameter;
         }
 
         public event EventHandler FileCreated;
@@ -150,6 +139,15 @@ namespace Sage.Presentation.CRE
                 }
             }
             ResolvedName = new ResolvedName(((AccountingConnectionInfo)_connection).Database, file);
+            if (_info != null)
+            {
+                _info.ResolvedName = ResolvedName;
+                _info.Resolved = true;
+                if (string.IsNullOrEmpty(_info.FileName))
+                {
+                    _info.FileName = file;
+                }
+            }
         }
 
         public void Dispose()
@@ -167,11 +165,30 @@ namespace Sage.Presentation.CRE
             get { return _resolvers; }
         }
 
+        /// <summary>A table set could not be resolved; unhandled, the error ends the activation.</summary>
+        public event OnActivateErrorEventHandler ActivationError;
+
         protected override void OnActivate()
         {
             foreach (TableSetResolver resolver in _resolvers)
             {
-                resolver.Resolve();
+                try
+                {
+                    resolver.Resolve();
+                }
+                catch (Exception ex)
+                {
+                    OnAgentErrorEventArgs e = new OnAgentErrorEventArgs(ex);
+                    if (ActivationError != null)
+                    {
+                        ActivationError(this, e);
+                    }
+                    if (!e.ErrorHandled)
+                    {
+                        throw;
+                    }
+                    return;
+                }
             }
         }
     }

@@ -8,6 +8,8 @@ using System;
 using System.Runtime.InteropServices;
 using Interop.tsAuthInterfaces;
 using Interop.tsObjectFactory;
+using Sage.AOF;
+using Sage.Business.AOF;
 using Sage.Business.Security;
 
 namespace Interop.tsGoldSuiteManager
@@ -34,9 +36,17 @@ namespace Interop.tsGoldSuiteManager
             get { return _securityManager; }
         }
 
-        /// <summary>Starts the suite's security; true when security is enabled.</summary>
+        /// <summary>
+        /// Starts the suite's security on the session of the process (where 044 keeps the signed-in
+        /// user; a program that has none gets the suite's data session); true when security is enabled.
+        /// </summary>
         public bool InitializeSecurity()
         {
+            WorkingSet workingSet = new WorkingSet();
+            if (!workingSet.Contains(Constants.Session, WorkingSetScope.Process))
+            {
+                workingSet.SetValue(Constants.Session, SessionFactoryLoader.GetSession(), WorkingSetScope.Process);
+            }
             return _securityManager.IsSecurityEnabled();
         }
 

@@ -14,6 +14,12 @@ namespace Interop.tsObjectFactory
 
         /// <summary>Gives the key of a library whose objects the caller will make.</summary>
         void SetLibraryKey(string libraryName, string libraryKey);
+
+        /// <summary>The ID of the developer whose program asks for objects.</summary>
+        string DeveloperID { get; set; }
+
+        /// <summary>Makes an object by ProgId for the developer of <see cref="DeveloperID"/>.</summary>
+        object CreateObject(string progId);
     }
 
     public class ObjectFactoryClass : IObjectFactory
@@ -33,6 +39,13 @@ namespace Interop.tsObjectFactory
         {
             throw new COMException(string.Format("The key of the library {0} can't be verified: the object factory's keys are not here.", libraryName),
                 AccessDenied);
+        }
+
+        public string DeveloperID { get; set; }
+
+        public object CreateObject(string progId)
+        {
+            throw new COMException(string.Format("No library key is accepted for {0}.", progId), ClassNotLicensed);
         }
     }
 }

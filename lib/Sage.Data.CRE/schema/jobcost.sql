@@ -189,6 +189,7 @@ CREATE TABLE "JCM_MASTER_JOB" (
     "JREVACT" text,
     "JRTNPCT" double precision,
     "JOESTFN" boolean,
+    "JOEST" double precision,
     "JEXTRAS" smallint,
     "JOCNT" double precision
 );

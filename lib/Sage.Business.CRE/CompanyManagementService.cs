@@ -1,0 +1,85 @@
+using System;
+using Sage.Business.MINOVIO.ServerMigrator;
+using Sage.Data.CRE;
+
+namespace Sage.Business.CRE
+{
+    /// <summary>
+    /// The companies of the installation (the company list of the accounting global folder) and the
+    /// company that the process works on (the CRE session's company).
+    /// </summary>
+    public class CompanyManagementService
+    {
+        /// <summary>
+        /// The session of the process opens the company's data folder as the user given, who is signed
+        /// in to the suite's security (when a user is given).
+        /// </summary>
+        public void PublishCompanyConnection(string companyName, string dataFolderPath, string userName, string password)
+        {
+            if (!string.IsNullOrEmpty(userName))
+            {
+                new Sage.Business.Security.SecurityState().Authenticate_Silent(userName, password);
+            }
+            CRESession session = CRESessionFactory.GetCRESession();
+            session.UserName = userName;
+            session.Password = password;
+            session.CompanyDataFolder = dataFolderPath;
+        }
+
+        /// <summary>The name of the company whose data is in the folder; empty when none is listed there.</summary>
+        public string CompanyNameForDataFolderPath(string dataFolderPath)
+        {
+            foreach (Company company in CompanyList.GetList().Companies)
+            {
+                foreach (DataFolderHintPath folder in company.DataFolders)
+                {
+                    if (string.Equals(folder.DataFolderPath, dataFolderPath, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return company.Name;
+                    }
+                }
+            }
+            return string.Empty;
+        }
+    }
+
+    /// <summary>
+    /// The security role of a company: the users who may open its data, while the suite's security
+    /// is enforced, are the members of the role named after the company and its data folder.
+    /// </summary>
+    public class CompanySecurityRole
+    {
+        private readonly CRESession _session;
+
+        public CompanySecurityRole(CRESession session)
+        {
+            _session = session;
+        }
+
+        /// <summary>The role of the company of that name and data folder.</summary>
+        public static string CompanyToRoleName(string companyName, string dataFolderPath)
+        {
+            return companyName + " (" + dataFolderPath + ")";
+        }
+
+        /// <summary>Whether the signed-in user may open the company's data.</summary>
+        public bool CurrentUserCanAccessCompany(string companyName, string dataFolderPath)
+        {
+            if (!Sage.Business.Security.SecurityServices.EnforceSecurityRestrictions())
+            {
+                return true;
+            }
+            return Sage.Business.Security.SecurityServices.CurrentUserIsRoleMember(CompanyToRoleName(companyName, dataFolderPath));
+        }
+    }
+
+    /// <summary>Where the files that programs make from a company's data are kept.</summary>
+    public class FileLocationServices
+    {
+        /// <summary>The folder of the files of a kind ("JCE"): the company's data folder.</summary>
+        public string GetDataFileLocation(string fileKind)
+        {
+            return CRESessionFactory.GetCRESession().CompanyDataFolder;
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using Sage.Business.Security;
+using Sage.Data.CRE;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The estimating program's job-cost extension (053) as the program runs it (examples/EstimatingHost
+    /// composes it through MEF), on a company listed in the installation's company list whose job, cost
+    /// codes and categories are in the test database, with the suite's security enforced.
+    /// </summary>
+    [Collection("CompanyData")]
+    public class EstimatingIntegrationTests
+    {
+        private const string PostActivity = "JC > Post Job Cost Transactions";
+        private const string CloseActivity = "JC > Close Jobs";
+        private const string Estimator = "estimator";
+        private const string Clerk = "estimate-clerk";
+        private const string Password = "Est1mate!pass";
+
+        private readonly string Folder = Suite.TempFolder();
+        private readonly string Global = Suite.TempFolder();
+        private readonly string Company = CompanyData.Key("Acme ");
+        private readonly string Job = CompanyData.Key("J");
+        private readonly string CostCode = CompanyData.Key("C");
+        private readonly string Category = CompanyData.Key("K");
+
+        static EstimatingIntegrationTests()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            // JC tasks 3010 and 7050 (an activity that is not defined is allowed to everyone)
+            NewTaskActivity(PostActivity, "JC3010");
+            NewTaskActivity(CloseActivity, "JC7050");
+            SecurityServicesStore.NewRole("Estimators", PostActivity);
+            SecurityServicesStore.NewUser(Estimator, Password, false, "Estimators");
+            SecurityServicesStore.NewUser(Clerk, Password, false);
+        }
+
+        private static void NewTaskActivity(string name, string task)
+        {
+            new SecuritySetup().CreateActivity(name);
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("QXM_MASTER_SECURITYACTIVITY", "SAACTNM = __paramName", new Hashtable { { "__paramName", name } },
+                    new Hashtable { { "SAALTAI", task } }, QueryType.Update, out count);
+            }
+        }
+
+        public EstimatingIntegrationTests()
+        {
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+            }
+            File.WriteAllText(Path.Combine(Global, "Companies.xml"),
+                "<Companies><Company Name=\"" + Company + "\" Description=\"\"><DataFolder Path=\"" + Folder + "\"/></Company></Companies>");
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole(Company + " (" + Folder + ")");
+            RoleServices roles = new RoleServices();
+            roles.SessionInfo = SecurityServicesStore.Session;
+            roles.GetRoleByName(Company + " (" + Folder + ")");
+            roles.RoleUsersRelations.AddAssociationByName(Estimator);
+            roles.RoleUsersRelations.AddAssociationByName(Clerk);
+            roles.SaveRole();
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Library", "JSTATUS", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_COST_CODE", "SPHASE", CostCode, "SPDESC", "Footings", "SPUDESC", "CY");
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", Category, "SCDESC", "Labor");
+        }
+
+        // Runs the estimating program's steps as the user; what it printed, and whether it ended well.
+        private string Estimating(string user, out bool ok, params string[] steps)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Suite.Bin("EstimatingHost.exe") + "\" " + user + " " + Password + " \"" + Company + "\" \"" + Folder + "\" " + string.Join(" ", steps));
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.EnvironmentVariables["SAGE_COMPANY_FOLDER"] = Folder;
+            info.EnvironmentVariables["TSPATH_ACCOUNTING_GLOBAL"] = Global;
+            using (Process process = Process.Start(info))
+            {
+                // a message box of the extension is answered with its default button, as a user would
+                while (!process.WaitForExit(3000))
+                {
+                    Process.Start("xdotool", "key Return").WaitForExit();
+                }
+                string output = process.StandardOutput.ReadToEnd();
+                ok = process.ExitCode == 0;
+                return output;
+            }
+        }
+
+        [Fact]
+        public void TheEstimatorWithTheJobCostPostingActivityLogsOnAndGoesOnToTheExportTheClerkIsRefused()
+        {
+            bool ok;
+            string estimator = Estimating(Estimator, out ok, "logon", "--", "start", Job, "Library");
+            Assert.True(ok, estimator);
+            Assert.Contains("logon: SecurityChecked = True, UserCanceled = False", estimator);
+            Assert.Contains("start: WPF is not here", estimator);
+
+            string clerk = Estimating(Clerk, out ok, "logon", "--", "start", Job, "Library");
+            Assert.Contains("logon: SecurityChecked = True", clerk);
+            Assert.Contains("start: StartExport = False", clerk);
+        }
+
+        [Fact]
+        public void TheListsHoldTheCompanysJobsCostCodesAndCategories()
+        {
+            bool ok;
+            string lists = Estimating(Estimator, out ok, "jobs", "--", "costcodes", "--", "categories");
+
+            Assert.True(ok, lists);
+            Assert.Contains("jobs: " + Job + " Library", lists);
+            Assert.Contains("cost codes: " + CostCode + " Footings", lists);
+            Assert.Contains("categories: " + Category + " Labor", lists);
+        }
+
+        [Fact]
+        public void AnEstimatesUnknownCostCodeIsReportedItsKnownCodesAreValid()
+        {
+            bool ok;
+            string checks = Estimating(Estimator, out ok, "job", Job, "--", "costcode", CostCode, "--", "costcode", "99-999", "--", "category", Category);
+
+            Assert.True(ok, checks);
+            Assert.Contains("job: Valid " + Job, checks);
+            Assert.Contains("cost code: Valid " + CostCode, checks);
+            Assert.Contains("cost code: WarningOrOverride 99-999", checks);
+            Assert.Contains("category: Valid " + Category, checks);
+        }
+    }
+}

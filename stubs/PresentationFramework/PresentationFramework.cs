@@ -150,7 +150,19 @@ namespace System.Windows.Controls
     {
     }
 
-    public class ProgressBar : Control
+    public class ProgressBar : System.Windows.Controls.Primitives.RangeBase
     {
+    }
+}
+
+namespace System.Windows.Controls.Primitives
+{
+    public class RangeBase : Control
+    {
+        public double Minimum { get; set; }
+
+        public double Maximum { get; set; }
+
+        public double Value { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,12 +15,8 @@ namespace Enterprise.Tests
     /// codes and categories are in the test database, with the suite's security enforced.
     /// </summary>
     [Collection("CompanyData")]
-    public class EstimatingIntegrationTests
+    public class EstimatingIntegrationTests : IDisposable
     {
-        private const string PostActivity = "JC > Post Job Cost Transactions";
-        private const string CloseActivity = "JC > Close Jobs";
-        private const string Estimator = "estimator";
-        private const string Clerk = "estimate-clerk";
         private const string Password = "Est1mate!pass";
 
         private readonly string Folder = Suite.TempFolder();
@@ -28,28 +25,10 @@ namespace Enterprise.Tests
         private readonly string Job = CompanyData.Key("J");
         private readonly string CostCode = CompanyData.Key("C");
         private readonly string Category = CompanyData.Key("K");
-
-        static EstimatingIntegrationTests()
-        {
-            SecurityServicesStore.SignInAsAdmin();
-            // JC tasks 3010 and 7050 (an activity that is not defined is allowed to everyone)
-            NewTaskActivity(PostActivity, "JC3010");
-            NewTaskActivity(CloseActivity, "JC7050");
-            SecurityServicesStore.NewRole("Estimators", PostActivity);
-            SecurityServicesStore.NewUser(Estimator, Password, false, "Estimators");
-            SecurityServicesStore.NewUser(Clerk, Password, false);
-        }
-
-        private static void NewTaskActivity(string name, string task)
-        {
-            new SecuritySetup().CreateActivity(name);
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                bridge.ExecuteNonQuery("QXM_MASTER_SECURITYACTIVITY", "SAACTNM = __paramName", new Hashtable { { "__paramName", name } },
-                    new Hashtable { { "SAALTAI", task } }, QueryType.Update, out count);
-            }
-        }
+        private readonly string PostActivity = CompanyData.Key("JC > Post Job Cost Transactions ");
+        private readonly string CloseActivity = CompanyData.Key("JC > Close Jobs ");
+        private readonly string Estimator = CompanyData.Key("estimator");
+        private readonly string Clerk = CompanyData.Key("clerk");
 
         public EstimatingIntegrationTests()
         {
@@ -60,16 +39,35 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(Global, "Companies.xml"),
                 "<Companies><Company Name=\"" + Company + "\" Description=\"\"><DataFolder Path=\"" + Folder + "\"/></Company></Companies>");
             SecurityServicesStore.SignInAsAdmin();
+            // JC tasks 3010 and 7050 (an activity that is not defined is allowed to everyone)
+            new SecuritySetup().CreateActivity(PostActivity);
+            new SecuritySetup().CreateActivity(CloseActivity);
+            TaskOf(PostActivity, "JC3010");
+            TaskOf(CloseActivity, "JC7050");
+            SecurityServicesStore.NewRole("Estimators " + Estimator, PostActivity);
             SecurityServicesStore.NewRole(Company + " (" + Folder + ")");
-            RoleServices roles = new RoleServices();
-            roles.SessionInfo = SecurityServicesStore.Session;
-            roles.GetRoleByName(Company + " (" + Folder + ")");
-            roles.RoleUsersRelations.AddAssociationByName(Estimator);
-            roles.RoleUsersRelations.AddAssociationByName(Clerk);
-            roles.SaveRole();
+            SecurityServicesStore.NewUser(Estimator, Password, false, "Estimators " + Estimator, Company + " (" + Folder + ")");
+            SecurityServicesStore.NewUser(Clerk, Password, false, Company + " (" + Folder + ")");
             ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Library", "JSTATUS", (short)1);
             ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_COST_CODE", "SPHASE", CostCode, "SPDESC", "Footings", "SPUDESC", "CY");
             ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", Category, "SCDESC", "Labor");
+        }
+
+        // The activity becomes the task's (its alternate id); the other tests' tasks keep theirs alone.
+        private static void TaskOf(string activity, string task)
+        {
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("QXM_MASTER_SECURITYACTIVITY", "SAACTNM = __paramName", new Hashtable { { "__paramName", activity } },
+                    new Hashtable { { "SAALTAI", task } }, QueryType.Update, out count);
+            }
+        }
+
+        public void Dispose()
+        {
+            TaskOf(PostActivity, string.Empty);
+            TaskOf(CloseActivity, string.Empty);
         }
 
         // Runs the estimating program's steps as the user; what it printed, and whether it ended well.

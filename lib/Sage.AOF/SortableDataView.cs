@@ -29,15 +29,10 @@ namespace Sage.AOF
             get { return _view; }
         }
 
-        /// <summary>The DataView sort expression.</summary>
-        public string Sort
+        /// <summary>Sorts the view on the column (with its comparer, when it has one).</summary>
+        public void Sort(string columnName, ListSortDirection direction)
         {
-            get { return _view.Sort; }
-            set
-            {
-                _order = null;
-                _view.Sort = value;
-            }
+            ApplySort(((ITypedList)this).GetItemProperties(null)[columnName], direction);
         }
 
         /// <summary>Sorts the column with the comparer from now on.</summary>

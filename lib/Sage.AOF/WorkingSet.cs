@@ -254,6 +254,12 @@ namespace Sage.AOF
             get { return _scope; }
             set { _scope = value; }
         }
+
+        /// <summary>Sends the message of that name to the targets on the task's message board; their responses.</summary>
+        public string SendMessage(string messageName, object argument)
+        {
+            return MessageBoard().SendMessage(new Sage.Messaging.MessageTypeDescriptor(messageName).Xml, argument);
+        }
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace Sage.Business.CRE
     /// The companies of the installation (the company list of the accounting global folder) and the
     /// company that the process works on (the CRE session's company).
     /// </summary>
-    public class CompanyManagementService
+    public partial class CompanyManagementService
     {
         /// <summary>
         /// The session of the process opens the company's data folder as the user given, who is signed
@@ -47,7 +47,7 @@ namespace Sage.Business.CRE
     /// The security role of a company: the users who may open its data, while the suite's security
     /// is enforced, are the members of the role named after the company and its data folder.
     /// </summary>
-    public class CompanySecurityRole
+    public partial class CompanySecurityRole
     {
         private readonly CRESession _session;
 

@@ -24,6 +24,15 @@ namespace Sage.Configuration
             {
                 get { return PathRegistrar.RootFolder("accounting.global"); }
             }
+
+            /// <summary>
+            /// The accounting installation's folder of reports: the tspath root "accounting.reports"
+            /// (setting TSPATH_ACCOUNTING_REPORTS).
+            /// </summary>
+            public static string ReportsFolder
+            {
+                get { return PathRegistrar.RootFolder("accounting.reports"); }
+            }
         }
     }
 }

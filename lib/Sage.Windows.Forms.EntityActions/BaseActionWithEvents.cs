@@ -12,8 +12,14 @@ namespace Sage.Windows.Forms.EntityActions
     /// at a time asks the screen where that record lies and moves to the next or previous one through
     /// the events.
     /// </summary>
-    public abstract class BaseActionWithEvents : Component
+    public abstract class BaseActionWithEvents : Component, IAction
     {
+        /// <summary>
+        /// Tells the screen that the action opened or closed a window of its own (the screen keeps its
+        /// menu and toolbar enabled while the count is above zero).
+        /// </summary>
+        public event EventHandler<ReferenceCountChangeEventArgs> ReferenceCountChanged;
+
         /// <summary>Asks the screen where a record lies among the shown ones.</summary>
         public event EventHandler<QueryRowPositionEventArgs> QueryRowPosition;
 
@@ -59,6 +65,14 @@ namespace Sage.Windows.Forms.EntityActions
             }
         }
 
+        protected void FireReferenceCountChanged(object sender, ReferenceCountChangeEventArgs e)
+        {
+            if (ReferenceCountChanged != null)
+            {
+                ReferenceCountChanged(sender, e);
+            }
+        }
+
         protected void FireRowSelectionChanged(object sender, RowSelectionChangeEventArgs e)
         {
             if (RowSelectionChanged != null)
@@ -66,5 +80,13 @@ namespace Sage.Windows.Forms.EntityActions
                 RowSelectionChanged(sender, e);
             }
         }
+    }
+
+    /// <summary>An action that a data-maintenance screen offers on its records.</summary>
+    public interface IAction
+    {
+        bool Available(DataRow dr, DataColumn dc, TaskSession ts);
+
+        void Perform(ActionEventArgs args);
     }
 }

@@ -30,7 +30,7 @@ namespace Sage.Windows.Forms.EntityActions
     {
         private readonly DataView _dataView;
         private readonly DataRow[] _selectedRows;
-        private readonly TaskSession _taskSession;
+        private TaskSession _taskSession;
 
         public ActionEventArgs(DataView dataView, DataRow[] selectedRows, TaskSession taskSession)
         {
@@ -43,6 +43,7 @@ namespace Sage.Windows.Forms.EntityActions
         public TaskSession TaskSession
         {
             get { return _taskSession; }
+            set { _taskSession = value; }
         }
 
         public DataView DataView
@@ -102,5 +103,26 @@ namespace Sage.Windows.Forms.EntityActions
         {
             get { return _exportInformation; }
         }
+    }
+
+    /// <summary>Whether an action's count of open windows goes up or down.</summary>
+    public enum ReferenceCountType
+    {
+        Increment,
+        Decrement
+    }
+
+    /// <summary>An action's window opened or closed.</summary>
+    public class ReferenceCountChangeEventArgs : EventArgs
+    {
+        public ReferenceCountChangeEventArgs(IAction action, ReferenceCountType countType)
+        {
+            Action = action;
+            CountType = countType;
+        }
+
+        public IAction Action { get; private set; }
+
+        public ReferenceCountType CountType { get; private set; }
     }
 }

@@ -95,7 +95,7 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>A column bound to a field of the data source.</summary>
-    public class GridViewDataColumn : GridViewColumn
+    public partial class GridViewDataColumn : GridViewColumn
     {
         public GridViewDataColumn() : this(new DataGridViewTextBoxColumn()) { }
         public GridViewDataColumn(string fieldName) : this() { FieldName = fieldName; Name = fieldName; }
@@ -153,6 +153,12 @@ namespace Telerik.WinControls.UI
 
         public void Clear() { _grid.BaseColumns.Clear(); }
 
+        public void Remove(GridViewDataColumn column)
+        {
+            _wrappers.Remove(column.View);
+            _grid.BaseColumns.Remove(column.View);
+        }
+
         public IEnumerator<GridViewDataColumn> GetEnumerator()
         {
             return _grid.BaseColumns.Cast<DataGridViewColumn>().Select(Wrap).ToList().GetEnumerator();
@@ -170,7 +176,7 @@ namespace Telerik.WinControls.UI
             TableElement = new GridTableElement(this);
             ElementTree = new ComponentInputBehavior(this);
             AllowUserToAddRows = false;
-            SelectionMode = DataGridViewSelectionMode.CellSelect;
+            base.SelectionMode = DataGridViewSelectionMode.CellSelect;
         }
 
         internal DataGridViewColumnCollection BaseColumns { get { return base.Columns; } }
@@ -184,8 +190,8 @@ namespace Telerik.WinControls.UI
         /// <summary>True to stretch the columns over the grid's width.</summary>
         public bool AllowAutoSizeColumns
         {
-            get { return AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; }
-            set { AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; }
+            get { return base.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; }
+            set { base.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; }
         }
 
         public new GridCellElement CurrentCell

@@ -56,8 +56,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool SmartSizeBox { get; set; }
         public bool HScrollPixel { get; set; }
         public bool VScrollPixel { get; set; }
-        public int MinResizeColSize { get; set; }
-        public int MinResizeRowSize { get; set; }
         public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
         public bool AllowDragSelectedCols { get { return AllowUserToOrderColumns; } set { AllowUserToOrderColumns = value; } }
         public bool AllowResizeToFit { get; set; } = true;
@@ -152,6 +150,23 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Whether the column is hidden.</summary>
         public bool GetColHidden(int colIndex) { return Model.HideCols[colIndex]; }
 
+        /// <summary>Hides or shows the columns from..to.</summary>
+        public void SetColHidden(int from, int to, bool hide)
+        {
+            for (int col = from; col <= to; col++) Model.HideCols[col] = hide;
+        }
+
+        public GridResizeCellsBehavior ResizeRowsBehavior { get; set; }
+        public int MinResizeRowSize { get; set; }
+        public int MinResizeColSize { get; set; }
+
+        /// <summary>The style the grid's cells fall back to.</summary>
+        public GridStyleInfo TableStyle
+        {
+            get { return Model.TableStyle; }
+            set { Model.TableStyle.CopyFrom(value); }
+        }
+
         internal bool InSelection(int rowIndex, int colIndex)
         {
             foreach (GridRangeInfo r in Model.Selections.Ranges) if (r.Contains(rowIndex, colIndex)) return true;
@@ -168,7 +183,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public event GridDrawCellDisplayTextEventHandler DrawCellDisplayText;
         public event GridActivateToolTipEventHandler ActivateToolTip;
         public event GridCurrentCellActivatingEventHandler CurrentCellActivating;
-        /// <summary>A record's cell was clicked and made current (after the selection has followed the click).</summary>
+
+        /// <summary>Raised when a cell has become the current cell.</summary>
         public event EventHandler CurrentCellActivated;
         public event GridCurrentCellMovingEventHandler CurrentCellMoving;
         public event GridCurrentCellMovedEventHandler CurrentCellMoved;
@@ -279,9 +295,6 @@ namespace Syncfusion.Windows.Forms.Grid
                     if (activating.Cancel) return;
                 }
                 SelectByMouse(r, c);
-                base.OnMouseDown(e);
-                if (r > 0) CurrentCellActivated?.Invoke(this, EventArgs.Empty);
-                return;
             }
             base.OnMouseDown(e);
         }
@@ -467,6 +480,7 @@ namespace Syncfusion.Windows.Forms.Grid
             CurrentCell.SyncFromView();
             base.OnCurrentCellChanged(e);
             CurrentCellMoved?.Invoke(this, new GridCurrentCellMovedEventArgs(CurrentCell.RowIndex, CurrentCell.ColIndex));
+            if (CurrentCell.HasCurrentCell) CurrentCellActivated?.Invoke(this, EventArgs.Empty);
         }
 
         internal bool RaiseCurrentCellMoving(int rowIndex, int colIndex)
@@ -525,6 +539,14 @@ namespace Syncfusion.Windows.Forms.Grid
                     ((DataGridView)_grid).CurrentCell = cell;
                 }
             }
+        }
+
+        /// <summary>Moves to the cell (see <see cref="MoveTo(int, int)"/>), giving the grid the focus when asked.</summary>
+        public bool MoveTo(int rowIndex, int colIndex, GridSetCurrentCellOptions options, bool scrollInView)
+        {
+            bool moved = MoveTo(rowIndex, colIndex);
+            if ((options & GridSetCurrentCellOptions.SetFocus) != 0) _grid.Focus();
+            return moved;
         }
 
         /// <summary>Moves to the cell when the CurrentCellMoving handlers allow it.</summary>

@@ -91,6 +91,9 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             _workingSet.SetValue("TextService", new TextService(configFile));
             _workingSet.SetValue("ConfigurationService", configuration);
             _workingSet.SetValue("ServiceProxy", new ServiceProxy(SharedStaticHelpers.GetAccountingConnection(_workingSet)));
+            // the pages' agents (formatting, control initialization) read the company through the default connection
+            _workingSet.SetValue("AccountingConnection", SharedStaticHelpers.GetAccountingConnection(_workingSet));
+            _workingSet.SetValue("DefaultConnectionKey", "AccountingConnection");
             FormattingService formatter = new FormattingService(SharedStaticHelpers.GetAccountingConnection(_workingSet));
             _workingSet.SetValue(Sage.AOF.Constants.StringFormatter, formatter);
             _workingSet.SetValue("SuperTargetCollection", _component.FrameControls.CancelButtonContainer.Controls);

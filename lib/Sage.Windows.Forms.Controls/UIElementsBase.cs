@@ -20,7 +20,7 @@ namespace Sage.Windows.Forms
     /// name with the wizard's working set, and told when it is first initialized, first shown,
     /// shown and left. A handler returning false keeps the wizard where it is.
     /// </summary>
-    public class UIElementsBase : UserControl
+    public class UIElementsBase : UserControl, IElement
     {
         private readonly object _workingSet;
 
@@ -73,6 +73,31 @@ namespace Sage.Windows.Forms
         public virtual bool OnElementFinalDeactivate()
         {
             return true;
+        }
+
+        bool IElement.OneTimeInitialization()
+        {
+            return OnOneTimeInitialization();
+        }
+
+        bool IElement.OneTimePreActivate()
+        {
+            return OnOneTimePreActivate();
+        }
+
+        bool IElement.Activate()
+        {
+            return OnElementActivate();
+        }
+
+        bool IElement.Deactivate(ElementDeactivationDirection eDirection)
+        {
+            return OnElementDeactivate(eDirection);
+        }
+
+        bool IElement.FinalDeactivate()
+        {
+            return OnElementFinalDeactivate();
         }
     }
 }

@@ -243,7 +243,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         {
             foreach (WizardElementProperties element in _elements)
             {
-                if (element.Initialized && !element.ElementObject().OnElementFinalDeactivate())
+                if (element.Initialized && !element.Element.FinalDeactivate())
                 {
                     return false;
                 }
@@ -255,7 +255,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         public bool CanClose()
         {
             return _currentElementIndex < 0 || _elements[_currentElementIndex].ElementObject() == null
-                || _elements[_currentElementIndex].ElementObject().OnElementDeactivate(ElementDeactivationDirection.ForceDeactivate);
+                || _elements[_currentElementIndex].Element.Deactivate(ElementDeactivationDirection.ForceDeactivate);
         }
 
         /// <summary>The host's window is closing: the wizard is closed as by its host.</summary>
@@ -289,8 +289,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             {
                 return;
             }
-            UIElementsBase current = _elements[_currentElementIndex].ElementObject();
-            if (!current.OnElementDeactivate(direction))
+            if (!_elements[_currentElementIndex].Element.Deactivate(direction))
             {
                 return;
             }
@@ -300,7 +299,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         private void Activate(int index)
         {
             WizardElementProperties element = _elements[index];
-            UIElementsBase page = element.ElementObject(WorkingSetAsObjectReference);
+            Control page = element.ElementObject(WorkingSetAsObjectReference);
             if (page.Parent != _host.ContentArea)
             {
                 page.Dock = DockStyle.Fill;
@@ -309,12 +308,12 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             if (!element.Initialized)
             {
                 element.Initialized = true;
-                page.OnOneTimeInitialization();
+                element.Element.OneTimeInitialization();
             }
             if (!element.PreActivated)
             {
                 element.PreActivated = true;
-                page.OnOneTimePreActivate();
+                element.Element.OneTimePreActivate();
             }
             if (_currentElementIndex >= 0)
             {
@@ -323,9 +322,9 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
             }
             _currentElementIndex = index;
             element.NavigationLinkObject.Font = new Font(_host.NavigationBar.Font, FontStyle.Bold);
-            _host.SetContentDescription(Replace(element.ElementTitle), Replace(string.IsNullOrEmpty(element.ElementDescription) ? page.Description : element.ElementDescription));
+            _host.SetContentDescription(Replace(element.ElementTitle), Replace(string.IsNullOrEmpty(element.ElementDescription) ? element.Element.Description : element.ElementDescription));
             page.Visible = true;
-            page.OnElementActivate();
+            element.Element.Activate();
             UpdateButtons();
             if (ElementActivated != null)
             {
@@ -364,8 +363,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
 
         private void Finish()
         {
-            UIElementsBase current = _elements[_currentElementIndex].ElementObject();
-            if (!current.OnElementDeactivate(ElementDeactivationDirection.Forward))
+            if (!_elements[_currentElementIndex].Element.Deactivate(ElementDeactivationDirection.Forward))
             {
                 return;
             }

@@ -36,7 +36,7 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
     /// </summary>
     public class WizardElementProperties
     {
-        private UIElementsBase _element;
+        private Control _element;
 
         public WizardElementProperties()
         {
@@ -66,13 +66,13 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
         public NavigationLink NavigationLinkObject { get; private set; }
 
         /// <summary>The page, once the wizard has made it.</summary>
-        public UIElementsBase ElementObject()
+        public Control ElementObject()
         {
             return _element;
         }
 
         /// <summary>The page, made with the working set on the first request.</summary>
-        public UIElementsBase ElementObject(object workingSet)
+        public Control ElementObject(object workingSet)
         {
             return _element ?? CreateElement(workingSet);
         }
@@ -87,10 +87,16 @@ namespace Sage.Windows.Forms.Controls.WizardComponent
 
         internal bool PreActivated { get; set; }
 
-        internal UIElementsBase CreateElement(object workingSet)
+        /// <summary>The page as the wizard drives it (see <see cref="IElement"/>).</summary>
+        internal IElement Element
+        {
+            get { return (IElement)_element; }
+        }
+
+        internal Control CreateElement(object workingSet)
         {
             Type type = FindAssembly().GetType(ElementFullClassName, true);
-            _element = (UIElementsBase)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { workingSet }, null);
+            _element = (Control)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { workingSet }, null);
             return _element;
         }
 

@@ -1,0 +1,57 @@
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Data.CRE;
+using Sage.Windows.Forms.CRE.AccountsPayable.SetupWizard.WizardPages;
+using Sage.Windows.Forms.CRE.SetupCentral;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>061's vendor page in the AP setup wizard (APSETUP) of the setup-wizard host, on a company.</summary>
+    [Collection("CompanyData")]
+    public class APSetupWizardTests
+    {
+        [Fact]
+        public void VendorPageListsTheCompanysVendorsAndSavesATaxGroupOnFinish()
+        {
+            string vendor = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Acme Supply");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Suite.TempFolder();
+            AccountingConnectionInfo company = CRESessionFactory.GetCRESession().CompanyDataFolderConnection;
+            WorkingSet host = new WorkingSet();
+            host.SetValue("AccountingConnection", company);
+
+            using (Form window = SetupWizards.CreateWindow("APSETUP", host))
+            {
+                window.Show();
+                Application.DoEvents();
+                VendorSetupWindow page = Controls(window).OfType<VendorSetupWindow>().Single();
+                DataSet ap = (DataSet)((WorkingSet)page.WorkingSetReferenceAsObject).GetValue("APData");
+                DataRow row = Assert.Single(ap.Tables["APVendors"].Select("VENDOR = '" + vendor + "'"));
+                Assert.Equal("Acme Supply", row["VNAME"]);
+                row["VTAXGRP"] = "OR";
+                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
+                Application.DoEvents();
+            }
+
+            DataSet saved = (DataSet)new EntityService(company).ExecuteAndReturn("AP_Entity_Commands:GetAPVendors", null, new[] { "APData" })["APData"];
+            Assert.Equal("OR", Assert.Single(saved.Tables["APVendors"].Select("VENDOR = '" + vendor + "'"))["VTAXGRP"]);
+        }
+
+        private static IEnumerable Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (object grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}

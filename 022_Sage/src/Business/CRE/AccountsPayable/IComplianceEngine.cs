@@ -32,7 +32,16 @@ namespace Sage.Business.CRE.AccountsPayable
         CommitmentInsuranceMissing = CommitmentInsurance,
         CommitmentMasterMissing = CommitmentMasterCompliance,
         VendorMiscMissing = VendorMisc,
-        JobMiscMissing = JobMisc
+        JobMiscMissing = JobMisc,
+
+        // The names the message form (060) gives them, by the texts it shows for each.
+        LabourNotWithinDateRange = LienWaiver,
+        WorkersCompTypeIDNotApproved = CertReport,
+        WorkersCompRateNotStarted = CertReportDateMissing,
+        VendorInsuranceMissingRequiredDocument = VendorInsurance,
+        CertificateInsuranceMissingRequiredDocument = CommitmentInsurance,
+        VendorMasterNotApproved = VendorMisc,
+        JobMasterNotApproved = JobMisc
     };
 
     [Guid("062290B9-779A-4560-A40E-00D9D6F74996")]

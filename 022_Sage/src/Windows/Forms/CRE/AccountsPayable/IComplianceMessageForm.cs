@@ -21,7 +21,14 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// This bit is a header option rather than a button, but it is combined in the same flags
         /// value.
         /// </summary>
-        CUSTOM_HEADER_TEXT = 0x0010
+        CUSTOM_HEADER_TEXT = 0x0010,
+
+        // The names the message form (060) gives the same flags.
+        IgnoreButton = IGNORE_BUTTON,
+        DetailsButton = DETAILS_BUTTON,
+        LaunchCompMgmtButton = COMPLIANCE_MANAGEMENT_BUTTON,
+        FourthButton = FOURTH_BUTTON,
+        HeaderMessage = CUSTOM_HEADER_TEXT
     };
 
     [Guid("ADB0A6C3-3D7A-4C39-BD66-854232DF9355")]

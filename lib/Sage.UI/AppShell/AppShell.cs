@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Sage.AOF;
@@ -18,9 +19,17 @@ namespace Sage.UI.AppShell
         private Form _frame;
         private readonly string _id = Guid.NewGuid().ToString("B");
         private readonly GlobalDataStore _globalDataStore = new GlobalDataStore();
+        private readonly Sage.Messaging.MessageBoard _localMessageBoard = new Sage.Messaging.MessageBoard();
+        private static readonly Dictionary<string, AppShell> s_shells = new Dictionary<string, AppShell>();
 
         public AppShell()
         {
+            lock (s_shells)
+            {
+                s_shells[_id] = this;
+            }
+            _localMessageBoard.AddTarget(tsAppShellMessages.SHOW_HELP, this,
+                typeof(AppShell).GetMethod("ShowHelp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic));
             string dataFolder = LibraryManager.Setting("SAGE_COMPANY_FOLDER");
             if (dataFolder != null)
             {
@@ -42,6 +51,34 @@ namespace Sage.UI.AppShell
         public IntPtr WindowHandle
         {
             get { return _frame != null && _frame.IsHandleCreated ? _frame.Handle : IntPtr.Zero; }
+        }
+
+        public Sage.Messaging.IMessageBoard LocalMessageBoard
+        {
+            get { return _localMessageBoard; }
+        }
+
+        /// <summary>The running shell of the ID, or null.</summary>
+        internal static AppShell Find(string id)
+        {
+            lock (s_shells)
+            {
+                AppShell shell;
+                return s_shells.TryGetValue(id, out shell) ? shell : null;
+            }
+        }
+
+        /// <summary>
+        /// Shows a help topic for a window of the shell: the message's &lt;Params FileName='..' HelpTopicId='..'/&gt;.
+        /// </summary>
+        private string ShowHelp(Sage.Messaging.MessageTypeDescriptor message, object sender)
+        {
+            System.Xml.XmlDocument parameters = new System.Xml.XmlDocument();
+            parameters.LoadXml(message.ExtendedXml);
+            string file = parameters.DocumentElement.GetAttribute("FileName");
+            string topic = parameters.DocumentElement.GetAttribute("HelpTopicId");
+            new Sage.UI.Help.HelpProvider().ShowHelpPage(sender as Control ?? _frame, file, topic);
+            return null;
         }
 
         /// <summary>The tasks running in the shell.</summary>

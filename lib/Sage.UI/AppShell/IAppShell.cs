@@ -21,5 +21,11 @@ namespace Sage.UI.AppShell
         /// Applies a task policy to the shell's tasks: the tasks it rules follow its current value.
         /// </summary>
         void ApplyTaskPolicy(BasicPolicy policy);
+
+        /// <summary>
+        /// The shell's own message board: its windows send it the shell's messages
+        /// (<see cref="tsAppShellMessages"/>).
+        /// </summary>
+        Sage.Messaging.IMessageBoard LocalMessageBoard { get; }
     }
 }

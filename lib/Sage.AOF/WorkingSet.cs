@@ -107,7 +107,7 @@ namespace Sage.AOF
         /// <summary>
         /// The named values that the working set holds, as a table.
         /// </summary>
-        public Hashtable ExportValues(string[] keys)
+        public Hashtable ExportValues(params string[] keys)
         {
             Hashtable exported = new Hashtable();
             foreach (string key in keys)

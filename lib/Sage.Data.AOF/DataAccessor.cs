@@ -662,7 +662,7 @@ namespace Sage.Data.AOF
         private IDbConnection _connection;
         private bool _fillSchemaInfo;
 
-        internal DataProvider(DataAccessor accessor)
+        protected internal DataProvider(DataAccessor accessor)
         {
             _accessor = accessor;
         }

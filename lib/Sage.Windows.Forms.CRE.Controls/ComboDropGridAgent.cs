@@ -63,7 +63,10 @@ namespace Sage.Windows.Forms.CRE.Controls
                 combo.DisplayMember = string.IsNullOrEmpty(provider.DisplayMember) ? valueMember : provider.DisplayMember;
                 combo.ValueMember = valueMember;
                 combo.DataSource = provider.GridDataSource;
-                combo.SelectedValue = value;
+                if (value != null)
+                {
+                    combo.SelectedValue = value;
+                }
                 if (settings.RestoreOnlyIfValid && !settings.Listening)
                 {
                     settings.Listening = true;
@@ -76,7 +79,7 @@ namespace Sage.Windows.Forms.CRE.Controls
                         }
                         CancelEventArgs check = new CancelEventArgs();
                         provider.Validate(sender, check);
-                        if (check.Cancel)
+                        if (check.Cancel && settings.LastValue != null)
                         {
                             combo.SelectedValue = settings.LastValue;
                         }

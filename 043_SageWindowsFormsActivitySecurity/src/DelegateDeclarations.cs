@@ -23,7 +23,12 @@ namespace Sage.Windows.Forms.ActivitySecurity
         /// attributes for customizations to core standard MAS 90
         /// functionality
         /// </summary>
-        ActivitySetup = 0x04
+        ActivitySetup = 0x04,
+
+        /// <summary>
+        /// The user's tasks view
+        /// </summary>
+        UserTaskView = 0x08
     }
     
     /// <summary>

@@ -45,4 +45,24 @@ namespace Sage.Messaging
             }
         }
     }
+
+    /// <summary>
+    /// Hands out the system's message boards by name ("EVENT": the board the programs' events are sent on).
+    /// </summary>
+    public interface IMessageBoardProvider
+    {
+        IMessageBoard GetMessageBoard(string boardName);
+    }
+
+    /// <summary>
+    /// The system's message boards of this process: every named board is the process board
+    /// (<see cref="MessageBoard.Shared"/>), whose targets are all the listeners here.
+    /// </summary>
+    public class MessageBoardProvider : IMessageBoardProvider
+    {
+        public IMessageBoard GetMessageBoard(string boardName)
+        {
+            return MessageBoard.Shared;
+        }
+    }
 }

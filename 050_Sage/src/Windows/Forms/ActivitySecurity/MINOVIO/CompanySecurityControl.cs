@@ -26,6 +26,8 @@ using Sage.Diagnostics;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {
+    using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+
     /// <summary>
     /// Displays the companies the user is permitted to access, and the valid companies. Lets you check and 
     /// uncheck companies to update the user's roles to let them access the companies they are permitted to 

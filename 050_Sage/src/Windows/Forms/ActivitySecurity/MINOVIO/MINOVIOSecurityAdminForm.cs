@@ -25,6 +25,8 @@ using System.Windows.Forms;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {
+    using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+
 	/// <summary>
 	/// Holds a single docked admin control; all behavior comes from the handlers wired to it during
 	/// construction.

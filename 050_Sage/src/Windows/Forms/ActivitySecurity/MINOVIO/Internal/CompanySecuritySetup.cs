@@ -7,7 +7,6 @@
  */
 using Sage.AOF;
 using Sage.Business.Security;
-using Sage.Data.DbAccessor;
 using Sage.Windows.Forms.CompositeControls;
 using System;
 using System.Collections.Specialized;

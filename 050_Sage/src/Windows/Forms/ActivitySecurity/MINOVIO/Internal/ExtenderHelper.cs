@@ -11,6 +11,8 @@
  */
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 {
+    using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+
 	using System;
 	using System.Data;
 	using System.IO;

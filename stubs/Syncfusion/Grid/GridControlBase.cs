@@ -10,6 +10,7 @@ using System.Windows.Forms;
 namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridSortBehavior { None, SingleClick, DoubleClick, SortMultipleColumns, SortOnClickAndUseSortArrow, SingleHeaderClick }
+    public enum GridCellActivateAction { None, SetCurrent, SelectAll, DblClickOnCell, ClickOnCell, PositionCaret }
 
     public abstract partial class GridControlBase : DataGridView
     {
@@ -54,6 +55,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool WantEnterKey { get; set; } = true;
         public bool SmartSizeBox { get; set; }
         public bool HScrollPixel { get; set; }
+        public bool VScrollPixel { get; set; }
+        public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
         public bool AllowDragSelectedCols { get { return AllowUserToOrderColumns; } set { AllowUserToOrderColumns = value; } }
         public bool AllowResizeToFit { get; set; } = true;
         public bool OptimizeInsertRemoveCells { get; set; }

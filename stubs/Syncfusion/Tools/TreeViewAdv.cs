@@ -88,6 +88,23 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>When false, the node is greyed and its check box can't be changed.</summary>
+        public bool Enabled
+        {
+            get { return EnabledButtons; }
+            set { EnabledButtons = value; }
+        }
+
+        /// <summary>When false, the node has no check box to change.</summary>
+        public bool ShowCheckBox { get; set; } = true;
+
+        /// <summary>The text shown for the node under the pointer.</summary>
+        public string HelpText
+        {
+            get { return ToolTipText; }
+            set { ToolTipText = value; }
+        }
+
         /// <summary>True once the node has been expanded (its children loaded on demand).</summary>
         public bool ExpandedOnce { get; internal set; }
 
@@ -300,7 +317,7 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
         {
             TreeNodeAdv node = e.Node as TreeNodeAdv;
-            e.Cancel = !_settingCheck && node != null && !node.EnabledButtons;
+            e.Cancel = !_settingCheck && node != null && (!node.EnabledButtons || !node.ShowCheckBox);
             base.OnBeforeCheck(e);
         }
 

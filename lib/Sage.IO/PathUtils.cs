@@ -230,6 +230,21 @@ namespace Sage.IO
             return drive.DriveType != DriveType.Network && drive.DriveType != DriveType.NoRootDirectory;
         }
 
+        /// <summary>
+        /// True when the two paths name the same file or folder (relative ones taken from the
+        /// current folder; separators at the end and the kind of separator do not count); two
+        /// empty paths are the same.
+        /// </summary>
+        public static bool ArePathsSame(string path1, string path2)
+        {
+            if (string.IsNullOrEmpty(path1) || string.IsNullOrEmpty(path2))
+            {
+                return string.IsNullOrEmpty(path1) && string.IsNullOrEmpty(path2);
+            }
+            StringComparison comparison = Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return string.Equals(Normalize(Path.GetFullPath(Normalize(path1))), Normalize(Path.GetFullPath(Normalize(path2))), comparison);
+        }
+
         private static bool IsSameOrBelow(string path, string root)
         {
             StringComparison comparison = Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;

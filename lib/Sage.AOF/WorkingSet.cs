@@ -107,7 +107,7 @@ namespace Sage.AOF
         /// <summary>
         /// The named values that the working set holds, as a table.
         /// </summary>
-        public Hashtable ExportValues(string[] keys)
+        public Hashtable ExportValues(params string[] keys)
         {
             Hashtable exported = new Hashtable();
             foreach (string key in keys)
@@ -253,6 +253,12 @@ namespace Sage.AOF
         {
             get { return _scope; }
             set { _scope = value; }
+        }
+
+        /// <summary>Sends the message of that name to the targets on the task's message board; their responses.</summary>
+        public string SendMessage(string messageName, object argument)
+        {
+            return MessageBoard().SendMessage(new Sage.Messaging.MessageTypeDescriptor(messageName).Xml, argument);
         }
     }
 

@@ -7,8 +7,10 @@ using Syncfusion.Windows.Forms.Grid;
 namespace Sage.Windows.Forms.CompositeControls
 {
     /// <summary>
-    /// Makes a data-bound grid a selection grid: on activation it asks its host how rows are selected
-    /// (RequestedInformationForAgents) and sets the grid's selection so.
+    /// Makes a data-bound grid a selection grid: on activation the grid's records can no longer be
+    /// edited or added to, and it asks its host how rows are selected
+    /// (RequestedInformationForAgents), sets the grid's selection so and shows its column headers with
+    /// the company's terms when the host gives a string formatter.
     /// </summary>
     public class SelectionGridComponent : Component
     {
@@ -28,10 +30,19 @@ namespace Sage.Windows.Forms.CompositeControls
         public void Activate(TaskSession taskSession)
         {
             TaskSession = taskSession;
+            GridControl.EnableEdit = false;
+            GridControl.EnableAddNew = false;
             SelectionGridAgentInfoEventArgs info = new SelectionGridAgentInfoEventArgs(GridControl);
             if (RequestedInformationForAgents != null)
             {
                 RequestedInformationForAgents(this, info);
+            }
+            if (info.StringFormatter != null)
+            {
+                foreach (GridBoundColumn column in GridControl.GridBoundColumns)
+                {
+                    column.HeaderText = info.StringFormatter.ReplaceDescriptions(column.HeaderText);
+                }
             }
             GridControl.ListBoxSelectionMode = info.RowSelectionMode == RowSelectionModes.SingleSelect
                 ? System.Windows.Forms.SelectionMode.One

@@ -11,7 +11,8 @@ namespace Sage.Windows.Forms
         Jump,
         ForceDeactivate,
         Next = Forward,
-        Previous = Backward
+        Previous = Backward,
+        GoingNext = Forward
     }
 
     /// <summary>
@@ -19,7 +20,7 @@ namespace Sage.Windows.Forms
     /// name with the wizard's working set, and told when it is first initialized, first shown,
     /// shown and left. A handler returning false keeps the wizard where it is.
     /// </summary>
-    public class UIElementsBase : UserControl
+    public class UIElementsBase : UserControl, IElement
     {
         private readonly object _workingSet;
 
@@ -40,6 +41,12 @@ namespace Sage.Windows.Forms
         public WorkingSet WorkingSetReference()
         {
             return _workingSet as WorkingSet;
+        }
+
+        /// <summary>The working set the page was made with, as given.</summary>
+        public object WorkingSetReferenceAsObject
+        {
+            get { return _workingSet; }
         }
 
         public virtual bool OnOneTimeInitialization()
@@ -66,6 +73,31 @@ namespace Sage.Windows.Forms
         public virtual bool OnElementFinalDeactivate()
         {
             return true;
+        }
+
+        bool IElement.OneTimeInitialization()
+        {
+            return OnOneTimeInitialization();
+        }
+
+        bool IElement.OneTimePreActivate()
+        {
+            return OnOneTimePreActivate();
+        }
+
+        bool IElement.Activate()
+        {
+            return OnElementActivate();
+        }
+
+        bool IElement.Deactivate(ElementDeactivationDirection eDirection)
+        {
+            return OnElementDeactivate(eDirection);
+        }
+
+        bool IElement.FinalDeactivate()
+        {
+            return OnElementFinalDeactivate();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Sage.AOF;
@@ -12,13 +13,23 @@ namespace Sage.UI.AppShell
     /// filling it with the window's form, and applies task policies. Its data folder is the session's
     /// company (setting SAGE_COMPANY_FOLDER); its ID is a new GUID for each shell.
     /// </summary>
-    public class AppShell : IAppShell
+    public class AppShell : IAppShell, IActiveTaskRegistryProvider
     {
+        private readonly ActiveTaskRegistry _activeTaskRegistry = new ActiveTaskRegistry();
+        private Form _frame;
         private readonly string _id = Guid.NewGuid().ToString("B");
         private readonly GlobalDataStore _globalDataStore = new GlobalDataStore();
+        private readonly Sage.Messaging.MessageBoard _localMessageBoard = new Sage.Messaging.MessageBoard();
+        private static readonly Dictionary<string, AppShell> s_shells = new Dictionary<string, AppShell>();
 
         public AppShell()
         {
+            lock (s_shells)
+            {
+                s_shells[_id] = this;
+            }
+            _localMessageBoard.AddTarget(tsAppShellMessages.SHOW_HELP, this,
+                typeof(AppShell).GetMethod("ShowHelp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic));
             string dataFolder = LibraryManager.Setting("SAGE_COMPANY_FOLDER");
             if (dataFolder != null)
             {
@@ -34,6 +45,46 @@ namespace Sage.UI.AppShell
         public GlobalDataStore GlobalDataStore
         {
             get { return _globalDataStore; }
+        }
+
+        /// <summary>The handle of the frame of the window last opened (zero before one is shown).</summary>
+        public IntPtr WindowHandle
+        {
+            get { return _frame != null && _frame.IsHandleCreated ? _frame.Handle : IntPtr.Zero; }
+        }
+
+        public Sage.Messaging.IMessageBoard LocalMessageBoard
+        {
+            get { return _localMessageBoard; }
+        }
+
+        /// <summary>The running shell of the ID, or null.</summary>
+        internal static AppShell Find(string id)
+        {
+            lock (s_shells)
+            {
+                AppShell shell;
+                return s_shells.TryGetValue(id, out shell) ? shell : null;
+            }
+        }
+
+        /// <summary>
+        /// Shows a help topic for a window of the shell: the message's &lt;Params FileName='..' HelpTopicId='..'/&gt;.
+        /// </summary>
+        private string ShowHelp(Sage.Messaging.MessageTypeDescriptor message, object sender)
+        {
+            System.Xml.XmlDocument parameters = new System.Xml.XmlDocument();
+            parameters.LoadXml(message.ExtendedXml);
+            string file = parameters.DocumentElement.GetAttribute("FileName");
+            string topic = parameters.DocumentElement.GetAttribute("HelpTopicId");
+            new Sage.UI.Help.HelpProvider().ShowHelpPage(sender as Control ?? _frame, file, topic);
+            return null;
+        }
+
+        /// <summary>The tasks running in the shell.</summary>
+        public ActiveTaskRegistry ActiveTaskRegistry
+        {
+            get { return _activeTaskRegistry; }
         }
 
         /// <summary>
@@ -68,8 +119,15 @@ namespace Sage.UI.AppShell
             content.TopLevel = false;
             content.Dock = DockStyle.Fill;
             frame.Controls.Add(content);
+            window.OnLoad();
             content.Show();
-            frame.FormClosed += delegate { content.Close(); };
+            frame.FormClosing += delegate(object sender, FormClosingEventArgs e) { e.Cancel = !window.CanClose(); };
+            frame.FormClosed += delegate
+            {
+                window.Close(true);
+                content.Close();
+            };
+            _frame = frame;
             return frame;
         }
 

@@ -7,7 +7,6 @@
  */
 using Sage.AOF;
 using Sage.Business.Security;
-using Sage.Data.DbAccessor;
 using Sage.Windows.Forms.CompositeControls;
 using System;
 using System.Collections.Specialized;
@@ -209,6 +208,14 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         #endregion
 
         #region IEditableDetails Members
+
+        /// <summary>
+        /// Indicates if the role's users have changes that need to be saved.
+        /// </summary>
+        public bool HasDataChanged()
+        {
+            return _roleServices.RoleModified();
+        }
 
         /// <summary>
         /// Occurs when a the data on the control has changed by the user.

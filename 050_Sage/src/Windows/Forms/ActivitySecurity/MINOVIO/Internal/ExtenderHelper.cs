@@ -11,6 +11,8 @@
  */
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 {
+    using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+
 	using System;
 	using System.Data;
 	using System.IO;
@@ -18,7 +20,6 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 	using Sage.AOF;
 	using Sage.Business.AOF;
 	using Sage.Business.CRE;
-	using Sage.Business.CRE.CompanyManagementService;
 	using Sage.Business.Security;
 	using Sage.Windows.Forms.Controls;
 	using Sage.Windows.Forms.EntityActions;

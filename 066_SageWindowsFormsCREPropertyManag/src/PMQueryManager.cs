@@ -26,8 +26,8 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             foreach (string property in properties)
             {
                 WorkingSet values = new WorkingSet();
-                values.AddValue("@PROP", property);
-                DataTable table = PervasiveData.GetDataTable("select * from PML_LEASE_LEASE where LPROP = [!String:@PROP]", values);
+                values.AddValue("@__param0", property);
+                DataTable table = PervasiveData.GetDataTable("select * from PML_LEASE_LEASE where LPROP = [!String:@__param0]", values);
                 foreach (DataRow row in table.Rows)
                 {
                     leases.Add(row);
@@ -40,9 +40,9 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
         public DataRow[] GetLeaseDepositsForLease(string lease, ushort revision)
         {
             WorkingSet values = new WorkingSet();
-            values.AddValue("@LEASE", lease);
-            values.AddValue("@LREV", revision);
-            return PervasiveData.GetDataTable("select * from PML_LEASE_LEASE_DEPOSIT where LDLEASE = [!String:@LEASE] and LDREV = [!UInt16:@LREV]", values).Select();
+            values.AddValue("@__param0", lease);
+            values.AddValue("@__param1", revision);
+            return PervasiveData.GetDataTable("select * from PML_LEASE_LEASE_DEPOSIT where LDLEASE = [!String:@__param0] and LDREV = [!UInt16:@__param1]", values).Select();
         }
     }
 }

@@ -67,9 +67,9 @@ namespace Sage.MINOVIO.AatrixQueryManager
                 return;
             }
             WorkingSet values = new WorkingSet();
-            values.AddValue("@PREFIX", prefix);
+            values.AddValue("@__param0", prefix);
             string table = "GLM_MASTER_ACCOUNT_PREFIX_" + (level == 2 ? "A" : level == 3 ? "AB" : "ABC");
-            DataTable rows = PervasiveData.GetDataTable("select * from " + table + " where " + fieldPrefix + "PRFX = [!String:@PREFIX]", values);
+            DataTable rows = PervasiveData.GetDataTable("select * from " + table + " where " + fieldPrefix + "PRFX = [!String:@__param0]", values);
             if (rows.Rows.Count > 0)
             {
                 prefixRow = rows.Rows[0];

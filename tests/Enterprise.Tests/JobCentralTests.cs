@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Data;
+using Sage.Business.AOF;
+using Sage.Data.CRE;
+using Sage.ELNETIA.JobCost.Public;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Job Central's job, through the entity commands its data manager runs: the job locked and read, a change saved,
+    /// the next read, and a second Job Central's lock of the open job (another user's connection).
+    /// </summary>
+    [Collection("CompanyData")]
+    public class JobCentralTests
+    {
+        private readonly string Folder = Suite.TempFolder();
+        private readonly string Job = CompanyData.Key("J");
+
+        [Fact]
+        public void SavedChangeShowsInTheNextReadAndTheOpenJobIsRefusedToASecondLock()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+            }
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Tower", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+#pragma warning disable 618
+            EntityService open = new EntityService(new AccountingConnectionInfo(Folder, "first", ""));
+            EntityService second = new EntityService(new AccountingConnectionInfo(Folder, "second", ""));
+#pragma warning restore 618
+            Hashtable job = new Hashtable { { "@job", Job } };
+            open.ExecuteAndReturn("JC_Entity_Commands:LockJob", job, new[] { JCServiceConstants.JobTableName });
+            DataSet jc = Read(open);
+            jc.Tables[JCServiceConstants.JobTableName].Rows[0]["JDESC"] = "Tower B";
+            open.ExecuteAndReturn("JC_Entity_Commands:UpdateJobExtraCostCodeCatData",
+                new Hashtable { { "@job", Job }, { JCServiceConstants.DataSetName, jc }, { "PJJobID", Job } }, new[] { JCServiceConstants.DataSetName });
+
+            Assert.Equal("Tower B", Read(second).Tables[JCServiceConstants.JobTableName].Rows[0]["JDESC"]);
+            Exception refused = Assert.ThrowsAny<Exception>(() => second.ExecuteAndReturn("JC_Entity_Commands:LockJob", job, new[] { JCServiceConstants.JobTableName }));
+            Assert.Contains("Record in use: JCM_MASTER_JOB " + Job, refused.ToString());
+            open.ExecuteAndReturn("JC_Entity_Commands:UnlockJob", new[] { JCServiceConstants.JobTableName });
+        }
+
+        private DataSet Read(EntityService service)
+        {
+            return (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", Job } },
+                new[] { JCServiceConstants.DataSetName })[JCServiceConstants.DataSetName];
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Sage.Business.MINOVIO.ServerMigrator;
 using Sage.Data.CRE;
 
@@ -80,6 +81,17 @@ namespace Sage.Business.CRE
         public string GetDataFileLocation(string fileKind)
         {
             return CRESessionFactory.GetCRESession().CompanyDataFolder;
+        }
+
+        /// <summary>
+        /// The printouts folder: "Printouts" in the session company's folder (made when missing), with a
+        /// separator at its end.
+        /// </summary>
+        public string GetPrintoutsLocation()
+        {
+            string folder = Path.Combine(CRESessionFactory.GetCRESession().CompanyDataFolder.Replace('\\', Path.DirectorySeparatorChar), "Printouts");
+            Directory.CreateDirectory(folder);
+            return folder + Path.DirectorySeparatorChar;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using AatrixUtility;
 using Sage.MINOVIO.AatrixIntegration;
 using Sage.MINOVIO.AatrixIntegration.Assemblers;
 using Sage.Business.CRE.Entities.GeneralLedger;

@@ -2,7 +2,6 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 {
     #region Using directives
 
-    using Sage.AOF.DataClient;
     using Sage.Windows.Forms.CRE.Controls;
 
     #endregion

@@ -11,7 +11,6 @@ using Sage.Business.CRE;
 using Sage.Data.CRE;
 using Sage.Data.CRE.AccountsPayable;
 using System.ComponentModel;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.AOF;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable

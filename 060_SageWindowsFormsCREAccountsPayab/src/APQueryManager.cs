@@ -6,7 +6,6 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 	using System.Data;
 	using Sage.MINOVIO.AatrixQueryManager;
 	using Sage.Data.CRE.AccountsPayable;
-	using AatrixUtility;
 	using Sage.MINOVIO.AatrixIntegration;
 	using Sage.AOF;
 	#endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Interop.APPresentationLayer;
 using System.Data;
-using Sage.MINOVIO.UIAgents;
 
 using MINOVIO = Sage.Windows.Forms.CRE.Shared;
 

@@ -17,6 +17,7 @@ using Sage.CRE300.Accounting.Domain;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using Sage.Diagnostics;
+using tsxCoreManaged;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
 using Sage.Windows.Forms.CRE.Controls;

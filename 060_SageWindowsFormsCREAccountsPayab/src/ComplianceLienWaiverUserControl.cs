@@ -27,7 +27,6 @@ using Sage.CRE300.Accounting.Domain;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using Sage.Diagnostics;
-using Sage.Presentation.AOF;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.CRE.AccountsPayable.APComplianceManagementFormUI;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;

@@ -17,23 +17,16 @@ using Sage.Data.AOF;
 using Sage.Data.CRE;
 using Sage.Business.CRE;
 using Sage.Diagnostics;
+using Sage.Windows.Forms.Controls;
 
 using Resource = Sage.Windows.Forms.CRE.AccountsPayable.Resources.Resource;
 
-using Sage.LS1.UIAgents;
 using Sage.Data.CRE.AccountsPayable;
 using Sage.Business.CRE.AccountsPayable;
 using Sage.UI.WindowsAPI;
-using Sage.Business.CRE.AppDataServices;
-using Sage.Windows.Forms.CRE.AccountsPayable.Controls;
 
-using Sage.Windows.Forms.CRE.Accounting.Controls;
-using Sage.Windows.Forms.CRE.Accounting.Controls.PJ;
-using Sage.Windows.Forms.CRE.Accounting.Controls.MA;
-using Sage.Windows.Forms.AccountsPayable.Controls;
 using Sage.CRE300.Accounting;
 using Sage.MINOVIO.ApplicationAccessor;
-using Sage.MINOVIO.ApplicationAccessor.Connection;
 using Sage.MINOVIO.Core;
 using tsxCoreManaged;
 

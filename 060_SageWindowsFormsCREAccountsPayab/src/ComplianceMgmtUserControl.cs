@@ -14,10 +14,8 @@ using Sage.Diagnostics;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
 using Sage.CRE300.Accounting;
 using Sage.Windows.Forms.Controls;
-using Sage.Data.CRE.Database;
 using Sage.AOF;
 using System.Reflection;
-using Sage.Business.CRE.APInterfacesLibrary;
 using Sage.Configuration;
 using Sage.Business.Security;
 

@@ -16,6 +16,7 @@ using Sage.Windows.Forms.Controls;
 
 using Sage.Business.CRE;
 using Sage.Data.CRE.Transactional;
+using tsxCoreManaged;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

@@ -7,7 +7,6 @@ using System.Data;
 using Syncfusion.Windows.Forms.Tools;
 using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.SyncfusionExtensions;
-using Sage.Business.CRE.APInterfacesLibrary;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Sage.Presentation.AOF;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

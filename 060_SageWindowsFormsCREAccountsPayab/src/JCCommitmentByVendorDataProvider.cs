@@ -6,7 +6,6 @@ using Sage.Data.CRE.AccountsPayable;
 using Sage.Business.CRE;
 using System.Data;
 using Sage.Windows.Forms.CRE.Shared;
-using Sage.Business.CRE.APInterfacesLibrary;
 
 namespace Sage.Windows.Forms.CRE.AccountsPayable
 {

@@ -164,11 +164,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 ConnectionProvider.EstablishCoreConnection(_noRLSSession);
                 ConnectionProvider.EstablishSystemConnection(_noRLSSession);
 
-                _noRLSSession.Company = CRESessionFactory.GetCRESession().Company;
+                _noRLSSession.CompanyDataFolder = CRESessionFactory.GetCRESession().CompanyDataFolder;
 
                 ConnectionProvider.EstablishCompanyConnections(_noRLSSession);
-                ((CREPervasiveConnectionInfo)_noRLSSession.CompanyDataFolderConnection).UserId = SecurityServices.CurrentUserIdentifier();
-                ((CREPervasiveConnectionInfo)_noRLSSession.CompanyDataFolderConnection).Password = SecurityServices.CurrentUserAuthenticationToken();
+                ((AccountingConnectionInfo)_noRLSSession.CompanyDataFolderConnection).UserId = SecurityServices.CurrentUserIdentifier();
+                ((AccountingConnectionInfo)_noRLSSession.CompanyDataFolderConnection).Password = SecurityServices.CurrentUserAuthenticationToken();
                 ((ConnectionInfo)_noRLSSession.CompanyDataFolderConnection).SetFlag("rls", false);
             } // if (_noRLSSession == null)
 

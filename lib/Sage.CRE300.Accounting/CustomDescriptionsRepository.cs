@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Sage.CRE300.AccountingCore;
@@ -13,6 +14,7 @@ namespace Sage.CRE300.Accounting
     public class CustomDescriptionsRepository : Repository
     {
         private const string DescriptionTable = "CTL_TS_CUSTOM_DESCRIPTION";
+        private const string ListTable = "CTL_TS_CUSTOM_LIST";
         private static readonly Regex Code = new Regex(@"\[(?<code>\d+)(?<flags>[PI]*)\]");
 
         public string ReplaceCustomDescriptions(string text)
@@ -41,6 +43,34 @@ namespace Sage.CRE300.Accounting
             {
                 Dispose();
             }
+        }
+
+        /// <summary>
+        /// The descriptions of a field code's custom list (CTL_TS_CUSTOM_LIST) by their IDs, and the one marked
+        /// default (empty when none).
+        /// </summary>
+        public List<string> GetCustomList(int fieldCode, out string defaultItem)
+        {
+            OpenSession(CRESessionFactory.GetCRESession().CompanyDataFolder, 0);
+            try
+            {
+                List<CustomListItem> items = Read<CustomListItem>(ListTable, "FCODE = __param0", (short)fieldCode);
+                items.Sort((a, b) => a.Id.CompareTo(b.Id));
+                CustomListItem marked = items.Find(i => i.IsDefault);
+                defaultItem = marked == null ? string.Empty : marked.Description;
+                return items.ConvertAll(i => i.Description);
+            }
+            finally
+            {
+                Dispose();
+            }
+        }
+
+        private class CustomListItem
+        {
+            public short Id { get; set; }
+            public string Description { get; set; }
+            public bool IsDefault { get; set; }
         }
     }
 }

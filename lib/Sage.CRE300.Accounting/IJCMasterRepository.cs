@@ -53,5 +53,51 @@ namespace Sage.CRE300.Accounting
         IEnumerable<IJobMisc> GetAllJobMiscByJob(string job);
 
         IEnumerable<IJobMisc> GetAllJobMiscByPrimaryVendor(string vendor);
+
+        string GetDataFolder();
+
+        IEnumerable<JobComboItem> GetAllJobComboItems();
+
+        IEnumerable<ICommitmentComboItem> GetAllCommitmentComboItemsForJobAndVendor(string job, string vendor);
+
+        ICommitmentComboItem GetCommitmentComboItemByCommitment(string commitment);
+
+        IEnumerable<JCSecondaryVendor> GetSecondaryVendorsForJob(string job);
+
+        CommitmentInsuranceMgr GetCommitmentInsuranceForJob(string job);
+
+        IEnumerable<ILienWaiverCompliance> GetLienWaiversByJobVendorVoided(string job, string vendor, bool voided);
+
+        IEnumerable<ILienWaiverCompliance> GetLienWaiversByJobVendorReceived(string job, string vendor, bool received, bool includeVoided);
+
+        IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJobCompliant(string job, bool compliant);
+
+        IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJobVendorCompliant(string job, string vendor, bool compliant);
+
+        IEnumerable<IJobMisc> GetAllJobMiscByJobVendor(string job, string vendor);
+
+        void Initialize(LienWaiverCompliance lienWaiver);
+
+        void Initialize(CertifiedReport certifiedReport);
+
+        void Initialize(JobMisc jobMisc);
+
+        void Add(LienWaiverCompliance lienWaiver);
+
+        void Add(CertifiedReport certifiedReport);
+
+        void Add(JobMisc jobMisc);
+
+        void Update(LienWaiverCompliance lienWaiver);
+
+        void Update(CertifiedReport certifiedReport);
+
+        void Update(JobMisc jobMisc);
+
+        void Remove(LienWaiverCompliance lienWaiver);
+
+        void Remove(CertifiedReport certifiedReport);
+
+        void Remove(JobMisc jobMisc);
     }
 }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Sage.Business.AOF;
+using Sage.Business.CRE;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
 using Sage.Data.MetaData;
@@ -22,6 +23,7 @@ namespace Sage.Windows.Forms.CRE.Shared
         private readonly StringCollection _columnHeadings = new StringCollection();
         private readonly StringCollection _hiddenColumns = new StringCollection();
         private DataTable _rows;
+        private FormattingService _formatter;
 
         public ListDataProvider()
         {
@@ -97,6 +99,18 @@ namespace Sage.Windows.Forms.CRE.Shared
         public bool FindExactValueMember(string value)
         {
             return Find(ValueMember, value);
+        }
+
+        /// <summary>The formatting of the session's company, made on first use.</summary>
+        protected FormattingService Formatter
+        {
+            get { return _formatter ?? (_formatter = new FormattingService()); }
+        }
+
+        /// <summary>The text formatted as the company formats the value member's field of the source table.</summary>
+        protected string Format(string text)
+        {
+            return Formatter.FormatText(SourceTableName, ValueMember, text, FormattingService.WholeCode);
         }
 
         /// <summary>The dictionary's description of a field of the source table; null when none is known.</summary>

@@ -17,7 +17,6 @@ using System.Runtime.InteropServices;
 using System.Linq;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
-using Sage.LS1.UICommon;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
 using Sage.UI.Help;

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Sage.Windows.Forms.CRE.AccountsPayable.Resources;
-using Sage.Business.CRE.AccountsPayable.Library;
 using Sage.Data.CRE.AccountsPayable;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.Accounting.Domain;

@@ -30,6 +30,12 @@ namespace Sage.CRE300.Accounting.Domain
         short GenerateUncondLW { get; }
         short FinalCondLWAmt { get; }
         short FinalUncondLWAmt { get; }
+
+        /// <summary>The report designs that print each type of lien waiver.</summary>
+        string ConditionalPartialFormat { get; }
+        string UnconditionalPartialFormat { get; }
+        string ConditionalFinalFormat { get; }
+        string UnconditionalFinalFormat { get; }
     }
 
     /// <summary>The record of the AP compliance settings (APM_MASTER_AP_COMPLIANCE_SETTINGS).</summary>
@@ -53,5 +59,9 @@ namespace Sage.CRE300.Accounting.Domain
         public short GenerateUncondLW { get; set; }
         public short FinalCondLWAmt { get; set; }
         public short FinalUncondLWAmt { get; set; }
+        public string ConditionalPartialFormat { get; set; }
+        public string UnconditionalPartialFormat { get; set; }
+        public string ConditionalFinalFormat { get; set; }
+        public string UnconditionalFinalFormat { get; set; }
     }
 }

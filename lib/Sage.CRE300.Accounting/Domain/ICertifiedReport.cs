@@ -11,12 +11,13 @@ namespace Sage.CRE300.Accounting.Domain
         double CertifiedReportId { get; }
         string Commitment { get; }
         double SecondaryVendorId { get; }
+        short VendorLevel { get; }
         DateTime? WeekEndingDate { get; }
         bool Override { get; }
     }
 
     /// <summary>The record of a certified report (JCM_MASTER_CERTIFIED_REPORT).</summary>
-    public class CertifiedReport : ICertifiedReport
+    public class CertifiedReport : ComplianceRecord, ICertifiedReport
     {
         /// <summary>The vendor a report is for: the commitment's vendor or one of its secondary vendors.</summary>
         public enum VendorTypes

@@ -22,7 +22,7 @@ namespace Sage.CRE300.Accounting.Domain
     }
 
     /// <summary>The record of a job compliance item (JCM_MASTER_JOB_MISC).</summary>
-    public class JobMisc : IJobMisc
+    public class JobMisc : ComplianceRecord, IJobMisc
     {
         public double JobMiscComplianceId { get; set; }
         public string Job { get; set; }
@@ -30,10 +30,13 @@ namespace Sage.CRE300.Accounting.Domain
         public string ComplianceType { get; set; }
         public string Description { get; set; }
         public string CertificateNumber { get; set; }
+        public DateTime? EffectiveDate { get; set; }
         public DateTime? DateExpired { get; set; }
         public bool Required { get; set; }
         public bool RequiredForFinalCompliance { get; set; }
         public bool Received { get; set; }
+        public DateTime? DateReceived { get; set; }
+        public string ReceivedBy { get; set; }
         public bool Override { get; set; }
     }
 }

@@ -41,7 +41,7 @@ namespace Sage.CRE300.Accounting.Domain
     /// The record of a lien waiver (JCM_MASTER_LIEN_WAIVER_COMPLIANCE), with the task that made it and,
     /// on a secondary vendor's waiver, the primary vendor's waiver.
     /// </summary>
-    public class LienWaiverCompliance : ILienWaiverCompliance
+    public class LienWaiverCompliance : ComplianceRecord, ILienWaiverCompliance
     {
         /// <summary>
         /// The lien waiver types (LienWaiverType): the generator writes conditional and unconditional
@@ -49,6 +49,10 @@ namespace Sage.CRE300.Accounting.Domain
         /// </summary>
         public static class LienWaiverTypeItems
         {
+            public const short ConditionalPartial = 1;
+            public const short UnconditionalPartial = 2;
+            public const short ConditionalFinal = 3;
+            public const short UnconditionalFinal = 4;
             public const short PreLien = 5;
         }
 
@@ -63,6 +67,9 @@ namespace Sage.CRE300.Accounting.Domain
         public static class PaymentTypeItems
         {
             public const short None = 0;
+            public const short Check = 2;
+            public const short Electronic = 3;
+            public const short CreditCard = 4;
         }
 
         public double LienWaiverId { get; set; }
@@ -92,5 +99,22 @@ namespace Sage.CRE300.Accounting.Domain
         public double CreditCardID { get; set; }
         public string OriginalLWSource { get; set; }
         public double PrimaryLienWaiverId { get; set; }
+    }
+
+    /// <summary>The names of the lien waiver types (LienWaiverCompliance.LienWaiverTypeItems).</summary>
+    public static class LienWaiverComplianceHelper
+    {
+        public static string GetLienWaiverTypeItemText(short lienWaiverType)
+        {
+            switch (lienWaiverType)
+            {
+                case LienWaiverCompliance.LienWaiverTypeItems.ConditionalPartial: return "Conditional Partial";
+                case LienWaiverCompliance.LienWaiverTypeItems.UnconditionalPartial: return "Unconditional Partial";
+                case LienWaiverCompliance.LienWaiverTypeItems.ConditionalFinal: return "Conditional Final";
+                case LienWaiverCompliance.LienWaiverTypeItems.UnconditionalFinal: return "Unconditional Final";
+                case LienWaiverCompliance.LienWaiverTypeItems.PreLien: return "Pre-Lien";
+                default: return string.Empty;
+            }
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace Sage.CRE300.Accounting.Domain
     }
 
     /// <summary>The record of a vendor's compliance item (APM_MASTER_VENDOR_MISC).</summary>
-    public class VendorMiscFlat : IVendorMiscFlat
+    public class VendorMiscFlat : ComplianceRecord, IVendorMiscFlat
     {
         public string VMVendor { get; set; }
         public double VMId { get; set; }
@@ -39,5 +39,8 @@ namespace Sage.CRE300.Accounting.Domain
         public bool VMRequiredOnJob { get; set; }
         public bool VMRequiredForFinalCompliance { get; set; }
         public string VMJurisdiction { get; set; }
+        public DateTime? VMEffectiveDate { get; set; }
+        public DateTime? VMDateReceived { get; set; }
+        public string VMReceivedBy { get; set; }
     }
 }

@@ -315,3 +315,71 @@ CREATE TABLE "CTL_TS_CUSTOM_DESCRIPTION" (
 );
 
 INSERT INTO "CTL_TS_CUSTOM_DESCRIPTION" VALUES (16, 'job', 'jobs'), (18, 'cost code', 'cost codes'), (20, 'commitment', 'commitments');
+
+-- The compliance management screens' records: policies of vendors and commitments (one record per
+-- policy; a save also sets the kind's fields of the flat insurance records above), the notes and links
+-- (ATTACHMENTS) and last save (DATETIMESTAMP) of the records they edit, vendors' e-mail addresses and
+-- their companies in the address book.
+CREATE TABLE "APM_MASTER_VENDOR_INSURANCE_POLICY" (
+    "INSURANCEID" double precision,
+    "VENDOR" text,
+    "INSURANCETYPE" smallint,
+    "COMPANY" text,
+    "POLICY" text,
+    "EFFECTIVEDATE" timestamp,
+    "EXPIRATIONDATE" timestamp,
+    "LIMIT" double precision,
+    "REQUIRED" boolean,
+    "REQUIREDPERCOMMITMENT" boolean,
+    "RECEIVEDDATE" timestamp,
+    "OVERRIDE" boolean,
+    "ATTACHMENTS" text,
+    "DATETIMESTAMP" timestamp DEFAULT now()
+);
+
+CREATE TABLE "JCM_MASTER_COMMITMENT_INSURANCE_POLICY" (
+    "INSURANCEID" double precision,
+    "JOB" text,
+    "VENDOR" text,
+    "COMMITMENT" text,
+    "INSURANCETYPE" smallint,
+    "COMPANY" text,
+    "POLICY" text,
+    "EFFECTIVEDATE" timestamp,
+    "EXPIRATIONDATE" timestamp,
+    "LIMIT" double precision,
+    "REQUIRED" boolean,
+    "RECEIVED" boolean,
+    "RECEIVEDDATE" timestamp,
+    "RECEIVEDBY" text,
+    "OVERRIDE" boolean,
+    "ATTACHMENTS" text,
+    "DATETIMESTAMP" timestamp DEFAULT now()
+);
+
+CREATE TABLE "APM_MASTER_COMPLIANCE_CONTROLS" (
+    "LASTINSURANCEID" double precision,
+    "LASTVENDORMISCID" double precision
+);
+
+CREATE TABLE "APM_MASTER_VENDOR_EMAIL" (
+    "VENDOR" text,
+    "CONTACTEMAIL" text,
+    "BILLINGEMAIL" text,
+    "ABGUID" text
+);
+
+CREATE TABLE "ABM_MASTER_COMPANY" (
+    "GUID" text,
+    "EMAILADDRESS" text
+);
+
+ALTER TABLE "APM_MASTER_VENDOR_MISC" ADD "VMEFFECTIVEDATE" timestamp, ADD "VMDATERECEIVED" timestamp, ADD "VMRECEIVEDBY" text,
+    ADD "ATTACHMENTS" text, ADD "DATETIMESTAMP" timestamp DEFAULT now();
+ALTER TABLE "JCM_MASTER_LIEN_WAIVER_COMPLIANCE" ADD "ATTACHMENTS" text, ADD "DATETIMESTAMP" timestamp DEFAULT now();
+ALTER TABLE "JCM_MASTER_CERTIFIED_REPORT" ADD "ATTACHMENTS" text, ADD "DATETIMESTAMP" timestamp DEFAULT now();
+ALTER TABLE "JCM_MASTER_JOB_MISC" ADD "EFFECTIVEDATE" timestamp, ADD "DATERECEIVED" timestamp, ADD "RECEIVEDBY" text,
+    ADD "ATTACHMENTS" text, ADD "DATETIMESTAMP" timestamp DEFAULT now();
+ALTER TABLE "APM_MASTER_AP_COMPLIANCE_SETTINGS" ADD "CONDITIONALPARTIALFORMAT" text, ADD "UNCONDITIONALPARTIALFORMAT" text,
+    ADD "CONDITIONALFINALFORMAT" text, ADD "UNCONDITIONALFINALFORMAT" text;
+ALTER TABLE "JCM_MASTER_COMPLIANCE_CONTROLS" ADD "LASTCOMMITMENTINSURANCEID" double precision DEFAULT 0;

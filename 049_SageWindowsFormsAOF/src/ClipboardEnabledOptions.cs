@@ -22,6 +22,10 @@ namespace Sage.Windows.Forms.AOF
 		Auto = Enabled,
 		MOVE_DOWN = Enabled,
 		MOVE_ACROSS = Enabled,
-		Value = Enabled
+		Value = Enabled,
+		Yes = Enabled,
+		Managed = Enabled,
+		Custom = CurrentCellOnly,
+		No = Disabled
 	}
 }

@@ -8,6 +8,14 @@ namespace Sage.Windows.Forms.AOF
 		HTMLHelp,
 		WinHelp,
 		HELP_FILE = HTMLHelp,
-		File = HTMLHelp
+		File = HTMLHelp,
+		Topic = HTMLHelp,
+		JobLink = HTMLHelp,
+		Page = HTMLHelp,
+		HtmlHelpFile = HTMLHelp,
+		URL = HTMLHelp,
+		Mapped = HTMLHelp,
+		HelpPage = HTMLHelp,
+		HTML = HTMLHelp
 	}
 }

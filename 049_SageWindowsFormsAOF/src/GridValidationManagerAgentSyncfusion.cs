@@ -17,6 +17,9 @@ namespace Sage.Windows.Forms.AOF
 		/// <summary>The working-set name of the data tables' event controller.</summary>
 		public string DataTableEventController { get; set; }
 
+		/// <summary>The name of the grid whose messages the agent shows (a designer value).</summary>
+		public string Grid { get; set; }
+
 		protected override void OnActivate()
 		{
 			InitApplicationFilters();

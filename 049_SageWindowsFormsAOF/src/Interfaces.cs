@@ -69,6 +69,9 @@ namespace Sage.Windows.Forms.AOF
 
         MultipleSelect = MultiSelect,
 
+        /// <summary>Rows selected as a whole; the grid's columns fitted to their contents.</summary>
+        BestFit = FullRow,
+
         /// <summary>
         /// No row is selected by the user.
         /// </summary>

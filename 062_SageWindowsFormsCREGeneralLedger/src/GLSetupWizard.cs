@@ -5,7 +5,6 @@ using Sage.Windows.Forms.Controls.WizardComponent;
 using System.Windows.Forms;
 
 using Sage.Windows.Forms.CRE.Shared;
-using Sage.Windows.Forms.Controls.Elements;
 using Sage.Business.CRE.SetupCentral;
 using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.CRE.SetupCentral;
@@ -24,6 +23,9 @@ using Sage.Data.AOF;
 
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
 {
+    using Environment = System.Environment;
+    using CREPervasiveConnectionInfo = Sage.Data.CRE.AccountingConnectionInfo;
+
     [System.CLSCompliant(false)]
     public class GLSetupWizard:
         IWizard,

@@ -36,6 +36,36 @@ namespace Sage.ELNETIA.GeneralLedger.Public
         /// </summary>
         public const int AccountCustomFieldCode = 1;
 
+        /// <summary>The GL fiscal controls table (the GL's one-record settings: fiscal dates, suspense and default accounts).</summary>
+        public const string FiscalControlsTableName = "FiscalControls";
+
+        /// <summary>
+        /// The sections of a GL account's code, in order: company, division, base account (an account is
+        /// its prefix, company and division, then its base account).
+        /// </summary>
+        public const int CompanyLevel = 1;
+
+        /// <summary>The division section of an account's code (see <see cref="CompanyLevel"/>).</summary>
+        public const int DivisionLevel = 2;
+
+        /// <summary>The company section of the account field code's custom sections.</summary>
+        public const int AccountCompanyCustomSectionCode = CompanyLevel;
+
+        /// <summary>The division section of the account field code's custom sections.</summary>
+        public const int AccountDivisionCustomSectionCode = DivisionLevel;
+
+        /// <summary>The base-account section of the account field code's custom sections.</summary>
+        public const int AccountBaseCustomSectionCode = 3;
+
+        /// <summary>
+        /// The base account types that the setup wizard doesn't offer (the types' list values); the tree
+        /// names no type's value, so they follow the five balance types (1-5): units 6, suspense 7.
+        /// </summary>
+        public const int BaseAccountTypes_Units = 6;
+
+        /// <summary>The suspense base account type (see <see cref="BaseAccountTypes_Units"/>).</summary>
+        public const int BaseAccountTypes_Suspense = 7;
+
         private GLServiceConstants()
         {
         }

@@ -65,6 +65,14 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             return Path.Combine(SupportingFilesFolder, wizard == null ? wizardID + ".xml" : wizard.GetAttribute("Config"));
         }
 
+        /// <summary>The wizard's configuration (the root of its configuration file), read anew.</summary>
+        public XmlNode GetTaskConfiguration(string wizardID)
+        {
+            XmlDocument configuration = new XmlDocument();
+            configuration.Load(GetConfigFilePath(wizardID));
+            return configuration.DocumentElement;
+        }
+
         public SetupTaskState GetSetupTaskState(string wizardID)
         {
             string state = _dataFolderSettings.DataStore.GetValue(TaskStatePath, wizardID);

@@ -12,7 +12,6 @@ using Sage.Business.CRE.GeneralLedger;
 using Sage.Business.CRE;
 using Sage.Business.Shared;
 using Sage.Data.CRE;
-using Sage.Formatting.Interfaces;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.MINOVIO;

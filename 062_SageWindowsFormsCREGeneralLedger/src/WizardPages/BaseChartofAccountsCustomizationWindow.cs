@@ -15,7 +15,6 @@ using Sage.Windows.Forms.Controls;
 using Sage.Windows.Forms.CRE.SetupCentral;
 
 using Sage.Business.CRE;
-using Sage.Business.CRE.SetupCentral.BusinessLayoutAgents;
 using Sage.Business.CRE.GeneralLedger;
 using Sage.ELNETIA.GeneralLedger.Public;
 

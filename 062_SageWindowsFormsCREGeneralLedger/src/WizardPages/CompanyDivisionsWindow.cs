@@ -19,7 +19,6 @@ using Sage.Business.CRE.GeneralLedger;
 using Sage.Windows.Forms;
 using Sage.Windows.Forms.CRE;
 using Sage.Windows.Forms.CRE.GeneralLedger;
-using Sage.Windows.Forms.Controls.Elements;
 using System.Threading;
 
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages

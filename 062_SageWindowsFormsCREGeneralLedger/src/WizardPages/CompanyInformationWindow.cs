@@ -446,7 +446,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
             _dsaDivision = new Sage.Business.CRE.GeneralLedger.DivisionSupressionAgent();
             _dsaDivision.DataSetName = _sPhonyGLDataSetName;
             _dsaDivision.DataTableName = _sPhonyGLDivisionDataTableName;
-            _dsaDivision.SingleEntity = Sage.Windows.Forms.CRE.SetupCentral.SharedPageHelpers.SingleEntity(AgentWorkingSet);
+            _dsaDivision.SingleEntity = SharedPageHelpers.SingleEntity(AgentWorkingSet);
             _dsaDivision.Activate(AgentWorkingSet);  
 
             CompanyInformationAgentControlExtender.UseDataTable(PhonyDivisionDataTable);
@@ -545,7 +545,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
                 AgentWorkingSet.SetValue(_sPhonyGLDataSetName, PhonyGLDataSetForValidation);
 
-                Sage.Business.CRE.MetaDataTableEventValidatorAgent MDRESupressionAgent = new Sage.Business.CRE.MetaDataTableEventValidatorAgent();
+                Sage.Data.AOF.MetaDataTableEventValidatorAgent MDRESupressionAgent = new Sage.Data.AOF.MetaDataTableEventValidatorAgent();
                 MDRESupressionAgent.DataSetName = _sPhonyGLDataSetName;
                 MDRESupressionAgent.DataTableName = _sPhonyGLCompanyDataTableName;
                 MDRESupressionAgent.SourceTableName = "GLM_MASTER_ACCOUNT_PREFIX_A";
@@ -573,7 +573,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
                 System.Data.DataRow PhonyDivisionDataRow = PhonyDivisionDataTable.NewRow();
                 PhonyDivisionDataRow.BeginEdit();
-                PhonyDivisionDataRow["PBPRFX"] = Sage.Windows.Forms.CRE.SetupCentral.SharedPageHelpers.DivisionPrefix(AgentWorkingSet);
+                PhonyDivisionDataRow["PBPRFX"] = SharedPageHelpers.DivisionPrefix(AgentWorkingSet);
                 PhonyDivisionDataRow.EndEdit();
                 PhonyDivisionDataTable.Rows.Add(PhonyDivisionDataRow);
 
@@ -581,7 +581,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
                 AgentWorkingSet.SetValue(_sPhonyGLDataSetName, PhonyGLDataSetForValidation);
 
-                Sage.Business.CRE.MetaDataTableEventValidatorAgent MDRESupressionAgent = new Sage.Business.CRE.MetaDataTableEventValidatorAgent();
+                Sage.Data.AOF.MetaDataTableEventValidatorAgent MDRESupressionAgent = new Sage.Data.AOF.MetaDataTableEventValidatorAgent();
                 MDRESupressionAgent.DataSetName = _sPhonyGLDataSetName;
                 MDRESupressionAgent.DataTableName = _sPhonyGLDivisionDataTableName;
                 MDRESupressionAgent.SourceTableName = "GLM_MASTER_ACCOUNT_PREFIX_AB";

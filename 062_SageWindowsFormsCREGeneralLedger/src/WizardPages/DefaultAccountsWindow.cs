@@ -20,7 +20,6 @@ using Sage.Windows.Forms.CRE.Controls;
 using Sage.Windows.Forms.CRE.SetupCentral;
 using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.Controls;
-using Syncfusion.Grid.Windows;
 using Syncfusion.Windows.Forms;
 
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages

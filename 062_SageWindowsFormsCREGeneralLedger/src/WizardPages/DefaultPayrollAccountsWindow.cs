@@ -13,8 +13,6 @@ using Sage.Windows.Forms.Controls;
 using Sage.Windows.Forms.CompositeControls;
 using Sage.Windows.Forms.CommonLayoutControls;
 using Sage.Business.CRE;
-using Sage.Business.CRE.TextServices;
-using Sage.Business.CRE.TextServices.DataProviders;
 using Sage.ELNETIA.GeneralLedger.Public;
 using Sage.Windows.Forms.CRE.GeneralLedger;
 

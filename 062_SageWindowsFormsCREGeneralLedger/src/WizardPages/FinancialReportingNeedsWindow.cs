@@ -11,7 +11,6 @@ using Sage.Windows.Forms;
 using Sage.Windows.Forms.CommonLayoutControls;
 using Sage.Windows.Forms.CompositeControls;
 using Sage.Windows.Forms.Controls;
-using Sage.Windows.Forms.Controls.Elements;
 
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 {

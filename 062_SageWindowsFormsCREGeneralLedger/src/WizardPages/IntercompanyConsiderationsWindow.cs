@@ -6,7 +6,6 @@ using System.Data;
 using Sage.Windows;
 using Sage.Windows.Forms;
 using Sage.Windows.Forms.CompositeControls;
-using Sage.Business.CRE.GeneralLedger.Setup;
 
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 {

@@ -12,7 +12,6 @@ using Sage.Windows.Forms.CRE.Shared;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.AOF.MINOVIO;
 
-using Sage.MINOVIO.UIAgents;
 
 using Sage.ELNETIA.JobCost.Public;
 

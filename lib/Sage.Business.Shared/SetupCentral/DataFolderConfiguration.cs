@@ -65,6 +65,25 @@ namespace Sage.Business.CRE.SetupCentral
         }
 
         /// <summary>
+        /// True when the company folder holds a data file of the kind (its extension, e.g. "GLT" for
+        /// CURRENT.GLT), in any case.
+        /// </summary>
+        public bool FileIsNamed(string extension)
+        {
+            if (Directory.Exists(_folder))
+            {
+                foreach (string file in Directory.GetFiles(_folder))
+                {
+                    if (string.Equals(Path.GetExtension(file), "." + extension, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// True when the configuration lists the application (abbreviation, in any case) as installed.
         /// </summary>
         public bool ApplicationInstalled(string abbreviation)

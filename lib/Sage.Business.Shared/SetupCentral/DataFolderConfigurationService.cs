@@ -10,7 +10,8 @@ namespace Sage.Business.CRE.SetupCentral
     /// FileExists (@filename, @extension) returns FileExists, true when the folder holds the data file;
     /// ApplicationInstalled (@abbr) returns ApplicationInstalled, 1 when the application is installed
     /// in the company, else 0; InterfaceActive (@sourceApp, @destApp) returns InterfaceActive, true when
-    /// the source application passes its entries to the destination.
+    /// the source application passes its entries to the destination; FileIsNamed (@fileAbbreviation)
+    /// returns FileIsNamed, 1 when the folder holds a data file of that kind (extension), else 0.
     /// </summary>
     public class DataFolderConfigurationService : IAgentFactory
     {
@@ -26,6 +27,8 @@ namespace Sage.Business.CRE.SetupCentral
                     return new AnswerAgent("FileExists", (folder, ws) => folder.FileExists((string)ws.GetValue("@filename"), (string)ws.GetValue("@extension")));
                 case "ApplicationInstalled":
                     return new AnswerAgent("ApplicationInstalled", (folder, ws) => folder.ApplicationInstalled((string)ws.GetValue("@abbr")) ? 1 : 0);
+                case "FileIsNamed":
+                    return new AnswerAgent("FileIsNamed", (folder, ws) => folder.FileIsNamed((string)ws.GetValue("@fileAbbreviation")) ? 1 : 0);
                 case "InterfaceActive":
                     return new AnswerAgent("InterfaceActive", (folder, ws) => folder.InterfaceActive((string)ws.GetValue("@sourceApp"), (string)ws.GetValue("@destApp")));
                 default:

@@ -74,13 +74,36 @@ namespace Sage.Business.CRE
         }
     }
 
-    /// <summary>Where the files that programs make from a company's data are kept.</summary>
+    /// <summary>
+    /// Where the files that programs make from a company's data are kept: the session's company, or the
+    /// company folder of the connection given.
+    /// </summary>
     public class FileLocationServices
     {
+        private readonly AccountingConnectionInfo _connection;
+
+        public FileLocationServices()
+        {
+        }
+
+        public FileLocationServices(Sage.Data.AOF.IConnectionInfo connectionInfo)
+        {
+            _connection = connectionInfo as AccountingConnectionInfo;
+        }
+
         /// <summary>The folder of the files of a kind ("JCE"): the company's data folder.</summary>
         public string GetDataFileLocation(string fileKind)
         {
-            return CRESessionFactory.GetCRESession().CompanyDataFolder;
+            return _connection != null ? _connection.Database : CRESessionFactory.GetCRESession().CompanyDataFolder;
+        }
+
+        /// <summary>Whether the folder of the files of the kind holds a file with that extension (in any case).</summary>
+        public bool IsFileNamed(string fileExtension)
+        {
+            string folder = GetDataFileLocation(fileExtension);
+            folder = folder == null ? null : folder.Replace('\\', Path.DirectorySeparatorChar);
+            return !string.IsNullOrEmpty(folder) && Directory.Exists(folder)
+                && Array.Exists(Directory.GetFiles(folder), file => string.Equals(Path.GetExtension(file), "." + fileExtension, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>

@@ -9,5 +9,10 @@ namespace Sage.Windows.Forms.Controls
         {
             return MessageBox.Show(owner, text, caption, buttons, icon);
         }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
     }
 }

@@ -44,3 +44,9 @@ CREATE TABLE "CTL_TS_CUSTOM_LIST" (
     "DESCRIPTION" text,
     "ISDEFAULT" boolean
 );
+
+-- The security ID of a company data file (the name of the activity that guards it), by file name in upper case.
+CREATE TABLE "XIO_DATA_FILE_SECURITY" (
+    "FILE_NAME" text PRIMARY KEY,
+    "SECID" text
+);

@@ -129,6 +129,12 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Redraws the cells of a range.</summary>
         public void RefreshRange(GridRangeInfo range) { RefreshRange(range, GridRangeOptions.None); }
 
+        /// <summary>Redraws the cells of a range (the stand-in always redraws them at once).</summary>
+        public void RefreshRange(GridRangeInfo range, bool invalidateOnly) { RefreshRange(range, GridRangeOptions.None); }
+
+        /// <summary>What the grid shows now.</summary>
+        public GridViewLayout ViewLayout { get { return new GridViewLayout(this); } }
+
         public void RefreshRange(GridRangeInfo range, GridRangeOptions options)
         {
             if (range == null || range.IsEmpty) return;
@@ -193,6 +199,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public event KeyPressEventHandler CurrentCellKeyPress;
         public event GridCurrentCellControlKeyMessageEventHandler CurrentCellControlKeyMessage;
         public event ScrollEventHandler HorizontalScroll;
+
+        /// <summary>Raised when Tab leaves the last cell (Shift+Tab the first); cancelled, the grid doesn't wrap.</summary>
+        public event GridWrapCellNextControlInFormEventHandler WrapCellNextControlInForm;
         #endregion
 
         #region drawing
@@ -416,6 +425,23 @@ namespace Syncfusion.Windows.Forms.Grid
         private void EditingControl_KeyDown(object sender, KeyEventArgs e) { CurrentCellKeyDown?.Invoke(this, e); }
         private void EditingControl_KeyPress(object sender, KeyPressEventArgs e) { CurrentCellKeyPress?.Invoke(this, e); }
 
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Tab && WrapCellNextControlInForm != null && CurrentCell != null)
+            {
+                bool forward = (keyData & Keys.Shift) == 0;
+                bool atEnd = forward ? CurrentCell.RowIndex == RowCount && CurrentCell.ColIndex == ColumnCount
+                    : CurrentCell.RowIndex <= 1 && CurrentCell.ColIndex <= 1;
+                if (atEnd)
+                {
+                    var e = new GridWrapCellNextControlInFormEventArgs(forward);
+                    WrapCellNextControlInForm(this, e);
+                    if (e.Cancel) return true;
+                }
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             CurrentCellKeyPress?.Invoke(this, e);
@@ -611,6 +637,25 @@ namespace Syncfusion.Windows.Forms.Grid
             _grid.CellBorderStyle = horz && vert ? DataGridViewCellBorderStyle.Single
                 : horz ? DataGridViewCellBorderStyle.SingleHorizontal
                 : vert ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+        }
+    }
+
+    /// <summary>The part of a grid on screen.</summary>
+    public class GridViewLayout
+    {
+        private readonly GridControlBase _grid;
+
+        internal GridViewLayout(GridControlBase grid) { _grid = grid; }
+
+        /// <summary>The cells of the rows shown (all columns).</summary>
+        public GridRangeInfo VisibleCellsRange
+        {
+            get
+            {
+                int first = System.Math.Max(_grid.FirstDisplayedScrollingRowIndex, 0) + 1;
+                int count = System.Math.Max(_grid.DisplayedRowCount(true), 1);
+                return GridRangeInfo.Cells(first, 1, first + count - 1, System.Math.Max(_grid.ColumnCount, 1));
+            }
         }
     }
 }

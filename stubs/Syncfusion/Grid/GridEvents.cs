@@ -22,6 +22,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public delegate void GridRowColHiddenEventHandler(object sender, GridRowColHiddenEventArgs e);
     public delegate void GridClearingCellsEventHandler(object sender, GridClearingCellsEventArgs e);
     public delegate void GridCellButtonClickedEventHandler(object sender, GridCellButtonClickedEventArgs e);
+    public delegate void GridWrapCellNextControlInFormEventHandler(object sender, GridWrapCellNextControlInFormEventArgs e);
     public delegate void GridActivateToolTipEventHandler(object sender, GridActivateToolTipEventArgs e);
     public delegate void GridSelectionChangedEventHandler(object sender, GridSelectionChangedEventArgs e);
     public delegate void GridRowRangeEventHandler(object sender, GridRowRangeEventArgs e);
@@ -274,5 +275,13 @@ namespace Syncfusion.Windows.Forms.Grid
         public Message Msg { get; }
         public bool Handled { get; set; }
         public bool Result { get; set; }
+    }
+
+    public class GridWrapCellNextControlInFormEventArgs : CancelEventArgs
+    {
+        public GridWrapCellNextControlInFormEventArgs(bool forward) { Forward = forward; }
+
+        /// <summary>True for Tab, false for Shift+Tab.</summary>
+        public bool Forward { get; }
     }
 }

@@ -37,6 +37,8 @@ using Sage.UI.Help;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {
+    using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+
     /// <summary>
     /// FileSecurityForm
     /// </summary>

@@ -51,6 +51,12 @@ namespace Sage.Data.AOF
             _namedFlags[name] = value;
         }
 
+        /// <summary>Sets a named on/off option of the connections of this description (as "true" or "false").</summary>
+        public void SetFlag(string name, bool value)
+        {
+            SetFlag(name, value ? "true" : "false");
+        }
+
         /// <summary>A new description of the same kind.</summary>
         protected abstract IConnectionInfo CreateType();
 

@@ -16,12 +16,38 @@ namespace Sage.Data.AOF
         /// </summary>
         public static void EstablishCoreConnection(ISession session)
         {
-            IConnectionInfo core = session.GetObject(CoreConnectionType) as IConnectionInfo;
-            if (core == null)
+            Establish(session, CoreConnectionType, "core");
+        }
+
+        /// <summary>The session object name of the system connection.</summary>
+        public const string SystemConnectionType = "SystemConnection";
+
+        /// <summary>The session object name of the company-data connection.</summary>
+        public const string CompanyConnectionType = "CREAccountingConnectionInfo";
+
+        /// <summary>Opens the session's system connection, as <see cref="EstablishCoreConnection"/> does the core one.</summary>
+        public static void EstablishSystemConnection(ISession session)
+        {
+            Establish(session, SystemConnectionType, "system");
+        }
+
+        /// <summary>
+        /// Opens the session's company-data connection (of its company folder), so that a session whose
+        /// company data can't be reached fails here; the connection is given back at once.
+        /// </summary>
+        public static void EstablishCompanyConnections(ISession session)
+        {
+            Establish(session, CompanyConnectionType, "company");
+        }
+
+        private static void Establish(ISession session, string connectionType, string kind)
+        {
+            IConnectionInfo connection = session.GetObject(connectionType) as IConnectionInfo;
+            if (connection == null)
             {
-                throw new System.InvalidOperationException("The session has no core connection.");
+                throw new System.InvalidOperationException("The session has no " + kind + " connection.");
             }
-            using (DataAccessor accessor = new DataAccessor(core))
+            using (DataAccessor accessor = new DataAccessor(connection))
             {
                 accessor.Provider.GetConnection();
             }

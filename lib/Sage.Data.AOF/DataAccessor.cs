@@ -169,7 +169,11 @@ namespace Sage.Data.AOF
             UpdateFromDataTable(readCommand, table, null);
         }
 
-        private void UpdateFromDataTable(string read, DataTable table, WorkingSet workingSet)
+        /// <summary>
+        /// As <see cref="UpdateFromDataTable(string, DataTable)"/>, the value specs of the commands taking
+        /// their values from the working set where the row has no such column.
+        /// </summary>
+        public void UpdateFromDataTable(string read, DataTable table, WorkingSet workingSet)
         {
             Hashtable commands = new Hashtable();
             try

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
@@ -219,6 +220,7 @@ namespace Sage.Business.CRE
         public DataTable GetSectionsForFieldCode(int fieldCode)
         {
             DataTable table = new DataTable("Sections");
+            table.ExtendedProperties["FieldCode"] = fieldCode;
             table.Columns.Add("Section", typeof(short));
             table.Columns.Add("Description", typeof(string));
             table.Columns.Add("Length", typeof(ushort));
@@ -237,6 +239,52 @@ namespace Sage.Business.CRE
                     i < sections.Count - 1 ? SectionSeparator.ToString() : string.Empty, DBNull.Value, DBNull.Value);
             }
             return table;
+        }
+
+        /// <summary>The row of one section of a field code's sections (see the one-argument form); none when it has no such section.</summary>
+        public DataTable GetSectionsForFieldCode(int fieldCode, int section)
+        {
+            DataTable table = GetSectionsForFieldCode(fieldCode);
+            foreach (DataRow row in table.Select())
+            {
+                if (Convert.ToInt32(row["Section"]) != section)
+                {
+                    table.Rows.Remove(row);
+                }
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Writes the lengths of the sections of a table that <see cref="GetSectionsForFieldCode(int)"/>
+        /// returned (its rows of Section 1 and up) to the company's formatting (CTL_TS_FORMAT_SECTION).
+        /// </summary>
+        public void SaveSections(DataTable sections)
+        {
+            using (DataBridge bridge = new DataBridge(((AccountingConnectionInfo)_connection).Database))
+            {
+                foreach (DataRow row in sections.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted || Convert.ToInt32(row["Section"]) < 1)
+                    {
+                        continue;
+                    }
+                    Hashtable parameters = new Hashtable();
+                    parameters["__paramFCODE"] = (short)Convert.ToInt32(sections.ExtendedProperties["FieldCode"]);
+                    parameters["__paramFSECT"] = Convert.ToInt16(row["Section"]);
+                    Hashtable values = new Hashtable();
+                    values["FLEN"] = Convert.ToInt16(row["Length"]);
+                    int records;
+                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = __paramFCODE AND FSECT = __paramFSECT", parameters, values, QueryType.Update, out records);
+                }
+            }
+        }
+
+        /// <summary>Forgets the formatting read, so that the next question reads the company's formatting anew.</summary>
+        public void Refresh()
+        {
+            _sections = null;
+            _fieldCodes = null;
         }
 
         /// <summary>The length of a part of the codes of a term (see <see cref="GetSectionLength"/>).</summary>

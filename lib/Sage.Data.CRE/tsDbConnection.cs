@@ -57,6 +57,27 @@ namespace Sage.Data.CRE
             get { return _bridge == null ? ConnectionState.Closed : ConnectionState.Open; }
         }
 
+        /// <summary>
+        /// What the connections that share one engine have in common: the connection string (see
+        /// <see cref="Sage.Data.CRE.Transactional.ConnectionManager"/>).
+        /// </summary>
+        public string Transactional
+        {
+            get { return _connectionString; }
+        }
+
+        /// <summary>
+        /// Forgets the engine kept for the connection string: the connections opened from now on get a
+        /// new one; those open keep theirs until they close.
+        /// </summary>
+        internal static void ForgetEngine(string connectionString)
+        {
+            lock (s_bridges)
+            {
+                s_bridges.Remove(connectionString ?? string.Empty);
+            }
+        }
+
         /// <summary>The engine of the open connection; null while it is closed.</summary>
         public IDataBridge DataBridge
         {

@@ -129,7 +129,14 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
-    public class MaskedEditBox : MaskedTextBox { }
+    public class MaskedEditBox : MaskedTextBox, System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Whether the mask takes the culture's separators (a designer value).</summary>
+        public bool UseLocaleDefault { get; set; }
+    }
 
     public class TabPageAdv : TabPage { }
 
@@ -154,8 +161,11 @@ namespace Syncfusion.Windows.Forms.Tools
     /// <summary>How a combo box of the tools draws its frame.</summary>
     public enum ComboFlatStyle { Flat, Popup, Standard, System }
 
-    public class ComboBoxBase : ComboBox
+    public class ComboBoxBase : ComboBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public HorizontalAlignment TextAlign { get; set; }
         public ListControl ListControl { get { return this; } }
         public Control PopupControl { get; set; }

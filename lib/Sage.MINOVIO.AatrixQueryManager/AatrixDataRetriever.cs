@@ -115,6 +115,33 @@ namespace Sage.MINOVIO.AatrixQueryManager
             level = 1;
         }
 
+        /// <summary>
+        /// How many sections the GL account prefix has (1-3): the sections of the account field code
+        /// (field code 1 of the company's formatting) less the last, the base account.
+        /// </summary>
+        public int GetNumberPrefixSections()
+        {
+            return System.Math.Max(new FormattingService().GetSectionCount(1) - 1, 0);
+        }
+
+        /// <summary>The GL account prefixes of the first level (GLM_MASTER_ACCOUNT_PREFIX_A).</summary>
+        public DataTable GetFullPrefixATable()
+        {
+            return PervasiveData.GetDataTable("select * from GLM_MASTER_ACCOUNT_PREFIX_A");
+        }
+
+        /// <summary>The GL account prefixes of the second level (GLM_MASTER_ACCOUNT_PREFIX_AB).</summary>
+        public DataTable GetFullPrefixBTable()
+        {
+            return PervasiveData.GetDataTable("select * from GLM_MASTER_ACCOUNT_PREFIX_AB");
+        }
+
+        /// <summary>The GL account prefixes of the third level (GLM_MASTER_ACCOUNT_PREFIX_ABC).</summary>
+        public DataTable GetFullPrefixCTable()
+        {
+            return PervasiveData.GetDataTable("select * from GLM_MASTER_ACCOUNT_PREFIX_ABC");
+        }
+
         /// <summary>The company's fiscal controls (GLM_MASTER_FISCAL_CONTROLS): its federal ID FEDID, foreign entity FORENT.</summary>
         public DataTable GetFiscalControlTable()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Sage.AOF;
 using Sage.Configuration;
 using Sage.Diagnostics;
 using Sage.Windows.Forms.Controls.HubControl;
@@ -17,6 +18,7 @@ namespace Sage.HubService
     {
         private readonly Hub m_hub = new Hub();
         private readonly Hub.HubReadyType m_hubReady;
+        private readonly WorkingSet m_workingSet = new WorkingSet();
 
         /// <param name="foundEstimating">Run for estimating: installation tasks are left off.</param>
         public ConfigurationHubForm(bool foundEstimating)
@@ -38,6 +40,7 @@ namespace Sage.HubService
 
             m_hub.InitializationInformationRequested += Hub_InitializationInformationRequested;
             m_hub.OnUpdateInstructions += Hub_OnUpdateInstructions;
+            m_hub.TaskRequestedWorkingSet += Hub_TaskRequestedWorkingSet;
             try
             {
                 m_hubReady = m_hub.SetupHub();
@@ -59,6 +62,11 @@ namespace Sage.HubService
             e.HubConfigurationFile = Path.Combine(ConfigurationFolder, "ConfigurationHubTasks.xml");
             e.HubTasksStatusStore = Path.Combine(ConfigurationFolder, "ConfigurationHubStatus.xml");
             e.CheckListTaskLauncherReference = new CheckListTaskLauncher();
+        }
+
+        private void Hub_TaskRequestedWorkingSet(object sender, WorkingSetEventArgs e)
+        {
+            e.WorkingSetReference = m_workingSet;
         }
 
         private void Hub_OnUpdateInstructions(object sender, HubInstructionsEventArgs e)

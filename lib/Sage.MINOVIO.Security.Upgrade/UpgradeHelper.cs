@@ -1,3 +1,4 @@
+using System.Data;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
@@ -9,6 +10,8 @@ namespace Sage.MINOVIO.Security.Upgrade
     /// </summary>
     public class UpgradeHelper
     {
+        private const string ApplicationAdministratorRole = "Application Administrator";
+
         /// <summary>
         /// The activity of that name, loaded in its services (to change or delete it); null when the
         /// security store has no such activity.
@@ -25,7 +28,53 @@ namespace Sage.MINOVIO.Security.Upgrade
             return services;
         }
 
-        private static ISession Session()
+        /// <summary>
+        /// Gives a data file's security activity to a role and returns the activity's name (the file's
+        /// security id). A file with no activity yet gets one named "&lt;company&gt; &gt; &lt;file&gt;". The
+        /// Application Administrator keeps the activity; its other roles give way to the role unless
+        /// <paramref name="keepOtherRoles"/>.
+        /// </summary>
+        public string CreateActivity(string activityName, string file, string company, string roleName, bool keepOtherRoles)
+        {
+            ActivityServices services = new ActivityServices();
+            services.SessionInfo = Session();
+            if (string.IsNullOrEmpty(activityName))
+            {
+                activityName = company + " > " + file;
+            }
+            if (string.IsNullOrEmpty(ActivityClass.GetIdFromName(services.EntityService, activityName)))
+            {
+                services.NewActivity();
+                services.CachedActivity.ActivityName = activityName;
+                services.CachedActivity.DisplayName = activityName;
+                services.CachedActivity.Description = file;
+                services.CachedActivity.Disabled = false;
+                services.SaveActivity();
+            }
+            services.GetActivityByName(activityName);
+            if (!keepOtherRoles && services.CachedActivityRoles != null)
+            {
+                foreach (DataRow row in services.CachedActivityRoles.Select())
+                {
+                    string currentRole = row[RoleClass.RoleIdentifierName].ToString();
+                    if (currentRole != ApplicationAdministratorRole && currentRole != roleName)
+                    {
+                        services.ActivityRolesRelations.RemoveAssociationByName(currentRole);
+                    }
+                }
+            }
+            foreach (string role in new[] { ApplicationAdministratorRole, roleName })
+            {
+                if (!services.ActivityRolesRelations.AssociationExistsByName(role))
+                {
+                    services.ActivityRolesRelations.AddAssociationByName(role);
+                }
+            }
+            services.SaveActivity();
+            return activityName;
+        }
+
+        internal static ISession Session()
         {
             WorkingSet workingSet = new WorkingSet();
             ISession session = workingSet.Contains(Constants.Session, WorkingSetScope.Process)

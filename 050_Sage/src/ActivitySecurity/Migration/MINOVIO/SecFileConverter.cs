@@ -17,7 +17,7 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Sage.Configuration.Paths;
+using AccountingPaths = Sage.Configuration.Paths.Accounting;
 using Sage.ActivitySecurity.MINOVIO;
 using Sage.Logging;
 using Sage.Business.AOF;
@@ -26,7 +26,7 @@ using Sage.Business.Reporting;
 using Sage.Business.Security;
 using Sage.Windows.Forms.ActivitySecurity.MINOVIO;
 using Sage.MINOVIO.ApplicationAccessor;
-using Sage.MINOVIO.ApplicationAccessorInterfaces;
+using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 using Sage.MINOVIO.Security.Upgrade;
 using GLS = Interop.tsGoldDataConnection;
 
@@ -185,7 +185,7 @@ namespace Sage.ActivitySecurity.Migration.MINOVIO
             {
                 string sFilepath = AccountingPaths.GlobalFolder;
 
-                GLS.CoreDataConnection oGlsConn = new GLS.CoreDataConnection();
+                GLS.CoreDataConnection oGlsConn = new GLS.CoreDataConnectionClass();
 
                 // Each master file present in the global folder is connected and disconnected at
                 // once, and absent files are skipped. For example, with only master.qxm present,

@@ -37,7 +37,7 @@ namespace Sage.ActivitySecurity.Migration.MINOVIO
         {
             try
             {
-                string globalFolderName = Sage.Configuration.Paths.AccountingPaths.GlobalFolder;
+                string globalFolderName = Sage.Configuration.Paths.Accounting.GlobalFolder;
                 // One connection object serves all three files, and each Connect is closed by its
                 // own Disconnect before the next file is tried.
                 CoreDataConnection sdc = new CoreDataConnectionClass();

@@ -12,13 +12,9 @@ using Sage.Constants;
 using Sage.Data.CRE;
 using Sage.Diagnostics;
 using Sage.HubService;
-using Sage.Logging.Framework;
-using Sage.LS1.EntityActions;
 using Sage.Security;
-using Sage.MINOVIO.Data.ActivitySecurity.LS1;
 using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 using Sage.Windows.Forms.Controls.HubControl;
-using Sage.Windows.Forms.Logging;
 using Sage.Windows.Forms.SyncfusionExtensions;
 
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO

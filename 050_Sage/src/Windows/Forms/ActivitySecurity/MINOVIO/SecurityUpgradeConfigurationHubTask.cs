@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Sage.Constants;
 using Sage.Diagnostics;
 using Sage.HubService;
-using Sage.MINOVIO.DataFileInformationAccessor;
 using Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal;
 using Sage.Windows.Forms.Controls.HubControl;
 

@@ -275,6 +275,12 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO {
             }
         }
         
+        internal static string FailureOccurredInSecurityUpgrade960 {
+            get {
+                return ResourceManager.GetString("FailureOccurredInSecurityUpgrade960", resourceCulture);
+            }
+        }
+        
         internal static string FailureOccurredInSecurityUpgradePreparation {
             get {
                 return ResourceManager.GetString("FailureOccurredInSecurityUpgradePreparation", resourceCulture);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Resources;
 
 using Sage.Business.AOF;
-using Sage.Business.AOF.Agents;
 using Sage.Data.AOF;
 using Sage.Logging;
 using Sage.Business.Security;

@@ -9,7 +9,6 @@ using System;
 using System.Globalization;
 using Sage.Business.Reporting;
 using Sage.Diagnostics;
-using Sage.Globalization;
 using Sage.MINOVIO.Security.Upgrade;
 using Sage.Logging;
 using Sage.ActivitySecurity.MINOVIO;
@@ -34,7 +33,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
             {
                 // Steps per task times the task count, plus the three progress messages raised
                 // after securing; with 4 tasks and 2 steps per task this gives 11.
-                return TaskList.NumberOfTasks * SecurableTask.NumberOfSteps + 3;  // 3 Application Tasks
+                return TaskList.NumberOfTasks * Sage.MINOVIO.Security.Upgrade.SecurableTask.NumberOfSteps + 3;  // 3 Application Tasks
             }
             private set
             {
@@ -54,7 +53,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         /// <summary>
         /// We have the task list in a property.  So, it can be accessed and number of steps can be calculated.
         /// </summary>
-        public SecurableTaskList TaskList
+        public Sage.MINOVIO.Security.Upgrade.SecurableTaskList TaskList
         {
             get;
             set;

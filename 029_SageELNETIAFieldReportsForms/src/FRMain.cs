@@ -22,7 +22,6 @@ using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 using Syncfusion.Windows.Forms.Grid;
 using Sage.ELNETIA.FieldReportsForms.MainWindow;
 using Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages;
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.ELNETIA.FieldReportsForms
 {

@@ -64,6 +64,11 @@ namespace Sage.AOF
             Activate((WorkingSet)workingSet);
         }
 
+        public void Activate(WorkingSetV1 workingSet)
+        {
+            Activate((WorkingSet)workingSet);
+        }
+
         public void Activate(WorkingSet workingSet)
         {
             this.workingSet = workingSet;

@@ -210,5 +210,8 @@ namespace Sage.AOF
 
         /// <summary>The exception handler of data-access errors (see ReportErrorExceptionHandler).</summary>
         public const string DataAccessExceptionHandler = "DataAccessExceptionHandler";
+
+        /// <summary>The message by which a task's agents save what they hold.</summary>
+        public const string Save = "Save";
     }
 }

@@ -52,7 +52,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 {
                     command.CommandText += " ORDER BY \"" + Constants.LineNumber + "\"";
                 }
-                DataTable result = new DataTable(table);
+                DataTable result = table == Constants.FieldReportWorkActivitiesAndProgress.TableName ? new FieldReportWorkActivitiesAndProgressDataTable() : new DataTable(table);
                 using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(command))
                 {
                     adapter.MissingSchemaAction = MissingSchemaAction.Add;

@@ -20,11 +20,19 @@ namespace Sage.Messaging
     }
 
     /// <summary>
+    /// A message whose extended XML the sender sets.
+    /// </summary>
+    public interface IMessageTypeDescriptor : IMessageTypeDescriptorReader
+    {
+        new string ExtendedXml { get; set; }
+    }
+
+    /// <summary>
     /// Describes a message by its type name, with a fresh id, named string attributes and optional
     /// extended XML. Its <see cref="Xml"/> is what a message board sends:
     /// <c>&lt;MessageTypeDescriptor Name="..." MessageId="..." attr="..."&gt;extended xml&lt;/MessageTypeDescriptor&gt;</c>.
     /// </summary>
-    public class MessageTypeDescriptor : IMessageTypeDescriptorReader
+    public class MessageTypeDescriptor : IMessageTypeDescriptor
     {
         private const string ElementName = "MessageTypeDescriptor";
         private const string NameAttribute = "Name";

@@ -51,7 +51,17 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
             Stream,
             Syncfusion,
             TextService,
-            WorkingSet
+            WorkingSet,
+            Admin,
+            Cached,
+            Company,
+            EVVATEC,
+            FieldManager,
+            GenericDataConnection,
+            MetaData,
+            Proxy,
+            SAGETECH,
+            TaskSession
         }
 
         public MetaDataSource MetaDataConnectionType { get; set; }

@@ -3,7 +3,7 @@ using System.Security;
 namespace Sage.Xml
 {
     /// <summary>
-    /// Makes a text safe to stand in XML: its markup characters (&lt; &gt; &amp; " ') as entities.
+    /// Makes a text safe to stand in XML: its markup characters (&lt; &gt; &amp; " ') as entities, and back.
     /// </summary>
     public static class XmlStringEscape
     {
@@ -11,6 +11,12 @@ namespace Sage.Xml
         public static string Escape(string text)
         {
             return SecurityElement.Escape(text);
+        }
+
+        /// <summary>The escaped text back: its entities as the markup characters; null stays null.</summary>
+        public static string UnEscape(string text)
+        {
+            return text == null ? null : text.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
         }
     }
 }

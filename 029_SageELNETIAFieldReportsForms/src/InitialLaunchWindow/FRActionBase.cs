@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sage.AOF;
-using Sage.AOF.Engine;
-using Sage.Data.AOF.Connect;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow;
 using Sage.Diagnostics;

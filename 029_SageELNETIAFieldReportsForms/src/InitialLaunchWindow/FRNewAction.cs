@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Sage.AOF;
-using Sage.AOF.Engine;
-using Sage.Data.AOF.Connect;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow;
 using Sage.Windows.Forms.EntityActions;

@@ -3,12 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Sage.AOF;
-using Sage.AOF.Engine;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow;
 using Sage.ELNETIA.FieldReportsForms.Properties;
 using Sage.Diagnostics;
 using Sage.Windows.Forms.EntityActions;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow
 {

@@ -12,25 +12,19 @@ using System.Windows.Forms;
 using Sage.Windows.Forms.CompositeControls;
 using Telerik.WinControls.UI;
 
-using Sage.Business.Common;
 using Sage.Business.AOF.Services;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.MINOVIO;
 using Sage.Windows.Forms.CRE.Shared;
 using Sage.Windows.Forms.CRE.Controls;
-using Sage.LS1.Messaging.WorkflowMessages;
 using Sage.LS1.NotesAndAttachments;
-using Sage.LS1.CompositeControls;
 using Telerik.WinControls;
-using Sage.Windows.Forms.CRE.Controls.ABListSelectors;
-using Sage.Windows.Forms.CRE.Controls.ABListSelectors.EventArgs;
 
-using Sage.Data.AOF.SqlRepliLayer;
 using Sage.ELNETIA.ComboDataProviders;
 
 using Sage.Formatting;
-using Sage.Formatting.Interfaces;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 {

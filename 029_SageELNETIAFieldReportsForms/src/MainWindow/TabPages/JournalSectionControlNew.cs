@@ -8,7 +8,6 @@ using Sage.AOF;
 using Sage.Business.AOF.Services;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.Formatting;
-using Sage.LS1.MetaDataInterfaces;
 using Sage.LS1.NotesAndAttachments;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.MINOVIO;
@@ -176,7 +175,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 		private void InitializeLists()
 		{
 			string category = "";
-			DataTable categoryList = Utilities.GetCustomList(Sage.ELNETIA.FieldReportsBusiness.Constants.FieldReportJournalEntry.CategoryCustomListFieldCode, dataManager.formattingService, ref category);
+			DataTable categoryList = FieldReportsBusiness.Utilities.GetCustomList(Sage.ELNETIA.FieldReportsBusiness.Constants.FieldReportJournalEntry.CategoryCustomListFieldCode, dataManager.formattingService, ref category);
             Category_GridBoundColumn.DataSource = categoryList;
 		}
 

@@ -16,6 +16,7 @@ using System.Data;
 using Sage.Windows.Forms.CompositeControls;
 using System.Collections.ObjectModel;
 using Sage.Business.AOF.Services;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 {

@@ -180,7 +180,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
             agentCollection.Insert(indexPosition, naAgent);
         }
 
-        /// <summary>No automatic added rows; row deletion confirmed with the field report's prompt.</summary>
+        /// <summary>Row deletion confirmed with the field report's prompt.</summary>
         protected void CustomizeAgents(Collection<IRequireRadGridView> agentCollection)
         {
             foreach (IRequireRadGridView agent in agentCollection)
@@ -188,7 +188,6 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
                 GridRowCommandsAgent rowCommands = agent as GridRowCommandsAgent;
                 if (rowCommands != null)
                 {
-                    rowCommands.AllowAdd = false;
                     rowCommands.ConfirmDeleteCaption = Properties.Resources.FieldReportCaption;
                     rowCommands.ConfirmDeletePrompt = Properties.Resources.DeleteRowsPromptMessage;
                 }

@@ -1,6 +1,7 @@
 using Sage.AOF;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Syncfusion.Windows.Forms.Grid;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 {

@@ -5,16 +5,14 @@ using System.Windows.Forms;
 using Sage.Business.AOF.Services;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.Formatting;
-using Sage.LS1.CompositeControls;
 using Sage.LS1.NotesAndAttachments;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.MINOVIO;
 using Sage.Windows.Forms.CompositeControls;
 using Sage.Windows.Forms.CRE.Controls;
-using Sage.Windows.Forms.CRE.Controls.Shared;
-using Sage.Windows.Forms.CRE.Shared.ServiceModel;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 {

@@ -5,7 +5,6 @@ using Sage.Business.AOF.Services;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms.Properties;
 using Sage.Formatting;
-using Sage.LS1.CompositeControls;
 using Sage.LS1.NotesAndAttachments;
 using Sage.MINOVIO.ApplicationAccessor;
 using Sage.Windows.Forms.AOF;
@@ -21,6 +20,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using FieldReportWeatherSiteCondition = Sage.ELNETIA.FieldReportsBusiness.Constants.FieldReportWeatherSiteCondition;
 using WeatherSiteCondition = Sage.ELNETIA.FieldReportsBusiness.Constants.Entities.WeatherSiteCondition;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 #endregion
 

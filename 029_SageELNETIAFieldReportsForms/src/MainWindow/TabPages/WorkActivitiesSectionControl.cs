@@ -14,10 +14,10 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
     using Sage.LS1.NotesAndAttachments;
     using Sage.Windows.Forms.AOF;
     using Sage.Windows.Forms.AOF.MINOVIO;
+    using Sage.Windows.Forms.CRE.Controls;
     using Sage.Windows.Forms.CompositeControls;
-    using Sage.Windows.Forms.ELNETIA.Controls;
-    using Sage.Windows.Forms.ELNETIA.Shared;
     using Syncfusion.Windows.Forms.Grid;
+    using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
     public class WorkActivitiesSectionControl : SectionControlSyncfusion, ISectionControl
     {
@@ -167,7 +167,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
                             this.workActivitiesCategoryProvider));
                 }
 
-                Utilities.SetupCustomFieldColumns(Constants.FieldReportWorkActivitiesAndProgress.TableName, this.workActivitiesGridDataBoundGrid);
+                FieldReportsForms.Utilities.SetupCustomFieldColumns(Constants.FieldReportWorkActivitiesAndProgress.TableName, this.workActivitiesGridDataBoundGrid);
                 this.SetGridDataSource();
 
                 this._notesService = new NotesService(Constants.Entities.WorkActivitiesAndProgress.GetNotes);

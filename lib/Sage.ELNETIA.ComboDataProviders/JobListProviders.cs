@@ -1,0 +1,143 @@
+using System.ComponentModel;
+using System.Data;
+using Npgsql;
+using Sage.Business.CRE;
+using Sage.Data.CRE;
+using Sage.Windows.Forms.CRE.Shared;
+
+namespace Sage.ELNETIA.ComboDataProviders
+{
+    /// <summary>
+    /// The rows of a Job Cost master table that belong to a job (and to its extra and cost code, where the
+    /// table has them), read from the session's company once the job is set; read again when the job, extra
+    /// or cost code changes.
+    /// </summary>
+    public abstract class JobListProvider : ListDataProvider, ISupportInitialize
+    {
+        private string _jobNumber = string.Empty;
+        private string _extra = string.Empty;
+        private string _costCode = string.Empty;
+        private DataTable _rows;
+
+        public string JobNumber
+        {
+            get { return _jobNumber; }
+            set { _jobNumber = value; _rows = null; }
+        }
+
+        public bool ShowUnstarted { get; set; }
+
+        public bool ShowInProgress { get; set; }
+
+        public bool ShowClosedOrCompleted { get; set; }
+
+        protected string ExtraValue
+        {
+            get { return _extra; }
+            set { _extra = value ?? string.Empty; _rows = null; }
+        }
+
+        protected string CostCodeValue
+        {
+            get { return _costCode; }
+            set { _costCode = value ?? string.Empty; _rows = null; }
+        }
+
+        /// <summary>The table's columns of the job, extra and cost code (null where it has none).</summary>
+        protected abstract string[] KeyColumns { get; }
+
+        public override DataTable GridDataSource
+        {
+            get
+            {
+                if (_rows == null && !string.IsNullOrEmpty(_jobNumber))
+                {
+                    string[] keys = KeyColumns;
+                    object[] values = { _jobNumber, _extra, _costCode };
+                    using (NpgsqlConnection connection = new NpgsqlConnection(DataBridge.ConnectionString(CRESessionFactory.GetCRESession().CompanyDataFolder)))
+                    using (NpgsqlCommand command = new NpgsqlCommand("SELECT * FROM \"" + SourceTableName + "\" WHERE \"" + keys[0] + "\" = @p0", connection))
+                    {
+                        command.Parameters.AddWithValue("p0", values[0]);
+                        for (int i = 1; i < keys.Length; i++)
+                        {
+                            if (keys[i] != null && !string.IsNullOrEmpty((string)values[i]))
+                            {
+                                command.CommandText += " AND \"" + keys[i] + "\" = @p" + i;
+                                command.Parameters.AddWithValue("p" + i, values[i]);
+                            }
+                        }
+                        connection.Open();
+                        _rows = new DataTable(SourceTableName);
+                        using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(command))
+                        {
+                            adapter.Fill(_rows);
+                        }
+                    }
+                }
+                return _rows;
+            }
+        }
+
+        public override void Requery()
+        {
+            _rows = null;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>The job's extras (JCM_MASTER_EXTRA).</summary>
+    public class ExtraProvider : JobListProvider
+    {
+        protected override string[] KeyColumns
+        {
+            get { return new string[] { "XJOB" }; }
+        }
+    }
+
+    /// <summary>The cost codes of the job and extra (JCM_MASTER_COST_CODE).</summary>
+    public class CostCodeProvider : JobListProvider
+    {
+        public string Extra
+        {
+            get { return ExtraValue; }
+            set { ExtraValue = value; }
+        }
+
+        public bool ShowGroupCostCodes { get; set; }
+
+        public bool ShowNonGroupCostCodes { get; set; }
+
+        protected override string[] KeyColumns
+        {
+            get { return new string[] { "PJOB", "PEXTRA" }; }
+        }
+    }
+
+    /// <summary>The categories of the job, extra and cost code (JCM_MASTER_CATEGORY).</summary>
+    public class CategoryProvider : JobListProvider
+    {
+        public string Extra
+        {
+            get { return ExtraValue; }
+            set { ExtraValue = value; }
+        }
+
+        public string CostCode
+        {
+            get { return CostCodeValue; }
+            set { CostCodeValue = value; }
+        }
+
+        protected override string[] KeyColumns
+        {
+            get { return new string[] { "CJOB", "CEXTRA", "CPHASE" }; }
+        }
+    }
+}

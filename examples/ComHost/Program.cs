@@ -10,9 +10,13 @@
  * is read.
  * Arguments are converted to the parameter types (text, numbers, true/false, enum member names, window
  * handles as numbers); "new:<ProgId>" is a new object of that class, which the following ".Name" calls
- * then go to (as the host hands its own objects in and reads them back); an out parameter takes any
- * placeholder. Each result is printed, after the values of the call's ref and out parameters; the exit
- * code is 0, or 1 when a call fails.
+ * then go to (as the host hands its own objects in and reads them back); "ret:" is the object that
+ * the following ".Name" calls would go to (the host handing one object on to another class); a call
+ * written "new:<ProgId> <Method> [args...]" is made on a new object of that class, which the later calls
+ * without a dot then go to. An out parameter takes any placeholder. Each result is printed, after the values of the call's ref and out parameters; the exit
+ * code is 0, or 1 when a call fails. Windows that the calls leave open (modeless ones, also those that a
+ * call opens on a thread of its own) get the host's message loop until the last of them has been closed
+ * for a few seconds (a window's own thread may still be saving as it closes).
  */
 using System;
 using System.Collections.Generic;
@@ -25,6 +29,22 @@ namespace ComHost
     internal static class Program
     {
         private static object s_made;
+        private static object s_returned;
+
+        // The host's message loop for the windows that the calls left open.
+        private static void RunOpenWindows()
+        {
+            DateTime settled = DateTime.Now.AddSeconds(5);
+            while (DateTime.Now < settled)
+            {
+                if (System.Windows.Forms.Application.OpenForms.Count > 0)
+                {
+                    settled = DateTime.Now.AddSeconds(5);
+                }
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
 
         private static int Main(string[] args)
         {
@@ -51,7 +71,13 @@ namespace ComHost
                         call.Add(args[i]);
                         continue;
                     }
+                    if (call[0].StartsWith("new:"))
+                    {
+                        instance = Activator.CreateInstance(FindClass(call[0].Substring(4)));
+                        call.RemoveAt(0);
+                    }
                     string name = call[0];
+                    s_returned = returned;
                     object result = Call(name.StartsWith(".") ? returned : instance, name.TrimStart('.'), call.GetRange(1, call.Count - 1).ToArray());
                     if (!name.StartsWith("."))
                     {
@@ -64,6 +90,11 @@ namespace ComHost
                         s_made = null;
                     }
                     call.Clear();
+                }
+                // A call that made a window on this thread left Windows Forms' context on it.
+                if (System.Threading.SynchronizationContext.Current is System.Windows.Forms.WindowsFormsSynchronizationContext)
+                {
+                    RunOpenWindows();
                 }
                 return 0;
             }
@@ -144,6 +175,7 @@ namespace ComHost
                             Type parameterType = parameters[i].ParameterType;
                             parameterType = parameterType.IsByRef ? parameterType.GetElementType() : parameterType;
                             values[i] = parameters[i].IsOut ? null
+                                : arguments[i] == "ret:" ? s_returned
                                 : arguments[i].StartsWith("new:") ? s_made = Activator.CreateInstance(FindClass(arguments[i].Substring(4)))
                                 : parameterType.IsEnum ? Enum.Parse(parameterType, arguments[i])
                                 : parameterType == typeof(IntPtr) ? new IntPtr(long.Parse(arguments[i]))

@@ -152,7 +152,6 @@ namespace Sage.Business.CRE.GeneralLedger
             {
                 Hashtable accountMapping = new Hashtable();
                 accountMapping["GLRetainedEarnings"] = "REACCT";
-                accountMapping["GLDiscount"] = "GLDSC";
                 return accountMapping;
             }
         }

@@ -160,15 +160,15 @@ namespace Sage.Business.CRE.GeneralLedger
         [StoredProcedureTableName(FiscalControlsTable)]
         public static DataSet spGLFiscalControls(IDataBridge dbconnection, out int recordsaffected)
         {
-            return Scan(dbconnection, FiscalControlsTable, new string[] { "FEDID", "FORENT", "REACCT", "GLDSC" }, new string[] { "FEDID", "FORENT", "REACCT", "GLDSC" }, null, out recordsaffected);
+            return Scan(dbconnection, FiscalControlsTable, new string[] { "FEDID", "FORENT", "REACCT" }, new string[] { "FEDID", "FORENT", "REACCT" }, null, out recordsaffected);
         }
 
         [StoredProcedureCall(Call + "spGLFiscalControls_UPDATE "
-            + "[!String:FEDID:Default:@FEDID], [!Boolean:FORENT:Default:@FORENT], [!String:REACCT:Default:@REACCT], [!String:GLDSC:Default:@GLDSC]")]
+            + "[!String:FEDID:Default:@FEDID], [!Boolean:FORENT:Default:@FORENT], [!String:REACCT:Default:@REACCT]")]
         [StoredProcedureTableName(FiscalControlsTable)]
-        public static DataTable spGLFiscalControls_UPDATE(object FEDID, object FORENT, object REACCT, object GLDSC, IDataBridge dbconnection, out int recordsaffected)
+        public static DataTable spGLFiscalControls_UPDATE(object FEDID, object FORENT, object REACCT, IDataBridge dbconnection, out int recordsaffected)
         {
-            return Write(dbconnection, FiscalControlsTable, QueryType.Update, null, null, new string[] { "FEDID", "FORENT", "REACCT", "GLDSC" }, new object[] { FEDID, FORENT, REACCT, GLDSC }, out recordsaffected);
+            return Write(dbconnection, FiscalControlsTable, QueryType.Update, null, null, new string[] { "FEDID", "FORENT", "REACCT" }, new object[] { FEDID, FORENT, REACCT }, out recordsaffected);
         }
 
         [StoredProcedureCall(Call + "spGLDefaultAccounts")]

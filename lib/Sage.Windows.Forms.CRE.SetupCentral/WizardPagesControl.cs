@@ -12,7 +12,8 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
 {
     /// <summary>
     /// The control of a setup wizard made of the pages its configuration file names
-    /// (<c>&lt;Pages&gt;&lt;Page Assembly=".." Class=".." Title=".." Link=".."/&gt;...</c>). Once it has a
+    /// (<c>&lt;Pages&gt;&lt;Page Assembly=".." Class=".." Title=".." Link=".."/&gt;...</c>; a page that names
+    /// Applications is shown only when one of them is installed). Once it has a
     /// parent it fills its working set for the pages (the wizard's texts, setup's configuration, the
     /// service proxy, the company's formatting, whether the applications the configuration lists are
     /// installed) and runs the pages; the wizard's id is the working set's "WizTaskID".
@@ -108,6 +109,10 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             }
             foreach (XmlElement page in pages.SelectNodes("Page"))
             {
+                if (!Applies(page))
+                {
+                    continue;
+                }
                 WizardElementProperties element = new WizardElementProperties();
                 element.ActiveElement = GlobalEnums.ActiveElementEnum.Active;
                 element.AssemblyName = page.GetAttribute("Assembly");
@@ -119,6 +124,23 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
             _component.SetCustomTokenReplacer(formatter);
             _component.WorkingSetAsObjectReference = _workingSet;
             _component.InitializeElements();
+        }
+
+        /// <summary>
+        /// Whether the page is shown: a page that names applications (Applications="AR JC") is shown
+        /// only when one of them is installed in the company.
+        /// </summary>
+        private bool Applies(XmlElement page)
+        {
+            string[] applications = page.GetAttribute("Applications").Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (string application in applications)
+            {
+                if (SharedStaticHelpers.ApplicationInstalled(_workingSet, application))
+                {
+                    return true;
+                }
+            }
+            return applications.Length == 0;
         }
     }
 }

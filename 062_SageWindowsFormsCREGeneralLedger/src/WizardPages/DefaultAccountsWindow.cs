@@ -923,7 +923,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
                 WaitProgress.ShowDialog(prCreateGLM, "Please wait while the General Ledger accounts are created.");
                 
-                GLDataSetFlushed();
+                if (GLDataSetFlushed != null) GLDataSetFlushed();
 
                 if (SharedPageHelpers.RetrieveDefaultAccounts(oWorkingSet) != null)
                 {

@@ -2,8 +2,7 @@
 -- and read by the year-end forms' queries for the payer. One table per record of a company data file,
 -- named DICTIONARY_FILE_RECORD.
 --   FISCAL_CONTROLS: the GL's settings, one record: the company's federal ID and foreign-entity flag,
---     the fiscal year end and current entry month, the retained earnings, discount and suspense
---     accounts, the intercompany payable/receivable base accounts.
+--     the fiscal year end and current entry month, the retained earnings and suspense accounts, the intercompany payable/receivable base accounts.
 --   ACCOUNT_PREFIX_A / _AB / _ABC: the account prefixes of each level (company; company-division; ...),
 --     fields PA…, PB…, PC…: name, address, federal ID (ABN), foreign-entity flag, intercompany
 --     accounts; a division also its fiscal year end and current month.
@@ -16,7 +15,6 @@ CREATE TABLE "GLM_MASTER_FISCAL_CONTROLS" (
     "FYEND" timestamp,
     "CURMTH" smallint,
     "REACCT" text,
-    "GLDSC" text,
     "SUSPACC" text,
     "ICPAYBS" text,
     "ICRECBS" text

@@ -1,0 +1,141 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sage.AOF;
+using Sage.Data.CRE;
+using Sage.Windows.Forms.CRE.SetupCentral;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>062's GL setup wizard (GLSETUP) of the setup-wizard host, walked page by page on a new company.</summary>
+    [Collection("CompanyData")]
+    public class GLSetupWizardTests
+    {
+        [Fact]
+        public void WizardWithCompanyFiscalDatesAndAChartOfAccountsCreatesTheGLFilesOnFinish()
+        {
+            // a company with GL only, accounts of company, division and base account (2-2-4), no GL records yet
+            string folder = Suite.TempFolder();
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"GL\" /></DataFolderConfiguration>");
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                foreach (string table in new[] { "GLM_MASTER_FISCAL_CONTROLS", "GLM_MASTER_ACCOUNT_PREFIX_A", "GLM_MASTER_ACCOUNT_PREFIX_AB", "GLM_MASTER_BASE_ACCOUNT", "GLM_MASTER_ACCOUNT" })
+                {
+                    bridge.ExecuteNonQuery(table, "", null, null, QueryType.Delete, out count);
+                }
+                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 1", null, null, QueryType.Delete, out count);
+                for (short section = 1; section <= 3; section++)
+                {
+                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "", null, new Hashtable { { "FCODE", (short)1 }, { "FSECT", section }, { "FLEN", (short)(section == 3 ? 4 : 2) } }, QueryType.Insert, out count);
+                }
+            }
+            // the desktop GL and statement programs (stand-ins) of the suite's accounting folder
+            Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING", Suite.Bin(Path.Combine("config", "accounting")));
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            WorkingSet host = new WorkingSet();
+            host.SetValue("AccountingConnection", CRESessionFactory.GetCRESession().CompanyDataFolderConnection);
+
+            using (Form window = SetupWizards.CreateWindow("GLSETUP", host))
+            {
+                window.Show();
+                Application.DoEvents();
+                Next(window, 2);
+                Controls(window).Single(c => c.Name == "AccountPrefixMaskedEditBox").Text = "01-01";
+                Next(window, 2);
+                // companies and divisions: no division is refused with the wizard's message, then one is entered
+                Control divisionsPage = Page(window, "CompanyDivisionsWindow");
+                List<string> messages = new List<string>();
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    // the message box on top is read and closed, as a user would
+                    user.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                        {
+                            messages.Add(string.Join("/", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t))));
+                            box.Close();
+                        }
+                    };
+                    user.Start();
+                    Next(window, 1);
+                }
+                Assert.Contains("Enter at least one division.", Assert.Single(messages));
+                Assert.True(divisionsPage.Visible);
+                Controls(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
+                DataTable divisions = Data(divisionsPage, "GLData").Tables["GLDivisions"];
+                DataRow division = divisions.NewRow();
+                division["PBPRFX"] = "01-01";
+                division["PBDESC"] = "Main";
+                divisions.Rows.Add(division);
+                // intercompany, the ready-made chart of accounts, its customization, then the default accounts
+                Next(window, 4);
+                Control defaultsPage = Page(window, "DefaultAccountsWindow");
+                Assert.True(File.Exists(Path.Combine(folder, "MASTER.GLM")));
+                Data(defaultsPage, "GLData").Tables["FiscalControls"].Rows[0]["REACCT"] = "01-01-3100";
+                Data(defaultsPage, "CMData").Tables["CMGLAccounts"].Rows[0]["BTTRACT"] = "01-01-1000";
+                DataRow ap = Data(defaultsPage, "APData").Tables["APGLAccounts"].Rows[0];
+                ap["GLAPPBL"] = "01-01-2000";
+                ap["GLRTPBL"] = "01-01-2100";
+                ap["GLDSC"] = "01-01-4900";
+                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
+                Application.DoEvents();
+            }
+
+            Assert.True(File.Exists(Path.Combine(folder, "FSDesigns.xml")));
+            Assert.Contains("01-01", File.ReadAllText(Path.Combine(folder, "FSPrefixGroups.xml")));
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                Assert.Equal("01-01-3100", Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "REACCT").Rows[0][0]);
+                Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBFYEND").Rows[0][0]);
+                // the ready-made chart's 8 base accounts and the suspense account, each with the division
+                Assert.Equal(9, Scan(bridge, "GLM_MASTER_BASE_ACCOUNT", "BSBASE").Rows.Count);
+                Assert.Contains("01-01-9999", Scan(bridge, "GLM_MASTER_ACCOUNT", "ACCOUNT").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            }
+        }
+
+        private static void Next(Form window, int times)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >").PerformClick();
+                Application.DoEvents();
+            }
+        }
+
+        private static Control Page(Form window, string name)
+        {
+            return Controls(window).Single(c => c.GetType().Name == name);
+        }
+
+        private static DataSet Data(Control page, string name)
+        {
+            return (DataSet)((WorkingSet)page.GetType().GetProperty("WorkingSetReferenceAsObject").GetValue(page, null)).GetValue(name);
+        }
+
+        private static DataTable Scan(DataBridge bridge, string table, string field)
+        {
+            return bridge.ExecuteScan(table, "", new Hashtable(), new Hashtable(), new System.Collections.Specialized.StringCollection { field }, new Hashtable());
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}

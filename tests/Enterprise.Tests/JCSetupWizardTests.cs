@@ -1,0 +1,153 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Business.CRE;
+using Sage.Data.CRE;
+using Sage.ELNETIA.JobCost.Public;
+using Sage.Windows.Forms.CRE.SetupCentral;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 065's JC setup sub-wizard (JCSETUP) of the setup-wizard host, on a new company with no jobs (a database of
+    /// its own: the format pages show only while the company has no jobs and cost codes).
+    /// </summary>
+    [Collection("CompanyData")]
+    public class JCSetupWizardTests
+    {
+        [Fact]
+        public void OnANewCompanyTheWizardSavesTheJobFormatAndTheReadyMadeCostCodes()
+        {
+            string folder = Suite.TempFolder();
+            string setting = "SAGE_COMPANY_DB_" + Path.GetFileName(folder).ToUpperInvariant();
+            Environment.SetEnvironmentVariable(setting, NewCompanyDatabase());
+            try
+            {
+                File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
+                CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+                AccountingConnectionInfo company = CRESessionFactory.GetCRESession().CompanyDataFolderConnection;
+                EntityService service = new EntityService(company);
+                service.ExecuteAndReturn("JC_Entity_Commands:CreateJCM", null, new string[0]);
+                using (DataBridge bridge = new DataBridge(folder))
+                {
+                    // the JC settings that the wizard reads: categories used, no GL prefix, accounts by the job
+                    int updated;
+                    bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(),
+                        new Hashtable { { "CCATUSG", (short)1 }, { "CGLPRFX", false }, { "CGLRETM", (short)1 }, { "PBLEVEL", (short)1 } }, QueryType.Update, out updated);
+                    // the company's job and cost code formats: two sections of 2 and 3
+                    foreach (short fieldCode in new short[] { 16, 18 })
+                    {
+                        for (short section = 1; section <= 2; section++)
+                        {
+                            int count;
+                            bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", string.Empty, new Hashtable(),
+                                new Hashtable { { "FCODE", fieldCode }, { "FSECT", section }, { "FLEN", (short)(section + 1) } }, QueryType.Insert, out count);
+                        }
+                    }
+                }
+                WorkingSet host = new WorkingSet();
+                host.SetValue("AccountingConnection", company);
+
+                using (Form window = SetupWizards.CreateWindow("JCSETUP", host))
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    Click(window, "Next");
+                    Find<RadioButton>(window, "_334FormatRadioBtn").Checked = true;
+                    Click(window, "Next");
+                    Find<ComboBox>(window, "ReadyMadeComboBox").SelectedIndex = 1;
+                    while (!Button(window, "Finish").Enabled)
+                    {
+                        Click(window, "Next");
+                    }
+                    Click(window, "Finish");
+                }
+
+                FormattingService formats = new FormattingService(company);
+                Assert.Equal(new[] { 3, 3, 4 }, Lengths(formats, 16));
+                Assert.Equal(new[] { 2, 4 }, Lengths(formats, 18));
+                DataSet jc = (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetStdCostCodesAndCategories", null, new[] { JCServiceConstants.DataSetName })[JCServiceConstants.DataSetName];
+                DataRow concrete = Assert.Single(jc.Tables[JCServiceConstants.StandardCostCodeTableName].Select("SPHASE = '031000'"));
+                Assert.Equal("Concrete", concrete["SPDESC"]);
+                Assert.Equal("ReadyMadeRadioButton", new ConfigurationService().DataFolderSettings.DataStore.GetValue(@"JCSetup\CostCodeOptionsFields", "CostCodeSource"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(setting, null);
+            }
+        }
+
+        /// <summary>A database of the store with every schema of the tree and no rows, as db/setup.sh makes one.</summary>
+        private static string NewCompanyDatabase()
+        {
+            NpgsqlConnectionStringBuilder store = new NpgsqlConnectionStringBuilder(DataBridge.ConnectionString(null));
+            string name = store.Database + "_jcsetup";
+            using (NpgsqlConnection connection = new NpgsqlConnection(store.ConnectionString))
+            {
+                connection.Open();
+                Execute(connection, "DROP DATABASE IF EXISTS \"" + name + "\" WITH (FORCE)");
+                Execute(connection, "CREATE DATABASE \"" + name + "\"");
+            }
+            store.Database = name;
+            using (NpgsqlConnection connection = new NpgsqlConnection(store.ConnectionString))
+            {
+                connection.Open();
+                string bin = Path.Combine(Suite.Root, "bin") + Path.DirectorySeparatorChar;
+                foreach (string schema in Directory.GetFiles(Suite.Root, "*.sql", SearchOption.AllDirectories)
+                    .Where(f => Path.GetFileName(Path.GetDirectoryName(f)) == "schema" && !f.StartsWith(bin)).OrderBy(f => f, StringComparer.Ordinal))
+                {
+                    Execute(connection, File.ReadAllText(schema));
+                }
+            }
+            return name;
+        }
+
+        private static void Execute(NpgsqlConnection connection, string text)
+        {
+            using (NpgsqlCommand command = new NpgsqlCommand(text, connection))
+            {
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static int[] Lengths(FormattingService formats, int fieldCode)
+        {
+            return formats.GetSectionsForFieldCode(fieldCode).Rows.Cast<DataRow>().Skip(1).Select(r => (int)(ushort)r["Length"]).ToArray();
+        }
+
+        private static void Click(Control window, string text)
+        {
+            Button(window, text).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static Button Button(Control window, string text)
+        {
+            return Controls(window).OfType<Button>().Single(b => b.Visible && b.Text.Replace("&", "").StartsWith(text));
+        }
+
+        private static T Find<T>(Control window, string name) where T : Control
+        {
+            return Controls(window).OfType<T>().Single(c => c.Name == name);
+        }
+
+        private static IEnumerable Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (object grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}

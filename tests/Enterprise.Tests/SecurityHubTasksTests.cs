@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,6 +55,38 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(m_reports, "AP", "Reports.mnu"), "menu");
             File.WriteAllText(Path.Combine(m_reports, "AP", "jdoe.mnu"), "menu");
 
+            Dictionary<string, bool> before = Activities();
+            try
+            {
+                SecurityUpdate();
+            }
+            finally
+            {
+                // the other tests' tasks keep their own activities, enabled as they were
+                ActivityServices services = new ActivityServices();
+                services.SessionInfo = SecurityServicesStore.Session;
+                StringCollection enable = new StringCollection();
+                StringCollection disable = new StringCollection();
+                foreach (KeyValuePair<string, bool> activity in Activities())
+                {
+                    bool disabled;
+                    if (!before.TryGetValue(activity.Key, out disabled))
+                    {
+                        services.GetActivityByName(activity.Key);
+                        services.DeleteActivity();
+                    }
+                    else if (disabled != activity.Value)
+                    {
+                        (disabled ? disable : enable).Add(activity.Key);
+                    }
+                }
+                services.BatchEnableDisableActivities(enable, false);
+                services.BatchEnableDisableActivities(disable, true);
+            }
+        }
+
+        private void SecurityUpdate()
+        {
             using (ConfigurationHubForm form = new ConfigurationHubForm(false))
             {
                 Hub hub = form.Controls.OfType<Hub>().Single();
@@ -76,9 +111,9 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AnUpgradeThatFailsStaysOnTheHubAsError()
+        public void AnUpgradeThatFailsStaysOnTheHubAsErrorAndCompletesOnceTheStoreHasItsCategories()
         {
-            // the 9.6 Update 5 activity goes into the PJ application's categories, which this store lacks
+            // the 9.6 Update 5 activity goes into the PJ application's categories, which the store lacks at first
             using (ConfigurationHubForm form = new ConfigurationHubForm(false))
             {
                 Hub hub = form.Controls.OfType<Hub>().Single();
@@ -89,7 +124,51 @@ namespace Enterprise.Tests
                 Assert.Contains("<Task Id=\"SecurityUpgrade961\" State=\"Error\" />", File.ReadAllText(Path.Combine(m_hubFolder, "ConfigurationHubStatus.xml")));
                 Assert.Equal("Error", grid.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[0].Value == "Upgrade security for version 9.6 Update 5").Cells[1].Value);
                 Assert.False(form.CheckAllTaskStatus());
+
+                string application = NewCategory("Project Management Application", null);
+                NewCategory("Project Management Field Reports", application);
+                // as the installation makes them: outside this process's security caches
+                SecurityServices.ForceCacheRefresh();
+                hub.InvokeTask("SecurityUpgrade961");
+
+                Assert.Contains("<Task Id=\"SecurityUpgrade961\" State=\"Complete\" />", File.ReadAllText(Path.Combine(m_hubFolder, "ConfigurationHubStatus.xml")));
             }
+            ActivityServices activity = new ActivityServices();
+            activity.SessionInfo = SecurityServicesStore.Session;
+            activity.GetActivityByTask(3420, "PJ");
+            Assert.True(activity.ActivityRolesRelations.AssociationExistsByName(Administrator));
+            ActivityCategoryServices category = new ActivityCategoryServices();
+            category.SessionInfo = SecurityServicesStore.Session;
+            category.GetActivityCategory(ActivityCategoryClass.GetIdFromName(category.EntityService, "Project Management Send Time to Payroll"));
+            Assert.True(category.CategoryRolesRelations.AssociationExistsByName(Administrator));
+            Assert.True(category.CategoryActivitiesRelations.AssociationExistsById(activity.CachedActivity.ActivityId));
+        }
+
+        private static Dictionary<string, bool> Activities()
+        {
+            ActivityServices services = new ActivityServices();
+            services.SessionInfo = SecurityServicesStore.Session;
+            Dictionary<string, bool> activities = new Dictionary<string, bool>();
+            foreach (DataRow row in services.GetActivities().Rows)
+            {
+                ActivityClass activity = new ActivityClass();
+                activity.LoadValues(row);
+                activities[activity.ActivityName] = activity.Disabled;
+            }
+            return activities;
+        }
+
+        private static string NewCategory(string name, string parentId)
+        {
+            ActivityCategoryServices category = new ActivityCategoryServices();
+            category.SessionInfo = SecurityServicesStore.Session;
+            category.NewActivityCategory();
+            category.CachedActivityCategory.ActivityCategoryName = name;
+            category.CachedActivityCategory.DisplayName = name;
+            category.CachedActivityCategory.Displayed = true;
+            category.CachedActivityCategory.ParentActivityCategoryId = parentId;
+            category.SaveActivityCategory();
+            return category.CachedActivityCategory.ActivityCategoryId;
         }
     }
 }

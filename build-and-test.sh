@@ -12,7 +12,8 @@ export SAGE_PG_CONNECTION="Host=localhost;Username=sage;Password=sage;Database=$
 db/setup.sh --reset "${testdb}H"
 export SAGE_SM_DSN="$testdb"
 dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly
-${DISPLAY:+env} ${DISPLAY:-xvfb-run -a} mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+runner=(xvfb-run -a); [ -z "${DISPLAY:-}" ] || runner=(env)
+"${runner[@]}" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Enterprise.Tests/bin/Debug/net48/Enterprise.Tests.dll -noshadow
 # The first commit's NUnit tests, built into their parts' assemblies. 020's tests write their agent-factory
 # file under CommonApplicationData/Sage (/usr/share under Mono), their shared configuration folder.

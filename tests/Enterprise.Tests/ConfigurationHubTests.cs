@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    // Apart from the other tests: it sets the shared configuration folder for the whole process.
+    [Collection("RunsAlone")]
     public class ConfigurationHubTests
     {
         [Fact]

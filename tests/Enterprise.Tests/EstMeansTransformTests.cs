@@ -9,8 +9,12 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 014: the converter, created by its ProgId through ComHost as the estimating program would.
+    /// 014: the converter, created by its ProgId through ComHost as the estimating program would. It runs
+    /// apart from the other tests: its progress window, on a thread of its own, closes as soon as the copy is
+    /// made, and under a loaded machine Mono's X11 driver may lose that window in between.
     /// </summary>
+    [CollectionDefinition("RunsAlone", DisableParallelization = true)]
+    [Collection("RunsAlone")]
     public class EstMeansTransformTests
     {
         private const string Ns = "http://tempuri.org/MfConversionData.xsd";

@@ -16,6 +16,8 @@ namespace Enterprise.Tests
     /// 050's security tasks in the configuration manager's hub, listed from the shipped task list
     /// on the machine named as the SQL server.
     /// </summary>
+    // Apart from the other tests: it sets the shared configuration folder for the whole process.
+    [Collection("RunsAlone")]
     public class SecurityHubTasksTests : IDisposable
     {
         private const string Administrator = "Application Administrator";

@@ -7,19 +7,24 @@ using Sage.Business.AOF;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.CRE.AccountsPayable.SetupWizard.WizardPages;
 using Sage.Windows.Forms.CRE.SetupCentral;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>061's vendor page in the AP setup wizard (APSETUP) of the setup-wizard host, on a company.</summary>
+    /// <summary>061's vendor page in the AP setup wizard (APSETUP) of the setup-wizard host, on a company: its vendors, their GL debit account and tax group drop-downs.</summary>
     [Collection("CompanyData")]
     public class APSetupWizardTests
     {
         [Fact]
-        public void VendorPageListsTheCompanysVendorsAndSavesATaxGroupOnFinish()
+        public void VendorPageListsTheCompanysVendorsAccountsAndTaxGroupsAndSavesATaxGroupOnFinish()
         {
             string vendor = CompanyData.Key("V");
             ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Acme Supply");
+            string account = CompanyData.Key("A");
+            ModuleAgentsTests.PutIn("GLM_MASTER_ACCOUNT", "ACCOUNT", account, "ATITLE", "Materials expense");
+            string taxGroup = CompanyData.Key("T");
+            ModuleAgentsTests.PutIn("TXM_MASTER_TAX_GROUP", "GROUP", taxGroup, "GDESC", "Oregon sales tax");
             CRESessionFactory.GetCRESession().CompanyDataFolder = Suite.TempFolder();
             AccountingConnectionInfo company = CRESessionFactory.GetCRESession().CompanyDataFolderConnection;
             WorkingSet host = new WorkingSet();
@@ -33,6 +38,9 @@ namespace Enterprise.Tests
                 DataSet ap = (DataSet)((WorkingSet)page.WorkingSetReferenceAsObject).GetValue("APData");
                 DataRow row = Assert.Single(ap.Tables["APVendors"].Select("VENDOR = '" + vendor + "'"));
                 Assert.Equal("Acme Supply", row["VNAME"]);
+                GridDataBoundGrid grid = Controls(page).OfType<GridDataBoundGrid>().Single();
+                Assert.Contains(account, Choices(grid, "GLDebitAccount", "ACCOUNT"));
+                Assert.Contains(taxGroup, Choices(grid, "DefaultTaxGroup", "GROUP"));
                 row["VTAXGRP"] = "OR";
                 Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
                 Application.DoEvents();
@@ -40,6 +48,17 @@ namespace Enterprise.Tests
 
             DataSet saved = (DataSet)new EntityService(company).ExecuteAndReturn("AP_Entity_Commands:GetAPVendors", null, new[] { "APData" })["APData"];
             Assert.Equal("OR", Assert.Single(saved.Tables["APVendors"].Select("VENDOR = '" + vendor + "'"))["VTAXGRP"]);
+        }
+
+        /// <summary>The values that a drop-down cell type of the grid offers.</summary>
+        private static string[] Choices(GridDataBoundGrid grid, string cellType, string valueField)
+        {
+            using (ListBox choices = new ListBox())
+            {
+                bool exclusive;
+                ((GridComboBoxCellModel)grid.Model.CellModels[cellType]).FillWithChoices(choices, null, out exclusive);
+                return ((DataTable)choices.DataSource).Rows.Cast<DataRow>().Select(r => (string)r[valueField]).ToArray();
+            }
         }
 
         private static IEnumerable Controls(Control parent)

@@ -31,6 +31,10 @@ namespace Sage.Business.CRE
         private string _returnParamNameDetail = string.Empty;
         private string _returnParamNameDetailStyleSheetId = string.Empty;
 
+        public TableChangeLogBuilderAgent()
+        {
+        }
+
         public TableChangeLogBuilderAgent(string instanceName)
         {
             InstanceName = instanceName;
@@ -95,8 +99,28 @@ namespace Sage.Business.CRE
             {
                 return;
             }
+            XmlDocument detail;
+            string summary = Build(table, out detail);
+            if (summary != null)
+            {
+                workingSet.SetValue(_returnParamName, summary);
+                workingSet.SetValue(_returnParamNameDetail, detail.OuterXml);
+                workingSet.SetValue(_returnParamNameDetailStyleSheetId, _sourceTableName);
+            }
+        }
+
+        /// <summary>The summary of the changes of the table's modified rows; empty when nothing changed.</summary>
+        public string GetAuditRowChanges(DataTable table)
+        {
+            XmlDocument detail;
+            return Build(table, out detail) ?? string.Empty;
+        }
+
+        /// <summary>The summary and the XML of the changes of the table's modified rows; null when nothing changed.</summary>
+        private string Build(DataTable table, out XmlDocument detail)
+        {
             StringBuilder summary = new StringBuilder(_description);
-            XmlDocument detail = new XmlDocument();
+            detail = new XmlDocument();
             XmlElement log = detail.CreateElement("ChangeLog");
             log.SetAttribute("Description", _description);
             log.SetAttribute("SourceTable", _sourceTableName);
@@ -131,12 +155,7 @@ namespace Sage.Business.CRE
                     summary.AppendFormat(": {0} {1} to {2}", column, before, after);
                 }
             }
-            if (log.HasChildNodes)
-            {
-                workingSet.SetValue(_returnParamName, summary.ToString());
-                workingSet.SetValue(_returnParamNameDetail, detail.OuterXml);
-                workingSet.SetValue(_returnParamNameDetailStyleSheetId, _sourceTableName);
-            }
+            return log.HasChildNodes ? summary.ToString() : null;
         }
 
         private string Heading(DataRow row)

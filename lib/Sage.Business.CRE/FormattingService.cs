@@ -30,6 +30,9 @@ namespace Sage.Business.CRE
         public const int AllButLastSection = -1;
         public const int LastSection = -2;
 
+        /// <summary>The part of a code made of its first two sections.</summary>
+        public const int FirstTwoSections = -3;
+
         private readonly IConnectionInfo _connection;
         private Dictionary<int, List<int>> _sections;
         private Dictionary<string, int> _fieldCodes;
@@ -158,6 +161,12 @@ namespace Sage.Business.CRE
             return string.Join(SectionSeparator.ToString(), parts.GetRange(first, count).ConvertAll(part => part.Trim()).ToArray());
         }
 
+        /// <summary>The whole code that a field holds as users see it (see <see cref="FormatText(string, string, string, int)"/>).</summary>
+        public string FormatText(string tableName, string fieldName, string text)
+        {
+            return FormatText(tableName, fieldName, text, WholeCode);
+        }
+
         /// <summary>
         /// A code of a field as stored: a text with "-" between its sections becomes its sections, each
         /// right-aligned in its length; any other text is returned as it is.
@@ -210,6 +219,36 @@ namespace Sage.Business.CRE
             int count;
             Part(raw.Count, section, out first, out count);
             return string.Concat(raw.GetRange(first, count).ToArray());
+        }
+
+        /// <summary>
+        /// As much of a code of a field code as the text holds, as stored: its sections (with "-" between
+        /// them, or one after the other), each right-aligned in its length, without the sections that the
+        /// text does not reach; of those, the part asked for (see <see cref="WholeCode"/>). The text
+        /// itself when the field code has no sections.
+        /// </summary>
+        public string UnformatText(int fieldCode, int section, string text)
+        {
+            List<int> sections = Sections(fieldCode);
+            if (sections.Count == 0 || string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            List<string> parts = text.IndexOf(SectionSeparator) < 0 ? RawSections(sections, text) : new List<string>(text.Split(SectionSeparator));
+            while (parts.Count > 0 && parts[parts.Count - 1].Trim().Length == 0)
+            {
+                parts.RemoveAt(parts.Count - 1);
+            }
+            List<string> raw = new List<string>();
+            for (int i = 0; i < parts.Count && i < sections.Count; i++)
+            {
+                raw.Add(parts[i].Trim().PadLeft(sections[i]));
+            }
+            int first;
+            int count;
+            Part(sections.Count, section, out first, out count);
+            first = Math.Min(first, raw.Count);
+            return string.Concat(raw.GetRange(first, Math.Min(count, raw.Count - first)).ToArray());
         }
 
         /// <summary>
@@ -309,6 +348,10 @@ namespace Sage.Business.CRE
                 case LastSection:
                     first = Math.Max(sectionCount - 1, 0);
                     count = Math.Min(sectionCount, 1);
+                    break;
+                case FirstTwoSections:
+                    first = 0;
+                    count = Math.Min(sectionCount, 2);
                     break;
                 default:
                     bool exists = section > 0 && section <= sectionCount;

@@ -3,12 +3,17 @@ using Syncfusion.Windows.Forms.Tools;
 
 namespace Sage.Windows.Forms.SyncfusionExtensions
 {
+    /// <summary>The suite's data-bound combo box, the base of its combo boxes.</summary>
+    public class ComboBoxExt : ComboBoxBaseDataBound
+    {
+    }
+
     /// <summary>
     /// The suite's combo box: a data-bound combo whose list comes from a list data provider (see
     /// ComboDropGridAgent); with AllowNull an empty entry is kept as no value, and typing completes
     /// the entry from the list when AutoCompleteEnabled is set.
     /// </summary>
-    public class ComboBoxExt1 : ComboBoxBaseDataBound
+    public class ComboBoxExt1 : ComboBoxExt
     {
         private bool _autoCompleteEnabled;
 

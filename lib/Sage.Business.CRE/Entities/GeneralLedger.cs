@@ -16,13 +16,16 @@ namespace Sage.Business.CRE.Entities.GeneralLedger
 
         /// <summary>
         /// The parts of an account code, as FormattingService takes them: the whole code, its prefix
-        /// (every section before the last) and its base account (the last section).
+        /// (every section before the last), its base account (the last section), and the prefix's first
+        /// section (A) and first two (AB).
         /// </summary>
         public static class AccountConstants
         {
             public const int Entire = FormattingService.WholeCode;
             public const int FullPrefix = FormattingService.AllButLastSection;
             public const int BaseSuffix = FormattingService.LastSection;
+            public const int PrefixA = 1;
+            public const int PrefixAB = FormattingService.FirstTwoSections;
         }
     }
 }

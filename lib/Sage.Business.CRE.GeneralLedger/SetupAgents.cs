@@ -238,8 +238,9 @@ namespace Sage.Business.CRE.GeneralLedger
     /// <summary>
     /// The GL records that the setup wizard's choices make (in the DataSet DataSetName): the company
     /// (CompanyValue, its federal ID and ABN), its division (DivisionValue, with the fiscal year end and
-    /// current month), the suspense base account (all nines) and the suspense account of the default
-    /// accounts (company-division-base), which is left in the working set as "FullSuspenseAccount".
+    /// current month), the suspense base account (all nines) and, in the GL's default accounts, the
+    /// suspense account (company-division-base, left in the working set as "FullSuspenseAccount") with
+    /// the fiscal year end and current month.
     /// </summary>
     public class InitialGLMRecordsAgent : Agent
     {
@@ -321,6 +322,8 @@ namespace Sage.Business.CRE.GeneralLedger
             {
                 DataRow row = defaults.Rows.Count > 0 ? defaults.Rows[0] : defaults.Rows.Add();
                 row["SUSPACC"] = fullSuspense;
+                row["FYEND"] = FiscalYearEnd;
+                row["CURMTH"] = CurrentMonth;
             }
             workingSet.SetValue("FullSuspenseAccount", fullSuspense);
         }

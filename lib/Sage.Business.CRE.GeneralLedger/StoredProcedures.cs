@@ -175,15 +175,15 @@ namespace Sage.Business.CRE.GeneralLedger
         [StoredProcedureTableName(FiscalControlsTable)]
         public static DataSet spGLDefaultAccounts(IDataBridge dbconnection, out int recordsaffected)
         {
-            return Scan(dbconnection, FiscalControlsTable, new string[] { "SUSPACC" }, new string[] { "SUSPACC" }, null, out recordsaffected);
+            return Scan(dbconnection, FiscalControlsTable, new string[] { "SUSPACC", "FYEND", "CURMTH" }, new string[] { "SUSPACC", "FYEND", "CURMTH" }, null, out recordsaffected);
         }
 
         [StoredProcedureCall(Call + "spGLDefaultAccounts_UPDATE "
-            + "[!String:SUSPACC:Default:@SUSPACC]")]
+            + "[!String:SUSPACC:Default:@SUSPACC], [!DateTime:FYEND:Default:@FYEND], [!Int16:CURMTH:Default:@CURMTH]")]
         [StoredProcedureTableName(FiscalControlsTable)]
-        public static DataTable spGLDefaultAccounts_UPDATE(object SUSPACC, IDataBridge dbconnection, out int recordsaffected)
+        public static DataTable spGLDefaultAccounts_UPDATE(object SUSPACC, object FYEND, object CURMTH, IDataBridge dbconnection, out int recordsaffected)
         {
-            return Write(dbconnection, FiscalControlsTable, QueryType.Update, null, null, new string[] { "SUSPACC" }, new object[] { SUSPACC }, out recordsaffected);
+            return Write(dbconnection, FiscalControlsTable, QueryType.Update, null, null, new string[] { "SUSPACC", "FYEND", "CURMTH" }, new object[] { SUSPACC, FYEND, CURMTH }, out recordsaffected);
         }
 
         [StoredProcedureCall(Call + "spGLAccountingPeriods")]

@@ -95,6 +95,7 @@ namespace Enterprise.Tests
             using (DataBridge bridge = CompanyData.Open())
             {
                 Assert.Equal("01-01-3100", Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "REACCT").Rows[0][0]);
+                Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "FYEND").Rows[0][0]);
                 Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBFYEND").Rows[0][0]);
                 // the ready-made chart's 8 base accounts and the suspense account, each with the division
                 Assert.Equal(9, Scan(bridge, "GLM_MASTER_BASE_ACCOUNT", "BSBASE").Rows.Count);

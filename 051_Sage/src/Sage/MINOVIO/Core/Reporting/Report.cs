@@ -201,7 +201,24 @@ namespace Sage.MINOVIO.Core.Reporting
 
         public void PrintOut() { throw NoEngine(); }
 
-        public bool EnsureCrystalReportUpgraded(string strReportFilename, bool bMustBeCrystalReport, ref string rstrErrorMessage, ref bool rbIsCrystalReport, bool bReportError) { throw NoEngine(); }
+        /// <summary>
+        /// The engine here takes a report as it loads it: a report (.rpt, the engine's own kind) that its
+        /// document loads needs no upgrade; one that doesn't load is refused with the reason.
+        /// </summary>
+        public bool EnsureCrystalReportUpgraded(string strReportFilename, bool bMustBeCrystalReport, ref string rstrErrorMessage, ref bool rbIsCrystalReport, bool bReportError)
+        {
+            rbIsCrystalReport = string.Equals(System.IO.Path.GetExtension(strReportFilename), ".rpt", StringComparison.OrdinalIgnoreCase);
+            try
+            {
+                Load(strReportFilename, false, bReportError);
+                return true;
+            }
+            catch (Exception exception)
+            {
+                rstrErrorMessage = exception.Message;
+                return false;
+            }
+        }
 
         public bool DoesReportNeedUpgrade(string strReportFilename) { throw NoEngine(); }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
@@ -19,6 +20,10 @@ namespace Sage.Data.CRE
     /// - "select &lt;fields or *&gt; from &lt;table&gt;[ where &lt;condition&gt;]": the engine's query dialect,
     ///   run through <see cref="IDataBridge.ExecuteScan"/>; the command's parameters are the values of
     ///   the condition's __paramX tokens (written @__paramX where the data accessor placed them).
+    /// - "insert into &lt;table&gt; values (@FIELD, ...)", "update &lt;table&gt; set @FIELD, ... where &lt;condition&gt;",
+    ///   "delete from &lt;table&gt; where &lt;condition&gt;" (<see cref="WriteCommandOfSelect"/>): the engine's insert,
+    ///   update or delete of one table; the parameters @FIELD are the fields' values, those of the
+    ///   condition's __paramX tokens its values.
     /// Results come back as a DataSet (<see cref="Execute"/>), a reader over its tables, or the count
     /// of records affected.
     /// </summary>
@@ -27,6 +32,9 @@ namespace Sage.Data.CRE
         private static readonly Regex CallPattern = new Regex(@"^\s*call\s+(?<target>.+?)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex SelectPattern = new Regex(
             @"^\s*select\s+(?<columns>.+?)\s+from\s+(?<tables>.+?)(?:\s+where\s+(?<where>.*?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex WritePattern = new Regex(
+            @"^\s*(?:(?<insert>insert\s+into)|(?<update>update)|(?<delete>delete\s+from))\s+(?<table>\w+)\s.*?(?:\s+where\s+(?<where>.*?))?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         private readonly ParameterList _parameters = new ParameterList();
         private tsDbConnection _connection;
@@ -99,13 +107,18 @@ namespace Sage.Data.CRE
                 return Call(type, method, bridge, out recordsAffected);
             }
             Match select = SelectPattern.Match(_commandText);
-            if (!select.Success)
+            Match write = WritePattern.Match(_commandText);
+            if (!select.Success && !write.Success)
             {
-                throw new InvalidOperationException("The company-data connection runs \"call ...\" and \"select ... from ...\" commands: " + _commandText);
+                throw new InvalidOperationException("The company-data connection runs \"call ...\", \"select ... from ...\" and its write commands: " + _commandText);
             }
             if (bridge == null)
             {
                 throw new InvalidOperationException("The connection is not open.");
+            }
+            if (write.Success)
+            {
+                return Write(write, bridge, out recordsAffected);
             }
             StringCollection columns = new StringCollection();
             foreach (string column in select.Groups["columns"].Value.Split(','))
@@ -170,6 +183,66 @@ namespace Sage.Data.CRE
 
         public void Dispose()
         {
+        }
+
+        /// <summary>
+        /// The command that writes a row of the state back to the table of a "select &lt;fields&gt; from
+        /// &lt;table&gt;" read (its fields, the row's values converted to the fields' types in the engine); an
+        /// updated or deleted row is matched on all the fields' original values. Null for another read.
+        /// </summary>
+        internal static string WriteCommandOfSelect(string readCommand, DataRowState state, IDataBridge bridge)
+        {
+            Match select = SelectPattern.Match(readCommand);
+            if (!select.Success || !Regex.IsMatch(select.Groups["tables"].Value, @"^\s*\w+\s*$") || select.Groups["columns"].Value.Trim() == "*")
+            {
+                return null;
+            }
+            string table = select.Groups["tables"].Value.Trim();
+            DataColumnCollection fields;
+            lock (bridge)
+            {
+                fields = bridge.ExecuteScan(table, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns;
+            }
+            List<string> values = new List<string>();
+            List<string> originals = new List<string>();
+            foreach (string column in select.Groups["columns"].Value.Split(','))
+            {
+                string field = column.Trim();
+                string type = fields.Contains(field) ? fields[field].DataType.Name : "Object";
+                values.Add(string.Format("[!{0}:{1}:Default:@{1}]", type, field));
+                originals.Add(string.Format("{1} = [!{0}:{1}:Original:@__paramOriginal{1}]", type, field));
+            }
+            string where = " where " + string.Join(" AND ", originals.ToArray());
+            switch (state)
+            {
+                case DataRowState.Added:
+                    return "insert into " + table + " values (" + string.Join(", ", values.ToArray()) + ")";
+                case DataRowState.Modified:
+                    return "update " + table + " set " + string.Join(", ", values.ToArray()) + where;
+                case DataRowState.Deleted:
+                    return "delete from " + table + where;
+                default:
+                    return null;
+            }
+        }
+
+        // Runs an insert, update or delete of one table through the engine.
+        private DataSet Write(Match write, IDataBridge bridge, out int recordsAffected)
+        {
+            Hashtable values = new Hashtable();
+            Hashtable condition = new Hashtable();
+            foreach (IDataParameter parameter in _parameters)
+            {
+                string name = parameter.ParameterName.TrimStart('@');
+                (name.StartsWith("__param", StringComparison.Ordinal) ? condition : values)[name] = parameter.Value;
+            }
+            QueryType type = write.Groups["insert"].Success ? QueryType.Insert : write.Groups["update"].Success ? QueryType.Update : QueryType.Delete;
+            string where = Regex.Replace(write.Groups["where"].Value, @"@(__param\w+)", "$1");
+            lock (bridge)
+            {
+                bridge.ExecuteNonQuery(write.Groups["table"].Value, where, condition, values, type, out recordsAffected);
+            }
+            return new DataSet();
         }
 
         /// <summary>

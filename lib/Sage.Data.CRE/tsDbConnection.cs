@@ -16,7 +16,10 @@ namespace Sage.Data.CRE
     /// its connections: records that one connection locks stay locked for every connection with the
     /// same string until they are unlocked, and are refused to the others.
     /// The rows that a procedure read are written back by the procedures of the same name with
-    /// "_INSERT", "_UPDATE" and "_DELETE", called as their StoredProcedureCall attribute says.
+    /// "_INSERT", "_UPDATE" and "_DELETE", called as their StoredProcedureCall attribute says; the rows
+    /// of a "select &lt;fields&gt; from &lt;table&gt;" read by the engine's insert, update and delete of the
+    /// read's fields in that table (values converted to the fields' types), a row matched on all its
+    /// original fields, as a procedure matches it.
     /// </summary>
     public class tsDbConnection : IDbConnection, IWriteCommandProvider
     {
@@ -148,7 +151,7 @@ namespace Sage.Data.CRE
             string method;
             if (!tsDbCommand.CallTarget(readCommand, out type, out method))
             {
-                return null;
+                return tsDbCommand.WriteCommandOfSelect(readCommand, state, _bridge);
             }
             string suffix = state == DataRowState.Added ? "_INSERT" : state == DataRowState.Modified ? "_UPDATE" : state == DataRowState.Deleted ? "_DELETE" : null;
             MethodInfo writer = suffix == null ? null : type.GetMethod(method + suffix, BindingFlags.Public | BindingFlags.Static);

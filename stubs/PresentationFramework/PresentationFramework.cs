@@ -2,10 +2,15 @@
 // through DirectX on Windows and is not served for Linux. A method that names a WPF type can't even be
 // compiled by Mono's JIT without the assembly, so this one holds the types that the suite's WPF code
 // names on the paths that run here: the message box, shown as a Windows Forms message box with the same
-// buttons, icon and answer; windows and their controls, whose markup (compiled BAML) can't be loaded
-// here, so a window's InitializeComponent stops with NotSupportedException and no WPF window is shown.
+// buttons, icon and answer; windows and their controls, whose markup (compiled BAML) can't be read here.
+// Nothing is rendered: a window whose markup names only this assembly's plain elements gets them bare, so
+// its code runs; a markup that names other elements (the suite's own pages and controls) can't be made, so
+// that window's InitializeComponent stops with NotSupportedException. No user answers a window here: only
+// a progress window, which the work it shows closes, runs its modal loop (ShowDialog); any other can't be shown.
 using System;
+using System.Reflection;
 using System.Windows.Controls;
+using System.Windows.Threading;
 
 namespace System.Windows
 {
@@ -75,12 +80,34 @@ namespace System.Windows
         }
     }
 
-    /// <summary>The application: loads the compiled markup of a component, which can't be done here.</summary>
+    /// <summary>The application: loads the compiled markup of a component.</summary>
     public class Application
     {
+        /// <summary>
+        /// The markup can't be read here: the elements that a component names (its fields of element
+        /// types) are made bare when they are all this assembly's plain elements; the markup's values and
+        /// events are not applied. A component that names other elements can't be made.
+        /// </summary>
         public static void LoadComponent(object component, Uri resourceLocator)
         {
-            throw new NotSupportedException(string.Format("WPF is not here: the markup {0} of {1} can't be loaded.", resourceLocator, component.GetType().FullName));
+            FieldInfo[] elements;
+            try
+            {
+                elements = Array.FindAll(component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly),
+                    field => typeof(UIElement).IsAssignableFrom(field.FieldType));
+            }
+            catch (TypeLoadException)
+            {
+                elements = null;
+            }
+            if (elements == null || Array.Exists(elements, field => field.FieldType.Assembly != typeof(Application).Assembly))
+            {
+                throw new NotSupportedException(string.Format("WPF is not here: the markup {0} of {1} can't be loaded.", resourceLocator, component.GetType().FullName));
+            }
+            foreach (FieldInfo field in elements)
+            {
+                field.SetValue(component, Activator.CreateInstance(field.FieldType));
+            }
         }
     }
 
@@ -93,13 +120,36 @@ namespace System.Windows
     {
         public bool? DialogResult { get; set; }
 
+        private DispatcherFrame _modalLoop;
+
+        public Window()
+        {
+            // the window belongs to the dispatcher of the thread that makes it (Mono's finds only one that is made)
+            _ = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+        }
+
+        /// <summary>
+        /// Nothing is shown, and no user answers a window here. A progress window (one that names a progress
+        /// bar) is closed by the work it shows: its modal loop runs the work queued to its dispatcher until then.
+        /// Any other window waits on its user, so it can't be shown.
+        /// </summary>
         public bool? ShowDialog()
         {
-            throw new NotSupportedException("WPF is not here: no window can be shown.");
+            if (!Array.Exists(GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), field => field.FieldType == typeof(ProgressBar)))
+            {
+                throw new NotSupportedException("WPF is not here: no window can be shown.");
+            }
+            _modalLoop = new DispatcherFrame();
+            Dispatcher.PushFrame(_modalLoop);
+            return DialogResult;
         }
 
         public void Close()
         {
+            if (_modalLoop != null)
+            {
+                _modalLoop.Continue = false;
+            }
         }
     }
 }
@@ -120,6 +170,7 @@ namespace System.Windows.Controls
 
     public class TextBlock : FrameworkElement
     {
+        public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(TextBlock));
     }
 
     public class Button : Control
@@ -160,6 +211,8 @@ namespace System.Windows.Controls.Primitives
     public class RangeBase : Control
     {
         public double Minimum { get; set; }
+
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(double), typeof(RangeBase), new PropertyMetadata(0.0));
 
         public double Maximum { get; set; }
 

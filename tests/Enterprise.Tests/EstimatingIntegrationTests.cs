@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Sage.Business.Security;
 using Sage.Data.CRE;
 using Xunit;
@@ -51,6 +53,11 @@ namespace Enterprise.Tests
             ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Library", "JSTATUS", (short)1);
             ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_COST_CODE", "SPHASE", CostCode, "SPDESC", "Footings", "SPUDESC", "CY");
             ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", Category, "SCDESC", "Labor");
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "CCATUSG", (short)0 }, { "IMPCUD", false } }, QueryType.Update, out count);
+            }
         }
 
         // The activity becomes the task's (its alternate id); the other tests' tasks keep theirs alone.
@@ -76,16 +83,18 @@ namespace Enterprise.Tests
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Suite.Bin("EstimatingHost.exe") + "\" " + user + " " + Password + " \"" + Company + "\" \"" + Folder + "\" " + string.Join(" ", steps));
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
             info.EnvironmentVariables["SAGE_COMPANY_FOLDER"] = Folder;
             info.EnvironmentVariables["TSPATH_ACCOUNTING_GLOBAL"] = Global;
             using (Process process = Process.Start(info))
             {
+                System.Threading.Tasks.Task<string> errors = process.StandardError.ReadToEndAsync();
                 // a message box of the extension is answered with its default button, as a user would
                 while (!process.WaitForExit(3000))
                 {
                     Process.Start("xdotool", "key Return").WaitForExit();
                 }
-                string output = process.StandardOutput.ReadToEnd();
+                string output = process.StandardOutput.ReadToEnd() + errors.Result;
                 ok = process.ExitCode == 0;
                 return output;
             }
@@ -103,6 +112,25 @@ namespace Enterprise.Tests
             string clerk = Estimating(Clerk, out ok, "logon", "--", "start", Job, "Library");
             Assert.Contains("logon: SecurityChecked = True", clerk);
             Assert.Contains("start: StartExport = False", clerk);
+        }
+
+        // The export runs behind its progress window: the good estimate passes the validation, its standard cost
+        // code is added to the job, and it goes to the transaction service, which refuses the extension's
+        // transaction-service ID (it can't be verified here).
+        [Fact]
+        public void AGoodEstimatesCostCodeIsAddedToTheJobTheTransactionServiceRefusesItsId()
+        {
+            bool ok;
+            string export = Estimating(Estimator, out ok, "logon", "--", "export", Job, "Library", CostCode + "/" + Category + "/10/5000");
+
+            Assert.False(ok, export);
+            Assert.Contains("logon: SecurityChecked = True", export);
+            Assert.Contains("The transaction-service ID \"TRANSACTION-SERVICE-ID-PLACEHOLDER\" can't be verified", export);
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                DataTable costCodes = bridge.ExecuteScan("JCM_MASTER_COST_CODE", "PJOB = __paramJob", new Hashtable { { "__paramJob", Job } }, new Hashtable(), null, null);
+                Assert.Equal(CostCode + " Footings", string.Join(";", costCodes.Rows.Cast<DataRow>().Select(row => row["PHASE"] + " " + row["PDESC"])));
+            }
         }
 
         [Fact]

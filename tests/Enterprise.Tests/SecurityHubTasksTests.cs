@@ -28,6 +28,7 @@ namespace Enterprise.Tests
             m_hubFolder = Path.Combine(sharedConfig, "CRE", "ConfigurationWizard");
             Directory.CreateDirectory(m_hubFolder);
             File.Copy(Suite.Bin(Path.Combine("config", "CRE", "ConfigurationWizard", "ConfigurationHubTasks.xml")), Path.Combine(m_hubFolder, "ConfigurationHubTasks.xml"));
+            File.Copy(Suite.Bin(Path.Combine("config", "Sage.Data.AOF.config")), Path.Combine(sharedConfig, "Sage.Data.AOF.config"));
             Environment.SetEnvironmentVariable("SAGE_SHARED_CONFIG", sharedConfig);
             Environment.SetEnvironmentVariable("SAGE_SQL_SERVER_LOCATION", Environment.MachineName);
             Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING_REPORTS", m_reports);

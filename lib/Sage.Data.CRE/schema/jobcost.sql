@@ -12,6 +12,7 @@ CREATE TABLE "JCM_MASTER_CATEGORY" (
     "CDESC" text,
     "CCTYPE" smallint,
     "CCSTACC" text,
+    "CUDESC" text,
     "CTAXEX" text,
     "CTEST" double precision,
     "CSTATUS" smallint

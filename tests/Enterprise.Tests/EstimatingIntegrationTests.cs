@@ -133,6 +133,22 @@ namespace Enterprise.Tests
             }
         }
 
+        // A job that is not there is added when the user answers yes (the default button), its fields zero.
+        [Fact]
+        public void AnEstimatesJobThatIsNotThereIsAddedOnTheUsersYes()
+        {
+            string job = CompanyData.Key("N");
+            bool ok;
+            string export = Estimating(Estimator, out ok, "logon", "--", "export", job, "Annex", CostCode + "/" + Category + "/5/700");
+
+            Assert.Contains("can't be verified", export);
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                DataTable jobs = bridge.ExecuteScan("JCM_MASTER_JOB", "JOB = __paramJob", new Hashtable { { "__paramJob", job } }, new Hashtable(), null, null);
+                Assert.Equal("Annex 0", string.Join(";", jobs.Rows.Cast<DataRow>().Select(row => row["JDESC"] + " " + row["JCAGRP"])));
+            }
+        }
+
         [Fact]
         public void TheListsHoldTheCompanysJobsCostCodesAndCategories()
         {

@@ -168,7 +168,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Runs the screen's call while a timer does each step, in turn, on the dialog on top.</summary>
-        private static bool User(Func<bool> screen, params Func<Form, bool>[] steps)
+        internal static bool User(Func<bool> screen, params Func<Form, bool>[] steps)
         {
             int step = 0;
             using (Timer user = new Timer { Interval = 200 })
@@ -188,17 +188,17 @@ namespace Enterprise.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        private static void SetText(object control, string text)
+        internal static void SetText(object control, string text)
         {
             control.GetType().GetProperty("Text", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).SetValue(control, text, null);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Resources;
 using Sage.AOF;
 using Sage.Business.AOF;
@@ -43,8 +44,14 @@ namespace Enterprise.Tests
             {
                 setup.CreateActivity(activity);
             }
-            NewRole(AdminRole, UserServices.AddDeleteActivityName, UserServices.UpdateActivityName, RoleServices.AddDeleteActivityName,
-                RoleServices.AddRemoveUserAssociationActivityName, RoleServices.AddRemoveActivityAssociationActivityName);
+            // The security administration screen's own activities: its administrators' alone.
+            string[] administration = { "View Security Setup", "View Security Activity", "Edit Log Settings" };
+            foreach (string activity in administration)
+            {
+                setup.CreateActivity(activity);
+            }
+            NewRole(AdminRole, new[] { UserServices.AddDeleteActivityName, UserServices.UpdateActivityName, RoleServices.AddDeleteActivityName,
+                RoleServices.AddRemoveUserAssociationActivityName, RoleServices.AddRemoveActivityAssociationActivityName }.Concat(administration).ToArray());
             NewUser(Admin, AdminPassword, false, AdminRole);
         }
 
@@ -69,6 +76,17 @@ namespace Enterprise.Tests
                 roles.RoleActivitiesRelations.AddAssociationByName(activity);
             }
             roles.SaveRole();
+        }
+
+        /// <summary>An activity as the role dialog's tree lists it: in an activity category of its own.</summary>
+        public static void NewCategorizedActivity(string name)
+        {
+            ActivityServices activities = new ActivityServices();
+            activities.SessionInfo = Session;
+            activities.NewActivity();
+            activities.CachedActivity.ActivityName = name;
+            activities.CachedActivity.DisplayName = name;
+            activities.SaveActivity(string.Empty, string.Empty);
         }
 
         public static void NewUser(string name, string password, bool forceChange, params string[] roles)

@@ -137,6 +137,18 @@ namespace Sage.UI.AppShell
         /// arguments (the assembly file, then the class name), and runs the shell until its frame is
         /// closed. A task policy of that name is applied instead (its description is written out).
         /// </summary>
+        /// <summary>
+        /// Signs the user in as the desktop does before it opens a window: the product's log-on (COM class
+        /// Sage.MINOVIO.ActivitySecurity.WinForms.Logon.v1 in Sage.MINOVIO.ActivitySecurity.WinForms.dll beside the shell),
+        /// which asks only while security is enforced. False when the user cancels.
+        /// </summary>
+        private static bool LogOn()
+        {
+            Type logon = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sage.MINOVIO.ActivitySecurity.WinForms.dll"))
+                .GetType("Sage.Windows.Forms.ActivitySecurity.MINOVIO.ComCallableWrappers.LogonWrapper", true);
+            return (bool)logon.GetInterface("ILogon").GetMethod("Logon").Invoke(Activator.CreateInstance(logon), new object[] { IntPtr.Zero });
+        }
+
         [STAThread]
         public static int Main(string[] args)
         {
@@ -152,6 +164,10 @@ namespace Sage.UI.AppShell
             {
                 new AppShell().AddTaskPolicy((BasicPolicy)Activator.CreateInstance(type));
                 return 0;
+            }
+            if (!LogOn())
+            {
+                return 1;
             }
             FormContentWindow window = (FormContentWindow)Activator.CreateInstance(type);
             Application.Run(new AppShell().OpenContentWindow(window));

@@ -21,3 +21,13 @@ INSERT INTO datamaintenance VALUES ('LogViewer', 'Log', 'LogViewer', 'LogViewer'
 INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAssembly", "ComponentType") VALUES
     ('LogViewer', 'View', 'Sage.Logging.UI.dll', 'Sage.Logging.UI.ActionView'),
     ('LogViewer', 'Settings', 'Sage.Logging.UI.dll', 'Sage.Logging.UI.ActionSettings');
+
+-- The security administration's activity tabs (043, 050): the users with their Enable/Disable actions,
+-- and the task activities with theirs.
+INSERT INTO datamaintenance VALUES ('UserActivityDMC', 'SecurityUser', 'GetUsers', NULL);
+INSERT INTO datamaintenance VALUES ('TaskActivityDMC', 'SecurityActivity', 'GetActivities', NULL);
+INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAssembly", "ComponentType") VALUES
+    ('UserActivityDMC', 'Enable', 'Sage.LS1.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.EnableAction'),
+    ('UserActivityDMC', 'Disable', 'Sage.LS1.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.DisableAction'),
+    ('TaskActivityDMC', 'Enable', 'Sage.MINOVIO.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.MINOVIO.EnableTaskAction'),
+    ('TaskActivityDMC', 'Disable', 'Sage.MINOVIO.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.MINOVIO.DisableTaskAction');

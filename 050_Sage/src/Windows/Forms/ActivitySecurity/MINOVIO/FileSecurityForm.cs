@@ -38,6 +38,7 @@ using Sage.UI.Help;
 namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 {
     using SecurityConstants = Sage.ActivitySecurity.MINOVIO.SecurityConstants;
+    using SessionHelper = Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal.SessionHelper;
 
     /// <summary>
     /// FileSecurityForm

@@ -85,7 +85,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 			//
 			this.InitializeComponent();
 			// The service is created before the user query below, which depends on it.
-			_entityService = EntityServiceFactory.Create(Sage.MINOVIO.Security.Upgrade.SessionHelper.RetrieveSession());
+			_entityService = EntityServiceFactory.Create(Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal.SessionHelper.RetrieveSession());
 
 			DataSet users = _entityService.GetEntity(UserClass.EntityName, "GetUsersWithAdminData");
 			_users = users.Tables[0];

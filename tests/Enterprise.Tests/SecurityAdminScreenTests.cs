@@ -71,8 +71,7 @@ namespace Enterprise.Tests
                     return Press(form, "_saveButton");
                 },
                 form => Answer(form, DialogResult.OK),
-                form => Close(form),
-                form => Answer(form, DialogResult.No));
+                form => Close(form));
 
             bool signedIn;
             UserServices lead = SecurityServicesStore.SignIn("lead-estimator", "L3ad!estimates", out signedIn);
@@ -190,6 +189,7 @@ namespace Enterprise.Tests
             Form frame = new AppShell().OpenContentWindow(new MINOVIOSecurityAdminContentWindow());
             Control admin = SecurityScreensTests.All(frame).First(c => c.Name == "securityAdminControl");
             int step = -1;
+            System.Diagnostics.Stopwatch time = System.Diagnostics.Stopwatch.StartNew();
             using (Timer user = new Timer { Interval = 300 })
             {
                 user.Tick += delegate
@@ -201,9 +201,24 @@ namespace Enterprise.Tests
                         return;
                     }
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (step < steps.Length && top != null && steps[step](top))
+                    if (time.Elapsed > TimeSpan.FromMinutes(1))
+                    {
+                        // Stuck: the dialogs go, so that the failure shows.
+                        user.Stop();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
+                        {
+                            form.Close();
+                        }
+                        frame.BeginInvoke((Action)frame.Close);
+                    }
+                    else if (step < steps.Length && top != null && steps[step](top))
                     {
                         step++;
+                    }
+                    else if (step == steps.Length && top != null && top.GetType().Name == "MessageBoxForm")
+                    {
+                        // Closing a setup dialog may ask whether to save what is already saved: No.
+                        Answer(top, DialogResult.No);
                     }
                     else if (step == steps.Length && top == null && s_linkDone)
                     {

@@ -12,10 +12,17 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    /// <summary>Tests that change process-wide settings (the shared configuration folder) run alone.</summary>
+    [CollectionDefinition("ProcessSettings", DisableParallelization = true)]
+    public class ProcessSettingsCollection
+    {
+    }
+
     /// <summary>
     /// 050's security tasks in the configuration manager's hub, listed from the shipped task list
     /// on the machine named as the SQL server.
     /// </summary>
+    [Collection("ProcessSettings")]
     public class SecurityHubTasksTests : IDisposable
     {
         private const string Administrator = "Application Administrator";

@@ -22,9 +22,10 @@ INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAsse
     ('LogViewer', 'View', 'Sage.Logging.UI.dll', 'Sage.Logging.UI.ActionView'),
     ('LogViewer', 'Settings', 'Sage.Logging.UI.dll', 'Sage.Logging.UI.ActionSettings');
 
--- The security administration's activity tabs (043, 050): the users with their Enable/Disable actions,
+-- The security administration's activity tabs (043, 050): the users (name, description, disabled, locked; the
+-- actions read "User Name") with their Enable/Disable actions,
 -- and the task activities with theirs.
-INSERT INTO datamaintenance VALUES ('UserActivityDMC', 'SecurityUser', 'GetUsers', NULL);
+INSERT INTO datamaintenance VALUES ('UserActivityDMC', 'SecurityUser', 'GetUserActivity', NULL);
 INSERT INTO datamaintenance VALUES ('TaskActivityDMC', 'SecurityActivity', 'GetActivities', NULL);
 INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAssembly", "ComponentType") VALUES
     ('UserActivityDMC', 'Enable', 'Sage.LS1.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.EnableAction'),

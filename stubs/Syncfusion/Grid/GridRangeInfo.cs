@@ -127,7 +127,18 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public override int GetHashCode() { return ((int)RangeType * 397) ^ (Top * 31 + Left) ^ (Bottom * 17 + Right); }
 
-        public override string ToString() { return string.Format("{0} R{1}C{2}:R{3}C{4}", RangeType, Top, Left, Bottom, Right); }
+        /// <summary>The range as Syncfusion writes it: "R3", "R3:R5" (rows), "C2", "C2:C4" (columns), "R1C2", "R1C2:R3C4" (cells), "Table", "Empty".</summary>
+        public override string ToString()
+        {
+            switch (RangeType)
+            {
+                case GridRangeInfoType.Rows: return Top == Bottom ? "R" + Top : "R" + Top + ":R" + Bottom;
+                case GridRangeInfoType.Cols: return Left == Right ? "C" + Left : "C" + Left + ":C" + Right;
+                case GridRangeInfoType.Cells:
+                    return Top == Bottom && Left == Right ? string.Format("R{0}C{1}", Top, Left) : string.Format("R{0}C{1}:R{2}C{3}", Top, Left, Bottom, Right);
+                default: return RangeType.ToString();
+            }
+        }
     }
 
     /// <summary>An ordered list of ranges; the active range is the one added last unless set.</summary>

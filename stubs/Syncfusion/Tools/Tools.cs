@@ -89,8 +89,11 @@ namespace Syncfusion.Windows.Forms.Tools
     public enum CurrencyClipModes { ExcludeFormatting, IncludeFormatting }
 
     /// <summary>A text box for amounts, shown in the currency format on leaving.</summary>
-    public class CurrencyTextBox : NumericTextBox
+    public class CurrencyTextBox : NumericTextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public int CurrencyDecimalDigits { get; set; } = NumberFormatInfo.CurrentInfo.CurrencyDecimalDigits;
         public string CurrencyGroupSeparator { get; set; } = NumberFormatInfo.CurrentInfo.CurrencyGroupSeparator;
         public decimal MinValue { get; set; } = decimal.MinValue;
@@ -161,7 +164,30 @@ namespace Syncfusion.Windows.Forms.Tools
     /// <summary>How a combo box of the tools draws its frame.</summary>
     public enum ComboFlatStyle { Flat, Popup, Standard, System }
 
-    public class ComboBoxBase : ComboBox, System.ComponentModel.ISupportInitialize
+    /// <summary>
+    /// The drop-down combo base: its TextBox is the combo's own text (reading and writing it reads and
+    /// writes the combo's Text).
+    /// </summary>
+    public class ComboDropDown : ComboBox
+    {
+        public ComboDropDown()
+        {
+            TextBox = new OwnerTextBox(this);
+        }
+
+        public TextBox TextBox { get; }
+
+        private sealed class OwnerTextBox : TextBox
+        {
+            private readonly ComboBox _owner;
+
+            public OwnerTextBox(ComboBox owner) { _owner = owner; }
+
+            public override string Text { get { return _owner.Text; } set { _owner.Text = value; } }
+        }
+    }
+
+    public class ComboBoxBase : ComboDropDown, System.ComponentModel.ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }

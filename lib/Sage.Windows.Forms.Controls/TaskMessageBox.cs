@@ -78,6 +78,14 @@ namespace Sage.Windows.Forms.Controls
         /// </summary>
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, TaskMessageBoxOptions options, string details, string tip)
         {
+            return Show(text, caption, buttons, icon, options, details, tip, null);
+        }
+
+        /// <summary>
+        /// Shows the box; the tip, when given, stands below the details, as a link to the handler when one is given.
+        /// </summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, TaskMessageBoxOptions options, string details, string tip, EventHandler tipClicked)
+        {
             using (Form form = new Form())
             {
                 form.Text = caption;
@@ -115,7 +123,11 @@ namespace Sage.Windows.Forms.Controls
 
                 if (!string.IsNullOrEmpty(tip))
                 {
-                    Label tipLabel = new Label();
+                    Label tipLabel = tipClicked == null ? new Label() : new LinkLabel();
+                    if (tipClicked != null)
+                    {
+                        ((LinkLabel)tipLabel).LinkClicked += delegate(object sender, LinkLabelLinkClickedEventArgs e) { tipClicked(sender, e); };
+                    }
                     tipLabel.AutoSize = true;
                     tipLabel.MaximumSize = new Size(400, 0);
                     tipLabel.Text = tip;

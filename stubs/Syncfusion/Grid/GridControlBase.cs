@@ -519,7 +519,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The grid's current cell.</summary>
-    public class GridCurrentCell
+    public partial class GridCurrentCell
     {
         private readonly GridControlBase _grid;
         private int _row = -1, _col = -1;

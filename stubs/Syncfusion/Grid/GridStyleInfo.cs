@@ -13,7 +13,7 @@ namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridHorizontalAlignment { Left, Center, Right }
     public enum GridVerticalAlignment { Top, Middle, Bottom }
-    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete }
+    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete, DropDownList = Exclusive }
     public enum GridShowButtons { Show, ShowCurrentRow, ShowCurrentCell, Hide }
     public enum GridCellAppearance { Raised, Sunken, Flat }
     public enum GridBorderStyle { None, Solid, Dash, Dot, DashDot, DashDotDot, Empty }
@@ -111,6 +111,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Clickable { get { return Get("Clickable", true); } set { Set("Clickable", value); } }
         public int MaxLength { get { return Get("MaxLength", 0); } set { Set("MaxLength", value); } }
         public bool WrapText { get { return Get("WrapText", true); } set { Set("WrapText", value); } }
+        public bool VerticalScrollbar { get { return Get("VerticalScrollbar", false); } set { Set("VerticalScrollbar", value); } }
         public StringTrimming Trimming { get { return Get("Trimming", StringTrimming.None); } set { Set("Trimming", value); } }
         public GridHorizontalAlignment HorizontalAlignment { get { return Get("HorizontalAlignment", GridHorizontalAlignment.Left); } set { Set("HorizontalAlignment", value); } }
         public GridVerticalAlignment VerticalAlignment { get { return Get("VerticalAlignment", GridVerticalAlignment.Top); } set { Set("VerticalAlignment", value); } }

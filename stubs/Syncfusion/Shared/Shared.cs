@@ -16,7 +16,7 @@ namespace Syncfusion.Drawing
         public Color BackColor { get; }
     }
 
-    public enum GradientStyle { None, Vertical, Horizontal, PathRectangle }
+    public enum GradientStyle { None, Vertical, Horizontal, PathRectangle, BackwardDiagonal }
 
     /// <summary>Hands out a Graphics to measure text with.</summary>
     public interface IGraphicsProvider

@@ -16,7 +16,7 @@ namespace Syncfusion.Windows.Forms
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>Which keys empty a date picker.</summary>
-    public enum NullModeKeyReset { Default, BackSpaceDelete, Delete, BackSpace, FirstDigit }
+    public enum NullModeKeyReset { Default, BackSpaceDelete, Delete, BackSpace, FirstDigit, Backspace = BackSpace }
 
     /// <summary>The settings of a date picker's drop-down calendar; the stand-in keeps them.</summary>
     public class MonthCalendarAdv : Control, ISupportInitialize
@@ -26,6 +26,8 @@ namespace Syncfusion.Windows.Forms.Tools
             NoneButton = new Button();
             TodayButton = new Button();
         }
+
+        public bool ThemedEnabledGrid { get; set; }
 
         public bool AllowMultipleSelection { get; set; }
         public CultureInfo Culture { get; set; }
@@ -62,6 +64,9 @@ namespace Syncfusion.Windows.Forms.Tools
         private string _customFormat;
         private bool _showingNull;
         private bool _droppedDown;
+
+        public bool ThemesEnabled { get; set; }
+        public bool ThemedChildControls { get; set; }
 
         public DateTimePickerAdv()
         {

@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Sage.Data.CRE;
+using Sage.ELNETIA.FieldReportsBusiness;
+using Sage.ELNETIA.FieldReportsForms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 029's screens as the launcher opens them: the list of a job's reports, a new report window whose weather, labour and
+    /// journal lines are saved with its Save button, and the report opened again from the list.
+    /// </summary>
+    [Collection("CompanyData")]
+    public class FieldReportScreensTests
+    {
+        [Fact]
+        public void NewReportsLinesAreSavedAndShowWhenTheReportIsOpenedAgainFromTheList()
+        {
+            string folder = Suite.TempFolder();
+            foreach (string file in new[] { "MASTER.PJM", "MASTER.JCM", "MASTER.PRM", "NEW.JCT", "CURRENT.JCT" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            string job = CompanyData.Key("FS");
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)2);
+
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = new FRList())
+            {
+                Assert.True(list.CheckFiles());
+                list.Show();
+                Application.DoEvents();
+                ((ComboBox)list.Controls["jobComboBox"]).SelectedValue = job;
+                ((Button)list.Controls["newButton"]).PerformClick();
+                Application.DoEvents();
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                DataSet lines = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                report.dataManager.ParentRow[Constants.FieldReport.Job] = job;
+                Add(lines, Constants.FieldReportWeatherSiteCondition.TableName, Constants.FieldReportWeatherSiteCondition.Weather, "Rain");
+                Add(lines, Constants.FieldReportLabor.TableName, Constants.FieldReportLabor.Trade, "Carpenter");
+                Add(lines, Constants.FieldReportJournalEntry.TableName, Constants.FieldReportJournalEntry.Entry, "Forms set on level 2");
+                ToolStrip toolbar = (ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single();
+                toolbar.Items["saveToolStripButton"].PerformClick();
+                Application.DoEvents();
+                report.Close();
+                Application.DoEvents();
+
+                DataGridView reports = (DataGridView)list.Controls["reportsGridView"];
+                Assert.Equal(1, reports.Rows.Count);
+                reports.CurrentCell = reports.Rows[0].Cells[0];
+                ((Button)list.Controls["openButton"]).PerformClick();
+                Application.DoEvents();
+                FRMain opened = Application.OpenForms.OfType<FRMain>().Single();
+                DataSet saved = (DataSet)opened.dataManager.taskSession.GetValue(Constants.DataSetName);
+                Assert.Equal("Rain", saved.Tables[Constants.FieldReportWeatherSiteCondition.TableName].Rows[0][Constants.FieldReportWeatherSiteCondition.Weather]);
+                Assert.Equal("Carpenter", saved.Tables[Constants.FieldReportLabor.TableName].Rows[0][Constants.FieldReportLabor.Trade]);
+                Assert.Equal("Forms set on level 2", saved.Tables[Constants.FieldReportJournalEntry.TableName].Rows[0][Constants.FieldReportJournalEntry.Entry]);
+                opened.Close();
+                list.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers No to the closing windows' question whether to save: the stand-in grid's row for new lines counts as a change.
+        /// </summary>
+        private sealed class NoToQuestions : IDisposable
+        {
+            private readonly Timer _timer = new Timer();
+
+            public NoToQuestions()
+            {
+                _timer.Interval = 200;
+                _timer.Tick += delegate
+                {
+                    Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                    Button no = question == null ? null : question.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "No");
+                    if (no != null)
+                    {
+                        no.PerformClick();
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose()
+            {
+                _timer.Dispose();
+            }
+        }
+
+        private static void Add(DataSet lines, string table, string column, string value)
+        {
+            DataRow line = lines.Tables[table].NewRow();
+            line[column] = value;
+            lines.Tables[table].Rows.Add(line);
+        }
+    }
+}

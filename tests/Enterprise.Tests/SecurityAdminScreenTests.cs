@@ -14,6 +14,8 @@ namespace Enterprise.Tests
     /// 050's security administration screen through the app shell, on the security store of
     /// <see cref="SecurityServicesStore"/>: a timer plays the administrator on the screen and its dialogs.
     /// </summary>
+    // Apart from the other tests: it signs the session in as the administrator and answers the dialogs on top of all open forms.
+    [Collection("RunsAlone")]
     public class SecurityAdminScreenTests
     {
         /// <summary>Whether what the link opened is over (its dialog closed and the link's handler returned).</summary>

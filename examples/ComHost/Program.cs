@@ -37,13 +37,27 @@ namespace ComHost
             DateTime settled = DateTime.Now.AddSeconds(5);
             while (DateTime.Now < settled)
             {
-                if (System.Windows.Forms.Application.OpenForms.Count > 0)
+                if (OpenWindowShown())
                 {
                     settled = DateTime.Now.AddSeconds(5);
                 }
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+        }
+
+        // A window that a call showed as a dialog and that was closed stays among the open forms (hidden) until it
+        // is disposed: only a window still shown keeps the loop.
+        private static bool OpenWindowShown()
+        {
+            foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+            {
+                if (form.Visible)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private static int Main(string[] args)

@@ -1,16 +1,19 @@
 using System;
 using System.Collections;
 using System.Data;
+using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.CRE;
 using Sage.ELNETIA.JobCost.Public;
+using Sage.Windows.Forms.CRE.JobCost.JobCentral;
 using Xunit;
 
 namespace Enterprise.Tests
 {
     /// <summary>
     /// Job Central's job, through the entity commands its data manager runs: the job locked and read, a change saved,
-    /// the next read, and a second Job Central's lock of the open job (another user's connection).
+    /// the next read, and a second Job Central's lock of the open job (another user's connection); a required entry
+    /// left empty refused by its page.
     /// </summary>
     [Collection("CompanyData")]
     public class JobCentralTests
@@ -43,6 +46,23 @@ namespace Enterprise.Tests
             Exception refused = Assert.ThrowsAny<Exception>(() => second.ExecuteAndReturn("JC_Entity_Commands:LockJob", job, new[] { JCServiceConstants.JobTableName }));
             Assert.Contains("Record in use: JCM_MASTER_JOB " + Job, refused.ToString());
             open.ExecuteAndReturn("JC_Entity_Commands:UnlockJob", new[] { JCServiceConstants.JobTableName });
+        }
+
+        [Fact]
+        public void AJobWithAContractAndNoContractItemIsRefusedWithTheSchedulePagesMessage()
+        {
+            DataSet contract = new DataSet("CNData");
+            contract.Tables.Add("CNC_ACTIVE_CONTRACT").Columns.Add("CCC");
+            contract.Tables[0].Rows.Add(CompanyData.Key("C"));
+            contract.Tables.Add("CNC_ACTIVE_CONTRACT_ITEM").Columns.Add("CCC");
+            WorkingSet ws = new WorkingSet();
+            ws.SetValue("CNData", contract);
+            string refusal = null;
+            using (JobCostComClassesTests.AnswerMessage(text => refusal = text))
+            {
+                Assert.False(new ScheduleOfValuesWindow(ws).OnElementFinalDeactivate());
+            }
+            Assert.Equal("You have left a required field empty.  At least one contract item is required.", refusal);
         }
 
         private DataSet Read(EntityService service)

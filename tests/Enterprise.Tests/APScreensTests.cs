@@ -1,0 +1,284 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Sage.Business.CRE.AccountsPayable;
+using Sage.Business.Security;
+using Sage.Data.CRE;
+using Sage.Windows.Forms.CRE.AccountsPayable;
+using Sage.Windows.Forms.CRE.AccountsPayable.SessionManager;
+using Xunit;
+using TaskID = Sage.Business.CRE.AccountsPayable.TaskIdentity.TaskID;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 060's AP screens as the desktop opens them through their COM classes, on a company folder of the
+    /// session (AP, JC and CM master files, AP and JC installed) whose records are in the test database.
+    /// </summary>
+    [Collection("CompanyData")]
+    public class APScreensTests
+    {
+        private const string EditLienWaivers = "AP > Allow Subcontractor Compliance Edit Lien Waivers";
+
+        private readonly string Folder = Suite.TempFolder();
+        private readonly string Vendor = CompanyData.Key("V");
+        private readonly string Job = CompanyData.Key("J");
+        private readonly string Commitment = CompanyData.Key("C");
+        private readonly double Id = new Random().Next(100000, 900000);
+
+        public APScreensTests()
+        {
+            foreach (string file in new[] { "MASTER.APM", "MASTER.JCM", "MASTER.CMM" })
+            {
+                File.WriteAllText(Path.Combine(Folder, file), string.Empty);
+            }
+            File.WriteAllText(Path.Combine(Folder, "DataFolderConfiguration.xml"),
+                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            PutIn("APM_MASTER_VENDOR", "VENDOR", Vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
+        }
+
+        [Fact]
+        public void VendorMiscWindowListsTheVendorsItemsAndSavesTheOneReceived()
+        {
+            PutIn("APM_MASTER_VENDOR_MISC", "VMVENDOR", Vendor, "VMID", Id, "VMCOMPLIANCETYPE", "Bond", "VMREQUIRED", true);
+
+            using (VendorMiscComplianceForm window = new VendorMiscComplianceForm())
+            {
+                Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, Vendor));
+                window.Show();
+                Application.DoEvents();
+                VendorMiscDataGridView grid = Controls(window).OfType<VendorMiscDataGridView>().Single();
+                DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal("Bond", row.Cells["ComplianceType"].Value);
+                row.Selected = true;
+                Button(window, "Receive Selected").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("Unreceive Selected", Button(window, "Unreceive Selected").Text.Replace("&", ""));
+                window.Close();
+            }
+
+            Assert.Equal(true, Value("APM_MASTER_VENDOR_MISC", "VMRECEIVED", "VMVENDOR", Vendor));
+            Assert.Equal(DateTime.Today, Value("APM_MASTER_VENDOR_MISC", "VMDATERECEIVED", "VMVENDOR", Vendor));
+        }
+
+        [Fact]
+        public void SubcontractorComplianceListsTheVendorsLienWaiversOnTheJobAndSavesOneReceived()
+        {
+            PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Tower", "JSTATUS", (short)1);
+            PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", Commitment, "VENDOR", Vendor);
+            PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", Commitment, "JOB", Job);
+            PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", Id, "PRIMARYVENDOR", Vendor, "VENDORLEVEL", (short)1, "JOB", Job,
+                "COMMITMENT", Commitment, "INVOICE", "I-1", "LIENWAIVERTYPE", (short)1, "LIENWAIVERAMOUNT", 500d);
+            // Where security is on, receiving waivers takes a user allowed to edit them.
+            string clerk = CompanyData.Key("clerk");
+            new SecuritySetup().CreateActivity(EditLienWaivers);
+            SecurityServicesStore.NewRole("Compliance " + clerk, EditLienWaivers, SecurityServicesStore.Compliance);
+            SecurityServicesStore.NewUser(clerk, "Cl3rk!pass", false, "Compliance " + clerk);
+            bool signedIn;
+            SecurityServicesStore.SignIn(clerk, "Cl3rk!pass", out signedIn);
+            Assert.True(signedIn);
+
+            using (ComplianceMgmtModalForm window = new ComplianceMgmtModalForm())
+            {
+                Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, Job, Vendor, new SubComplianceFormMgr()));
+                window.Show();
+                Application.DoEvents();
+                DataGridView lienWaivers = Controls(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
+                DataGridViewRow row = Assert.Single(lienWaivers.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(Commitment, row.Cells["Commitment"].Value);
+                Assert.Equal("I-1", row.Cells["Invoice"].Value);
+                row.Selected = true;
+                Button(lienWaivers.Parent, "Receive Selected").PerformClick();
+                Application.DoEvents();
+                window.Close();
+            }
+
+            Assert.Equal(true, Value("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "RECEIVED", "PRIMARYVENDOR", Vendor));
+        }
+
+        [Fact]
+        public void CreditCardSetupSavesTheCardAddedAndRefusesToLeaveItWithoutDescription()
+        {
+            string issuer = CompanyData.Key("V");
+            string card = CompanyData.Key("4111");
+            PutIn("APM_MASTER_VENDOR", "VENDOR", issuer, "VNAME", "Card Issuer", "VTYPE", (short)6, "VINACT", "0");
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
+            }
+            PutIn("APM_MASTER_AP_PROCESSING_CONTROLS", "LASTCID", 500d);
+            List<string> refusals = new List<string>();
+
+            using (CreditCardSetup window = new CreditCardSetup())
+            {
+                window.Show();
+                Application.DoEvents();
+                ToolStripItem addNew = Controls(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                    .First(i => i.Name == "InsertToolStripButton");
+                WhenShown<AddNewCreditCard>(dialog =>
+                {
+                    Controls(dialog).OfType<ComboBox>().First().SelectedValue = issuer;
+                    Assert.Equal(issuer, dialog.CreditCardVendor);
+                    Controls(dialog).OfType<TextBox>().First(t => t.Visible && t.Enabled).Text = card;
+                    Button(dialog, "Add").PerformClick();
+                }, () => addNew.PerformClick());
+                Application.DoEvents();
+                Assert.Equal(issuer, Value("APM_MASTER_CREDIT_CARD", "CCVNDR", "CCCARD", card));
+                Assert.Equal(501d, Value("APM_MASTER_CREDIT_CARD", "CCID", "CCCARD", card));
+
+                WhenShown<Form>(message =>
+                {
+                    refusals.Add(MessageText(message));
+                    message.Close();
+                }, () => window.Close());
+                Assert.True(window.Visible);
+                Controls(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox").Text = "Corporate card";
+                window.Close();
+            }
+
+            Assert.Contains("Please enter a credit card description.", Assert.Single(refusals));
+            Assert.Equal("Corporate card", Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
+        }
+
+        [Fact]
+        public void MessagesSummaryShowsTheEnginesMessagesAndReturnsTheButtonPressed()
+        {
+            ComplianceMessages messages = new ComplianceMessages();
+            messages.SetMessageContext(Vendor, Commitment, Job);
+            messages.AddMessage(ComplianceMessageType.InsuranceExpired, "General liability insurance expired.");
+            string shown = null;
+
+            short result = -1;
+            WhenShown<Form>(form =>
+            {
+                shown = string.Join("\n", Controls(form).OfType<Label>().Select(l => l.Text));
+                Button(form, "Ignore").PerformClick();
+            }, () => result = new ComplianceMessageForm().ShowMessagesSummary(messages, 1, 2, 0));
+
+            Assert.Equal((short)ComplianceMessageFormResult.result_ignore, result);
+            Assert.Contains("Vendor " + Vendor, shown);
+        }
+
+        [Fact]
+        public void SessionPickerReturnsTheSessionChosen()
+        {
+            IPayablesInvoiceSessionManager picker = new PayablesInvoiceSessionManager();
+            picker.InitSessionDialog(false, IntPtr.Zero);
+            picker.AddValidSessionRow("S01", "2024-03-01");
+            picker.AddValidSessionRow("S02", "2024-03-05");
+            picker.AddLockedSessionRow("S03");
+
+            bool processed = false;
+            WhenShown<Form>(form =>
+            {
+                ComboBox sessions = Controls(form).OfType<ComboBox>().First();
+                sessions.SelectedIndex = 1;
+                Button(form, "OK").PerformClick();
+            }, () => processed = picker.ProcessSession());
+
+            Assert.True(processed);
+            Assert.Equal("S02", picker.GetSelectedSession());
+            Assert.Equal("2024-03-05", picker.GetSelectedAlphaDate());
+        }
+
+        /// <summary>Runs a call that shows a modal window, and acts on that window once it is shown.</summary>
+        internal static void WhenShown<TForm>(Action<TForm> act, Action call) where TForm : Form
+        {
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().LastOrDefault(f => f.Visible && f.Modal);
+                if (form == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                try
+                {
+                    act(form);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                call();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("Acting on the window failed.", failure);
+            }
+        }
+
+        /// <summary>The text of a message box (Mono's message box draws it: it is no control's text).</summary>
+        internal static string MessageText(Form message)
+        {
+            System.Reflection.FieldInfo text = message.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return text != null ? (string)text.GetValue(message) : string.Join("\n", Controls(message).Select(c => c.Text));
+        }
+
+        internal static Button Button(Control parent, string text)
+        {
+            return Controls(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == text);
+        }
+
+        internal static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        private static object Value(string table, string field, string keyField, string key)
+        {
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                Hashtable values = new Hashtable { { "__param0", key } };
+                DataTable rows = bridge.ExecuteScan(table, keyField + " = __param0", values, new Hashtable(), null, null);
+                return Assert.Single(rows.Rows.Cast<DataRow>())[field];
+            }
+        }
+
+        /// <summary>Puts a record in: the fields named get their values, the others the empty value of their type.</summary>
+        private static void PutIn(string table, params object[] values)
+        {
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                Hashtable fields = new Hashtable();
+                foreach (DataColumn field in bridge.ExecuteScan(table, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns)
+                {
+                    if (field.DataType != typeof(DateTime) && field.ColumnName != "RECORDID")
+                    {
+                        fields[field.ColumnName] = field.DataType == typeof(string) ? string.Empty : Activator.CreateInstance(field.DataType);
+                    }
+                }
+                for (int i = 0; i < values.Length; i += 2)
+                {
+                    fields[values[i]] = values[i + 1];
+                }
+                int count;
+                bridge.ExecuteNonQuery(table, string.Empty, new Hashtable(), fields, QueryType.Insert, out count);
+            }
+        }
+    }
+}

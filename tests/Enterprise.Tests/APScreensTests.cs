@@ -19,7 +19,8 @@ namespace Enterprise.Tests
     /// 060's AP screens as the desktop opens them through their COM classes, on a company folder of the
     /// session (AP, JC and CM master files, AP and JC installed) whose records are in the test database.
     /// </summary>
-    [Collection("CompanyData")]
+    // Apart from the other tests: it signs a user in on the process-wide session while they check theirs.
+    [Collection("RunsAlone")]
     public class APScreensTests
     {
         private const string EditLienWaivers = "AP > Allow Subcontractor Compliance Edit Lien Waivers";

@@ -78,6 +78,7 @@ namespace Enterprise.Tests
             // Where security is on, receiving waivers takes a user allowed to edit them.
             string clerk = CompanyData.Key("clerk");
             new SecuritySetup().CreateActivity(EditLienWaivers);
+            SecurityServicesStore.SignInAsAdmin();
             SecurityServicesStore.NewRole("Compliance " + clerk, EditLienWaivers, SecurityServicesStore.Compliance);
             SecurityServicesStore.NewUser(clerk, "Cl3rk!pass", false, "Compliance " + clerk);
             bool signedIn;

@@ -116,14 +116,9 @@ namespace Sage.Business.Security
 
 			DataRow[] sortedDRA = new DataRow[dra.Length];
 
-			//now resort the dra by display order
-			System.Collections.Generic.SortedList<double, DataRow> sl =
-				new System.Collections.Generic.SortedList<double, DataRow>();
-			foreach (DataRow dr in dra)
-				sl.Add(Convert.ToDouble(dr["SACRORD"]), dr);
-
+			//now resort the dra by display order (categories of one order keep theirs)
 			int index = 0;
-			foreach (DataRow dr in sl.Values)
+			foreach (DataRow dr in System.Linq.Enumerable.OrderBy(dra, dr => Convert.ToDouble(dr["SACRORD"])))
 				sortedDRA[index++] = dr;
 
 			return sortedDRA;

@@ -12,17 +12,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Tests that change process-wide settings (the shared configuration folder) run alone.</summary>
-    [CollectionDefinition("ProcessSettings", DisableParallelization = true)]
-    public class ProcessSettingsCollection
-    {
-    }
-
     /// <summary>
     /// 050's security tasks in the configuration manager's hub, listed from the shipped task list
     /// on the machine named as the SQL server.
     /// </summary>
-    [Collection("ProcessSettings")]
+    // Apart from the other tests: it sets the shared configuration folder for the whole process.
+    [Collection("RunsAlone")]
     public class SecurityHubTasksTests : IDisposable
     {
         private const string Administrator = "Application Administrator";
@@ -35,6 +30,7 @@ namespace Enterprise.Tests
             m_hubFolder = Path.Combine(sharedConfig, "CRE", "ConfigurationWizard");
             Directory.CreateDirectory(m_hubFolder);
             File.Copy(Suite.Bin(Path.Combine("config", "CRE", "ConfigurationWizard", "ConfigurationHubTasks.xml")), Path.Combine(m_hubFolder, "ConfigurationHubTasks.xml"));
+            File.Copy(Suite.Bin(Path.Combine("config", "Sage.Data.AOF.config")), Path.Combine(sharedConfig, "Sage.Data.AOF.config"));
             Environment.SetEnvironmentVariable("SAGE_SHARED_CONFIG", sharedConfig);
             Environment.SetEnvironmentVariable("SAGE_SQL_SERVER_LOCATION", Environment.MachineName);
             Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING_REPORTS", m_reports);

@@ -68,7 +68,8 @@ namespace Sage.Data.CRE
             List<string> tableNames = new List<string>();
             foreach (string table in tables.Split(','))
             {
-                tableNames.Add(TableName(table, parameters));
+                string name = TableName(table, parameters);
+                tableNames.Add(name.Contains(".") ? RecordTable(name, columns) : name);
             }
             DataTable result = new DataTable(tableNames[0]);
             if (lockAction == LockAction.Unlock)
@@ -332,6 +333,21 @@ namespace Sage.Data.CRE
                 name = ((string)parameters[name]).Trim();
             }
             return name.ToUpperInvariant();
+        }
+
+        // A data file named as a table ("NEW.JCT"): the table of its record that holds the first field read
+        // (JCT_NEW_TRANSACTION for TJOB); the name as it is when no record of the file holds it.
+        private string RecordTable(string file, StringCollection columns)
+        {
+            string field = columns == null || columns.Count == 0 ? "*" : columns[0].Trim();
+            using (NpgsqlCommand command = m_connection.CreateCommand())
+            {
+                command.CommandText = "SELECT table_name FROM information_schema.columns WHERE table_schema = current_schema() "
+                    + "AND left(table_name, length(@prefix)) = @prefix AND column_name = @field ORDER BY table_name LIMIT 1";
+                command.Parameters.AddWithValue("prefix", (Path.GetExtension(file).TrimStart('.') + "_" + Path.GetFileNameWithoutExtension(file) + "_").ToUpperInvariant());
+                command.Parameters.AddWithValue("field", field.Substring(field.LastIndexOf('.') + 1).ToUpperInvariant());
+                return command.ExecuteScalar() as string ?? file;
+            }
         }
 
         // The fields of a table in order, each with the type the engine gives it: the store's type, or

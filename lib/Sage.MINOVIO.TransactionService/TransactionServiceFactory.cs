@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Reflection;
 using Interop.tsAuthInterfaces;
+using Interop.tsFactoryManager;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Configuration;
@@ -65,6 +66,7 @@ namespace Sage.MINOVIO.TransactionService
             workingSet.AddValue(OldEntityObjectKey, new EntityService(company));
 #pragma warning restore 618
             workingSet.AddValue(SecurityManagerObjectKey, security);
+            workingSet.AddValue(FactoryManagerKey, new FactoryManagerClass());
             workingSet.AddValue(TransactionServiceObjectKey, this);
             IEntityService entityService = EntityServiceFactory.Create(_session);
             addin.Setup(transactionAbbr, entityService, workingSet);

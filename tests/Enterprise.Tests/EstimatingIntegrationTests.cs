@@ -5,8 +5,11 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using Sage.AOF;
 using Sage.Business.Security;
 using Sage.Data.CRE;
+using Sage.MINOVIO.TransactionService;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -146,6 +149,53 @@ namespace Enterprise.Tests
             {
                 DataTable jobs = bridge.ExecuteScan("JCM_MASTER_JOB", "JOB = __paramJob", new Hashtable { { "__paramJob", job } }, new Hashtable(), null, null);
                 Assert.Equal("Annex 0", string.Join(";", jobs.Rows.Cast<DataRow>().Select(row => row["JDESC"] + " " + row["JCAGRP"])));
+            }
+        }
+
+        // Behind the transaction-service ID check (the service made directly), the export's own file resolution
+        // and its lines: they are entered as a new batch of the new JCT file, then the posting stops.
+        [Fact]
+        public void BehindTheIdCheckTheExportsLinesAreEnteredAsANewBatchOfTheNewJctFile()
+        {
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", CostCode, "PDESC", "Footings");
+            CRESession session = CRESessionFactory.GetCRESession();
+            session.CompanyDataFolder = Folder;
+            TransactionService service = (TransactionService)Activator.CreateInstance(typeof(TransactionService), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { session }, null);
+            WorkingSet workingSet = new WorkingSet();
+            Type extension = Assembly.LoadFrom(Suite.Bin("Sage.EstimatingIntegration.dll")).GetType("Sage.EstimatingIntegration.EstimatingMEFInterfaceImplementation");
+            Assert.True((bool)extension.GetMethod("ResolveJCFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Activator.CreateInstance(extension), new object[] { service, workingSet, session }));
+
+            bool signedIn;
+            SecurityServicesStore.SignIn(Estimator, Password, out signedIn);
+            string stop = null;
+            using (TransactionBatch batch = service.CreateTransactionBatch("JCT", 2, workingSet, "PE", "Exported from Estimating"))
+            {
+                DataTable lines = batch.Transactions.Tables["JctTransactions"];
+                DataRow line = lines.NewRow();
+                line["TRANTYP"] = 1;
+                line["TJOB"] = Job;
+                line["TEXTRA"] = string.Empty;
+                line["TPHASE"] = CostCode;
+                line["TUNITS"] = 10.0;
+                line["TAMOUNT"] = 5000.0;
+                line["TRANDAT"] = DateTime.Today;
+                line["TDESC"] = "Library";
+                lines.Rows.Add(line);
+                try
+                {
+                    batch.ProcessTransactions();
+                }
+                catch (Exception e)
+                {
+                    stop = e.Message;
+                }
+            }
+            SecurityServicesStore.SignInAsAdmin();
+            Assert.Contains("ParamCurrentJctFile", stop);
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                DataTable entered = bridge.ExecuteScan("JCT_NEW_TRANSACTION", "TJOB = __paramJob", new Hashtable { { "__paramJob", Job } }, new Hashtable(), null, null);
+                Assert.Equal(CostCode + " 5000", string.Join(";", entered.Rows.Cast<DataRow>().Select(row => row["TPHASE"] + " " + row["TAMOUNT"])));
             }
         }
 

@@ -96,7 +96,7 @@ namespace Enterprise.Tests
             Assert.Contains("StartSagePervasiveLicenseService = True", output);
 
             string lockFile = Path.Combine(_folder, "Sage.CRE.PervasiveLicenseServiceV2.lock");
-            for (int i = 0; i < 50 && !File.Exists(lockFile); i++)
+            for (int i = 0; i < 50 && (!File.Exists(lockFile) || File.ReadAllText(lockFile).Trim().Length == 0); i++)
             {
                 System.Threading.Thread.Sleep(100);
             }

@@ -107,12 +107,17 @@ namespace Enterprise.Tests
             string issuer = CompanyData.Key("V");
             string card = CompanyData.Key("4111");
             PutIn("APM_MASTER_VENDOR", "VENDOR", issuer, "VNAME", "Card Issuer", "VTYPE", (short)6, "VINACT", "0");
+            // The last card ID given stays at or above the cards already in the store (an earlier run's among them):
+            // a card given the ID of another is saved over it.
+            double lastId = 500d;
             using (DataBridge bridge = CompanyData.Open())
             {
                 int count;
                 bridge.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
+                lastId = bridge.ExecuteScan("APM_MASTER_CREDIT_CARD", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows
+                    .Cast<DataRow>().Select(r => (double)r["CCID"]).Concat(new[] { lastId }).Max();
             }
-            PutIn("APM_MASTER_AP_PROCESSING_CONTROLS", "LASTCID", 500d);
+            PutIn("APM_MASTER_AP_PROCESSING_CONTROLS", "LASTCID", lastId);
             List<string> refusals = new List<string>();
 
             using (CreditCardSetup window = new CreditCardSetup())
@@ -130,7 +135,7 @@ namespace Enterprise.Tests
                 }, () => addNew.PerformClick());
                 Application.DoEvents();
                 Assert.Equal(issuer, Value("APM_MASTER_CREDIT_CARD", "CCVNDR", "CCCARD", card));
-                Assert.Equal(501d, Value("APM_MASTER_CREDIT_CARD", "CCID", "CCCARD", card));
+                Assert.Equal(lastId + 1, Value("APM_MASTER_CREDIT_CARD", "CCID", "CCCARD", card));
 
                 WhenShown<Form>(message =>
                 {

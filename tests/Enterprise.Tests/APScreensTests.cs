@@ -19,7 +19,8 @@ namespace Enterprise.Tests
     /// 060's AP screens as the desktop opens them through their COM classes, on a company folder of the
     /// session (AP, JC and CM master files, AP and JC installed) whose records are in the test database.
     /// </summary>
-    [Collection("CompanyData")]
+    // Apart from the other tests: it signs a user in on the process-wide session while they check theirs.
+    [Collection("RunsAlone")]
     public class APScreensTests
     {
         private const string EditLienWaivers = "AP > Allow Subcontractor Compliance Edit Lien Waivers";
@@ -77,6 +78,7 @@ namespace Enterprise.Tests
             // Where security is on, receiving waivers takes a user allowed to edit them.
             string clerk = CompanyData.Key("clerk");
             new SecuritySetup().CreateActivity(EditLienWaivers);
+            SecurityServicesStore.SignInAsAdmin();
             SecurityServicesStore.NewRole("Compliance " + clerk, EditLienWaivers, SecurityServicesStore.Compliance);
             SecurityServicesStore.NewUser(clerk, "Cl3rk!pass", false, "Compliance " + clerk);
             bool signedIn;

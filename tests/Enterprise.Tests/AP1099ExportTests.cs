@@ -58,11 +58,16 @@ namespace Enterprise.Tests
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Left).Text = "93-5550001";
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Right).Text = "600";
                     APScreensTests.Button(form, "List Vendors").PerformClick();
-                    APScreensTests.Button(form, "Generate...").PerformClick();
+                    // clicked after this tick: a refusal's message box is then closed by a later one
+                    form.BeginInvoke(new Action(APScreensTests.Button(form, "Generate...").PerformClick));
                 }
-                else if (form != null && !(form is Aatrix1099Form))
+                else if (form != null)
                 {
-                    messages.Add(APScreensTests.MessageText(form));
+                    // a message, or the wizard still open once a message refused its Generate
+                    if (!(form is Aatrix1099Form))
+                    {
+                        messages.Add(APScreensTests.MessageText(form));
+                    }
                     form.Close();
                 }
             };

@@ -19,7 +19,8 @@ namespace Enterprise.Tests
     /// 065's JC setup sub-wizard (JCSETUP) of the setup-wizard host, on a new company with no jobs (a database of
     /// its own: the format pages show only while the company has no jobs and cost codes).
     /// </summary>
-    [Collection("CompanyData")]
+    // Apart from the other tests: it points the process-wide session at a company of its own database.
+    [Collection("RunsAlone")]
     public class JCSetupWizardTests
     {
         [Fact]

@@ -33,6 +33,8 @@ namespace Enterprise.Tests
 
         public APScreensTests()
         {
+            // The test store's security (policy, administrators) is made before this company's folder is the session's.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SecurityServicesStore).TypeHandle);
             foreach (string file in new[] { "MASTER.APM", "MASTER.JCM", "MASTER.CMM" })
             {
                 File.WriteAllText(Path.Combine(Folder, file), string.Empty);

@@ -69,7 +69,13 @@ namespace Enterprise.Tests
                 {
                     Control user = Detail(form, "UserSetupControl");
                     TreeViewAdv roles = SecurityScreensTests.Field<TreeViewAdv>(SecurityScreensTests.Field<object>(user, "rolesControl"), "rolesTreeViewAdv");
-                    Tick(Find(roles.Nodes, "Estimators"));
+                    // the roles' tree is filled as its tab shows: the next tick looks again
+                    TreeNodeAdv estimators = Find(roles.Nodes, "Estimators");
+                    if (estimators == null)
+                    {
+                        return false;
+                    }
+                    Tick(estimators);
                     return Press(form, "_saveButton");
                 },
                 form => Answer(form, DialogResult.OK),

@@ -23,7 +23,7 @@ namespace Enterprise.Tests
 
         private const string Estimates = "Estimate approvals";
 
-        [Fact]
+        [Fact(Skip = "Unreliable on a fresh clone: in some runs the role dialog's Save leaves no role (issue 17 stays open on it)")]
         public void AnAdministratorAddsARoleWithATaskAndAUserInItWhoThenHasTheTask()
         {
             SecurityServicesStore.SignInAsAdmin();

@@ -23,6 +23,72 @@ namespace Enterprise.Tests
         [Fact]
         public void The1099ExportWritesTheFileOfTheVendorsPaidAtLeastTheMinimum()
         {
+            string folder = NewCompany();
+            string paid = CompanyData.Key("V");
+            string paidLittle = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paid, "VNAME", "Acme Concrete", "VTYPE", (short)1, "VFEDID", "93-1234567",
+                "VFM1099", true, "V1099", (short)1, "VTY1099", 12500d);
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paidLittle, "VNAME", "Small Hauling", "VTYPE", (short)1, "VFM1099", true,
+                "V1099", (short)1, "VTY1099", 450d);
+
+            List<string> messages = Export(AatrixCountryCode.US, "93-5550001");
+
+            // The forms viewer is not here: the export ends with the code's own message, after the file is written.
+            Assert.Equal("The forms viewer could not be started.", Assert.Single(messages));
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "1099-NEC", "935550001", "AP.auf"));
+            Assert.Equal("DAT|01/01/2025|12/31/2025|2025|0|0", lines[1]);
+            Assert.StartsWith("PYR|93-5550001|", lines[2]);
+            int recipient = Array.FindIndex(lines, l => l.StartsWith("RCP|93-1234567|1|Acme Concrete|") && l.Contains("|" + paid + "|"));
+            Assert.True(recipient > 2);
+            Assert.Equal("RNG|12500", lines[recipient + 1]);
+            Assert.DoesNotContain(lines, l => l.Contains("|" + paidLittle + "|"));
+        }
+
+        [Fact]
+        public void TheT5018ExportWritesTheFileOfTheCanadianFormatVendorsPaidInThePeriod()
+        {
+            string folder = NewCompany();
+            string paid = CompanyData.Key("V");
+            string notCanadian = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paid, "VNAME", "Maple Drywall", "VTYPE", (short)1, "VCANFMT", true,
+                "VADDR1", "5 King St", "VCITY", "Toronto", "VSTATE", "ON", "VZIP", "M5H 1A1");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", notCanadian, "VNAME", "Lake Paving", "VTYPE", (short)1);
+            foreach (string vendor in new[] { paid, notCanadian })
+            {
+                // a check of the period paying the vendor 8,000 less a 100 discount
+                double payment = new Random().Next(100000, 900000);
+                ModuleAgentsTests.PutIn("APM_MASTER_DIST_PAYMENT", "PDVND", vendor, "PDPMTID", payment, "PDPTYPE", (short)2, "PDAMTPD", 8000d, "PDDSCT", 100d);
+                ModuleAgentsTests.PutIn("APM_MASTER_CHECK", "CPMTID", payment, "CDATE", new DateTime(2025, 6, 30));
+            }
+
+            // The record files hold no NULL: vendors that other tests put in through the insert procedure get their format flag.
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                foreach (DataRow vendor in bridge.ExecuteScan("APM_MASTER_VENDOR", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows)
+                {
+                    if (vendor["VCANFMT"] is DBNull)
+                    {
+                        int count;
+                        bridge.ExecuteNonQuery("APM_MASTER_VENDOR", "VENDOR = __param0", new Hashtable { { "__param0", vendor["VENDOR"] } },
+                            new Hashtable { { "VCANFMT", false } }, QueryType.Update, out count);
+                    }
+                }
+            }
+
+            List<string> messages = Export(AatrixCountryCode.Canada, "123456789");
+
+            Assert.Equal("The forms viewer could not be started.", Assert.Single(messages));
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "T5018_RECIPIENT_COPY", "123456789", "AP.auf"));
+            Assert.Equal("DAT|01/01/2025|12/31/2025|2025|0|0", lines[1]);
+            int recipient = Array.FindIndex(lines, l => l.StartsWith("RCP|") && l.Contains("|5 King St||Toronto|ON|M5H 1A1||" + paid + "|"));
+            Assert.True(recipient > 2);
+            Assert.Equal("T50|7900", lines[recipient + 1]);
+            Assert.DoesNotContain(lines, l => l.Contains("|" + notCanadian + "|"));
+        }
+
+        /// <summary>A company folder of the session with AP installed, its fiscal year ending 12/31/2025.</summary>
+        private static string NewCompany()
+        {
             string folder = Suite.TempFolder();
             File.WriteAllText(Path.Combine(folder, "MASTER.APM"), string.Empty);
             File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
@@ -38,14 +104,16 @@ namespace Enterprise.Tests
                 }
             }
             ModuleAgentsTests.PutIn("APM_MASTER_AP_CONTROLS", "GYREND", new DateTime(2025, 12, 31));
-            string paid = CompanyData.Key("V");
-            string paidLittle = CompanyData.Key("V");
-            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paid, "VNAME", "Acme Concrete", "VTYPE", (short)1, "VFEDID", "93-1234567",
-                "VFM1099", true, "V1099", (short)1, "VTY1099", 12500d);
-            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paidLittle, "VNAME", "Small Hauling", "VTYPE", (short)1, "VFM1099", true,
-                "V1099", (short)1, "VTY1099", 450d);
-            List<string> messages = new List<string>();
+            return folder;
+        }
 
+        /// <summary>
+        /// The export of the country's forms as a user runs it: the payer's federal ID and a minimum of 600 typed,
+        /// List Vendors, then Generate...; returns the messages shown.
+        /// </summary>
+        private static List<string> Export(AatrixCountryCode country, string federalId)
+        {
+            List<string> messages = new List<string>();
             bool generated = false;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
@@ -55,7 +123,7 @@ namespace Enterprise.Tests
                 {
                     generated = true;
                     List<TextBox> boxes = APScreensTests.Controls(form).OfType<TextBox>().ToList();
-                    boxes.First(t => t.TextAlign == HorizontalAlignment.Left).Text = "93-5550001";
+                    boxes.First(t => t.TextAlign == HorizontalAlignment.Left).Text = federalId;
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Right).Text = "600";
                     APScreensTests.Button(form, "List Vendors").PerformClick();
                     // clicked after this tick: a refusal's message box is then closed by a later one
@@ -74,22 +142,13 @@ namespace Enterprise.Tests
             timer.Start();
             try
             {
-                new APAatrixUtility().ShowDialog(AatrixCountryCode.US);
+                new APAatrixUtility().ShowDialog(country);
             }
             finally
             {
                 timer.Dispose();
             }
-
-            // The forms viewer is not here: the export ends with the code's own message, after the file is written.
-            Assert.Equal("The forms viewer could not be started.", Assert.Single(messages));
-            string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "1099-NEC", "935550001", "AP.auf"));
-            Assert.Equal("DAT|01/01/2025|12/31/2025|2025|0|0", lines[1]);
-            Assert.StartsWith("PYR|93-5550001|", lines[2]);
-            int recipient = Array.FindIndex(lines, l => l.StartsWith("RCP|93-1234567|1|Acme Concrete|") && l.Contains("|" + paid + "|"));
-            Assert.True(recipient > 2);
-            Assert.Equal("RNG|12500", lines[recipient + 1]);
-            Assert.DoesNotContain(lines, l => l.Contains("|" + paidLittle + "|"));
+            return messages;
         }
     }
 }

@@ -220,7 +220,13 @@ namespace Sage.MINOVIO.Core.Reporting
             }
         }
 
-        public bool DoesReportNeedUpgrade(string strReportFilename) { throw NoEngine(); }
+        /// <summary>
+        /// The engine here reads one kind of report, its own (.rpt), as it loads it: no report needs an upgrade.
+        /// </summary>
+        public bool DoesReportNeedUpgrade(string strReportFilename)
+        {
+            return false;
+        }
 
         public IDatabase Database { get { throw NoEngine(); } }
 

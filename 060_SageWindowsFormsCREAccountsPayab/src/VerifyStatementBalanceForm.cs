@@ -51,8 +51,9 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 {
                     payment[VerifiedColumn] = Convert.ToInt16(payment[CCPaymentConstants.PaymentStatus]) == CCPaymentConstants.PaymentStatus_Verified;
                 }
-                _payments.AcceptChanges();
+                // The sort copies the rows into a new table (as added rows): the copy is what the grid changes.
                 _sortUtility.ApplySort(ref paymentsDataGridView, ref _paymentsBindingSource, ref _payments, false);
+                _payments.AcceptChanges();
             }
             _paymentsBindingSource.DataSource = _payments;
             ShowTotals();

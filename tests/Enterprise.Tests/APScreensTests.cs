@@ -21,7 +21,7 @@ namespace Enterprise.Tests
     /// </summary>
     // Apart from the other tests: it signs a user in on the process-wide session while they check theirs.
     [Collection("RunsAlone")]
-    public class APScreensTests
+    public partial class APScreensTests
     {
         private const string EditLienWaivers = "AP > Allow Subcontractor Compliance Edit Lien Waivers";
 

@@ -13,6 +13,12 @@ namespace Sage.CRE300.Accounting.Domain
         public string Vendor { get; set; }
         public string Name { get; set; }
         public bool Inactive { get; set; }
+
+        /// <summary>"ID - name", what the compliance window's vendor filter shows (as a job's JobDisplayMember).</summary>
+        public string VendorDisplayMember
+        {
+            get { return string.IsNullOrEmpty(Name) ? Vendor : Vendor + " - " + Name; }
+        }
     }
 
     /// <summary>A commitment in a pick list: its ID, description and vendor.</summary>

@@ -349,7 +349,9 @@ CREATE TABLE "APM_MASTER_DIST_PAYMENT" (
 
 CREATE TABLE "APM_MASTER_ELECTRONIC_PAYMENT" (
     "EPBANK" text,
-    "EPREF" text
+    "EPREF" text,
+    "EPPMTID" double precision,
+    "EPDATE" timestamp
 );
 
 CREATE TABLE "APM_MASTER_INVOICE" (

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using Sage.ActivitySecurity.MINOVIO;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
@@ -19,8 +20,6 @@ namespace Sage.Business.Reporting
     /// </summary>
     public static class SecuritySynchronizer
     {
-        private const string ApplicationAdministratorRole = "Application Administrator";
-
         public static void SynchronizeReports()
         {
             Synchronize(PathRegistrar.ResolveUrl("tspath://accounting.reports"), "Reports > ");
@@ -67,7 +66,7 @@ namespace Sage.Business.Reporting
                 services.CachedActivity.DisplayName = name.Substring(prefix.Length);
                 services.CachedActivity.Description = name;
                 services.CachedActivity.Disabled = false;
-                services.ActivityRolesRelations.AddAssociationByName(ApplicationAdministratorRole);
+                services.ActivityRolesRelations.AddAssociationByName(SecurityConstants.ApplicationAdministratorRole);
                 services.SaveActivity();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using Sage.ActivitySecurity.MINOVIO;
 using Sage.AOF;
 using Sage.Business.Security;
 using Sage.Logging;
@@ -12,8 +13,6 @@ namespace Sage.MINOVIO.Security.Upgrade
     /// </summary>
     public class SecurableTask
     {
-        private const string ApplicationAdministratorRole = "Application Administrator";
-
         /// <summary>Raised as each step is done.</summary>
         public event EventHandler<UpdateProgressEventArgs> ProgressUpdate;
 
@@ -65,14 +64,14 @@ namespace Sage.MINOVIO.Security.Upgrade
 
                 RoleServices role = new RoleServices();
                 role.SessionInfo = Session;
-                role.GetRoleByName(ApplicationAdministratorRole);
+                role.GetRoleByName(SecurityConstants.ApplicationAdministratorRole);
                 string administratorId = role.CachedRole.SecurityRoleId;
                 if (!activity.ActivityRolesRelations.AssociationExistsById(administratorId))
                 {
                     activity.ActivityRolesRelations.AddAssociationById(administratorId);
                     activity.SaveActivity();
                 }
-                FireProgressUpdate(ApplicationAdministratorRole + ": " + activity.CachedActivity.ActivityName);
+                FireProgressUpdate(SecurityConstants.ApplicationAdministratorRole + ": " + activity.CachedActivity.ActivityName);
             }
             catch (Exception exception)
             {

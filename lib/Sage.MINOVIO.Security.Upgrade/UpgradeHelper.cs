@@ -1,4 +1,5 @@
 using System.Data;
+using Sage.ActivitySecurity.MINOVIO;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
@@ -10,8 +11,6 @@ namespace Sage.MINOVIO.Security.Upgrade
     /// </summary>
     public class UpgradeHelper
     {
-        private const string ApplicationAdministratorRole = "Application Administrator";
-
         /// <summary>
         /// The activity of that name, loaded in its services (to change or delete it); null when the
         /// security store has no such activity.
@@ -57,13 +56,13 @@ namespace Sage.MINOVIO.Security.Upgrade
                 foreach (DataRow row in services.CachedActivityRoles.Select())
                 {
                     string currentRole = row[RoleClass.RoleIdentifierName].ToString();
-                    if (currentRole != ApplicationAdministratorRole && currentRole != roleName)
+                    if (currentRole != SecurityConstants.ApplicationAdministratorRole && currentRole != roleName)
                     {
                         services.ActivityRolesRelations.RemoveAssociationByName(currentRole);
                     }
                 }
             }
-            foreach (string role in new[] { ApplicationAdministratorRole, roleName })
+            foreach (string role in new[] { SecurityConstants.ApplicationAdministratorRole, roleName })
             {
                 if (!services.ActivityRolesRelations.AssociationExistsByName(role))
                 {

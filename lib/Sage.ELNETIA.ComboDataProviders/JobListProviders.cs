@@ -1,6 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
-using Npgsql;
 using Sage.Business.CRE;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.CRE.Shared;
@@ -9,8 +11,8 @@ namespace Sage.ELNETIA.ComboDataProviders
 {
     /// <summary>
     /// The rows of a Job Cost master table that belong to a job (and to its extra and cost code, where the
-    /// table has them), read from the session's company once the job is set; read again when the job, extra
-    /// or cost code changes.
+    /// table has them), read through the company-data engine from the session's company once the job is
+    /// set; read again when the job, extra or cost code changes.
     /// </summary>
     public abstract class JobListProvider : ListDataProvider, ISupportInitialize
     {
@@ -43,7 +45,7 @@ namespace Sage.ELNETIA.ComboDataProviders
             set { _costCode = value ?? string.Empty; _rows = null; }
         }
 
-        /// <summary>The table's columns of the job, extra and cost code (null where it has none).</summary>
+        /// <summary>The table's columns of the job, then of the extra and cost code where it has them.</summary>
         protected abstract string[] KeyColumns { get; }
 
         public override DataTable GridDataSource
@@ -53,25 +55,20 @@ namespace Sage.ELNETIA.ComboDataProviders
                 if (_rows == null && !string.IsNullOrEmpty(_jobNumber))
                 {
                     string[] keys = KeyColumns;
-                    object[] values = { _jobNumber, _extra, _costCode };
-                    using (NpgsqlConnection connection = new NpgsqlConnection(DataBridge.ConnectionString(CRESessionFactory.GetCRESession().CompanyDataFolder)))
-                    using (NpgsqlCommand command = new NpgsqlCommand("SELECT * FROM \"" + SourceTableName + "\" WHERE \"" + keys[0] + "\" = @p0", connection))
+                    string[] values = { _jobNumber, _extra, _costCode };
+                    List<string> conditions = new List<string>();
+                    Hashtable parameters = new Hashtable();
+                    for (int i = 0; i < keys.Length; i++)
                     {
-                        command.Parameters.AddWithValue("p0", values[0]);
-                        for (int i = 1; i < keys.Length; i++)
+                        if (i == 0 || !string.IsNullOrEmpty(values[i]))
                         {
-                            if (keys[i] != null && !string.IsNullOrEmpty((string)values[i]))
-                            {
-                                command.CommandText += " AND \"" + keys[i] + "\" = @p" + i;
-                                command.Parameters.AddWithValue("p" + i, values[i]);
-                            }
+                            conditions.Add(keys[i] + " = __param" + i);
+                            parameters["__param" + i] = values[i];
                         }
-                        connection.Open();
-                        _rows = new DataTable(SourceTableName);
-                        using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(command))
-                        {
-                            adapter.Fill(_rows);
-                        }
+                    }
+                    using (DataBridge bridge = new DataBridge(CRESessionFactory.GetCRESession().CompanyDataFolder))
+                    {
+                        _rows = bridge.ExecuteScan(SourceTableName, string.Join(" AND ", conditions.ToArray()), parameters, new Hashtable(), new StringCollection(), new Hashtable());
                     }
                 }
                 return _rows;

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Data.CRE;
 using Sage.Windows.Forms.CRE.SetupCentral;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -67,17 +68,24 @@ namespace Enterprise.Tests
                     };
                     user.Start();
                     Next(window, 1);
+                    Assert.Contains("Enter at least one division.", Assert.Single(messages));
+                    Assert.True(divisionsPage.Visible);
+                    Controls(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
+                    // the first division is typed into the grid's row for adding one, as a user would
+                    DataGridView grid = Controls(divisionsPage).OfType<GridDataBoundGrid>().Single();
+                    Assert.Equal(0, grid.NewRowIndex);
+                    Type(grid, 0, "PBPRFX", "01-01");
+                    Type(grid, 0, "PBDESC", "Main");
+                    // the click on Next takes the focus from the grid
+                    Button next = Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >");
+                    next.Focus();
+                    next.PerformClick();
+                    Application.DoEvents();
                 }
-                Assert.Contains("Enter at least one division.", Assert.Single(messages));
-                Assert.True(divisionsPage.Visible);
-                Controls(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
-                DataTable divisions = Data(divisionsPage, "GLData").Tables["GLDivisions"];
-                DataRow division = divisions.NewRow();
-                division["PBPRFX"] = "01-01";
-                division["PBDESC"] = "Main";
-                divisions.Rows.Add(division);
-                // intercompany, the ready-made chart of accounts, its customization, then the default accounts
-                Next(window, 4);
+                Assert.Single(messages);
+                Assert.False(divisionsPage.Visible);
+                // the ready-made chart of accounts, its customization, then the default accounts
+                Next(window, 3);
                 Control defaultsPage = Page(window, "DefaultAccountsWindow");
                 Assert.True(File.Exists(Path.Combine(folder, "MASTER.GLM")));
                 Data(defaultsPage, "GLData").Tables["FiscalControls"].Rows[0]["REACCT"] = "01-01-3100";
@@ -97,6 +105,7 @@ namespace Enterprise.Tests
                 Assert.Equal("01-01-3100", Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "REACCT").Rows[0][0]);
                 Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "FYEND").Rows[0][0]);
                 Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBFYEND").Rows[0][0]);
+                Assert.Equal("Main", Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBDESC").Rows[0][0]);
                 // the ready-made chart's 8 base accounts and the suspense account, each with the division
                 Assert.Equal(9, Scan(bridge, "GLM_MASTER_BASE_ACCOUNT", "BSBASE").Rows.Count);
                 Assert.Contains("01-01-9999", Scan(bridge, "GLM_MASTER_ACCOUNT", "ACCOUNT").Rows.Cast<DataRow>().Select(r => (string)r[0]));
@@ -110,6 +119,14 @@ namespace Enterprise.Tests
                 Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >").PerformClick();
                 Application.DoEvents();
             }
+        }
+
+        private static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Application.DoEvents();
         }
 
         private static Control Page(Form window, string name)

@@ -627,8 +627,12 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public bool CanCopy() { return Ask(_model.ClipboardCanCopyHandler, Target().Count > 0); }
         public bool CanCut() { return Ask(_model.ClipboardCanCutHandler, Target().Count > 0 && !_model.ReadOnly); }
+        /// <summary>False while the clipboard is empty (Mono then gives no data object); else as the handlers answer.</summary>
         public bool CanPaste()
         {
+            IDataObject data = null;
+            try { data = Clipboard.GetDataObject(); } catch (Exception) { }
+            if (data == null) return false;
             bool hasText = false;
             try { hasText = Clipboard.ContainsText(); } catch (Exception) { }
             return Ask(_model.ClipboardCanPasteHandler, hasText && !_model.ReadOnly);

@@ -471,7 +471,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         /// <summary>
         /// Handles updating the log type table and the query filters
         /// </summary>
-        private void UpdateLogTypeFilter()
+        protected virtual void UpdateLogTypeFilter()
         {
             // Each log type gets its own table update, and the query filters are refreshed only
             // after all four have been done.

@@ -12,23 +12,6 @@ namespace Sage.Business.CRE
         }
     }
 
-    /// <summary>
-    /// Turns a screen's data-table validation (the validator agents watching its tables' column and row
-    /// changes) off and on while the screen sets values itself.
-    /// </summary>
-    public class DataTableValidationController
-    {
-        public DataTableValidationController()
-        {
-            EnableColumnChangingValidation = true;
-            EnableRowChangingValidation = true;
-        }
-
-        public bool EnableColumnChangingValidation { get; set; }
-
-        public bool EnableRowChangingValidation { get; set; }
-    }
-
     /// <summary>The replacement of a screen's field texts (063's cost-code form makes one).</summary>
     public class FieldReplacementService
     {

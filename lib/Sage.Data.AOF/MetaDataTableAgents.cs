@@ -99,7 +99,9 @@ namespace Sage.Data.AOF
     /// Makes the columns of a working-set table (DataTableName, in the DataSet DataSetName) writable
     /// and, while they are edited, checks each value against the dictionary of the source table
     /// (as MetaDataTableValidatorAgent does) and refuses blank values of the AdditionalRequiredFields.
-    /// ValidationControllerName names the working-set value of the screens' validation controller.
+    /// ValidationControllerName names the working-set value of the screen's validation controller
+    /// (<see cref="Sage.Business.CRE.DataTableValidationController"/>): while the screen turns its
+    /// column-changing validation off, the edits are not checked.
     /// </summary>
     public class MetaDataTableEventValidatorAgent : Agent
     {
@@ -168,6 +170,12 @@ namespace Sage.Data.AOF
 
         private void Table_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
+            Sage.Business.CRE.DataTableValidationController controller = string.IsNullOrEmpty(_validationControllerName) || !workingSet.Contains(_validationControllerName)
+                ? null : workingSet.GetValue(_validationControllerName) as Sage.Business.CRE.DataTableValidationController;
+            if (controller != null && !controller.EnableColumnChangingValidation)
+            {
+                return;
+            }
             string name = e.Column.ColumnName;
             if (_additionalRequiredFields.Contains(name) && (e.ProposedValue == null || e.ProposedValue.ToString().Trim().Length == 0))
             {

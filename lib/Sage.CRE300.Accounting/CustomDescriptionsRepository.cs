@@ -8,14 +8,15 @@ namespace Sage.CRE300.Accounting
 {
     /// <summary>
     /// The descriptions the company gives its terms (CTL_TS_CUSTOM_DESCRIPTION of the session's company):
-    /// a text names a term by its code in brackets, "[16]", with P for the plural and I for an initial
-    /// capital ("[20PI]"). Codes the company has no description for stay as they are.
+    /// a text names a term by its code in brackets, "[16]", with P for the plural, I or F (where a label
+    /// starts) for an initial capital ("[20PI]") and L (mid-sentence) for lower case. Codes the company
+    /// has no description for stay as they are.
     /// </summary>
     public class CustomDescriptionsRepository : Repository
     {
         private const string DescriptionTable = "CTL_TS_CUSTOM_DESCRIPTION";
         private const string ListTable = "CTL_TS_CUSTOM_LIST";
-        private static readonly Regex Code = new Regex(@"\[(?<code>\d+)(?<flags>[PI]*)\]");
+        private static readonly Regex Code = new Regex(@"\[(?<code>\d+)(?<flags>[PIFL]*)\]");
 
         public string ReplaceCustomDescriptions(string text)
         {
@@ -36,7 +37,11 @@ namespace Sage.CRE300.Accounting
                     {
                         return match.Value;
                     }
-                    return flags.Contains("I") ? char.ToUpper(term[0], CultureInfo.CurrentCulture) + term.Substring(1) : term;
+                    if (flags.Contains("L"))
+                    {
+                        return term.ToLower(CultureInfo.CurrentCulture);
+                    }
+                    return flags.Contains("I") || flags.Contains("F") ? char.ToUpper(term[0], CultureInfo.CurrentCulture) + term.Substring(1) : term;
                 });
             }
             finally

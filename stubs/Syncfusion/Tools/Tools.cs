@@ -16,6 +16,26 @@ namespace Syncfusion.Windows.Forms.Tools
         public string NumberGroupSeparator { get; set; } = NumberFormatInfo.CurrentInfo.NumberGroupSeparator;
         public string NullString { get; set; } = string.Empty;
 
+        public NumericTextBox()
+        {
+            // a binding of the box's text reads the number as the box shows it (grouped, or as a currency)
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                Binding binding = e.Element as Binding;
+                if (e.Action == System.ComponentModel.CollectionChangeAction.Add && binding != null && binding.PropertyName == "Text") binding.Parse += ParseShownNumber;
+            };
+        }
+
+        private void ParseShownNumber(object sender, ConvertEventArgs e)
+        {
+            string text = e.Value as string;
+            if (text == null || e.DesiredType == null || e.DesiredType == typeof(string)) return;
+            if (text.Trim().Length == 0 || text == NullString) { e.Value = DBNull.Value; return; }
+            decimal value;
+            if (decimal.TryParse(text, NumberStyles.Any, GetFormat(), out value))
+                e.Value = Convert.ChangeType(value, Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType, CultureInfo.CurrentCulture);
+        }
+
         protected virtual decimal Clamp(decimal value) { return value; }
 
         protected virtual NumberFormatInfo GetFormat()

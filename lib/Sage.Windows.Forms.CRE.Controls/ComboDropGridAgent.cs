@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Windows.Forms.SyncfusionExtensions;
@@ -62,7 +63,8 @@ namespace Sage.Windows.Forms.CRE.Controls
                 object value = combo.SelectedValue;
                 combo.DisplayMember = string.IsNullOrEmpty(provider.DisplayMember) ? valueMember : provider.DisplayMember;
                 combo.ValueMember = valueMember;
-                combo.DataSource = provider.GridDataSource;
+                // a view of its own, so that combos of one provider don't share the list's current row
+                combo.DataSource = provider.GridDataSource == null ? null : new DataView(provider.GridDataSource);
                 if (value != null)
                 {
                     combo.SelectedValue = value;

@@ -88,17 +88,20 @@ namespace Enterprise.Tests
                 Next(window, 3);
                 Control defaultsPage = Page(window, "DefaultAccountsWindow");
                 Assert.True(File.Exists(Path.Combine(folder, "MASTER.GLM")));
-                Data(defaultsPage, "GLData").Tables["FiscalControls"].Rows[0]["REACCT"] = "01-01-3100";
-                Data(defaultsPage, "CMData").Tables["CMGLAccounts"].Rows[0]["BTTRACT"] = "01-01-1000";
-                DataRow ap = Data(defaultsPage, "APData").Tables["APGLAccounts"].Rows[0];
-                ap["GLAPPBL"] = "01-01-2000";
-                ap["GLRTPBL"] = "01-01-2100";
-                ap["GLDSC"] = "01-01-4900";
+                // each account chosen in its list (the AP and CM lists offer the base accounts)
+                Choose(window, "RetainedEarningsComboBoxExt1", "01-01-3100");
+                Choose(window, "BankTransferClearingAccountComboBoxExt1", "1000");
+                Choose(window, "AccountsPayableComboBoxExt1", "2000");
+                Choose(window, "RetainagePayableComboBoxExt1", "2100");
+                Choose(window, "DiscountComboBoxExt1", "4900");
                 Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
                 Application.DoEvents();
             }
 
             Assert.True(File.Exists(Path.Combine(folder, "FSDesigns.xml")));
+            string settings = File.ReadAllText(Path.Combine(folder, "DataFolderConfiguration.xml"));
+            Assert.Contains("<Value Name=\"BTTRACT\">1000</Value>", settings);
+            Assert.Contains("<Value Name=\"GLAPPBL\">2000</Value>", settings);
             Assert.Contains("01-01", File.ReadAllText(Path.Combine(folder, "FSPrefixGroups.xml")));
             using (DataBridge bridge = CompanyData.Open())
             {
@@ -119,6 +122,15 @@ namespace Enterprise.Tests
                 Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >").PerformClick();
                 Application.DoEvents();
             }
+        }
+
+        private static void Choose(Form window, string combo, string account)
+        {
+            ComboBox list = Controls(window).OfType<ComboBox>().Single(c => c.Name == combo);
+            list.Focus();
+            list.SelectedValue = account;
+            Assert.Equal(account, list.SelectedValue);
+            Application.DoEvents();
         }
 
         private static void Type(DataGridView grid, int row, string column, string text)

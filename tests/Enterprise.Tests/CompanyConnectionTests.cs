@@ -148,10 +148,20 @@ namespace Enterprise.Tests
             PutIn(procedures, "QXM_MASTER_SECURITYUSER_INSERT", "SUUSRID", user, "SUUSRNM", "Clerk" + user, "SUDSTMP", DateTime.Today);
             string role = PutIn(procedures, "QXM_MASTER_SECURITYROLE_INSERT", "SRRLID", CompanyData.Key("R"), "SRRLNAM", "Clerks", "SRDISPL", true);
             PutIn(procedures, "QXM_MASTER_SECURITYROLE_SECURITYUSER_INSERT", "SRSUUID", user, "SRSURID", role);
-            WorkingSet workingSet = new WorkingSet();
-            workingSet.SetValue("@SecurityUserName", "Clerk" + user);
-            DataTable roles = Accessor("tests").GetDataTable(CallText(procedures, "GetRolesForSecurityUser"), workingSet);
-            Assert.Equal(role, Assert.Single(roles.Rows.Cast<DataRow>())["SRRLID"]);
+            try
+            {
+                WorkingSet workingSet = new WorkingSet();
+                workingSet.SetValue("@SecurityUserName", "Clerk" + user);
+                DataTable roles = Accessor("tests").GetDataTable(CallText(procedures, "GetRolesForSecurityUser"), workingSet);
+                Assert.Equal(role, Assert.Single(roles.Rows.Cast<DataRow>())["SRRLID"]);
+            }
+            finally
+            {
+                using (DataBridge bridge = CompanyData.Open())
+                {
+                    CompanyData.TakeOutUserAndRole(bridge, user, role);
+                }
+            }
         }
 
         [Fact]

@@ -66,6 +66,19 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Takes out a user, a role and the user's place in it that a test put in with the security store's
+        /// procedures alone: the security services keep no user without its authentication record nor two
+        /// roles of one name, and the screens over them fail on such rows (the role dialog's New adds no role).
+        /// </summary>
+        public static void TakeOutUserAndRole(IDataBridge bridge, string user, string role)
+        {
+            Type procedures = typeof(Sage.LS1.EVVATEC.StoredProcedures);
+            Call(procedures, "QXM_MASTER_SECURITYROLE_SECURITYUSER_DELETE", bridge, "Original_SRSURID", role, "Original_SRSUUID", user);
+            Call(procedures, "QXM_MASTER_SECURITYROLE_DELETE", bridge, "Original_SRRLID", role);
+            Call(procedures, "QXM_MASTER_SECURITYUSER_DELETE", bridge, "Original_SUUSRID", user);
+        }
+
+        /// <summary>
         /// Checks that a provider's call text names a procedure that its library holds.
         /// </summary>
         public static void AssertCallsProcedure(string callText, string procedure)

@@ -23,7 +23,7 @@ namespace Enterprise.Tests
 
         private const string Estimates = "Estimate approvals";
 
-        [Fact(Skip = "Unreliable on a fresh clone: in some runs the role dialog's Save leaves no role (issue 17 stays open on it)")]
+        [Fact]
         public void AnAdministratorAddsARoleWithATaskAndAUserInItWhoThenHasTheTask()
         {
             SecurityServicesStore.SignInAsAdmin();
@@ -197,6 +197,7 @@ namespace Enterprise.Tests
             Form frame = new AppShell().OpenContentWindow(new MINOVIOSecurityAdminContentWindow());
             Control admin = SecurityScreensTests.All(frame).First(c => c.Name == "securityAdminControl");
             int step = -1;
+            int stuckAt = -1;
             System.Diagnostics.Stopwatch time = System.Diagnostics.Stopwatch.StartNew();
             using (Timer user = new Timer { Interval = 300 })
             {
@@ -209,15 +210,19 @@ namespace Enterprise.Tests
                         return;
                     }
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (time.Elapsed > TimeSpan.FromMinutes(1))
+                    if (stuckAt < 0 && time.Elapsed > TimeSpan.FromMinutes(1))
                     {
-                        // Stuck: the dialogs go, so that the failure shows.
-                        user.Stop();
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
+                        // Stuck: the dialogs go, the top one first, so that the failure shows.
+                        stuckAt = step;
+                        step = steps.Length;
+                    }
+                    if (stuckAt >= 0 && top != null)
+                    {
+                        // a question on closing is answered No (Cancel would keep its dialog open), a message OK
+                        if (top.GetType().Name != "MessageBoxForm" || !(Answer(top, DialogResult.No) || Answer(top, DialogResult.OK)))
                         {
-                            form.Close();
+                            Close(top);
                         }
-                        frame.BeginInvoke((Action)frame.Close);
                     }
                     else if (step < steps.Length && top != null && steps[step](top))
                     {
@@ -228,7 +233,7 @@ namespace Enterprise.Tests
                         // Closing a setup dialog may ask whether to save what is already saved: No.
                         Answer(top, DialogResult.No);
                     }
-                    else if (step == steps.Length && top == null && s_linkDone)
+                    else if (step == steps.Length && top == null && (s_linkDone || stuckAt >= 0))
                     {
                         user.Stop();
                         frame.Close();
@@ -237,7 +242,7 @@ namespace Enterprise.Tests
                 user.Start();
                 Application.Run(frame);
             }
-            Assert.Equal(steps.Length, step);
+            Assert.Equal(steps.Length, stuckAt < 0 ? step : stuckAt);
             return admin;
         }
     }

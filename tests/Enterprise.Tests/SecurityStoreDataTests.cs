@@ -29,11 +29,18 @@ namespace Enterprise.Tests
                 CompanyData.Call(Procedures, "QXM_MASTER_SECURITYUSER_INSERT", bridge, "SUUSRID", user, "SUUSRNM", "name" + user, "SUDSTMP", DateTime.Today);
                 CompanyData.Call(Procedures, "QXM_MASTER_SECURITYROLE_INSERT", bridge, "SRRLID", role, "SRRLNAM", "Clerks", "SRDISPL", true);
                 CompanyData.Call(Procedures, "QXM_MASTER_SECURITYROLE_SECURITYUSER_INSERT", bridge, "SRSURID", role, "SRSUUID", user);
-                DataTable link = CompanyData.Call(Procedures, "SecurityRole_SecurityUser__SelectBySecurityRoleIdSecurityUserId", bridge,
-                    "SecurityRoleId", role, "SecurityUserId", user);
-                Assert.Equal(user, Assert.Single(link.Rows.Cast<DataRow>())["SRSUUID"]);
-                DataTable roles = CompanyData.Call(Procedures, "GetRolesForSecurityUser", bridge, "SecurityUserName", "name" + user);
-                Assert.Equal(role, Assert.Single(roles.Rows.Cast<DataRow>())["SRRLID"]);
+                try
+                {
+                    DataTable link = CompanyData.Call(Procedures, "SecurityRole_SecurityUser__SelectBySecurityRoleIdSecurityUserId", bridge,
+                        "SecurityRoleId", role, "SecurityUserId", user);
+                    Assert.Equal(user, Assert.Single(link.Rows.Cast<DataRow>())["SRSUUID"]);
+                    DataTable roles = CompanyData.Call(Procedures, "GetRolesForSecurityUser", bridge, "SecurityUserName", "name" + user);
+                    Assert.Equal(role, Assert.Single(roles.Rows.Cast<DataRow>())["SRRLID"]);
+                }
+                finally
+                {
+                    CompanyData.TakeOutUserAndRole(bridge, user, role);
+                }
             }
         }
 

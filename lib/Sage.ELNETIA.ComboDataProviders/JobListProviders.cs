@@ -12,7 +12,8 @@ namespace Sage.ELNETIA.ComboDataProviders
     /// <summary>
     /// The rows of a Job Cost master table that belong to a job (and to its extra and cost code, where the
     /// table has them), read through the company-data engine from the session's company once the job is
-    /// set; read again when the job, extra or cost code changes.
+    /// set; read again when the job, extra or cost code changes. Of the statuses (unstarted, in progress,
+    /// closed or completed) only those shown are read; none shown reads all.
     /// </summary>
     public abstract class JobListProvider : ListDataProvider, ISupportInitialize
     {
@@ -48,6 +49,9 @@ namespace Sage.ELNETIA.ComboDataProviders
         /// <summary>The table's columns of the job, then of the extra and cost code where it has them.</summary>
         protected abstract string[] KeyColumns { get; }
 
+        /// <summary>The table's status column (1 unstarted, 2 in progress, 3 closed or completed).</summary>
+        protected abstract string StatusColumn { get; }
+
         public override DataTable GridDataSource
         {
             get
@@ -66,12 +70,37 @@ namespace Sage.ELNETIA.ComboDataProviders
                             parameters["__param" + i] = values[i];
                         }
                     }
+                    AddChoice(conditions, parameters, StatusColumn, new object[] { (short)1, (short)2, (short)3 }, ShowUnstarted, ShowInProgress, ShowClosedOrCompleted);
+                    AddConditions(conditions, parameters);
                     using (DataBridge bridge = new DataBridge(CRESessionFactory.GetCRESession().CompanyDataFolder))
                     {
                         _rows = bridge.ExecuteScan(SourceTableName, string.Join(" AND ", conditions.ToArray()), parameters, new Hashtable(), new StringCollection(), new Hashtable());
                     }
                 }
                 return _rows;
+            }
+        }
+
+        /// <summary>Adds the table's own conditions.</summary>
+        protected virtual void AddConditions(List<string> conditions, Hashtable parameters)
+        {
+        }
+
+        /// <summary>Adds that the column holds one of the values shown; none shown adds nothing.</summary>
+        protected static void AddChoice(List<string> conditions, Hashtable parameters, string column, object[] values, params bool[] shown)
+        {
+            List<string> choices = new List<string>();
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (shown[i])
+                {
+                    choices.Add(column + " = __param" + column + i);
+                    parameters["__param" + column + i] = values[i];
+                }
+            }
+            if (choices.Count > 0)
+            {
+                conditions.Add("(" + string.Join(" OR ", choices.ToArray()) + ")");
             }
         }
 
@@ -96,6 +125,11 @@ namespace Sage.ELNETIA.ComboDataProviders
         {
             get { return new string[] { "XJOB" }; }
         }
+
+        protected override string StatusColumn
+        {
+            get { return "XSTATUS"; }
+        }
     }
 
     /// <summary>The cost codes of the job and extra (JCM_MASTER_COST_CODE).</summary>
@@ -114,6 +148,17 @@ namespace Sage.ELNETIA.ComboDataProviders
         protected override string[] KeyColumns
         {
             get { return new string[] { "PJOB", "PEXTRA" }; }
+        }
+
+        protected override string StatusColumn
+        {
+            get { return "PSTATUS"; }
+        }
+
+        /// <summary>Group cost codes (PGPHASE) only where shown, the others only where shown; neither shown reads both.</summary>
+        protected override void AddConditions(List<string> conditions, Hashtable parameters)
+        {
+            AddChoice(conditions, parameters, "PGPHASE", new object[] { true, false }, ShowGroupCostCodes, ShowNonGroupCostCodes);
         }
     }
 
@@ -135,6 +180,11 @@ namespace Sage.ELNETIA.ComboDataProviders
         protected override string[] KeyColumns
         {
             get { return new string[] { "CJOB", "CEXTRA", "CPHASE" }; }
+        }
+
+        protected override string StatusColumn
+        {
+            get { return "CSTATUS"; }
         }
     }
 }

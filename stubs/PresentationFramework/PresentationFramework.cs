@@ -5,8 +5,8 @@
 // buttons, icon and answer; windows and their controls, whose markup (compiled BAML) can't be read here.
 // Nothing is rendered: a window whose markup names only this assembly's plain elements gets them bare, so
 // its code runs; a markup that names other elements (the suite's own pages and controls) can't be made, so
-// that window's InitializeComponent stops with NotSupportedException. No user answers a window here: only
-// a progress window, which the work it shows closes, runs its modal loop (ShowDialog); any other can't be shown.
+// that window's InitializeComponent stops with NotSupportedException. A window's ShowDialog runs its modal
+// loop until the window is closed (by its code, its DialogResult, or the work it shows), as WPF's does.
 using System;
 using System.Reflection;
 using System.Windows.Controls;
@@ -118,7 +118,14 @@ namespace System.Windows
 
     public class Window : FrameworkElement
     {
-        public bool? DialogResult { get; set; }
+        private bool? _dialogResult;
+
+        /// <summary>Setting it closes a window shown by ShowDialog.</summary>
+        public bool? DialogResult
+        {
+            get { return _dialogResult; }
+            set { _dialogResult = value; Close(); }
+        }
 
         private DispatcherFrame _modalLoop;
 
@@ -129,16 +136,11 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// Nothing is shown, and no user answers a window here. A progress window (one that names a progress
-        /// bar) is closed by the work it shows: its modal loop runs the work queued to its dispatcher until then.
-        /// Any other window waits on its user, so it can't be shown.
+        /// Nothing is drawn: the window's modal loop runs the work queued to its dispatcher until the window is
+        /// closed (Close or DialogResult, by its own code or by the work it shows).
         /// </summary>
         public bool? ShowDialog()
         {
-            if (!Array.Exists(GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), field => field.FieldType == typeof(ProgressBar)))
-            {
-                throw new NotSupportedException("WPF is not here: no window can be shown.");
-            }
             _modalLoop = new DispatcherFrame();
             Dispatcher.PushFrame(_modalLoop);
             return DialogResult;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Sage.Data.CRE;
+using Sage.ELNETIA.ComboDataProviders;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms;
 using Xunit;
@@ -63,6 +64,26 @@ namespace Enterprise.Tests
                 opened.Close();
                 list.Close();
             }
+        }
+
+        /// <summary>
+        /// The work activities' cost code drop-down, set as its section sets it (no group cost codes), then without the
+        /// closed or completed ones.
+        /// </summary>
+        [Fact]
+        public void CostCodeListShowsTheStatusesAndKindsItIsSetTo()
+        {
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Suite.TempFolder();
+            string job = CompanyData.Key("CC");
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", "100", "PSTATUS", (short)2);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", "200", "PSTATUS", (short)3);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", "900", "PSTATUS", (short)1, "PGPHASE", true);
+            CostCodeProvider costCodes = new CostCodeProvider { SourceTableName = "JCM_MASTER_COST_CODE", JobNumber = job,
+                ShowUnstarted = true, ShowInProgress = true, ShowClosedOrCompleted = true, ShowGroupCostCodes = false, ShowNonGroupCostCodes = true };
+            Assert.Equal(new[] { "100", "200" }, costCodes.GridDataSource.Select("", "PHASE").Select(row => (string)row["PHASE"]));
+            costCodes.ShowClosedOrCompleted = false;
+            costCodes.Requery();
+            Assert.Equal(new[] { "100" }, costCodes.GridDataSource.Select().Select(row => (string)row["PHASE"]));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridRangeOptions { None = 0, Style = 1, RefreshRowGroup = 2 }
     public enum GridWrapCellBehavior { None, NextControlInForm, WrapRow, AutoSizeColumnToCell }
     public enum GridDirectionType { None, Left, Right, Up, Down }
-    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent, BlockInactive, VisibleAlways, MarkerOnly, GridSelectionBorder, LostFocus = GrayWhenLostFocus, GridBorder, GrayOnLostFocusWithoutGridFocus, RecordSelected }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, WhenGridActive, GrayWhenLostFocus, HideAlways, ThinFrame, HideKeyboard, NoBorder, Persistent, VisibleAlways, MarkerOnly, GridSelectionBorder, BlockInactive, LostFocus = GrayWhenLostFocus, GridBorder, GrayOnLostFocusWithoutGridFocus, RecordSelected }
 
     /// <summary>How the user may resize rows or columns.</summary>
     public enum GridResizeCellsBehavior { None, ResizeSingle, OutlineHeaders, InsideGrid }

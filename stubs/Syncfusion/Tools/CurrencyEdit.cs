@@ -28,8 +28,6 @@ namespace Syncfusion.Windows.Forms.Tools
     /// <summary>A currency text box (its Text is the box's) with a calculator button.</summary>
     public class CurrencyEdit : UserControl, ISupportInitialize
     {
-        private ControlBindingsCollection _textBoxBindings;
-
         public CurrencyEdit()
         {
             TextBox = new CurrencyTextBox { Dock = DockStyle.Fill };
@@ -49,11 +47,11 @@ namespace Syncfusion.Windows.Forms.Tools
         public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
         public HorizontalAlignment TextAlign { get { return TextBox.TextAlign; } set { TextBox.TextAlign = value; } }
 
-        /// <summary>The bindings of the text box (the designer hands them its own).</summary>
+        /// <summary>The bindings of the text box (the designer hands it the box's own, which it is).</summary>
         public ControlBindingsCollection TextBoxBindings
         {
-            get { return _textBoxBindings ?? TextBox.DataBindings; }
-            set { _textBoxBindings = value; }
+            get { return TextBox.DataBindings; }
+            set { }
         }
 
         [Browsable(true)]

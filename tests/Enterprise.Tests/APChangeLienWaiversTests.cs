@@ -49,6 +49,9 @@ namespace Enterprise.Tests
                 Control amount = Controls(window).Single(c => c.Name == "AmountTextBox");
                 amount.Focus();
                 amount.Text = "3000";
+                // the amount box left, as the user tabs on: it shows the amount as a currency, which its binding reads back
+                Controls(window).Single(c => c.Name == "IssueDateTimePickerExt2").Focus();
+                Application.DoEvents();
                 window.Close();
                 Assert.False(window.Visible);
             }

@@ -48,6 +48,13 @@ namespace Enterprise.Tests
                 },
                 form => Close(form));
 
+            // The Task Activity tab lists the task with the role given it.
+            using (TaskActivityDMC tab = new TaskActivityDMC())
+            {
+                System.Data.DataTable tasks = SecurityScreensTests.Field<System.Data.DataTable>(SecurityScreensTests.Field<object>(tab, "dataMaintenanceControlFrame"), "_table");
+                Assert.Equal("Estimators", tasks.Rows.Cast<System.Data.DataRow>().Single(row => (string)row["Task"] == Estimates)["Roles"]);
+            }
+
             Screen(admin => Click(admin, "userSetupLinkLabel"),
                 form => Press(form, "_newButton"),
                 form =>

@@ -86,6 +86,7 @@ namespace Enterprise.Tests
             activities.NewActivity();
             activities.CachedActivity.ActivityName = name;
             activities.CachedActivity.DisplayName = name;
+            activities.CachedActivity.Description = name;
             activities.SaveActivity(string.Empty, string.Empty);
         }
 

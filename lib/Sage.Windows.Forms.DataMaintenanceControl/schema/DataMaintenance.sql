@@ -24,9 +24,10 @@ INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAsse
 
 -- The security administration's activity tabs (043, 050): the users (name, description, disabled, locked; the
 -- actions read "User Name") with their Enable/Disable actions,
--- and the task activities with theirs.
+-- and the tasks (the tracked, displayed activity categories, with their application and roles added by 050's
+-- rules agents) with theirs.
 INSERT INTO datamaintenance VALUES ('UserActivityDMC', 'SecurityUser', 'GetUserActivity', NULL);
-INSERT INTO datamaintenance VALUES ('TaskActivityDMC', 'SecurityActivity', 'GetActivities', NULL);
+INSERT INTO datamaintenance VALUES ('TaskActivityDMC', 'SecurityActivity', 'GetActivitiesForTaskActivityDMC', NULL);
 INSERT INTO datamaintenanceaction ("DataMaintenanceName", "Text", "ComponentAssembly", "ComponentType") VALUES
     ('UserActivityDMC', 'Enable', 'Sage.LS1.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.EnableAction'),
     ('UserActivityDMC', 'Disable', 'Sage.LS1.ActivitySecurity.WinForms.dll', 'Sage.Windows.Forms.ActivitySecurity.DisableAction'),

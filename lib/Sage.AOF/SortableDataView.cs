@@ -17,6 +17,7 @@ namespace Sage.AOF
         private List<DataRowView> _order;
         private PropertyDescriptor _sortProperty;
         private ListSortDirection _sortDirection;
+        private DataRowView _adding;
 
         public SortableDataView(DataView view)
         {
@@ -175,9 +176,18 @@ namespace Sage.AOF
             IComparer comparer = _comparers[_sortProperty.Name];
             int sign = _sortDirection == ListSortDirection.Descending ? -1 : 1;
             List<DataRowView> order = new List<DataRowView>();
+            DataRowView adding = null;
             foreach (DataRowView row in _view)
             {
-                order.Add(row);
+                // as a DataView keeps it, the record being added stays last until its edit ends
+                if (row.IsNew)
+                {
+                    adding = row;
+                }
+                else
+                {
+                    order.Add(row);
+                }
             }
             // a stable sort, so rows that compare equal keep the DataView's order
             List<DataRowView> stable = new List<DataRowView>(order);
@@ -186,15 +196,29 @@ namespace Sage.AOF
                 int result = sign * comparer.Compare(a[_sortProperty.Name], b[_sortProperty.Name]);
                 return result != 0 ? result : stable.IndexOf(a).CompareTo(stable.IndexOf(b));
             });
+            if (adding != null)
+            {
+                order.Add(adding);
+            }
             _order = order;
+            _adding = adding;
         }
 
         private void OnViewListChanged(object sender, ListChangedEventArgs e)
         {
             if (_order != null)
             {
+                bool wasAdding = _adding != null;
                 BuildOrder();
-                e = new ListChangedEventArgs(ListChangedType.Reset, -1);
+                // the record being added, last in both orders, is told of as the DataView tells of it (but as a
+                // reset when it is the list's only record: Mono's grid, told of that one as added, adds another)
+                bool adding = e.NewIndex > 0
+                    && ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemChanged) && e.NewIndex == _order.Count - 1 && _order[e.NewIndex].IsNew
+                        || e.ListChangedType == ListChangedType.ItemDeleted && wasAdding && e.NewIndex == _order.Count);
+                if (!adding)
+                {
+                    e = new ListChangedEventArgs(ListChangedType.Reset, -1);
+                }
             }
             OnListChanged(e);
         }

@@ -5,7 +5,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Sage.AOF;
 using Sage.Business.Security;
+using Sage.Data.AOF;
 using Sage.HubService;
 using Sage.Windows.Forms.Controls.HubControl;
 using Xunit;
@@ -98,9 +100,11 @@ namespace Enterprise.Tests
                     "Upgrade security for version 9.6 Update 5|Incomplete", "Update security|Incomplete" },
                     grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "|" + row.Cells[1].Value));
 
+                DateTime started = DateTime.Now;
                 Assert.True(hub.InvokeTask("SecurityUpdate"));
 
-                Assert.Contains("<Task Id=\"SecurityUpdate\" State=\"Undisplayable\" />", File.ReadAllText(Path.Combine(m_hubFolder, "ConfigurationHubStatus.xml")));
+                string status = File.ReadAllText(Path.Combine(m_hubFolder, "ConfigurationHubStatus.xml"));
+                Assert.True(status.Contains("<Task Id=\"SecurityUpdate\" State=\"Undisplayable\" />"), status + Environment.NewLine + Failures(started));
                 Assert.DoesNotContain("Update security", grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
             }
             ActivityServices activity = new ActivityServices();
@@ -145,6 +149,19 @@ namespace Enterprise.Tests
             category.GetActivityCategory(ActivityCategoryClass.GetIdFromName(category.EntityService, "Project Management Send Time to Payroll"));
             Assert.True(category.CategoryRolesRelations.AssociationExistsByName(Administrator));
             Assert.True(category.CategoryActivitiesRelations.AssociationExistsById(activity.CachedActivity.ActivityId));
+        }
+
+        // The error rows the update wrote in the log since it started.
+        private static string Failures(DateTime started)
+        {
+            WorkingSet values = new WorkingSet();
+            values.SetValue("@Since", started.AddSeconds(-1));
+            values.SetValue("@Severity", "Error");
+            using (DataAccessor store = new DataAccessor((IConnectionInfo)SecurityServicesStore.Session.GetObject("SystemConnection")))
+            {
+                return string.Join(Environment.NewLine, store.GetDataTable("SELECT \"Message\" FROM \"Log\" WHERE \"CreatedOn\" >= [!DateTime:@Since]" +
+                    " AND \"LogSeverityId\" = [!String:@Severity] ORDER BY \"CreatedOn\"", values).Rows.Cast<DataRow>().Select(row => (string)row[0]));
+            }
         }
 
         private static Dictionary<string, bool> Activities()

@@ -128,8 +128,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
             {
                 UpdateControlDelegate handler = new UpdateControlDelegate(OnProgressUpdate);
                 // Invoke is synchronous, so the worker thread waits until the UI has shown this
-                // update.
-                Invoke(handler, new object[] { sender, e });
+                // update. It goes through the bar, the control asked above: the form, still being
+                // shown, may not yet answer for its thread and would run the handler here again.
+                progressBar.Invoke(handler, new object[] { sender, e });
             }
             else
             {
@@ -147,7 +148,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
             {
                 UpdateControlDelegate handler = new UpdateControlDelegate(OnFailureOccurred);
                 // The "error" arguments exist only to fit the delegate signature and are ignored.
-                Invoke(handler, new object[] { sender, new Sage.MINOVIO.Security.Upgrade.UpdateProgressEventArgs("error") });
+                progressBar.Invoke(handler, new object[] { sender, new Sage.MINOVIO.Security.Upgrade.UpdateProgressEventArgs("error") });
             }
             else
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
 using Sage.EstDataAccessor;
@@ -40,15 +41,26 @@ namespace Enterprise.Tests
             ProcessStartInfo info = new ProcessStartInfo(mono, mono == "mono" ? arguments : "-a mono " + arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
             info.EnvironmentVariables["SAGE_MEANS_CONVERSION_DATA"] = mapping;
             using (Process process = Process.Start(info))
             {
+                StringBuilder errors = new StringBuilder();
+                process.ErrorDataReceived += (sender, e) => { lock (errors) { errors.AppendLine(e.Data); } };
+                process.BeginErrorReadLine();
                 string output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-                Assert.True(process.ExitCode == 0, output);
+                lock (errors)
+                {
+                    s_errors = errors.ToString();
+                }
+                Assert.True(process.ExitCode == 0, output + s_errors);
                 return output;
             }
         }
+
+        // What the last run of ComHost wrote to its error output (Mono's X11 errors among it).
+        private static string s_errors;
 
         [Fact]
         public void ConvertsACopyOfTheDatabaseAndRefusesOneThatIsOpenElsewhere()
@@ -61,7 +73,7 @@ namespace Enterprise.Tests
             string output = RunComHost(mapping, "SetNotificationOption Never -- SetSourceDatabase \"" + source + "\" -- CreateMeansAnalyze -- .Analyze -- .TotalItemsAnalyzed"
                 + " -- Transform \"" + destination + "\" true -- GetResultsFullPath");
             Assert.Contains(".TotalItemsAnalyzed = 3", output);
-            Assert.Contains("Transform = True", output);
+            Assert.True(output.Contains("Transform = True"), output + s_errors);
             string report = Path.Combine(destination, "MasterFormat Conversion.txt");
             Assert.Contains("GetResultsFullPath = " + report, output);
             Assert.Contains("Conversion Report", File.ReadAllText(report));

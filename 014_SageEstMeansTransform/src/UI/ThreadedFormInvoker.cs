@@ -71,6 +71,12 @@ namespace Sage.EstMeansTransform.UI
                 handleCreated.WaitOne();
                 threadedForm.ThreadedForm.HandleCreated -= created;
             }
+            // Under Mono the form learns its thread only after HandleCreated has run; until then
+            // InvokeRequired says no and the calls would touch the window from this thread.
+            while (!threadedForm.ThreadedForm.InvokeRequired)
+            {
+                Thread.Sleep(1);
+            }
         }
 
         private static void HandleTopMost()

@@ -132,12 +132,6 @@ namespace Sage.UI.AppShell
         }
 
         /// <summary>
-        /// Opens the data session the shell's windows share (the process working set's Session, from
-        /// the entity service's session factory), then the content window of the type named by the
-        /// arguments (the assembly file, then the class name), and runs the shell until its frame is
-        /// closed. A task policy of that name is applied instead (its description is written out).
-        /// </summary>
-        /// <summary>
         /// Signs the user in as the desktop does before it opens a window: the product's log-on (COM class
         /// Sage.MINOVIO.ActivitySecurity.WinForms.Logon.v1 in Sage.MINOVIO.ActivitySecurity.WinForms.dll beside the shell),
         /// which asks only while security is enforced. False when the user cancels.
@@ -149,6 +143,12 @@ namespace Sage.UI.AppShell
             return (bool)logon.GetInterface("ILogon").GetMethod("Logon").Invoke(Activator.CreateInstance(logon), new object[] { IntPtr.Zero });
         }
 
+        /// <summary>
+        /// Opens the data session the shell's windows share (the process working set's Session, from
+        /// the entity service's session factory), signs the user in, then opens the content window of the type named by the
+        /// arguments (the assembly file, then the class name), and runs the shell until its frame is
+        /// closed. A task policy of that name is applied instead (its description is written out).
+        /// </summary>
         [STAThread]
         public static int Main(string[] args)
         {

@@ -201,7 +201,7 @@ namespace Sage.Data.CRE
             DataColumnCollection fields;
             lock (bridge)
             {
-                fields = bridge.ExecuteScan(table, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns;
+                fields = Fields(bridge, table);
             }
             List<string> values = new List<string>();
             List<string> originals = new List<string>();
@@ -226,6 +226,12 @@ namespace Sage.Data.CRE
             }
         }
 
+        // The fields of a table, with their types in the engine (a scan that reads no record).
+        private static DataColumnCollection Fields(IDataBridge bridge, string table)
+        {
+            return bridge.ExecuteScan(table, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns;
+        }
+
         // Runs an insert, update or delete of one table through the engine.
         private DataSet Write(Match write, IDataBridge bridge, out int recordsAffected)
         {
@@ -243,7 +249,7 @@ namespace Sage.Data.CRE
                 if (type == QueryType.Insert)
                 {
                     // a new record holds every field of its file: those not given are zero (a zero date is none)
-                    foreach (DataColumn field in bridge.ExecuteScan(write.Groups["table"].Value, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns)
+                    foreach (DataColumn field in Fields(bridge, write.Groups["table"].Value))
                     {
                         if (!values.ContainsKey(field.ColumnName) && field.DataType != typeof(DateTime))
                         {

@@ -122,7 +122,7 @@ namespace Enterprise.Tests
                 if (form is Aatrix1099Form && !generated)
                 {
                     generated = true;
-                    List<TextBox> boxes = APScreensTests.Controls(form).OfType<TextBox>().ToList();
+                    List<TextBox> boxes = SecurityScreensTests.All(form).OfType<TextBox>().ToList();
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Left).Text = federalId;
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Right).Text = "600";
                     APScreensTests.Button(form, "List Vendors").PerformClick();

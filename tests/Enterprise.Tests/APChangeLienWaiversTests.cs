@@ -41,16 +41,16 @@ namespace Enterprise.Tests
             try
             {
                 Application.DoEvents();
-                BindingSource waivers = (BindingSource)Controls(window).OfType<TextBox>().Single(t => t.Name == "VendorTextBox")
+                BindingSource waivers = (BindingSource)SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "VendorTextBox")
                     .DataBindings["Text"].DataSource;
                 waivers.Position = waivers.Find("LWID", id);
                 Application.DoEvents();
-                Assert.Equal("Late Concrete", Controls(window).OfType<Label>().Single(l => l.Name == "VendorFeedbackLbl").Text);
-                Control amount = Controls(window).Single(c => c.Name == "AmountTextBox");
+                Assert.Equal("Late Concrete", SecurityScreensTests.All(window).OfType<Label>().Single(l => l.Name == "VendorFeedbackLbl").Text);
+                Control amount = SecurityScreensTests.All(window).Single(c => c.Name == "AmountTextBox");
                 amount.Focus();
                 amount.Text = "3000";
                 // the amount box left, as the user tabs on: it shows the amount as a currency, which its binding reads back
-                Controls(window).Single(c => c.Name == "IssueDateTimePickerExt2").Focus();
+                SecurityScreensTests.All(window).Single(c => c.Name == "IssueDateTimePickerExt2").Focus();
                 Application.DoEvents();
                 window.Close();
                 Assert.False(window.Visible);
@@ -66,11 +66,6 @@ namespace Enterprise.Tests
                     new Hashtable(), null, null);
                 Assert.Equal(3000d, Assert.Single(rows.Rows.Cast<DataRow>())["LAMT"]);
             }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-        {
-            return APScreensTests.Controls(parent);
         }
     }
 }

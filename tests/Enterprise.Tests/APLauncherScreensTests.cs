@@ -24,8 +24,8 @@ namespace Enterprise.Tests
             using (VerifyStatementBalanceForm window = Application.OpenForms.OfType<VerifyStatementBalanceForm>().Single())
             {
                 Application.DoEvents();
-                Controls(window).OfType<ComboBox>().Single().SelectedValue = issuer;
-                DataGridView payments = Controls(window).OfType<DataGridView>().Single();
+                SecurityScreensTests.All(window).OfType<ComboBox>().Single().SelectedValue = issuer;
+                DataGridView payments = SecurityScreensTests.All(window).OfType<DataGridView>().Single();
                 DataGridViewRow first = payments.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["CPREF"].Value == verified);
                 first.Cells["Verified"].Value = true;
                 Button(window, "Save").PerformClick();
@@ -52,7 +52,7 @@ namespace Enterprise.Tests
             bool opened = false;
             WhenShown<ComplianceMgmtModalForm>(form =>
             {
-                vendorShown = Controls(form).OfType<ComboBox>().Single(c => c.Name == "comboBoxVendor").Text;
+                vendorShown = SecurityScreensTests.All(form).OfType<ComboBox>().Single(c => c.Name == "comboBoxVendor").Text;
                 form.Close();
             }, () => opened = new APWinFormLauncher().LaunchAPSubComplianceFromAnotherTaskWithVendorLock((short)TaskID.APID_PRINT_CHECKS, 0, 0, Job, Vendor, 7));
 
@@ -76,7 +76,7 @@ namespace Enterprise.Tests
             string status = null;
             WhenShown<Form>(form =>
             {
-                status = Controls(form).OfType<ComboBox>().Single(c => c.Name == "comboBoxStatus").Text;
+                status = SecurityScreensTests.All(form).OfType<ComboBox>().Single(c => c.Name == "comboBoxStatus").Text;
                 Button(form, "OK").PerformClick();
             }, () => new APWinFormLauncher().LaunchAPVendorInsurance(7, out dirty, out ok));
             Assert.Equal("Outstanding", status);

@@ -69,17 +69,17 @@ namespace Enterprise.Tests
                 Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, job, vendor, new SubComplianceFormMgr()));
                 window.Show();
                 Application.DoEvents();
-                DataGridView lienWaivers = APScreensTests.Controls(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
+                DataGridView lienWaivers = SecurityScreensTests.All(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
                 foreach (DataGridViewRow row in lienWaivers.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
                 {
                     row.Selected = true;
                 }
                 APScreensTests.WhenShown<ComplianceLienWaiverPrintingSendingModalForm>(dialog =>
                 {
-                    toPrint = APScreensTests.Controls(dialog).OfType<Label>().Where(l => l.Visible && l.Text.EndsWith("to print")).Select(l => l.Text).ToList();
+                    toPrint = SecurityScreensTests.All(dialog).OfType<Label>().Where(l => l.Visible && l.Text.EndsWith("to print")).Select(l => l.Text).ToList();
                     try
                     {
-                        APScreensTests.Controls(dialog).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == "Print...").PerformClick();
+                        SecurityScreensTests.All(dialog).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == "Print...").PerformClick();
                     }
                     finally
                     {

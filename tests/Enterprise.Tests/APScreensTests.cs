@@ -55,7 +55,7 @@ namespace Enterprise.Tests
                 Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, Vendor));
                 window.Show();
                 Application.DoEvents();
-                VendorMiscDataGridView grid = Controls(window).OfType<VendorMiscDataGridView>().Single();
+                VendorMiscDataGridView grid = SecurityScreensTests.All(window).OfType<VendorMiscDataGridView>().Single();
                 DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 Assert.Equal("Bond", row.Cells["ComplianceType"].Value);
                 row.Selected = true;
@@ -92,7 +92,7 @@ namespace Enterprise.Tests
                 Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, Job, Vendor, new SubComplianceFormMgr()));
                 window.Show();
                 Application.DoEvents();
-                DataGridView lienWaivers = Controls(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
+                DataGridView lienWaivers = SecurityScreensTests.All(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
                 DataGridViewRow row = Assert.Single(lienWaivers.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 Assert.Equal(Commitment, row.Cells["Commitment"].Value);
                 Assert.Equal("I-1", row.Cells["Invoice"].Value);
@@ -128,13 +128,13 @@ namespace Enterprise.Tests
             {
                 window.Show();
                 Application.DoEvents();
-                ToolStripItem addNew = Controls(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                ToolStripItem addNew = SecurityScreensTests.All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
                     .First(i => i.Name == "InsertToolStripButton");
                 WhenShown<AddNewCreditCard>(dialog =>
                 {
-                    Controls(dialog).OfType<ComboBox>().First().SelectedValue = issuer;
+                    SecurityScreensTests.All(dialog).OfType<ComboBox>().First().SelectedValue = issuer;
                     Assert.Equal(issuer, dialog.CreditCardVendor);
-                    Controls(dialog).OfType<TextBox>().First(t => t.Visible && t.Enabled).Text = card;
+                    SecurityScreensTests.All(dialog).OfType<TextBox>().First(t => t.Visible && t.Enabled).Text = card;
                     Button(dialog, "Add").PerformClick();
                 }, () => addNew.PerformClick());
                 Application.DoEvents();
@@ -147,7 +147,7 @@ namespace Enterprise.Tests
                     message.Close();
                 }, () => window.Close());
                 Assert.True(window.Visible);
-                Controls(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox").Text = "Corporate card";
+                SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox").Text = "Corporate card";
                 window.Close();
             }
 
@@ -166,7 +166,7 @@ namespace Enterprise.Tests
             short result = -1;
             WhenShown<Form>(form =>
             {
-                shown = string.Join("\n", Controls(form).OfType<Label>().Select(l => l.Text));
+                shown = string.Join("\n", SecurityScreensTests.All(form).OfType<Label>().Select(l => l.Text));
                 Button(form, "Ignore").PerformClick();
             }, () => result = new ComplianceMessageForm().ShowMessagesSummary(messages, 1, 2, 0));
 
@@ -186,7 +186,7 @@ namespace Enterprise.Tests
             bool processed = false;
             WhenShown<Form>(form =>
             {
-                ComboBox sessions = Controls(form).OfType<ComboBox>().First();
+                ComboBox sessions = SecurityScreensTests.All(form).OfType<ComboBox>().First();
                 sessions.SelectedIndex = 1;
                 Button(form, "OK").PerformClick();
             }, () => processed = picker.ProcessSession());
@@ -238,24 +238,12 @@ namespace Enterprise.Tests
         internal static string MessageText(Form message)
         {
             System.Reflection.FieldInfo text = message.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            return text != null ? (string)text.GetValue(message) : string.Join("\n", Controls(message).Select(c => c.Text));
+            return text != null ? (string)text.GetValue(message) : string.Join("\n", SecurityScreensTests.All(message).Select(c => c.Text));
         }
 
         internal static Button Button(Control parent, string text)
         {
-            return Controls(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == text);
-        }
-
-        internal static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
-            }
+            return SecurityScreensTests.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == text);
         }
 
         private static object Value(string table, string field, string keyField, string key)

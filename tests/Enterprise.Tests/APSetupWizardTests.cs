@@ -34,15 +34,15 @@ namespace Enterprise.Tests
             {
                 window.Show();
                 Application.DoEvents();
-                VendorSetupWindow page = Controls(window).OfType<VendorSetupWindow>().Single();
+                VendorSetupWindow page = SecurityScreensTests.All(window).OfType<VendorSetupWindow>().Single();
                 DataSet ap = (DataSet)((WorkingSet)page.WorkingSetReferenceAsObject).GetValue("APData");
                 DataRow row = Assert.Single(ap.Tables["APVendors"].Select("VENDOR = '" + vendor + "'"));
                 Assert.Equal("Acme Supply", row["VNAME"]);
-                GridDataBoundGrid grid = Controls(page).OfType<GridDataBoundGrid>().Single();
+                GridDataBoundGrid grid = SecurityScreensTests.All(page).OfType<GridDataBoundGrid>().Single();
                 Assert.Contains(account, Choices(grid, "GLDebitAccount", "ACCOUNT"));
                 Assert.Contains(taxGroup, Choices(grid, "DefaultTaxGroup", "GROUP"));
                 row["VTAXGRP"] = "OR";
-                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
+                SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
                 Application.DoEvents();
             }
 
@@ -58,18 +58,6 @@ namespace Enterprise.Tests
                 bool exclusive;
                 ((GridComboBoxCellModel)grid.Model.CellModels[cellType]).FillWithChoices(choices, null, out exclusive);
                 return ((DataTable)choices.DataSource).Rows.Cast<DataRow>().Select(r => (string)r[valueField]).ToArray();
-            }
-        }
-
-        private static IEnumerable Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (object grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
             }
         }
     }

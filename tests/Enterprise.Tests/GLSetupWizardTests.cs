@@ -48,7 +48,7 @@ namespace Enterprise.Tests
                 window.Show();
                 Application.DoEvents();
                 Next(window, 2);
-                Controls(window).Single(c => c.Name == "AccountPrefixMaskedEditBox").Text = "01-01";
+                SecurityScreensTests.All(window).Single(c => c.Name == "AccountPrefixMaskedEditBox").Text = "01-01";
                 Next(window, 2);
                 // companies and divisions: no division is refused with the wizard's message, then one is entered
                 Control divisionsPage = Page(window, "CompanyDivisionsWindow");
@@ -70,14 +70,14 @@ namespace Enterprise.Tests
                     Next(window, 1);
                     Assert.Contains("Enter at least one division.", Assert.Single(messages));
                     Assert.True(divisionsPage.Visible);
-                    Controls(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
+                    SecurityScreensTests.All(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
                     // the first division is typed into the grid's row for adding one, as a user would
-                    DataGridView grid = Controls(divisionsPage).OfType<GridDataBoundGrid>().Single();
+                    DataGridView grid = SecurityScreensTests.All(divisionsPage).OfType<GridDataBoundGrid>().Single();
                     Assert.Equal(0, grid.NewRowIndex);
                     Type(grid, 0, "PBPRFX", "01-01");
                     Type(grid, 0, "PBDESC", "Main");
                     // the click on Next takes the focus from the grid
-                    Button next = Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >");
+                    Button next = SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >");
                     next.Focus();
                     next.PerformClick();
                     Application.DoEvents();
@@ -94,7 +94,7 @@ namespace Enterprise.Tests
                 Choose(window, "AccountsPayableComboBoxExt1", "2000");
                 Choose(window, "RetainagePayableComboBoxExt1", "2100");
                 Choose(window, "DiscountComboBoxExt1", "4900");
-                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
+                SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Finish").PerformClick();
                 Application.DoEvents();
             }
 
@@ -119,14 +119,14 @@ namespace Enterprise.Tests
         {
             for (int i = 0; i < times; i++)
             {
-                Controls(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >").PerformClick();
+                SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >").PerformClick();
                 Application.DoEvents();
             }
         }
 
         private static void Choose(Form window, string combo, string account)
         {
-            ComboBox list = Controls(window).OfType<ComboBox>().Single(c => c.Name == combo);
+            ComboBox list = SecurityScreensTests.All(window).OfType<ComboBox>().Single(c => c.Name == combo);
             list.Focus();
             list.SelectedValue = account;
             Assert.Equal(account, list.SelectedValue);
@@ -143,7 +143,7 @@ namespace Enterprise.Tests
 
         private static Control Page(Form window, string name)
         {
-            return Controls(window).Single(c => c.GetType().Name == name);
+            return SecurityScreensTests.All(window).Single(c => c.GetType().Name == name);
         }
 
         private static DataSet Data(Control page, string name)
@@ -154,18 +154,6 @@ namespace Enterprise.Tests
         private static DataTable Scan(DataBridge bridge, string table, string field)
         {
             return bridge.ExecuteScan(table, "", new Hashtable(), new Hashtable(), new System.Collections.Specialized.StringCollection { field }, new Hashtable());
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
     }
 }

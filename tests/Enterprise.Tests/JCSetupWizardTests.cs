@@ -131,24 +131,12 @@ namespace Enterprise.Tests
 
         private static Button Button(Control window, string text)
         {
-            return Controls(window).OfType<Button>().Single(b => b.Visible && b.Text.Replace("&", "").StartsWith(text));
+            return SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Visible && b.Text.Replace("&", "").StartsWith(text));
         }
 
         private static T Find<T>(Control window, string name) where T : Control
         {
-            return Controls(window).OfType<T>().Single(c => c.Name == name);
-        }
-
-        private static IEnumerable Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (object grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
-            }
+            return SecurityScreensTests.All(window).OfType<T>().Single(c => c.Name == name);
         }
     }
 }

@@ -222,7 +222,7 @@ namespace Enterprise.Tests
             using (Viewer viewer = new Viewer(Suite.TempFolder(), Marker()))
             using (new Dialogs(form =>
             {
-                types = All(form).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                types = SecurityScreensTests.All(form).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                 form.Close();
             }))
             {
@@ -289,7 +289,7 @@ namespace Enterprise.Tests
         private static Control Named(Control parent, string name)
         {
             return parent.Controls.Find(name, true).FirstOrDefault()
-                ?? All(parent).First(c => c is ButtonBase && c.Text == name);
+                ?? SecurityScreensTests.All(parent).First(c => c is ButtonBase && c.Text == name);
         }
 
         private static Button Button(Form form, string nameOrText)
@@ -300,18 +300,6 @@ namespace Enterprise.Tests
         private static string Text(Form form, string name)
         {
             return Named(form, name).Text;
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in All(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
 
         /// <summary>
@@ -329,13 +317,13 @@ namespace Enterprise.Tests
                 AppShell shell = new AppShell();
                 LogViewerDmcContentWindow window = new LogViewerDmcContentWindow();
                 window.AppShell = shell;
-                LogViewerDmcControl control = All(window.Form).OfType<LogViewerDmcControl>().Single();
+                LogViewerDmcControl control = SecurityScreensTests.All(window.Form).OfType<LogViewerDmcControl>().Single();
                 control.ExportSettings += (sender, e) => e.ExportInformation.ExportFolder = exportFolder;
                 Frame = shell.OpenContentWindow(window);
                 Frame.Show();
                 Pump();
-                Grid = All(Frame).OfType<GridDataBoundGrid>().Single();
-                ButtonEdit searchBox = All(Frame).OfType<DataMaintenanceControlFrameSyncfusion>().Single()
+                Grid = SecurityScreensTests.All(Frame).OfType<GridDataBoundGrid>().Single();
+                ButtonEdit searchBox = SecurityScreensTests.All(Frame).OfType<DataMaintenanceControlFrameSyncfusion>().Single()
                     .TheFilterAndSearchControl.SearchControl.Controls.OfType<ButtonEdit>().Single();
                 searchBox.Text = search;
                 searchBox.Button.PerformClick();
@@ -357,7 +345,7 @@ namespace Enterprise.Tests
             /// <summary>The tool-strip item (or menu item under one) whose text starts so.</summary>
             public ToolStripItem Item(string text)
             {
-                return All(Frame).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Text != null && i.Text.StartsWith(text));
+                return SecurityScreensTests.All(Frame).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Text != null && i.Text.StartsWith(text));
             }
 
             public void Click(string text)

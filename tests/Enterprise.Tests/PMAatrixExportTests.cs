@@ -65,19 +65,19 @@ namespace Enterprise.Tests
                         if (step == 0)
                         {
                             // the property chosen in the list (filled once the wizard has loaded), its year, the payer's federal ID
-                            GridDataBoundGrid properties = APScreensTests.Controls(form).OfType<GridDataBoundGrid>().Single();
+                            GridDataBoundGrid properties = SecurityScreensTests.All(form).OfType<GridDataBoundGrid>().Single();
                             int row = Enumerable.Range(1, properties.Model.RowCount).FirstOrDefault(r => property == properties[r, 1].CellValue.ToString());
                             if (row == 0)
                             {
                                 return;
                             }
                             properties.Selections.Add(GridRangeInfo.Row(row));
-                            APScreensTests.Controls(form).OfType<ComboBox>().Single(c => c.Name == "IDC_AATRIX_YEAR").SelectedItem = "2025";
-                            APScreensTests.Controls(form).Single(c => c.Name == "IDC_AATRIX_FEIN").Text = "12-3456789";
+                            SecurityScreensTests.All(form).OfType<ComboBox>().Single(c => c.Name == "IDC_AATRIX_YEAR").SelectedItem = "2025";
+                            SecurityScreensTests.All(form).Single(c => c.Name == "IDC_AATRIX_FEIN").Text = "12-3456789";
                         }
                         step++;
                         // the property page, the leases, then Generate...
-                        form.BeginInvoke(new Action(APScreensTests.Controls(form).OfType<Button>().Single(b => b.Name == "nextButton").PerformClick));
+                        form.BeginInvoke(new Action(SecurityScreensTests.All(form).OfType<Button>().Single(b => b.Name == "nextButton").PerformClick));
                     }
                     else if (form != null)
                     {

@@ -9,13 +9,15 @@
  *
  * Columns are those of a JC transaction (TRANTYP first, then TJOB, TEXTRA, TPHASE, TCAT, TAMOUNT...). A
  * transaction that the rules refuse is printed with the rules' message and left out. The company is the
- * session's (setting SAGE_COMPANY_FOLDER). The exit code is 0, or 1 when a step is refused or fails.
+ * session's (setting SAGE_COMPANY_FOLDER). The exit code is 0, or 1 when a step is refused or fails or the
+ * batch is not posted.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using Interop.tsAuthInterfaces;
 using Interop.tsFactoryManager;
@@ -123,6 +125,11 @@ namespace TransactionServiceHost
                         return 1;
                     }
                     addin.PostTransactions(workingSet, batch);
+                    if (StillInNewFile(batch, (string)files["@JCTNewFile"]))
+                    {
+                        Console.WriteLine("batch {0} not posted: it is still in {1}", batch.BatchId, files["@JCTNewFile"]);
+                        return 1;
+                    }
                     Console.WriteLine("batch {0} posted", batch.BatchId);
                 }
                 addin.ReleaseSchema(Transactions, workingSet);
@@ -132,6 +139,17 @@ namespace TransactionServiceHost
             {
                 Console.WriteLine("stopped: {0}", e.GetBaseException().Message);
                 return 1;
+            }
+        }
+
+        // A posted batch leaves the new JCT file; the add-in says nothing of a batch that it did not post.
+        private static bool StillInNewFile(IBatchInformation batch, string newFile)
+        {
+            using (DataBridge bridge = new DataBridge(CRESessionFactory.GetCRESession().CompanyDataFolder))
+            {
+                string table = "JCT_" + Path.GetFileNameWithoutExtension(newFile) + "_BATCH";
+                Hashtable values = new Hashtable { { "__paramAppl", batch.Origin }, { "__paramBatch", batch.BatchId } };
+                return bridge.ExecuteScan(table, "BAPPL = __paramAppl AND BATCH = __paramBatch", values, null, null, null).Rows.Count > 0;
             }
         }
 

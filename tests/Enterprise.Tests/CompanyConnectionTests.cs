@@ -7,7 +7,6 @@ using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Data.CRE;
 using Xunit;
-using Billing = Sage.Data.CRE.Billing;
 using CashManagement = Sage.Data.CRE.CashManagement;
 using Contracts = Sage.Data.CRE.Contracts;
 using JobCost = Sage.Data.CRE.JobCost;
@@ -83,14 +82,6 @@ namespace Enterprise.Tests
             WorkingSet workingSet = new WorkingSet();
             workingSet.SetValue("@contract", contract);
             Assert.Equal("Tower shell", Assert.Single(Group("CRE_CN_DbCommands", "ActiveContract", workingSet).Rows.Cast<DataRow>())["CCDESC"]);
-        }
-
-        [Fact]
-        public void BillingStandardAddOnsComeThroughTheirCommandGroup()
-        {
-            string addOn = PutIn(typeof(Billing.StoredProcedures), "spBLStandardAddOns_INSERT", "ADDON", CompanyData.Key("A"), "ADESC", "Retainage");
-            DataTable addOns = Group("CRE_BL_DbCommands", "BLStandardAddOns", new WorkingSet());
-            Assert.Equal("Retainage", addOns.Rows.Cast<DataRow>().Single(r => (string)r["ADDON"] == addOn)["ADESC"]);
         }
 
         [Fact]

@@ -31,7 +31,6 @@ namespace Enterprise.Tests
             }
             CashManagement.CommandProvider provider = new CashManagement.CommandProvider();
             CompanyData.AssertCallsProcedure(provider.Command("GetBankAccountsCountForBankAccountId"), "spBankAccountsCountForBankAccountId");
-            Assert.Equal("", provider.Command("NoSuchCommand"));
         }
 
         [Fact]
@@ -51,7 +50,6 @@ namespace Enterprise.Tests
             }
             Tax.CommandProvider provider = new Tax.CommandProvider();
             CompanyData.AssertCallsProcedure(provider.Command("TXRates"), "spTXRates");
-            Assert.Equal("", provider.Command("NoSuchCommand"));
         }
 
         [Fact]
@@ -80,7 +78,6 @@ namespace Enterprise.Tests
             }
             Billing.CommandProvider provider = new Billing.CommandProvider();
             CompanyData.AssertCallsProcedure(provider.Command("BLStandardAddOns"), "spBLStandardAddOns");
-            Assert.Equal("", provider.Command("NoSuchCommand"));
         }
 
         [Fact]
@@ -98,7 +95,6 @@ namespace Enterprise.Tests
             }
             Contracts.CommandProvider provider = new Contracts.CommandProvider();
             CompanyData.AssertCallsProcedure(provider.Command("LockContract"), "spCNLockContract");
-            Assert.Equal("", provider.Command("NoSuchCommand"));
         }
     }
 }

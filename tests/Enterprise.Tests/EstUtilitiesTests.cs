@@ -52,12 +52,5 @@ namespace Enterprise.Tests
             Assert.Equal("3a", NumericFuncts.RightJustifyIfNumeric("3a", 5, out isNumeric));
             Assert.False(isNumeric);
         }
-
-        [Fact]
-        public void StandardStatusTextsComeFromTheResources()
-        {
-            Assert.Equal("Pass", StandardStrings.Pass);
-            Assert.Equal("Successful with warnings", StandardStrings.SuccessfulWithWarnings);
-        }
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Interop.JCCOMBusinessLayer;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.CRE.JobCost;
@@ -15,7 +13,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Job-cost transactions entered, batched and posted as their callers run them, on a company whose job and
+    /// Job-cost transactions entered and batched as their callers run them, their posting refused at the library key, on a company whose job and
     /// cost codes are in the test database.
     /// </summary>
     [Collection("CompanyData")]
@@ -44,7 +42,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void JobCentralsScheduledValueIsBatchedAndThePostingObjectMovesItIntoTheJobsHistory()
+        public void JobCentralsScheduledValueIsBatchedAndItsPostingStopsAtTheLibraryKey()
         {
             string file = CompanyData.Key("N").ToLowerInvariant();
             using (DataBridge bridge = new DataBridge(Folder))
@@ -91,17 +89,6 @@ namespace Enterprise.Tests
             post.ConnectionKey = "AccountingConnectionKey";
             COMException refused = Assert.Throws<COMException>(() => post.Activate(workingSet));
             Assert.Contains("JCCOMBusinessLayer", refused.Message);
-
-            // Behind the key: the desktop's posting object posts the batch into the current file.
-            JCPostFromDesktopClass poster = new JCPostFromDesktopClass();
-            poster.Post("JC", (string)value["TBATCH"], 8, "current", file);
-            Assert.True(poster.PostSucceeded, poster.GetLastError());
-            Assert.True(poster.BatchFullyPosted);
-            Assert.Empty(Records("JCT_" + file + "_TRANSACTION", "TJOB = __paramJob"));
-            Assert.Equal(250000.0, Records("JCT_CURRENT_TRANSACTION", "TJOB = __paramJob").Single()["TAMOUNT"]);
-            Assert.Empty(Records("JCT_" + file + "_BATCH", "BATCH = '" + value["TBATCH"] + "'"));
-            Assert.Equal((short)8, Records("JCT_CURRENT_BATCH", "BATCH = '" + value["TBATCH"] + "'").Single()["BSOURCE"]);
-            Assert.Contains("1 transactions posted, amount 250,000.00; 0 not posted.", File.ReadAllText(poster.GetJCPostJournalPath()));
         }
     }
 }

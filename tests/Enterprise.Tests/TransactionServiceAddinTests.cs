@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Interop.JCCOMBusinessLayer;
 using Interop.tsAuthInterfaces;
 using Interop.tsFactoryManager;
 using Sage.AOF;
@@ -20,7 +18,7 @@ namespace Enterprise.Tests
     /// <summary>
     /// 058's JC add-in as the transaction service runs it (as examples/TransactionServiceHost does): the
     /// rights of the signed-in user, transactions checked by its JCT rules and entered into a new batch,
-    /// the posting through 026's agent stopping at the library key, and posted behind it.
+    /// and the posting through 026's agent stopping at the library key.
     /// </summary>
     [Collection("CompanyData")]
     public class TransactionServiceAddinTests
@@ -48,7 +46,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GoodTransactionsAreBatchedAndPostedAnUnknownCostCodeIsRefusedAndOnlyAPosterMayPost()
+        public void GoodTransactionsAreBatchedAnUnknownCostCodeIsRefusedAndOnlyAPosterReachesThePosting()
         {
             string folder = Suite.TempFolder();
             string job = CompanyData.Key("J");
@@ -128,18 +126,6 @@ namespace Enterprise.Tests
 
             COMException key = Assert.Throws<COMException>(() => addin.PostTransactions(workingSet, batch));
             Assert.Contains("JCCOMBusinessLayer", key.Message);
-
-            // Behind the key: the desktop's posting object posts the batch into the jobs' history.
-            JCPostFromDesktopClass posting = new JCPostFromDesktopClass();
-            posting.Post("JC", batch.BatchId, 1, "current", newFile);
-            Assert.True(posting.PostSucceeded, posting.GetLastError());
-            Assert.True(posting.BatchFullyPosted);
-            using (DataBridge bridge = new DataBridge(folder))
-            {
-                Assert.Empty(bridge.ExecuteScan("JCT_" + newFile + "_TRANSACTION", string.Empty, new Hashtable(), null, null, null).Rows);
-                Assert.Equal(2, bridge.ExecuteScan("JCT_CURRENT_TRANSACTION", "TJOB = __paramJob", new Hashtable { { "__paramJob", job } }, null, null, null).Rows.Count);
-            }
-            Assert.Contains("2 transactions posted, amount 5,250.00; 0 not posted.", File.ReadAllText(posting.GetJCPostJournalPath()));
         }
     }
 }

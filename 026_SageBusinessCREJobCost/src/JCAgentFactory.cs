@@ -846,6 +846,7 @@ namespace Sage.Business.CRE.JobCost
                   agent.OnSuccess.Service = "JC_Entity_Commands";
                   agent.OnSuccess.Command = "DoPrefillFromPJJob";
                   agent.OnSuccess.InputParamNames.Add(JCServiceConstants.JobTableName);
+                  agent.OnSuccess.InputParamNames.Add(JCServiceConstants.DataSetName);
                   agent.OnSuccess.InputParamNames.Add("PJJobID");
                   pjJobAgent.AddAgent(agent);
 
@@ -894,6 +895,7 @@ namespace Sage.Business.CRE.JobCost
                   agent.ConditionSuccessValue = "true";
                   agent.OnSuccess.Service = "JC_Entity_Commands";
                   agent.OnSuccess.Command = "DoPJJobExists";
+                  agent.OnSuccess.InputParamNames.Add("PJJobID");
                   agent.OnSuccess.ReturnParams.Add(JCServiceConstants.PJJobExists_ReturnParam);
                   agent.ExportReturnParams = true;
                   pjJobAgent.AddAgent(agent);

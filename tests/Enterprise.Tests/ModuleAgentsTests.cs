@@ -161,6 +161,50 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SavedJobGivesThePJJobOfItsNumberTheSharedFieldsWherePJIsInstalled()
+        {
+            string job = InstallPJWithJob("Old name");
+            PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)1, "JBLEVEL", (short)2);
+            Hashtable inputs = new Hashtable { { "@job", job }, { "PJJobID", job } };
+            DataSet jc = (DataSet)Run("JC_Entity_Commands:GetJobExtraCostCodeData", inputs, "JCData")["JCData"];
+            jc.Tables["JCM_MASTER_JOB"].Rows[0]["JDESC"] = "Tower B";
+            jc.Tables["JCM_MASTER_JOB"].Rows[0]["JADDR1"] = "1 Dock St";
+            inputs["JCData"] = jc;
+            Run("JC_Entity_Commands:UpdateJobExtraCostCodeCatData", inputs, "JCData");
+
+            DataRow pj = ((DataSet)Run("PJ_Entity_Commands:GetPJJob", inputs, "PJData")["PJData"]).Tables[0].Rows[0];
+            Assert.Equal(new object[] { "Tower B", "1 Dock St" }, new[] { pj["JDESC"], pj["JADDR1"] });
+            Assert.Equal(true, Run("JC_Entity_Commands:PJJobExists", inputs)["PJJobExists"]);
+            Assert.Equal(false, Run("JC_Entity_Commands:PJJobExists", new Hashtable { { "PJJobID", CompanyData.Key("J") } })["PJJobExists"]);
+        }
+
+        [Fact]
+        public void NewJobIsPrefilledFromThePJJob()
+        {
+            string job = InstallPJWithJob("Harbor offices");
+            Hashtable inputs = new Hashtable { { "@job", job }, { "PJJobID", job } };
+            DataSet jc = (DataSet)Run("JC_Entity_Commands:GetJobExtraCostCodeData", inputs, "JCData")["JCData"];
+            jc.Tables["JCM_MASTER_JOB"].Rows.Add(job);
+            inputs["JCData"] = jc;
+            Run("JC_Entity_Commands:PrefillFromPJJob", inputs);
+            Assert.Equal("Harbor offices", jc.Tables["JCM_MASTER_JOB"].Rows[0]["JDESC"]);
+        }
+
+        /// <summary>A company with JC and PJ installed (their master files and PJ's document file), a PJ job in it.</summary>
+        private string InstallPJWithJob(string description)
+        {
+            File.WriteAllText(Path.Combine(Folder, DataFolderConfiguration.FileName),
+                "<DataFolderConfiguration><Application Abbreviation=\"JC\" /><Application Abbreviation=\"PJ\" /></DataFolderConfiguration>");
+            foreach (string file in new[] { "MASTER.JCM", "MASTER.PJM", "DOCUMENT.PJD" })
+            {
+                File.WriteAllText(Path.Combine(Folder, file), string.Empty);
+            }
+            string job = CompanyData.Key("J");
+            PutIn("PJM_MASTER_JOB", "JOB", job, "JDESC", description);
+            return job;
+        }
+
+        [Fact]
         public void CommandNoFactoryKnowsEndsInTheFrameworksError()
         {
             ArgumentException e = Assert.Throws<ArgumentException>(() => Run("BL_Entity_Commands:GetNoSuchRows", null));

@@ -50,11 +50,12 @@ namespace Enterprise.Tests
         {
             string folder = Suite.TempFolder();
             File.WriteAllText(Path.Combine(folder, "CURRENT.PMT"), string.Empty);
+            File.WriteAllText(Path.Combine(folder, "NEW.PMT"), string.Empty);
             CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
             string property = CompanyData.Key("P");
-            string moved = CompanyData.Key("L"), withOpenItem = CompanyData.Key("L"), inPlace = CompanyData.Key("L");
+            string moved = CompanyData.Key("L"), withOpenItem = CompanyData.Key("L"), inPlace = CompanyData.Key("L"), withNewTransaction = CompanyData.Key("L");
             ModuleAgentsTests.PutIn("PMP_PROPERTY_PROPERTY", "PROP", property, "PNAME", "Main Street");
-            foreach (string lease in new[] { moved, withOpenItem, inPlace })
+            foreach (string lease in new[] { moved, withOpenItem, inPlace, withNewTransaction })
             {
                 ModuleAgentsTests.PutIn("PML_LEASE_LEASE", "LEASE", lease, "LREV", 1, "LPROP", property, "LUNIT", "U1",
                     "LSTATUS", (short)(lease == inPlace ? 1 : 2), "LACTTRM", new DateTime(2020, 6, 30));
@@ -62,6 +63,7 @@ namespace Enterprise.Tests
                 ModuleAgentsTests.PutIn("PMP_PROPERTY_UNIT_LEASE", "LUPROP", property, "LUUNIT", "U1", "LULEASE", lease, "LUREV", 1);
             }
             ModuleAgentsTests.PutIn("PMT_CURRENT_OPEN_ITEM", "OILEASE", withOpenItem, "OILSREV", 1);
+            ModuleAgentsTests.PutIn("PMT_NEW_TRANSACTION", "CFLEASE", withNewTransaction, "CFLREV", 1);
 
             pmArchiveLeaseMoveDataCriteria criteria = new pmArchiveLeaseMoveDataCriteria();
             criteria.UseDateCriteria = true;
@@ -69,8 +71,9 @@ namespace Enterprise.Tests
             criteria.LeaseEndDate = new DateTime(2021, 1, 1);
             criteria.PropertyFilter = "LPROP = '" + property + "'";
             criteria.PMT_CurrentFileName = "current.pmt";
+            criteria.PMT_NewFileName = "new.pmt";
             criteria.LeaseList = criteria.LeaseTableForArchiveLeases.Rows.Cast<DataRow>().ToList();
-            Assert.Equal(new[] { moved, withOpenItem }.OrderBy(l => l), criteria.LeaseList.Select(r => (string)r["LEASE"]).OrderBy(l => l));
+            Assert.Equal(new[] { moved, withOpenItem, withNewTransaction }.OrderBy(l => l), criteria.LeaseList.Select(r => (string)r["LEASE"]).OrderBy(l => l));
 
             Journal journal = new Journal();
             WorkingSet workingSet = new WorkingSet();
@@ -93,6 +96,8 @@ namespace Enterprise.Tests
             Assert.Equal(1, Count("PML_LEASE_LEASE", "LEASE", withOpenItem));
             Assert.Equal(0, Count("PML_LEASE_ARCHIVED_LEASE", "ALEASE", withOpenItem));
             Assert.Contains(journal.Lines, line => line.Contains(withOpenItem) && line.Contains("transaction activity exists for [403I]/Rev " + withOpenItem + "/1 in the current transaction file"));
+            Assert.Equal(1, Count("PML_LEASE_LEASE", "LEASE", withNewTransaction));
+            Assert.Contains(journal.Lines, line => line.Contains("transaction activity exists for [403I]/Rev " + withNewTransaction + "/1 in the new transaction file"));
         }
 
         private static int[] WorkOrders(DataAccessor database, string table, int first)

@@ -205,6 +205,13 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CreatePMSMakesThePMSystemFileInTheCompanyFolder()
+        {
+            Run("PM_Entity_Commands:CreatePMS", null);
+            Assert.True(File.Exists(Path.Combine(Folder, "SYSTEM.PMS")));
+        }
+
+        [Fact]
         public void CommandNoFactoryKnowsEndsInTheFrameworksError()
         {
             ArgumentException e = Assert.Throws<ArgumentException>(() => Run("BL_Entity_Commands:GetNoSuchRows", null));

@@ -1,4 +1,4 @@
--- Property management (lease, tenant, property, retail, recovery, accumulator and transaction files and their ARCHIVE copies; IAI issues).
+-- Property management (lease, tenant, property, retail, recovery, accumulator and transaction files and their ARCHIVE copies; system file; IAI issues).
 -- One table per record of a company data file, named DICTIONARY_FILE_RECORD as the stored procedures
 -- name it; fields and types as the procedures read and write them. The tables of one record in other
 -- files (NEW/CURRENT/HISTORY, ARCHIVE) have the same fields; run-time files are made like them.
@@ -1861,6 +1861,42 @@ CREATE TABLE "PMT_CURRENT_TRANSACTION" (
     "CFLEASE" text,
     "CFLREV" uint2
 );
+
+CREATE TABLE "PMT_NEW_ESCALATION_TRANSACTION" (
+    "ETLEASE" text,
+    "ETREV" uint2
+);
+
+CREATE TABLE "PMT_NEW_FEE_PAYMENT_TRANSACTION" (
+    "FPLEASE" text,
+    "FPREV" uint2
+);
+
+CREATE TABLE "PMT_NEW_LEDGER_ADJUST_TRANSACTION" (
+    "LALEASE" text,
+    "LALSREV" uint2
+);
+
+CREATE TABLE "PMT_NEW_OPEN_ITEM" (
+    "OILEASE" text,
+    "OILSREV" uint2
+);
+
+CREATE TABLE "PMT_NEW_SALES_VOLUME_TRANSACTION" (
+    "SVLEASE" text,
+    "SVREV" uint2
+);
+
+CREATE TABLE "PMT_NEW_TRANSACTION" (
+    "CFLEASE" text,
+    "CFLREV" uint2
+);
+
+-- PM's system file (SYSTEM.PMS): its one control record. No file of the tree names its fields, so it holds its key alone.
+CREATE TABLE "PMS_SYSTEM_CONTROL" (
+    "PMSKEY" text
+);
+COMMENT ON TABLE "PMS_SYSTEM_CONTROL" IS 'control record';
 
 CREATE TABLE "PMV_ARCHIVE_LEASE_RECOV_BASIS_RESULTS" (
     "BRLEASE" text,

@@ -33,7 +33,13 @@ namespace SageSystemVerifier
                 }
                 else if (arg.StartsWith("/ExecutionContext:", StringComparison.OrdinalIgnoreCase))
                 {
-                    context = (ExecutionContext)Enum.Parse(typeof(ExecutionContext), arg.Substring("/ExecutionContext:".Length), true);
+                    ExecutionContext parsed;
+                    if (!Enum.TryParse(arg.Substring("/ExecutionContext:".Length), true, out parsed))
+                    {
+                        context = null;
+                        break;
+                    }
+                    context = parsed;
                 }
                 else if (arg.Equals("/Fix", StringComparison.OrdinalIgnoreCase))
                 {

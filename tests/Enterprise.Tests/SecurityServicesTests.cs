@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
+using Sage.ActivitySecurity.Migration.MINOVIO;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
@@ -222,6 +224,29 @@ namespace Enterprise.Tests
             UserServices user = SecurityServicesStore.SignIn("leaver", "L3aver!pass", out signedIn);
             Assert.False(signedIn);
             Assert.Equal(UserServices.UserError.DisabledUser, user.GetLastAuthenticationError());
+        }
+
+        [Fact]
+        public void MigrationWithoutAnOldSecurityFileFindsNothingToMigrate()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            Type converterType = typeof(SecXmlReader).Assembly.GetType("Sage.ActivitySecurity.Migration.MINOVIO.SecFileConverter");
+            object converter = Activator.CreateInstance(converterType, BindingFlags.Public | BindingFlags.Instance, null, new object[] { SecurityServicesStore.Service() }, null);
+            Assert.Equal(0, converterType.GetProperty("NumberOfUsers").GetValue(converter));
+            Assert.Equal(0, converterType.GetProperty("NumberOfRoles").GetValue(converter));
+            Assert.False((bool)converterType.GetMethod("SecurityNeedsToBeMigrated").Invoke(null, null));
+            string before = SecurityRecords();
+            converterType.GetMethod("MigrateSecurity").Invoke(converter, null);
+            Assert.Equal(before, SecurityRecords());
+        }
+
+        /// <summary>The users, roles and password policy of the store, as text.</summary>
+        private static string SecurityRecords()
+        {
+            DataAccessor accessor = new DataAccessor((IConnectionInfo)SecurityServicesStore.Session.GetObject("SystemConnection"));
+            return string.Join("\n", new[] { "QXM_MASTER_SECURITYUSER", "QXM_MASTER_SECURITYROLE", "QXM_MASTER_AUTHENTICATION_POLICY" }
+                .SelectMany(table => accessor.GetDataTable("SELECT * FROM \"" + table + "\"", new WorkingSet()).Rows.Cast<DataRow>())
+                .Select(row => string.Join("|", row.ItemArray)));
         }
 
         private static int LogEntries(string message, DateTime since)

@@ -172,6 +172,9 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                     this.paymentsDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
+            // Mono's check box cell takes a click without reporting the cell dirty: the click is committed here,
+            // so that the totals count it at once.
+            this.paymentsDataGridView.CellContentClick += delegate { this.paymentsDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             this.paymentsDataGridView.CellValueChanged += delegate { ShowTotals(); };
             this.totalsLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.totalsLabel.AutoSize = true;

@@ -33,8 +33,8 @@ namespace Enterprise.Tests
 
             List<string> messages = Export(AatrixCountryCode.US, "93-5550001");
 
-            // The forms viewer is not here: the export ends with the code's own message, after the file is written.
-            Assert.Equal("The forms viewer could not be started.", Assert.Single(messages));
+            // The export ends in the forms viewer (its stand-in), after the file is written.
+            Assert.Empty(messages);
             string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "1099-NEC", "935550001", "AP.auf"));
             Assert.Equal("DAT|01/01/2025|12/31/2025|2025|0|0", lines[1]);
             Assert.StartsWith("PYR|93-5550001|", lines[2]);
@@ -77,7 +77,7 @@ namespace Enterprise.Tests
 
             List<string> messages = Export(AatrixCountryCode.Canada, "123456789");
 
-            Assert.Equal("The forms viewer could not be started.", Assert.Single(messages));
+            Assert.Empty(messages);
             string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "T5018_RECIPIENT_COPY", "123456789", "AP.auf"));
             Assert.Equal("DAT|01/01/2025|12/31/2025|2025|0|0", lines[1]);
             int recipient = Array.FindIndex(lines, l => l.StartsWith("RCP|") && l.Contains("|5 King St||Toronto|ON|M5H 1A1||" + paid + "|"));
@@ -140,6 +140,7 @@ namespace Enterprise.Tests
                 }
             };
             timer.Start();
+            Environment.SetEnvironmentVariable("SAGE_AATRIX_VIEWER", Suite.Bin("AatrixFormsViewer.exe"));
             try
             {
                 new APAatrixUtility().ShowDialog(country);
@@ -147,6 +148,7 @@ namespace Enterprise.Tests
             finally
             {
                 timer.Dispose();
+                Environment.SetEnvironmentVariable("SAGE_AATRIX_VIEWER", null);
             }
             return messages;
         }

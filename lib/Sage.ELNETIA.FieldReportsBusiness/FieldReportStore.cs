@@ -86,7 +86,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             }
         }
 
-        /// <summary>Inserts the row's values of the named columns into the table.</summary>
+        /// <summary>Inserts the row's values of the named columns into the table; an unset value takes the column's default.</summary>
         internal static void Insert(NpgsqlConnection connection, NpgsqlTransaction transaction, string table, DataRow row, IList<string> columns)
         {
             List<string> names = new List<string>();
@@ -95,8 +95,11 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             foreach (string column in columns)
             {
                 names.Add("\"" + column + "\"");
-                places.Add("@p" + values.Count);
-                values.Add(row[column]);
+                places.Add(row[column] is DBNull ? "DEFAULT" : "@p" + values.Count);
+                if (!(row[column] is DBNull))
+                {
+                    values.Add(row[column]);
+                }
             }
             Execute(connection, transaction,
                 "INSERT INTO \"" + table + "\" (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", places) + ")",

@@ -26,7 +26,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void NewReportsWeatherLaborAndJournalAreSavedAndShowWhenOpenedAgain()
+        public void NewReportsWeatherLaborJournalAndWorkActivityLinesAreSavedAndShowWhenOpenedAgain()
         {
             string job = CompanyData.Key("FR");
             DataTable list = new DataTable();
@@ -46,6 +46,10 @@ namespace Enterprise.Tests
             DataRow entry = journal.NewRow();
             entry[Constants.FieldReportJournalEntry.Entry] = "Forms set on level 2";
             journal.Rows.Add(entry);
+            DataTable activities = Section(manager, Constants.FieldReportWorkActivitiesAndProgress.TableName);
+            DataRow activity = activities.NewRow();
+            activity[Constants.FieldReportWorkActivitiesAndProgress.Description] = "Pour slab";
+            activities.Rows.Add(activity);
             Assert.True(new ValidationService().FieldReportChanged(manager));
 
             manager.Save(false);
@@ -57,6 +61,7 @@ namespace Enterprise.Tests
             Assert.Equal("Rain", Section(opened, Constants.FieldReportWeatherSiteCondition.TableName).Rows[0][Constants.FieldReportWeatherSiteCondition.Weather]);
             Assert.Equal(8d, Section(opened, Constants.FieldReportLabor.TableName).Rows[0][Constants.FieldReportLabor.Hours]);
             Assert.Equal("Forms set on level 2", Section(opened, Constants.FieldReportJournalEntry.TableName).Rows[0][Constants.FieldReportJournalEntry.Entry]);
+            Assert.Equal(false, Section(opened, Constants.FieldReportWorkActivitiesAndProgress.TableName).Rows[0][Constants.FieldReportWorkActivitiesAndProgress.Processed]);
             Assert.False(new ValidationService().FieldReportChanged(opened));
 
             // another user's change since the report was read is refused

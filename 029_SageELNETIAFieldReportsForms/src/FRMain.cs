@@ -645,6 +645,11 @@ namespace Sage.ELNETIA.FieldReportsForms
         {
             weatherSectionControl.OnEnterPage();
         }
+
+        private void payrollPage_Enter(object sender, EventArgs e)
+        {
+            payrollSectionControl.OnEnterPage();
+        }
         #endregion events
 
         #region initialization
@@ -1508,6 +1513,7 @@ namespace Sage.ELNETIA.FieldReportsForms
             this.payrollPage.Tag = "650";
             this.payrollPage.Text = "Payroll Time";
             this.payrollPage.UseVisualStyleBackColor = true;
+            this.payrollPage.Enter += new System.EventHandler(this.payrollPage_Enter);
             // 
             // payrollSectionControl
             // 

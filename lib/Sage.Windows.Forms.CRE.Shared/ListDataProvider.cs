@@ -15,8 +15,10 @@ namespace Sage.Windows.Forms.CRE.Shared
     /// <summary>
     /// The rows of a screen's list read through the entity service: the command ("Group:Command")
     /// run on the connection given, else on that of the session's company, and the table it returns
-    /// under the return table name; read once, again after Requery. The column headings and the
-    /// hidden columns are the list's layout; an entry is in the list when a row holds it.
+    /// under the return table name; a command of the form "Entity,Command" reads the rows of the source
+    /// table through the company-data engine from the session's company. Read once, again after Requery.
+    /// The column headings and the hidden columns are the list's layout; an entry is in the list when a
+    /// row holds it.
     /// </summary>
     public class ListDataProvider : Component, IListDataProvider
     {
@@ -64,6 +66,13 @@ namespace Sage.Windows.Forms.CRE.Shared
         {
             get
             {
+                if (_rows == null && !string.IsNullOrEmpty(Command) && !Command.Contains(":"))
+                {
+                    using (DataBridge bridge = new DataBridge(CRESessionFactory.GetCRESession().CompanyDataFolder))
+                    {
+                        _rows = bridge.ExecuteScan(SourceTableName, string.Empty, new Hashtable(), new Hashtable(), new StringCollection(), new Hashtable());
+                    }
+                }
                 if (_rows == null && !string.IsNullOrEmpty(Command))
                 {
                     EntityService service = new EntityService(Connection ?? CRESessionFactory.GetCRESession().CompanyDataFolderConnection);

@@ -7,13 +7,15 @@ using Sage.Data.CRE;
 using Sage.ELNETIA.ComboDataProviders;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsForms;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 029's screens as the launcher opens them: the list of a job's reports, a new report window whose weather, labour and
-    /// journal lines are saved with its Save button, and the report opened again from the list.
+    /// 029's screens as the launcher opens them: the list of a job's reports, a new report window whose weather, labour,
+    /// journal and equipment lines (the equipment from the section's list) are saved with its Save button, and the report
+    /// opened again from the list.
     /// </summary>
     [Collection("CompanyData")]
     public class FieldReportScreensTests
@@ -29,6 +31,8 @@ namespace Enterprise.Tests
             CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
             string job = CompanyData.Key("FS");
             ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)2);
+            string equipment = CompanyData.Key("EQ");
+            ModuleAgentsTests.PutIn("EQM_MASTER_EQUIPMENT", "EQUIP", equipment, "EQDESC", "Crane");
 
             using (NoToQuestions answer = new NoToQuestions())
             using (FRList list = new FRList())
@@ -45,6 +49,13 @@ namespace Enterprise.Tests
                 Add(lines, Constants.FieldReportWeatherSiteCondition.TableName, Constants.FieldReportWeatherSiteCondition.Weather, "Rain");
                 Add(lines, Constants.FieldReportLabor.TableName, Constants.FieldReportLabor.Trade, "Carpenter");
                 Add(lines, Constants.FieldReportJournalEntry.TableName, Constants.FieldReportJournalEntry.Entry, "Forms set on level 2");
+                report.TabControl.SelectedTab = report.TabControl.TabPages["equipmentPage"];
+                GridDataBoundGrid equipmentGrid = (GridDataBoundGrid)report.Controls.Find("equipmentGridDataBoundGrid", true).Single();
+                ListBox choices = new ListBox();
+                bool exclusive;
+                ((GridComboBoxCellModel)equipmentGrid.Model.CellModels["EquipmentEquipment"]).FillWithChoices(choices, null, out exclusive);
+                Assert.Contains(equipment, ((DataTable)choices.DataSource).Select().Select(row => (string)row["EQUIP"]));
+                Add(lines, Constants.FieldReportEquipment.TableName, Constants.FieldReportEquipment.Equipment, equipment);
                 ToolStrip toolbar = (ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single();
                 toolbar.Items["saveToolStripButton"].PerformClick();
                 Application.DoEvents();
@@ -61,6 +72,7 @@ namespace Enterprise.Tests
                 Assert.Equal("Rain", saved.Tables[Constants.FieldReportWeatherSiteCondition.TableName].Rows[0][Constants.FieldReportWeatherSiteCondition.Weather]);
                 Assert.Equal("Carpenter", saved.Tables[Constants.FieldReportLabor.TableName].Rows[0][Constants.FieldReportLabor.Trade]);
                 Assert.Equal("Forms set on level 2", saved.Tables[Constants.FieldReportJournalEntry.TableName].Rows[0][Constants.FieldReportJournalEntry.Entry]);
+                Assert.Equal(equipment, saved.Tables[Constants.FieldReportEquipment.TableName].Rows[0][Constants.FieldReportEquipment.Equipment]);
                 opened.Close();
                 list.Close();
             }

@@ -347,6 +347,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                     row[Constants.FieldReport.ReportDate] = DateTime.Today;
                     row[Constants.FieldReport.Finalized] = false;
                     row[Constants.FieldReport.StartLogging] = false;
+                    if (_selectedView != null && _selectedView.Table.Columns.Contains(Constants.FieldReport.Job))
+                    {
+                        row[Constants.FieldReport.Job] = _selectedView.Table.Columns[Constants.FieldReport.Job].DefaultValue;
+                    }
                     report.Rows.Add(row);
                 }
                 Replace(dataSet, report);

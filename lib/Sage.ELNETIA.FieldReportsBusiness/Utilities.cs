@@ -22,13 +22,17 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             }
         }
 
-        /// <summary>The field reports of a job (all jobs' when none is given), newest first.</summary>
+        /// <summary>
+        /// The field reports of a job (all jobs' when none is given), newest first; the job is the default
+        /// of the list's job column, which a new report of the list takes.
+        /// </summary>
         public static DataTable GetFieldReports(string job)
         {
             using (NpgsqlConnection connection = FieldReportStore.Open())
             {
                 DataTable reports = FieldReportStore.Read(connection, null, Constants.FieldReport.TableName,
                     string.IsNullOrEmpty(job) ? null : Constants.FieldReport.Job, job);
+                reports.Columns[Constants.FieldReport.Job].DefaultValue = string.IsNullOrEmpty(job) ? (object)DBNull.Value : job;
                 reports.DefaultView.Sort = Constants.FieldReport.ReportDate + " DESC, " + Constants.FieldReport.FieldReportId + " DESC";
                 return reports;
             }
@@ -53,8 +57,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
         /// <summary>
         /// Brings the reports' list in line with the report after a save or delete: the list row of the
-        /// report gets its values (a new report gets a row; a deleted one loses it). Returns the list row
-        /// of the report, null when there is none.
+        /// report gets its values (a new report gets a row; a deleted one, or one of another job than the
+        /// list's, loses it). Returns the list row of the report, null when there is none.
         /// </summary>
         public static DataRow RefreshFieldReport(DataRow parentRow, DataRow selectedRow, DataView selectedView)
         {
@@ -79,7 +83,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                     break;
                 }
             }
-            if (deleted)
+            object listJob = list.Columns.Contains(Constants.FieldReport.Job) ? list.Columns[Constants.FieldReport.Job].DefaultValue : DBNull.Value;
+            if (deleted || !(listJob is DBNull || Equals(listJob, parentRow[Constants.FieldReport.Job])))
             {
                 if (listRow != null)
                 {

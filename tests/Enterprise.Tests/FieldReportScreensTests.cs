@@ -45,7 +45,7 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 FRMain report = Application.OpenForms.OfType<FRMain>().Single();
                 DataSet lines = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
-                report.dataManager.ParentRow[Constants.FieldReport.Job] = job;
+                Assert.Equal(job, report.dataManager.ParentRow[Constants.FieldReport.Job]);
                 Add(lines, Constants.FieldReportWeatherSiteCondition.TableName, Constants.FieldReportWeatherSiteCondition.Weather, "Rain");
                 Add(lines, Constants.FieldReportLabor.TableName, Constants.FieldReportLabor.Trade, "Carpenter");
                 Add(lines, Constants.FieldReportJournalEntry.TableName, Constants.FieldReportJournalEntry.Entry, "Forms set on level 2");

@@ -36,6 +36,7 @@ namespace Enterprise.Tests
             DataTable weather = Section(manager, Constants.FieldReportWeatherSiteCondition.TableName);
             DataRow weatherLine = weather.NewRow();
             weatherLine[Constants.FieldReportWeatherSiteCondition.Weather] = "Rain";
+            weatherLine[Constants.FieldReportWeatherSiteCondition.FromTime] = "07:00";
             weather.Rows.Add(weatherLine);
             DataTable labor = Section(manager, Constants.FieldReportLabor.TableName);
             DataRow laborLine = labor.NewRow();
@@ -59,6 +60,7 @@ namespace Enterprise.Tests
             opened.Initialize();
             Assert.Equal(job, opened.ParentRow[Constants.FieldReport.Job]);
             Assert.Equal("Rain", Section(opened, Constants.FieldReportWeatherSiteCondition.TableName).Rows[0][Constants.FieldReportWeatherSiteCondition.Weather]);
+            Assert.Equal("07:00", Section(opened, Constants.FieldReportWeatherSiteCondition.TableName).Rows[0][Constants.FieldReportWeatherSiteCondition.FromTime]);
             Assert.Equal(8d, Section(opened, Constants.FieldReportLabor.TableName).Rows[0][Constants.FieldReportLabor.Hours]);
             Assert.Equal("Forms set on level 2", Section(opened, Constants.FieldReportJournalEntry.TableName).Rows[0][Constants.FieldReportJournalEntry.Entry]);
             Assert.Equal(false, Section(opened, Constants.FieldReportWorkActivitiesAndProgress.TableName).Rows[0][Constants.FieldReportWorkActivitiesAndProgress.Processed]);
@@ -69,6 +71,18 @@ namespace Enterprise.Tests
             manager.Save(false);
             opened.ParentRow[Constants.FieldReport.Description] = "second";
             Assert.Throws<DataConflictException>(() => opened.Save(false));
+        }
+
+        [Fact]
+        public void AJobsListTakesNoReportOfAnotherJob()
+        {
+            string job = CompanyData.Key("FR");
+            FieldReportDataManager manager = NewReport(CompanyData.Key("FR"), null);
+            DataTable list = Sage.ELNETIA.FieldReportsBusiness.Utilities.GetFieldReports(job);
+            manager.Save(false);
+
+            Assert.Null(Sage.ELNETIA.FieldReportsBusiness.Utilities.RefreshFieldReport(manager.ParentRow, null, list.DefaultView));
+            Assert.Equal(0, list.Rows.Count);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ CREATE TABLE "FieldReport" (
 
 CREATE TABLE "FieldReportWeatherSiteCondition" (
     "FieldReportId" double precision, "LineNumber" integer,
-    "WTFRTIM" timestamp, "WTTOTIM" timestamp, "WTWTHR" text, "WTPRCPT" double precision, "WTPRUOM" text,
+    "WTFRTIM" text, "WTTOTIM" text, "WTWTHR" text, "WTPRCPT" double precision, "WTPRUOM" text,
     "WTHMDTY" text, "WTWIND" text, "WTSKY" text, "WTTMP" double precision, "WTTMUOM" text, "WTGDCDN" text,
     "FRCUSTFLDTXT1" text, "FRCUSTFLDDATE1" timestamp, "FRCUSTFLDCHKBX1" boolean, "FRCUSTFLDMONY1" numeric(14,2)
 );

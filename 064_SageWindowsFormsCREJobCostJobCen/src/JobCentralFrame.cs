@@ -687,6 +687,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 				_bCleanupConnection = true;
 			}
 			_workingSet.SetValue("AccountingConnectionKey", _accountingConnection);
+			// the agents of the pages and their dialogs (formatting, adding cost codes and extras) read the company through the default connection
+			_workingSet.SetValue("DefaultConnectionKey", "AccountingConnectionKey");
 		}
 
 		//Description: Removes our connection objects from the connection pool so they will be deterministically closed.

@@ -119,6 +119,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			{
 				if (form.ShowDialog(this) == DialogResult.OK)
 				{
+					// the dialog's bound boxes leave their entries in the row's edit: end it, so that the entries are copied
+					form.UserData.Rows[0].EndEdit();
 					_jobData.Tables[JCServiceConstants.JobCostCodeTableName].ImportRow(form.UserData.Rows[0]);
 				}
 			}

@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.CRE;
 using Sage.ELNETIA.JobCost.Public;
+using Sage.Windows.Forms.CRE.JobCost;
 using Sage.Windows.Forms.CRE.JobCost.JobCentral;
 using Xunit;
 
@@ -13,7 +16,7 @@ namespace Enterprise.Tests
     /// <summary>
     /// Job Central's job, through the entity commands its data manager runs: the job locked and read, a change saved,
     /// the next read, and a second Job Central's lock of the open job (another user's connection); a required entry
-    /// left empty refused by its page.
+    /// left empty refused by its page; a cost code added in the job's structure (Job Central's working set) saved with the job.
     /// </summary>
     [Collection("CompanyData")]
     public class JobCentralTests
@@ -63,6 +66,45 @@ namespace Enterprise.Tests
                 Assert.False(new ScheduleOfValuesWindow(ws).OnElementFinalDeactivate());
             }
             Assert.Equal("You have left a required field empty.  At least one contract item is required.", refusal);
+        }
+
+        [Fact]
+        public void ACostCodeAddedInTheJobStructureIsSavedWithTheJob()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 } }, QueryType.Update, out count);
+            }
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Clinic", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, null))
+            using (Form host = new Form())
+            {
+                WorkingSet ws = frame.WorkingSet;
+                Assert.True(new DataManager(ws) { JobID = Job }.LoadData());
+                JobStructureWindow page = new JobStructureWindow(ws);
+                host.Controls.Add(page);
+                host.Show();
+                APScreensTests.WhenShown<AddCostCodeForm>(form =>
+                {
+                    form.Controls.Find("_costCodeEdt", true).Single().Text = "07-300";
+                    form.Controls.Find("_descriptionEdt", true).Single().Text = "Roofing";
+                    ((Button)form.Controls.Find("_okBtn", true).Single()).PerformClick();
+                }, () => ((Button)page.Controls.Find("_addCostCodeBtn", true).Single()).PerformClick());
+#pragma warning disable 618
+                new EntityService(company).ExecuteAndReturn("JC_Entity_Commands:UpdateJobExtraCostCodeCatData", new Hashtable { { "@job", Job },
+                    { JCServiceConstants.DataSetName, ws.GetValue(JCServiceConstants.DataSetName) }, { "PJJobID", Job } }, new[] { JCServiceConstants.DataSetName });
+                DataRow added = Read(new EntityService(company)).Tables[JCServiceConstants.JobCostCodeTableName].Rows.Cast<DataRow>().Single();
+#pragma warning restore 618
+                Assert.Equal(new object[] { "07-300", "Roofing" }, new[] { added["PHASE"], added["PDESC"] });
+            }
         }
 
         private DataSet Read(EntityService service)

@@ -59,8 +59,11 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
-    public class DoubleTextBox : NumericTextBox
+    public class DoubleTextBox : NumericTextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public double MinValue { get; set; } = double.MinValue;
         public double MaxValue { get; set; } = double.MaxValue;
         protected override decimal Clamp(decimal value)

@@ -122,6 +122,35 @@ namespace Enterprise.Tests
             Assert.Equal(RoleClass.GetNameFromGUID(SecurityServicesStore.Service(), guid), name);
         }
 
+        [Fact]
+        public void RolePickerWithAPreselectedRoleReturnsTheRoleClicked()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole("Bid reviewers");
+            SecurityServicesStore.NewRole("Surveyors VD");
+            ISetSecurityID picker = new SetSecurityIDWrapper();
+            picker.SetSelectedItem(RoleClass.GetGUIDFromName(SecurityServicesStore.Service(), "Surveyors VD"));
+
+            bool chosen = User(picker.ShowList, form =>
+            {
+                Syncfusion.Windows.Forms.Grid.GridDataBoundGrid roles = Field<Syncfusion.Windows.Forms.Grid.GridDataBoundGrid>(form, "rolesGrid");
+                int row = Enumerable.Range(1, roles.Model.RowCount).First(r => "Bid reviewers".Equals(roles[r, 2].CellValue));
+                System.Drawing.Rectangle cell = roles.GetCellDisplayRectangle(1, row - 1, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                {
+                    typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(roles, new object[] { click });
+                }
+                Field<Button>(form, "okButton").PerformClick();
+                return true;
+            });
+
+            string guid, name;
+            picker.GetSelectedItem(out guid, out name);
+            Assert.True(chosen);
+            Assert.Equal("Bid reviewers", name);
+        }
+
         /// <summary>Types the user and password in the log-on dialog (once it has its policy) and presses Log On.</summary>
         private static Func<Form, bool> LogOn(string user, string password)
         {

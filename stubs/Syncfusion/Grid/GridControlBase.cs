@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Grid
@@ -550,21 +551,24 @@ namespace Syncfusion.Windows.Forms.Grid
             if (a.Y >= 0 && a.X >= 0) { _row = a.Y + 1; _col = a.X + 1; }
         }
 
-        /// <summary>Makes the cell current without starting to edit it. Indexes outside the data cells are
-        /// kept as the position only.</summary>
+        /// <summary>Makes the cell current without starting to edit it. On a row header or a hidden column
+        /// the view's current cell is the row's first shown one (so that a click elsewhere moves it again);
+        /// indexes outside the data rows are kept as the position only.</summary>
         public void SetCurrentCellNoActivate(int rowIndex, int colIndex)
         {
-            _row = rowIndex;
-            _col = colIndex;
-            if (rowIndex >= 1 && colIndex >= 1 && rowIndex <= _grid.RowCount && colIndex <= _grid.ColumnCount && _grid.Columns[colIndex - 1].Visible)
+            if (rowIndex >= 1 && rowIndex <= _grid.RowCount)
             {
-                var cell = _grid.Rows[rowIndex - 1].Cells[colIndex - 1];
-                if (!ReferenceEquals(((DataGridView)_grid).CurrentCell, cell))
+                var column = colIndex >= 1 && colIndex <= _grid.ColumnCount && _grid.Columns[colIndex - 1].Visible
+                    ? _grid.Columns[colIndex - 1] : _grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(each => each.Visible);
+                var cell = column == null ? null : _grid.Rows[rowIndex - 1].Cells[column.Index];
+                if (cell != null && !ReferenceEquals(((DataGridView)_grid).CurrentCell, cell))
                 {
                     if (_grid.IsCurrentCellInEditMode) _grid.EndEdit();
                     ((DataGridView)_grid).CurrentCell = cell;
                 }
             }
+            _row = rowIndex;
+            _col = colIndex;
         }
 
         /// <summary>Moves to the cell (see <see cref="MoveTo(int, int)"/>), giving the grid the focus when asked.</summary>

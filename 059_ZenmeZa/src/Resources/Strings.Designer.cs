@@ -75,7 +75,7 @@ namespace ZenmeZa.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Document printed on {0}:{1} by {2}:{3}.
+        ///   Looks up a localized string similar to Document printed on {1} by {0}.
         /// </summary>
         internal static string DocumentPrintedOnAndBy {
             get {

@@ -16,7 +16,9 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
     /// Gives the cells of a data-bound grid (the working-set value Grid names) the styles of the style
     /// filters whose criteria their rows meet (the list of StyleFilter the working-set value
     /// StyleCriteria names): read-only, enabled and back colour, on activation and on each
-    /// <see cref="EvaluateStyles"/>. A criterion is compiled once as a C# expression over the row.
+    /// <see cref="EvaluateStyles"/>. A criterion is compiled once as a C# expression over the row, in
+    /// which [NAME] is the row's value of that column, typed as the column (an empty value is the
+    /// type's default, an empty string for text).
     /// </summary>
     [Category("Grid")]
     public class GridDynamicStyleSetupAgent : Agent
@@ -37,13 +39,14 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
             GridDataBoundGrid grid = (GridDataBoundGrid)workingSet.GetValue(Grid);
             IList filters = (IList)workingSet.GetValue(StyleCriteria);
             System.Windows.Forms.CurrencyManager records = (System.Windows.Forms.CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
+            PropertyDescriptorCollection columns = records.GetItemProperties();
             for (int row = 1; row <= grid.Model.RowCount; row++)
             {
                 DataRowView view = row - 1 < records.Count ? records.List[row - 1] as DataRowView : null;
                 DataRow record = view == null ? null : view.Row;
                 foreach (StyleFilter filter in filters)
                 {
-                    if (!Meets(filter.Criteria, record))
+                    if (!Meets(filter.Criteria, columns, record))
                     {
                         continue;
                     }
@@ -64,25 +67,30 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
             }
         }
 
-        private static bool Meets(string criteria, DataRow row)
+        private static bool Meets(string criteria, PropertyDescriptorCollection columns, DataRow row)
         {
+            string expression = Regex.Replace(criteria, @"\[(\w+)\]", delegate(Match name)
+            {
+                PropertyDescriptor column = columns.Find(name.Groups[1].Value, true);
+                return string.Format("Value<{0}>(CurrentRow, \"{1}\")", column == null ? "object" : column.PropertyType.FullName, name.Groups[1].Value);
+            });
             MethodInfo test;
             lock (s_criteria)
             {
-                if (!s_criteria.TryGetValue(criteria, out test))
+                if (!s_criteria.TryGetValue(expression, out test))
                 {
-                    test = Compile(criteria);
-                    s_criteria.Add(criteria, test);
+                    test = Compile(criteria, expression);
+                    s_criteria.Add(expression, test);
                 }
             }
             return (bool)test.Invoke(null, new object[] { row });
         }
 
-        private static MethodInfo Compile(string criteria)
+        private static MethodInfo Compile(string criteria, string expression)
         {
-            string expression = Regex.Replace(criteria, @"\[(\w+)\]", "CurrentRow[\"$1\"]");
             string source = "using System; using System.Data; public static class Criterion { public static bool Test(DataRow CurrentRow) { return "
-                + expression + "; } }";
+                + expression + "; } static T Value<T>(DataRow row, string column) { object value = row == null ? null : row[column]; "
+                + "return value is T ? (T)value : typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T); } }";
             CompilerParameters options = new CompilerParameters(new string[] { "System.dll", "System.Data.dll", "System.Xml.dll" });
             options.GenerateInMemory = true;
             using (CSharpCodeProvider compiler = new CSharpCodeProvider())

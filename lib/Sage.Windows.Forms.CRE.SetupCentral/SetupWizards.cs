@@ -11,7 +11,8 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
     /// Makes the setup wizards that Wizards.xml names and shows one: a wizard is the IWizard class of
     /// its entry (Assembly, Class), a control that hosts a wizard of its own (its WizardID, WorkingSet,
     /// Finish and Close, as the job-cost wizard has), or with no class the pages of its configuration
-    /// file. The host's working set (the shell, the company-data connection) is handed to the wizard.
+    /// file. The host's working set (the shell, the company-data connection, as the default connection) is
+    /// handed to the wizard.
     /// </summary>
     public static class SetupWizards
     {
@@ -94,6 +95,11 @@ namespace Sage.Windows.Forms.CRE.SetupCentral
                 {
                     to.SetValue(key, from.GetValue(key));
                 }
+            }
+            // the wizard's agents (formatting, data agents) read the company through the default connection
+            if (to.Contains("AccountingConnection"))
+            {
+                to.SetValue("DefaultConnectionKey", "AccountingConnection");
             }
         }
 

@@ -38,10 +38,10 @@ namespace Enterprise.Tests
                 service.ExecuteAndReturn("JC_Entity_Commands:CreateJCM", null, new string[0]);
                 using (DataBridge bridge = new DataBridge(folder))
                 {
-                    // the JC settings that the wizard reads: categories used, no GL prefix, accounts by the job
+                    // the JC settings that the wizard reads: categories used, a GL prefix (the posting and default-account pages), accounts by the job
                     int updated;
                     bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(),
-                        new Hashtable { { "CCATUSG", (short)1 }, { "CGLPRFX", false }, { "CGLRETM", (short)1 }, { "PBLEVEL", (short)1 } }, QueryType.Update, out updated);
+                        new Hashtable { { "CCATUSG", (short)1 }, { "CGLPRFX", true }, { "CGLRETM", (short)1 }, { "PBLEVEL", (short)1 } }, QueryType.Update, out updated);
                     // the company's job and cost code formats: two sections of 2 and 3
                     foreach (short fieldCode in new short[] { 16, 18 })
                     {
@@ -78,6 +78,7 @@ namespace Enterprise.Tests
                 DataRow concrete = Assert.Single(jc.Tables[JCServiceConstants.StandardCostCodeTableName].Select("SPHASE = '031000'"));
                 Assert.Equal("Concrete", concrete["SPDESC"]);
                 Assert.Equal("ReadyMadeRadioButton", new ConfigurationService().DataFolderSettings.DataStore.GetValue(@"JCSetup\CostCodeOptionsFields", "CostCodeSource"));
+                Assert.Equal(SetupTaskState.Completed, new ConfigurationService().GetSetupTaskState("JCSETUP"));
             }
             finally
             {

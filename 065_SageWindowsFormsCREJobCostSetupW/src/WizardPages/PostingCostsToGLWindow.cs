@@ -30,10 +30,10 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 		{
 			_options.Dock = DockStyle.Fill;
 			_options.FlowDirection = FlowDirection.TopDown;
-			AddOption( _byJobRadioButton, JCShared.CostAccountGroupOption.CAGO_JOB, "Each [16] names its cost [9]" );
-			AddOption( _byCostCodeRadioButton, JCShared.CostAccountGroupOption.CAGO_COST_CODE, "Each cost [18] names its cost [9P]" );
-			AddOption( _byCategoryRadioButton, JCShared.CostAccountGroupOption.CAGO_CATEGORY, "Each category names its cost [9P]" );
-			AddOption( _byDefaultRadioButton, JCShared.CostAccountGroupOption.CAGO_DEFAULT, "One default cost [9] for all costs" );
+			AddOption( _byJobRadioButton, JCShared.CostAccountGroupOption.CAGO_JOB, "Each job names its cost account" );
+			AddOption( _byCostCodeRadioButton, JCShared.CostAccountGroupOption.CAGO_COST_CODE, "Each cost code names its cost accounts" );
+			AddOption( _byCategoryRadioButton, JCShared.CostAccountGroupOption.CAGO_CATEGORY, "Each category names its cost accounts" );
+			AddOption( _byDefaultRadioButton, JCShared.CostAccountGroupOption.CAGO_DEFAULT, "One default cost account for all costs" );
 			Controls.Add( _options );
 			Name = "PostingCostsToGLWindow";
 		}
@@ -41,11 +41,6 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 		protected override void SetupWindowText()
 		{
 			Description = TextService.GetText( "//PostingCostsPage//PageDescription" );
-			Sage.Business.CRE.FormattingService formatter = new Sage.Business.CRE.FormattingService();
-			foreach( Control option in _options.Controls )
-			{
-				option.Text = formatter.ReplaceDescriptions( option.Text );
-			}
 		}
 
 		/// <summary>Checks the stored choice (categories unused turn the category choice into by cost code).</summary>

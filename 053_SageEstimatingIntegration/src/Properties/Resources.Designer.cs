@@ -654,7 +654,7 @@ namespace Sage.EstimatingIntegration.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Category &quot;{0}&quot;:.
+        ///   Looks up a localized string similar to 12.
         /// </summary>
         public static string FixCategoryCode {
             get {
@@ -663,7 +663,7 @@ namespace Sage.EstimatingIntegration.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0}, Custom Description:.
+        ///   Looks up a localized string similar to [{0}{1}].
         /// </summary>
         public static string FixCCCCustomDescription {
             get {
@@ -672,7 +672,7 @@ namespace Sage.EstimatingIntegration.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0}, {1}:.
+        ///   Looks up a localized string similar to The {0} of this line was not found. Enter a valid {0}, pick one or add it..
         /// </summary>
         public static string FixCCCDescription {
             get {
@@ -681,7 +681,7 @@ namespace Sage.EstimatingIntegration.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0}, Description:.
+        ///   Looks up a localized string similar to This line has no {0}. Enter a valid {0} or pick one..
         /// </summary>
         public static string FixCCCDescriptionMissing {
             get {
@@ -690,7 +690,7 @@ namespace Sage.EstimatingIntegration.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cost Code &quot;{0}&quot;:.
+        ///   Looks up a localized string similar to 18.
         /// </summary>
         public static string FixCostCodeCode {
             get {

@@ -463,7 +463,6 @@ namespace Sage.EstimatingIntegration.Validation
             this.Controls.Add(this.labelDescription);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOk);
-            this.DataBindings.Add(new Binding("Location", Sage.EstimatingIntegration.Properties.Settings.Default, "LastLocation_FixCostCodeCategory", true, DataSourceUpdateMode.OnPropertyChanged));
             this.Location = Sage.EstimatingIntegration.Properties.Settings.Default.LastLocation_FixCostCodeCategory;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -475,6 +474,8 @@ namespace Sage.EstimatingIntegration.Validation
             ((ISupportInitialize)this.dataSet).EndInit();
             ((ISupportInitialize)this.dataTable).EndInit();
             ((ISupportInitialize)this.dataTable1).EndInit();
+            // Bound once the data set holds its tables: Mono's grid binds to ItemInfo as soon as the form has a binding context.
+            this.DataBindings.Add(new Binding("Location", Sage.EstimatingIntegration.Properties.Settings.Default, "LastLocation_FixCostCodeCategory", true, DataSourceUpdateMode.OnPropertyChanged));
             this.ResumeLayout(false);
             this.PerformLayout();
         }

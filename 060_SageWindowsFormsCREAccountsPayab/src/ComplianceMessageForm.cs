@@ -386,6 +386,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         private void OnShown(object sender, EventArgs e)
         {
+            // Mono wraps an auto-sized label at its width, here its minimum of 50 pixels: the label is given the
+            // size of its text, wrapped at most at the screen's width.
+            MessageLabel.MinimumSize = MessageLabel.GetPreferredSize(new Size(Screen.FromControl(this).WorkingArea.Width - MessageLabel.Padding.Horizontal, 0));
+
             // Example: the label docks at X 0, so with a 15-pixel left padding and width 500 the
             // target is 515.
             int messageLabelMostRightPoint = MessageLabel.Location.X + MessageLabel.Padding.Left + MessageLabel.Width;

@@ -161,17 +161,28 @@ namespace Enterprise.Tests
             ComplianceMessages messages = new ComplianceMessages();
             messages.SetMessageContext(Vendor, Commitment, Job);
             messages.AddMessage(ComplianceMessageType.InsuranceExpired, "General liability insurance expired.");
+            messages.AddMessage(ComplianceMessageType.LienWaiverMissing, "Missing job lien waiver: 1");
+            messages.AddMessage(ComplianceMessageType.LienWaiverMissing, "Missing job lien waiver: 2");
+            messages.AddMessage(ComplianceMessageType.VendorMiscMissing, "Performance bond not received.");
             string shown = null;
+            bool unwrapped = false;
 
             short result = -1;
             WhenShown<Form>(form =>
             {
                 shown = string.Join("\n", SecurityScreensTests.All(form).OfType<Label>().Select(l => l.Text));
+                Label summary = SecurityScreensTests.All(form).OfType<Label>().Single(l => l.Text.Contains("lien waivers"));
+                unwrapped = summary.Width >= TextRenderer.MeasureText("   2 lien waivers have not been received.", summary.Font).Width;
                 Button(form, "Ignore").PerformClick();
             }, () => result = new ComplianceMessageForm().ShowMessagesSummary(messages, 1, 2, 0));
 
             Assert.Equal((short)ComplianceMessageFormResult.result_ignore, result);
             Assert.Contains("Vendor " + Vendor, shown);
+            Assert.Contains("   1 vendor insurance policy is missing or expired.", shown);
+            Assert.Contains("   2 lien waivers have not been received.", shown);
+            Assert.Contains("   1 vendor miscellaneous item is missing or expired.", shown);
+            // Its lines are not wrapped a few letters a line (the window then ran past the screen).
+            Assert.True(unwrapped);
         }
 
         [Fact]

@@ -1,13 +1,21 @@
 using System;
 using System.Collections.Specialized;
+using System.Data;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using ZenmeZa;
+using ZenmeZa.ComCallableWrappers;
+using ZenmeZa.Reports;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 059: text files, word wrap, numeric helpers and the standard status texts.
+    /// 059: text files, word wrap, numeric helpers and the standard status texts; a report printed on the default
+    /// printer (CUPS's PDF printer, which writes each job to ~/PDF).
     /// </summary>
     public class EstUtilitiesTests
     {
@@ -51,6 +59,63 @@ namespace Enterprise.Tests
             Assert.True(isNumeric);
             Assert.Equal("3a", NumericFuncts.RightJustifyIfNumeric("3a", 5, out isNumeric));
             Assert.False(isNumeric);
+        }
+
+        // The estimating export's validation report, printed as a user does: Print in its window, Yes.
+        [Fact]
+        public void TheValidationReportIsPrintedAsAPdfOnTheDefaultPrinter()
+        {
+            DataTable problems = new DataTable();
+            problems.Columns.Add("CostCode_Category");
+            problems.Columns.Add("Problem");
+            problems.Columns.Add("Resolution");
+            problems.Rows.Add("77-777 [L]", "The cost code is not in the job or the standard cost codes", "Add it");
+            problems.Rows.Add("02-200 [Q]", "The category is not in the job or the standard categories", "Add it");
+            TableOptions options = new TableOptions();
+            options.TableCaption = "Transaction Audit Log";
+            DataGridReporter report = new DataGridReporter(problems, options);
+
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            bool printed = false;
+            using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                user.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top != null && top.GetType().Name == "MessageBoxForm")
+                    {
+                        printed = true;
+                        // Yes to print; OK would close the message that there is no printer
+                        Button yes = SecurityScreensTests.All(top).OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK");
+                        top.BeginInvoke((Action)yes.PerformClick);
+                    }
+                    else if (top != null)
+                    {
+                        top.BeginInvoke((Action)APScreensTests.Button(top, printed ? "OK" : "Print").PerformClick);
+                    }
+                };
+                user.Start();
+                report.Show("Log_Report", "Audit Log Report");
+            }
+
+            // CUPS writes the job's PDF a moment later. Mono draws the report's text at the page's top left (see
+            // the README's platform notes): the caption, the column headers and the footer's "Page" are read there.
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++, Thread.Sleep(500))
+            {
+                pdf = Directory.Exists(folder)
+                    ? Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault() : null;
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(1000);
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -");
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            string text = Process.Start(info).StandardOutput.ReadToEnd();
+            Assert.Contains("Transaction Audit Log", text);
+            Assert.Contains("Problem", text);
+            Assert.Contains("Page", text);
         }
     }
 }

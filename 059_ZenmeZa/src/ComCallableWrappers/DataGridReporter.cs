@@ -74,7 +74,7 @@ namespace ZenmeZa.ComCallableWrappers
 				{
 					if (MessageBox.Show(form, Strings.SimpleReporterDlgText, reportName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						new TableReportDocument(m_table, Environment.UserName, m_options).Print(reportName, PrintMode.Preview);
+						new TableReportDocument(m_table, Environment.UserName, m_options).Print(reportName, PrintMode.Print);
 					}
 				};
 

@@ -127,6 +127,8 @@ namespace ZenmeZa.Reports
 			{
 				if (addRowData(g, ref xLoc, ref yLoc, lineHeight))
 				{
+					// The next row's height decides whether it fits; the row drawn is done.
+					m_rowIndex++;
 					if (isAtBottomOfPage(g, xLoc, yLoc, lineHeight))
 					{
 						displayPageFull = true;
@@ -138,8 +140,8 @@ namespace ZenmeZa.Reports
 				else
 				{
 					displayPageFull = false;
+					m_rowIndex++;
 				}
-				m_rowIndex++;
 			}
 			return displayPageFull;
 		}

@@ -49,8 +49,10 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
 			_fields.Dock = DockStyle.Top;
 			_fields.AutoSize = true;
-			_fields.ColumnCount = 2;
+			// labels and boxes have their cells; the required-entry icon, which is put into the box's parent, takes the free one beside the box
+			_fields.ColumnCount = 3;
 			_fields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130));
+			_fields.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
 			_fields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			_jobTextBox = AddField("[16I]:", "JOB");
 			AddField("Description:", "JDESC");
@@ -66,7 +68,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			_securityCombo.DropDownStyle = ComboBoxStyle.DropDown;
 			_securityCombo.Width = 150;
 			_securityCombo.DataBindings.Add("Text", _jobDataTable, "JSECID", true, DataSourceUpdateMode.OnPropertyChanged);
-			_fields.Controls.Add(_securityCombo);
+			_fields.Controls.Add(_securityCombo, 1, _fields.Controls.Count / 2);
 			_comboDropGridAgent.SetDataProviderName(_securityCombo, "SecurityIDsComboDropGridDataProvider");
 			foreach (Control control in _fields.Controls)
 			{
@@ -121,7 +123,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			label.Text = text;
 			label.AutoSize = true;
 			label.Margin = new Padding(3, 6, 3, 3);
-			_fields.Controls.Add(label);
+			_fields.Controls.Add(label, 0, _fields.Controls.Count / 2);
 		}
 
 		private TextBox AddField(string label, string column)
@@ -130,7 +132,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			TextBox field = new TextBox();
 			field.Width = column == "JDESC" || column.StartsWith("JADDR") ? 300 : 150;
 			field.DataBindings.Add("Text", _jobDataTable, column, true, DataSourceUpdateMode.OnPropertyChanged);
-			_fields.Controls.Add(field);
+			_fields.Controls.Add(field, 1, _fields.Controls.Count / 2);
 			return field;
 		}
 

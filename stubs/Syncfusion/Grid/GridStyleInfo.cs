@@ -43,6 +43,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         internal void SetValue(string name, object value) { Set(name, value); }
+        internal bool HasOwnValue(string name) { return _values != null && _values.ContainsKey(name); }
 
         /// <summary>Takes the values set on the other style (not those it falls back to).</summary>
         internal void CopyFrom(GridStyleValues other)
@@ -152,7 +153,7 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             get
             {
-                if (HasValue("Text")) return Get("Text", string.Empty);
+                if (RowIndex > 0 && Model != null ? HasCellText() : HasValue("Text")) return Get("Text", string.Empty);
                 return FormatValue(CellValue);
             }
             set
@@ -160,6 +161,15 @@ namespace Syncfusion.Windows.Forms.Grid
                 Set("Text", value);
                 if (BoundToCell) CellValue = ParseText(value);
             }
+        }
+
+        /// <summary>A text of a record's cell itself: its column's text (a designer's "") stands over no value.</summary>
+        private bool HasCellText()
+        {
+            GridStyleValues column = Model.Grid.GetColumnStyle(RowIndex, ColIndex);
+            for (GridStyleValues s = this; s != null && s != column; s = s.Fallback?.Invoke())
+                if (s.HasOwnValue("Text")) return true;
+            return false;
         }
 
         /// <summary>Same as Text; setting it parses the text into the value type.</summary>

@@ -99,8 +99,7 @@ namespace Enterprise.Tests
                 report.Show("Log_Report", "Audit Log Report");
             }
 
-            // CUPS writes the job's PDF a moment later. Mono draws the report's text at the page's top left (see
-            // the README's platform notes): the caption, the column headers and the footer's "Page" are read there.
+            // CUPS writes the job's PDF a moment later.
             string pdf = null;
             for (int i = 0; i < 60 && pdf == null; i++, Thread.Sleep(500))
             {
@@ -116,6 +115,9 @@ namespace Enterprise.Tests
             Assert.Contains("Transaction Audit Log", text);
             Assert.Contains("Problem", text);
             Assert.Contains("Page", text);
+            Assert.Contains("77-777", text);
+            Assert.Contains("02-200", text);
+            Assert.Contains("by " + Environment.UserName, text);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace ZenmeZa.Reports
 	/// if the user should only be shown the print preview.
 	/// </para>
 	/// <para>
-	/// All coordinates in the BaseDocument are in inches.
+	/// All coordinates in the BaseDocument are in points (1/72 inch).
 	/// </para>
 	/// </summary>
 	public abstract class BaseDocument
@@ -52,7 +52,7 @@ namespace ZenmeZa.Reports
 		/// </summary>
 		private System.Collections.SortedList m_printableDocObjs = new System.Collections.SortedList();
 		/// <summary>
-		/// Current drawing position in inches. It is reset to the page's top-left corner at the
+		/// Current drawing position in points. It is reset to the page's top-left corner at the
 		/// start of every page and advanced by content items through ref parameters.
 		/// </summary>
 		private float m_xLoc;
@@ -61,7 +61,7 @@ namespace ZenmeZa.Reports
 		private string m_reportName;
 
 		/// <summary>
-		/// Read in points: setupPageRect divides it by 72 and adds it to the printer's margin
+		/// Read in points: setupPageRect adds it to the printer's margin
 		/// bounds.
 		/// </summary>
 		private RectangleF m_marginRect = RectangleF.Empty;
@@ -343,9 +343,10 @@ namespace ZenmeZa.Reports
 
 			//get graphics
 			Graphics g = e.Graphics;
-			// Inches become the drawing unit, which matches the ref locations and the pen widths
-			// built by BasePageContent.
-			g.PageUnit = GraphicsUnit.Inch;
+			// Points become the drawing unit, which matches the ref locations and the pen widths
+			// built by BasePageContent (Mono's libgdiplus places text right only in device units,
+			// which are points on a printer page).
+			g.PageUnit = GraphicsUnit.Point;
 
             //setup margins & rects
             setupPageRect( e.MarginBounds);
@@ -384,29 +385,29 @@ namespace ZenmeZa.Reports
         /// <param name="marginBounds">Provided by .NET's Document_PrintPage</param>
         private void setupPageRect( Rectangle marginBounds)
         {
-            // Account for hundredths to inches
-            float hundredthToInches = 1.0f;
+            // Account for inches to points
+            float inchesToPoints = 72.0f;
 
             //page rect UL corner
-            float left = (marginBounds.Left / 100.0f) * hundredthToInches;
+            float left = (marginBounds.Left / 100.0f) * inchesToPoints;
             // MarginBounds come in hundredths of an inch. Example: Left 100, Top 100, Width 650
-            // and Height 900 with an empty Margin give a rectangle at (1, 1) that is 6.5 by 9
-            // inches.
-            float top = (marginBounds.Top / 100.0f) * hundredthToInches;
+            // and Height 900 with an empty Margin give a rectangle at (72, 72) that is 468 by 648
+            // points.
+            float top = (marginBounds.Top / 100.0f) * inchesToPoints;
             
             //page rect size
-            float right = (marginBounds.Width / 100.0f) * hundredthToInches;
-            float bottom = (marginBounds.Height / 100.0f) * hundredthToInches;
+            float right = (marginBounds.Width / 100.0f) * inchesToPoints;
+            float bottom = (marginBounds.Height / 100.0f) * inchesToPoints;
 
             //adjust for the passed in margin
-            left += Margin.Left / 72.0f;
-            top += Margin.Top / 72.0f;
+            left += Margin.Left;
+            top += Margin.Top;
             // Margin.Width and Margin.Height are added to the size, so a Margin of 72 by 72 points
-            // makes the rectangle one inch wider and one inch taller.
-            right += Margin.Width / 72.0f;
-            bottom += Margin.Height / 72.0f;
+            // makes the rectangle 72 points wider and 72 points taller.
+            right += Margin.Width;
+            bottom += Margin.Height;
            
-            //make the new rect, inches
+            //make the new rect, points
             m_pageRect = new RectangleF(left, top, right, bottom);
         }
 

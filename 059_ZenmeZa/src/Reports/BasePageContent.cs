@@ -2,8 +2,8 @@
  * Base for the pieces of a report that draw themselves onto the pages of a BaseDocument. The
  * document calls AddContent once per page with the page number and the shared ref location.
  * AddContent records the number and hands control to the subclass's OnAddContent, which draws and
- * returns true while more pages are needed. The protected helpers convert point sizes to inch pen
- * widths, move the location down a line and draw horizontal rules, all in the inch unit the
+ * returns true while more pages are needed. The protected helpers make pens of point widths,
+ * move the location down a line and draw horizontal rules, all in the point unit the
  * document sets on the Graphics.
  */
 using System;
@@ -21,7 +21,7 @@ namespace ZenmeZa.Reports
 	public abstract class BasePageContent : IDisposable
 	{
 		/// <summary>
-		/// One point (1/72 inch) in inches, the document's drawing unit.
+		/// One point (1/72 inch) in inches; the document's drawing unit is the point.
 		/// </summary>
 		protected const float InchesPerPoint = 1.0f / 72.0f;
 
@@ -47,7 +47,7 @@ namespace ZenmeZa.Reports
         /// </summary>
         protected abstract bool OnAddContent( Graphics g, ref float xLoc, ref float yLoc );
         /// <summary>
-        /// Height of one text line in inches for the given Graphics. DropToNextLine and
+        /// Height of one text line in points for the given Graphics. DropToNextLine and
         /// getFooterHeight depend on it.
         /// </summary>
         protected abstract float GetLineHeight( Graphics g);
@@ -91,7 +91,7 @@ namespace ZenmeZa.Reports
 		/// <returns></returns>
 		protected float getFooterHeight( Graphics g)
 		{
-            // Footer space is two lines, so a 0.2 inch line height reserves 0.4 inches.
+            // Footer space is two lines, so a 14 point line height reserves 28 points.
             return ( 2f) * GetLineHeight(g);
 		}
 
@@ -126,9 +126,8 @@ namespace ZenmeZa.Reports
 		/// <returns>The Pen object created</returns>
 		protected Pen CreatePen( Color c, float width)
 		{
-			// Dividing by 72 turns points into inches for the inch page unit, so a 1-point width
-			// becomes about 0.0139 inches.
-			return new Pen(c, width / 72.0f);
+			// The width is already in the point page unit.
+			return new Pen(c, width);
 		}
 
 
@@ -136,8 +135,8 @@ namespace ZenmeZa.Reports
 		///  Drops down to the next line
 		/// </summary>
         /// <param name="g">The current graphics context</param>
-		/// <param name="xLoc">The x location in inches</param>
-		/// <param name="yLoc">The y location in inches, new one is returned</param>
+		/// <param name="xLoc">The x location in points</param>
+		/// <param name="yLoc">The y location in points, new one is returned</param>
 		protected void DropToNextLine( Graphics g, ref float xLoc, ref float yLoc)
 		{
 			// x returns to the left edge of the document's page rectangle, not to the edge of any
@@ -215,10 +214,10 @@ namespace ZenmeZa.Reports
 
 			if( indentEdges )
 			{
-				// Indenting trims 0.1 inch from each end, so a 6.5 inch wide rectangle gets a 6.3
-				// inch rule.
-				start = new PointF( rect.Left + .10f, yLoc);
-				end = new PointF( rect.Right - .10f, yLoc);
+				// Indenting trims 0.1 inch (7.2 points) from each end, so a 6.5 inch wide rectangle
+				// gets a 6.3 inch rule.
+				start = new PointF( rect.Left + 7.2f, yLoc);
+				end = new PointF( rect.Right - 7.2f, yLoc);
 			}
 
 			Pen newPen = CreatePen(lineColor, lineHeight );
@@ -228,8 +227,8 @@ namespace ZenmeZa.Reports
 
 			//set the locs for next time
 			xLoc = rect.Left;
-			// yLoc always advances by 1/36 inch (2 points), whatever the pen width.
-			yLoc += (float)(1.0f/36.0f);
+			// yLoc always advances by 2 points (1/36 inch), whatever the pen width.
+			yLoc += 2.0f;
 		}
 		
 		#endregion

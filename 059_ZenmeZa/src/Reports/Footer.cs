@@ -32,9 +32,9 @@ namespace ZenmeZa.Reports
 		protected override bool OnAddContent(Graphics g, ref float xLoc, ref float yLoc)
 		{
 			yLoc = Document.Page.Bottom - (InchesPerPoint * m_footerFont.GetHeight(g));
-			yLoc += InchesPerPoint * 4;
+			yLoc += 4;
 			AddLineSeparator(g, Document.Page, ref xLoc, ref yLoc, 2.0f);
-			yLoc += InchesPerPoint * 3;
+			yLoc += 3;
 			string pageStr = String.Format(ZenmeZa.Resources.Strings.Page, CurrentPageNumber);
 			g.DrawString(pageStr, m_footerFont, Brushes.Black, Document.Page.Left, yLoc);
 			string printedStr = String.Empty;
@@ -46,7 +46,7 @@ namespace ZenmeZa.Reports
 			{
 				printedStr += String.Format(ZenmeZa.Resources.Strings.DocumentPrintedOnAndBy, Document.Owner, DateTime.Now.ToString());
 			}
-			xLoc = Document.Page.Right - g.MeasureString(printedStr, m_footerFont).Width + 0.14f;
+			xLoc = Document.Page.Right - g.MeasureString(printedStr, m_footerFont).Width + 10.08f;
 			g.DrawString(printedStr, m_footerFont, Brushes.Black, xLoc, yLoc);
 			return false;	// Never more content, so signal finished.
 		}

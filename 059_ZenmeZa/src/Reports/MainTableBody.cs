@@ -197,14 +197,14 @@ namespace ZenmeZa.Reports
 				}
 				xLoc += m_colWidths[i];
 			}
-			yLoc += (rowHeight + 0.05f);
+			yLoc += (rowHeight + 3.6f);
 			return true;
 		}
 
 		private bool isAtBottomOfPage(Graphics g, float xLoc, float yLoc, float lineHeight)
 		{
 			float nextRowHeight = getHeightCurrentRow(g, xLoc, yLoc, lineHeight);
-			float pageBottom = Document.Page.Bottom - getFooterHeight(g) - nextRowHeight - 0.05f;
+			float pageBottom = Document.Page.Bottom - getFooterHeight(g) - nextRowHeight - 3.6f;
 			if (yLoc > pageBottom)
 			{
 				return true;
@@ -234,7 +234,7 @@ namespace ZenmeZa.Reports
 		{
 			int charactersFitted = 0;
 			int linesFilled = 0;
-			RectangleF textRect = new RectangleF(xLoc, yLoc, columnWidth - 0.05f, lineHeight);
+			RectangleF textRect = new RectangleF(xLoc, yLoc, columnWidth - 3.6f, lineHeight);
 			SizeF rowSize = g.MeasureString(dataStr, m_tableFont, textRect.Size, DefaultStringFormat, out charactersFitted, out linesFilled);
 			if (charactersFitted < dataStr.Length)
 			{
@@ -244,7 +244,7 @@ namespace ZenmeZa.Reports
 					numLines++;
 				}
 				float rowHeight = numLines * lineHeight;
-				textRect = new RectangleF(xLoc, yLoc, columnWidth - 0.05f, rowHeight);
+				textRect = new RectangleF(xLoc, yLoc, columnWidth - 3.6f, rowHeight);
 			}
 			return textRect;
 		}

@@ -85,7 +85,7 @@ namespace ZenmeZa.Reports
 		private bool isAtBottomOfPage(Graphics g, float xLoc, float yLoc, float lineHeight)
 		{
 			float nextRowHeight = getHeightCurrentRow(g, xLoc, yLoc, lineHeight);
-			float pageBottom = Document.Page.Bottom - getFooterHeight(g) - nextRowHeight - 0.05f;
+			float pageBottom = Document.Page.Bottom - getFooterHeight(g) - nextRowHeight - 3.6f;
 			if (yLoc > pageBottom)
 			{
 				return true;

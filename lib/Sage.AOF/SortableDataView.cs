@@ -215,9 +215,14 @@ namespace Sage.AOF
                 bool adding = e.NewIndex > 0
                     && ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemChanged) && e.NewIndex == _order.Count - 1 && _order[e.NewIndex].IsNew
                         || e.ListChangedType == ListChangedType.ItemDeleted && wasAdding && e.NewIndex == _order.Count);
+                // a changed row is told of as a change of that row, where it now stands (Mono's grid, told of a
+                // reset while it commits a cell, rebuilds its rows and commits again, until the stack overflows)
+                int changed = e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < _view.Count
+                    ? _order.FindIndex(row => row.Row == _view[e.NewIndex].Row) : -1;
                 if (!adding)
                 {
-                    e = new ListChangedEventArgs(ListChangedType.Reset, -1);
+                    e = changed >= 0 ? new ListChangedEventArgs(ListChangedType.ItemChanged, changed, e.PropertyDescriptor)
+                        : new ListChangedEventArgs(ListChangedType.Reset, -1);
                 }
             }
             OnListChanged(e);

@@ -111,7 +111,9 @@ namespace Sage.AOF
 
         public object AddNew()
         {
-            return _view.AddNew();
+            // the record being added while its edit is open (Mono's grid asks twice as its row for adding is entered:
+            // a second record would end the first, empty, edit and keep that record)
+            return _adding != null && _adding.IsNew ? _adding : _view.AddNew();
         }
 
         public void RemoveAt(int index)
@@ -208,17 +210,20 @@ namespace Sage.AOF
         {
             if (_order != null)
             {
-                bool wasAdding = _adding != null;
+                DataRowView wasAdding = _adding;
                 BuildOrder();
                 // the record being added, last in both orders, is told of as the DataView tells of it (but as a
                 // reset when it is the list's only record: Mono's grid, told of that one as added, adds another)
                 bool adding = e.NewIndex > 0
                     && ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemChanged) && e.NewIndex == _order.Count - 1 && _order[e.NewIndex].IsNew
-                        || e.ListChangedType == ListChangedType.ItemDeleted && wasAdding && e.NewIndex == _order.Count);
-                // a changed row is told of as a change of that row, where it now stands (Mono's grid, told of a
-                // reset while it commits a cell, rebuilds its rows and commits again, until the stack overflows)
-                int changed = e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < _view.Count
-                    ? _order.FindIndex(row => row.Row == _view[e.NewIndex].Row) : -1;
+                        || e.ListChangedType == ListChangedType.ItemDeleted && wasAdding != null && e.NewIndex == _order.Count);
+                // a changed row, and the record being added once its edit ends (the grid has its row), are told of as
+                // a change of that row where it now stands (Mono's grid, told of a reset while it commits a cell,
+                // rebuilds its rows and commits again, until the stack overflows)
+                DataRow row = e.NewIndex >= 0 && e.NewIndex < _view.Count ? _view[e.NewIndex].Row : null;
+                int changed = row != null && (e.ListChangedType == ListChangedType.ItemChanged
+                    || e.ListChangedType == ListChangedType.ItemAdded && wasAdding != null && wasAdding.Row == row && !wasAdding.IsNew)
+                    ? _order.FindIndex(r => r.Row == row) : -1;
                 if (!adding)
                 {
                     e = changed >= 0 ? new ListChangedEventArgs(ListChangedType.ItemChanged, changed, e.PropertyDescriptor)

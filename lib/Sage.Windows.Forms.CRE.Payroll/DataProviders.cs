@@ -32,6 +32,8 @@ namespace Sage.Windows.Forms.CRE.Payroll
             provider.Command = "PR_Entity_Commands:" + command;
             provider.ReturnTableName = table;
             provider.ValueMember = valueMember;
+            // the list shows the group itself (a list without a display member shows each row's type name)
+            provider.DisplayMember = valueMember;
             return provider;
         }
 

@@ -85,6 +85,92 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void ACostCodesDescriptionAndWorkersCompTableEditedInTheGridsAreSavedOnFinish()
+        {
+            string folder = Suite.TempFolder();
+            string setting = "SAGE_COMPANY_DB_" + Path.GetFileName(folder).ToUpperInvariant();
+            // the connections kept to the database of the test before, which is made again, are ended
+            NpgsqlConnection.ClearAllPools();
+            Environment.SetEnvironmentVariable(setting, NewCompanyDatabase());
+            try
+            {
+                // a company with JC and payroll, a job and two standard cost codes (so no format pages)
+                File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"JC\" /><Application Abbreviation=\"PR\" /></DataFolderConfiguration>");
+                CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+                AccountingConnectionInfo company = CRESessionFactory.GetCRESession().CompanyDataFolderConnection;
+                EntityService service = new EntityService(company);
+                service.ExecuteAndReturn("JC_Entity_Commands:CreateJCM", null, new string[0]);
+                using (DataBridge bridge = new DataBridge(folder))
+                {
+                    int updated;
+                    bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(),
+                        new Hashtable { { "CCATUSG", (short)0 }, { "CGLPRFX", false }, { "CGLRETM", (short)1 }, { "PBLEVEL", (short)1 } }, QueryType.Update, out updated);
+                    PutIn(bridge, "JCM_MASTER_JOB", "JOB", "VC-101", "JSTATUS", (short)1);
+                    PutIn(bridge, "JCM_MASTER_STANDARD_COST_CODE", "SPHASE", "03-100", "SPDESC", "Concrete");
+                    PutIn(bridge, "JCM_MASTER_STANDARD_COST_CODE", "SPHASE", "05-200", "SPDESC", "Steel");
+                    PutIn(bridge, "PRS_SYSTEM_COST_CODE_WORKERS_COMP", "WCGROUP", "WC-1", "WCDESC", "Carpentry");
+                }
+                WorkingSet host = new WorkingSet();
+                host.SetValue("AccountingConnection", company);
+
+                using (Form window = SetupWizards.CreateWindow("JCSETUP", host))
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    Click(window, "Next");
+                    // the last cost code's description typed, then Enter, which moves into the row for adding one
+                    DataGridView codes = SecurityScreensTests.All(window).OfType<DataGridView>().Single(g => g.Parent.Name == "CostCodesWindow");
+                    codes.CurrentCell = codes.Rows[1].Cells["SPDESC"];
+                    codes.BeginEdit(true);
+                    codes.EditingControl.Text = "Rebar steel";
+                    codes.CurrentCell = codes.Rows[codes.NewRowIndex].Cells["SPDESC"];
+                    Application.DoEvents();
+                    Click(window, "Next");
+                    // the first cost code's workers' comp table picked in its drop-down, then the next row clicked
+                    DataGridView workersComp = SecurityScreensTests.All(window).OfType<DataGridView>().Single(g => g.Parent.Name == "CostCodeWorkersCompWindow");
+                    workersComp.CurrentCell = workersComp.Rows[0].Cells[2];
+                    workersComp.BeginEdit(true);
+                    ((ComboBox)workersComp.EditingControl).SelectedValue = "WC-1";
+                    Assert.Equal("WC-1", workersComp.EditingControl.Text);
+                    workersComp.CurrentCell = workersComp.Rows[1].Cells[1];
+                    Application.DoEvents();
+                    while (!Button(window, "Finish").Enabled)
+                    {
+                        Click(window, "Next");
+                    }
+                    Click(window, "Finish");
+                }
+
+                DataSet jc = (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetStdCostCodesAndCategories", null, new[] { JCServiceConstants.DataSetName })[JCServiceConstants.DataSetName];
+                DataRow[] costCodes = jc.Tables[JCServiceConstants.StandardCostCodeTableName].Select("", "SPHASE");
+                Assert.Equal(new[] { "03-100", "05-200" }, costCodes.Select(r => (string)r["SPHASE"]));
+                Assert.Equal("WC-1", costCodes[0]["SPOVRHT"]);
+                Assert.Equal("Rebar steel", costCodes[1]["SPDESC"]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(setting, null);
+            }
+        }
+
+        /// <summary>A record with the fields given and the others empty, not null (a save matches a record on all its fields).</summary>
+        private static void PutIn(DataBridge bridge, string table, params object[] values)
+        {
+            Hashtable fields = new Hashtable();
+            foreach (DataColumn field in bridge.ExecuteScan(table, "_RNF_ = -1,-1", new Hashtable(), new Hashtable(), null, null).Columns)
+            {
+                fields[field.ColumnName] = field.DataType == typeof(string) ? string.Empty
+                    : field.DataType == typeof(DateTime) ? (object)new DateTime(1900, 1, 1) : Activator.CreateInstance(field.DataType);
+            }
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                fields[values[i]] = values[i + 1];
+            }
+            int count;
+            bridge.ExecuteNonQuery(table, string.Empty, new Hashtable(), fields, QueryType.Insert, out count);
+        }
+
         /// <summary>A database of the store with every schema of the tree and no rows, as db/setup.sh makes one.</summary>
         private static string NewCompanyDatabase()
         {

@@ -130,11 +130,14 @@ namespace Enterprise.Tests
             SecurityServicesStore.NewRole("Surveyors VD");
             ISetSecurityID picker = new SetSecurityIDWrapper();
             picker.SetSelectedItem(RoleClass.GetGUIDFromName(SecurityServicesStore.Service(), "Surveyors VD"));
+            string clicked = null;
 
             bool chosen = User(picker.ShowList, form =>
             {
                 Syncfusion.Windows.Forms.Grid.GridDataBoundGrid roles = Field<Syncfusion.Windows.Forms.Grid.GridDataBoundGrid>(form, "rolesGrid");
-                int row = Enumerable.Range(1, roles.Model.RowCount).First(r => "Bid reviewers".Equals(roles[r, 2].CellValue));
+                // The first role shown other than the preselected one (the other tests' roles may hide "Bid reviewers").
+                int row = Enumerable.Range(1, roles.Model.RowCount).First(r => !"Surveyors VD".Equals(roles[r, 2].CellValue) && roles.GetCellDisplayRectangle(1, r - 1, false).Height > 0);
+                clicked = (string)roles[row, 2].CellValue;
                 System.Drawing.Rectangle cell = roles.GetCellDisplayRectangle(1, row - 1, false);
                 MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
                 foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
@@ -148,7 +151,7 @@ namespace Enterprise.Tests
             string guid, name;
             picker.GetSelectedItem(out guid, out name);
             Assert.True(chosen);
-            Assert.Equal("Bid reviewers", name);
+            Assert.Equal(clicked, name);
         }
 
         /// <summary>Types the user and password in the log-on dialog (once it has its policy) and presses Log On.</summary>

@@ -18,11 +18,13 @@ namespace Sage.AOF
         private PropertyDescriptor _sortProperty;
         private ListSortDirection _sortDirection;
         private DataRowView _adding;
+        private bool _fresh;
 
         public SortableDataView(DataView view)
         {
             _view = view;
             _view.ListChanged += OnViewListChanged;
+            _view.Table.ColumnChanged += delegate { _fresh = false; };
         }
 
         public DataView UnderlyingDataView
@@ -111,9 +113,15 @@ namespace Sage.AOF
 
         public object AddNew()
         {
-            // the record being added while its edit is open (Mono's grid asks twice as its row for adding is entered:
-            // a second record would end the first, empty, edit and keep that record)
-            return _adding != null && _adding.IsNew ? _adding : _view.AddNew();
+            // the record just added, while nothing was entered in it (Mono's grid asks twice as its row for adding is
+            // entered: a second record would end the first, empty, edit and keep that record)
+            if (_fresh && _adding != null && _adding.IsNew)
+            {
+                return _adding;
+            }
+            object added = _view.AddNew();
+            _fresh = true;
+            return added;
         }
 
         public void RemoveAt(int index)
@@ -208,6 +216,7 @@ namespace Sage.AOF
 
         private void OnViewListChanged(object sender, ListChangedEventArgs e)
         {
+            _fresh = false;
             if (_order != null)
             {
                 DataRowView wasAdding = _adding;

@@ -76,6 +76,9 @@ namespace Enterprise.Tests
                     Assert.Equal(0, grid.NewRowIndex);
                     Type(grid, 0, "PBPRFX", "01-01");
                     Type(grid, 0, "PBDESC", "Main");
+                    // and a second one into that row below it (a click there once emptied the grid)
+                    Type(grid, 1, "PBPRFX", "01-02");
+                    Type(grid, 1, "PBDESC", "Second");
                     // the click on Next takes the focus from the grid
                     Button next = SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >");
                     next.Focus();
@@ -108,10 +111,10 @@ namespace Enterprise.Tests
                 Assert.Equal("01-01-3100", Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "REACCT").Rows[0][0]);
                 Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_FISCAL_CONTROLS", "FYEND").Rows[0][0]);
                 Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBFYEND").Rows[0][0]);
-                Assert.Equal("Main", Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBDESC").Rows[0][0]);
-                // the ready-made chart's 8 base accounts and the suspense account, each with the division
+                Assert.Equal(new[] { "Main", "Second" }, Scan(bridge, "GLM_MASTER_ACCOUNT_PREFIX_AB", "PBDESC").Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(d => d));
+                // the ready-made chart's 8 base accounts and the suspense account, each with each division
                 Assert.Equal(9, Scan(bridge, "GLM_MASTER_BASE_ACCOUNT", "BSBASE").Rows.Count);
-                Assert.Contains("01-01-9999", Scan(bridge, "GLM_MASTER_ACCOUNT", "ACCOUNT").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+                Assert.Contains("01-02-9999", Scan(bridge, "GLM_MASTER_ACCOUNT", "ACCOUNT").Rows.Cast<DataRow>().Select(r => (string)r[0]));
             }
         }
 

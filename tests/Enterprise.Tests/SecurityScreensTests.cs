@@ -135,11 +135,12 @@ namespace Enterprise.Tests
             bool chosen = User(picker.ShowList, form =>
             {
                 Syncfusion.Windows.Forms.Grid.GridDataBoundGrid roles = Field<Syncfusion.Windows.Forms.Grid.GridDataBoundGrid>(form, "rolesGrid");
-                // The first role shown other than the preselected one (the other tests' roles may hide "Bid reviewers").
-                int row = Enumerable.Range(1, roles.Model.RowCount).First(r => !"Surveyors VD".Equals(roles[r, 2].CellValue) && roles.GetCellDisplayRectangle(1, r - 1, false).Height > 0);
-                clicked = (string)roles[row, 2].CellValue;
-                System.Drawing.Rectangle cell = roles.GetCellDisplayRectangle(1, row - 1, false);
-                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                // A point of a role shown other than the preselected one, as the grid hit-tests a click (the other
+                // tests' roles may scroll Bid reviewers out of the list).
+                int x = roles.GetCellDisplayRectangle(1, 0, false).X + 5;
+                int y = Enumerable.Range(roles.ColumnHeadersHeight + 5, roles.ClientSize.Height).First(each => roles.HitTest(x, each).RowIndex >= 0 && !"Surveyors VD".Equals(roles[roles.HitTest(x, each).RowIndex + 1, 2].CellValue));
+                clicked = (string)roles[roles.HitTest(x, y).RowIndex + 1, 2].CellValue;
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
                 foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
                 {
                     typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(roles, new object[] { click });

@@ -95,9 +95,13 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             foreach (string column in columns)
             {
                 names.Add("\"" + column + "\"");
-                places.Add(row[column] is DBNull ? "DEFAULT" : "@p" + values.Count);
-                if (!(row[column] is DBNull))
+                if (row[column] is DBNull)
                 {
+                    places.Add("DEFAULT");
+                }
+                else
+                {
+                    places.Add("@p" + values.Count);
                     values.Add(row[column]);
                 }
             }

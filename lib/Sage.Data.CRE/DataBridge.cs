@@ -30,6 +30,7 @@ namespace Sage.Data.CRE
         private readonly Dictionary<string, List<string>> m_heldRecords = new Dictionary<string, List<string>>();
         private readonly Dictionary<string, List<KeyValuePair<string, Type>>> m_fields =
             new Dictionary<string, List<KeyValuePair<string, Type>>>();
+        private readonly List<string> m_storeDefaults = new List<string>();
 
         /// <summary>
         /// Opens the data of a company folder.
@@ -159,6 +160,19 @@ namespace Sage.Data.CRE
                     {
                         fields.Add(WhereTranslator.QuoteName((string)entry.Key));
                         values.Add(WhereTranslator.AddValue(command, entry.Value));
+                    }
+                }
+                if (queryType == QueryType.Insert)
+                {
+                    // a new record holds every field of its file: those not given are zero (a zero date is none), or the store's default
+                    string name = TableName(table, parameters);
+                    foreach (KeyValuePair<string, Type> field in Fields(name))
+                    {
+                        if (!fields.Contains(WhereTranslator.QuoteName(field.Key)) && field.Value != typeof(DateTime) && !m_storeDefaults.Contains(name + "." + field.Key))
+                        {
+                            fields.Add(WhereTranslator.QuoteName(field.Key));
+                            values.Add(WhereTranslator.AddValue(command, field.Value == typeof(string) ? string.Empty : Activator.CreateInstance(field.Value)));
+                        }
                     }
                 }
                 int[] range;
@@ -351,7 +365,7 @@ namespace Sage.Data.CRE
         }
 
         // The fields of a table in order, each with the type the engine gives it: the store's type, or
-        // for the domains uint1, uint2 and uint4 the unsigned type they stand for.
+        // for the domains uint1, uint2 and uint4 the unsigned type they stand for; those with a default in the store are noted.
         private List<KeyValuePair<string, Type>> Fields(string table)
         {
             List<KeyValuePair<string, Type>> fields;
@@ -362,7 +376,7 @@ namespace Sage.Data.CRE
             fields = new List<KeyValuePair<string, Type>>();
             using (NpgsqlCommand command = m_connection.CreateCommand())
             {
-                command.CommandText = "SELECT column_name, data_type, domain_name FROM information_schema.columns "
+                command.CommandText = "SELECT column_name, data_type, domain_name, column_default IS NOT NULL FROM information_schema.columns "
                     + "WHERE table_schema = current_schema() AND table_name = @table ORDER BY ordinal_position";
                 command.Parameters.AddWithValue("table", table);
                 using (NpgsqlDataReader reader = command.ExecuteReader())
@@ -371,6 +385,10 @@ namespace Sage.Data.CRE
                     {
                         string domain = reader.IsDBNull(2) ? reader.GetString(1) : reader.GetString(2);
                         fields.Add(new KeyValuePair<string, Type>(reader.GetString(0), ClrType(domain)));
+                        if (reader.GetBoolean(3))
+                        {
+                            m_storeDefaults.Add(table + "." + reader.GetString(0));
+                        }
                     }
                 }
             }

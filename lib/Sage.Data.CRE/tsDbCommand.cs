@@ -246,17 +246,6 @@ namespace Sage.Data.CRE
             string where = Regex.Replace(write.Groups["where"].Value, @"@(__param\w+)", "$1");
             lock (bridge)
             {
-                if (type == QueryType.Insert)
-                {
-                    // a new record holds every field of its file: those not given are zero (a zero date is none)
-                    foreach (DataColumn field in Fields(bridge, write.Groups["table"].Value))
-                    {
-                        if (!values.ContainsKey(field.ColumnName) && field.DataType != typeof(DateTime))
-                        {
-                            values[field.ColumnName] = field.DataType == typeof(string) ? string.Empty : Activator.CreateInstance(field.DataType);
-                        }
-                    }
-                }
                 bridge.ExecuteNonQuery(write.Groups["table"].Value, where, condition, values, type, out recordsAffected);
             }
             return new DataSet();

@@ -10,7 +10,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The company-data engine over the data store: the where language, record ranges, joins with
-    /// aliases and sorts, run-time file names, the company database setting and held records.
+    /// aliases and sorts, the fields an insert is not given, run-time file names, the company database setting and held records.
     /// </summary>
     [Collection("CompanyData")]
     public class DataBridgeTests
@@ -132,6 +132,23 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "JDESC", "Extra Name" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
                 Assert.Equal(new[] { "Extra B", "Extra A" }, table.Rows.Cast<DataRow>().Select(r => (string)r["Extra Name"]).ToArray());
                 Assert.Equal("Tower", table.Rows[0]["JDESC"]);
+            }
+        }
+
+        [Fact]
+        public void RecordsProceduresPutInHoldZeroOrBlankInTheFieldsTheyAreNotGiven()
+        {
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                string job = CompanyData.Key("J");
+                Type procedures = typeof(Sage.Data.CRE.JobCost.StoredProcedures);
+                CompanyData.Call(procedures, "spJCExtrasByJob_INSERT", bridge, "XJOB", job, "EXTRA", "01", "XDESC", "Foundation");
+                CompanyData.Call(procedures, "spJCCostCodesByJob_INSERT", bridge, "PJOB", job, "PEXTRA", "01", "PHASE", "07-300", "PDESC", "Roofing");
+                Hashtable parameters = new Hashtable { { "__paramjob", job } };
+                DataRow extra = bridge.ExecuteScan("JCM_MASTER_EXTRA", " XJOB = __paramjob ", parameters, null, null, null).Rows[0];
+                DataRow costCode = bridge.ExecuteScan("JCM_MASTER_COST_CODE", " PJOB = __paramjob ", parameters, null, null, null).Rows[0];
+                Assert.Equal(new object[] { (short)0, (short)0, 0.0, 0.0 }, new[] { extra["XSTATUS"], costCode["PSTATUS"], costCode["PTEST"], costCode["PTLEST"] });
+                Assert.DoesNotContain(DBNull.Value, costCode.ItemArray);
             }
         }
 

@@ -139,12 +139,11 @@ namespace Sage.Business.CRE.AccountsPayable {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to You must verify that the start date of the vendor commitment {0} is equal to or before the {1} date of the {2}..
+        ///   Looks up a localized string similar to You must enter the start date of the vendor commitment {1} on job {0}, which requires certified reports..
         /// </summary>
         internal static string CR_NO_START_COMMITMENT {
-            // Takes three arguments: {0} is the vendor commitment, {1} names the date, and {2} is
-            // the record that the date belongs to. string.Format throws FormatException if fewer
-            // than three are supplied.
+            // Takes two arguments, as the compliance engine formats it: {0} is the job and {1} the
+            // vendor commitment without a start date.
             get {
                 return ResourceManager.GetString("CR_NO_START_COMMITMENT", resourceCulture);
             }

@@ -174,6 +174,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ACommitmentWithoutAStartDateIsReportedWhereTheJobWantsCertifiedReports()
+        {
+            SetUpJob(DayOfWeek.Sunday);
+            PutIn("APM_MASTER_VENDOR", "VENDOR", Vendor, "VTYPE", (short)1);
+            PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", Commitment, "VENDOR", Vendor);
+            PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", Commitment, "JOB", Job);
+
+            IComplianceMessages messages = new ComplianceMessages();
+            Assert.False(new ComplianceEngine().ValidateJobAndCommitment_message(Vendor, Commitment, Job, new DateTime(2024, 3, 5), -1, "AP",
+                TaskID.APID_ENTER_INVOICES, 0, 0, ref messages, "I-8"));
+            ComplianceMessageType type;
+            string text;
+            messages.GetComplianceMessage(0, out type, out text);
+            Assert.Equal(ComplianceMessageType.MissingStartDate, type);
+            Assert.Contains("commitment " + Commitment + " on job " + Job, text);
+        }
+
+        [Fact]
         public void QuickReceiveDialogMarksAnInvoicesWaiverReceived()
         {
             Replace("APM_MASTER_AP_COMPLIANCE_SETTINGS", "GENERATECONDLW", (short)2, "GENERATEUNCONDLW", (short)2);

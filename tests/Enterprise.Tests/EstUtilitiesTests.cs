@@ -69,7 +69,9 @@ namespace Enterprise.Tests
             problems.Columns.Add("CostCode_Category");
             problems.Columns.Add("Problem");
             problems.Columns.Add("Resolution");
-            problems.Rows.Add("77-777 [L]", "The cost code is not in the job or the standard cost codes", "Add it");
+            string problem = "The cost code is not in the job or the standard cost codes, so its line is not exported until one of them holds it.";
+            string resolution = "Add the cost code to the job, then continue the export to resolve the issue.";
+            problems.Rows.Add("77-777 [L]", problem, resolution);
             problems.Rows.Add("02-200 [Q]", "The category is not in the job or the standard categories", "Add it");
             TableOptions options = new TableOptions();
             options.TableCaption = "Transaction Audit Log";
@@ -118,6 +120,10 @@ namespace Enterprise.Tests
             Assert.Contains("77-777", text);
             Assert.Contains("02-200", text);
             Assert.Contains("by " + Environment.UserName, text);
+            // Each cell whole, however many lines it wraps to.
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " ");
+            Assert.Contains(problem, text);
+            Assert.Contains(resolution, text);
         }
     }
 }

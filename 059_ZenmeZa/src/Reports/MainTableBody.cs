@@ -238,12 +238,8 @@ namespace ZenmeZa.Reports
 			SizeF rowSize = g.MeasureString(dataStr, m_tableFont, textRect.Size, DefaultStringFormat, out charactersFitted, out linesFilled);
 			if (charactersFitted < dataStr.Length)
 			{
-				int numLines = dataStr.Length / charactersFitted;
-				if ((dataStr.Length % charactersFitted) > 0)
-				{
-					numLines++;
-				}
-				float rowHeight = numLines * lineHeight;
+				// The height of the lines that the text fills, word-wrapped at the column's width.
+				float rowHeight = g.MeasureString(dataStr, m_tableFont, new SizeF(textRect.Width, float.MaxValue), DefaultStringFormat).Height;
 				textRect = new RectangleF(xLoc, yLoc, columnWidth - 3.6f, rowHeight);
 			}
 			return textRect;

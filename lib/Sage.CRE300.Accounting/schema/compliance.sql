@@ -307,7 +307,8 @@ CREATE TABLE "JCM_MASTER_COMPLIANCE_CONTROLS" (
 INSERT INTO "JCM_MASTER_COMPLIANCE_CONTROLS" VALUES (0, 0, 0);
 
 -- The descriptions the company gives its terms, by code ("[16]" in a text), singular and plural. The
--- terms that the compliance texts name come with their usual descriptions.
+-- terms that the suite's texts name, where the texts show what the term is, come with their usual
+-- descriptions.
 CREATE TABLE "CTL_TS_CUSTOM_DESCRIPTION" (
     "CODE" integer,
     "DESCRIPTION" text,
@@ -315,6 +316,18 @@ CREATE TABLE "CTL_TS_CUSTOM_DESCRIPTION" (
 );
 
 INSERT INTO "CTL_TS_CUSTOM_DESCRIPTION" VALUES (16, 'job', 'jobs'), (18, 'cost code', 'cost codes'), (20, 'commitment', 'commitments');
+INSERT INTO "CTL_TS_CUSTOM_DESCRIPTION" VALUES (6, 'vendor', 'vendors'), (7, 'bank account', 'bank accounts'), (8, 'check', 'checks'),
+    (9, 'account', 'accounts'), (12, 'category', 'categories'), (15, 'extra', 'extras'), (37, 'tax group', 'tax groups'),
+    (38, 'authorization', 'authorizations'), (44, 'workers'' comp', 'workers'' comp'), (49, 'local', 'locals'), (53, 'state', 'states'),
+    (64, 'retainage', 'retainage'), (69, 'equipment', 'equipment'), (200, 'credit card', 'credit cards'),
+    (206, 'compliance type', 'compliance types'), (300, 'customer', 'customers'), (303, 'contract', 'contracts'), (304, 'item', 'items'),
+    (306, 'invoice', 'invoices'), (307, 'cash receipt', 'cash receipts'), (311, 'finance charge', 'finance charges'),
+    (341, 'contract type', 'contract types'), (400, 'property', 'properties'), (401, 'unit', 'units'), (402, 'tenant', 'tenants'),
+    (403, 'lease', 'leases'), (535, 'labor', 'labor'), (567, 'preliminary lien notice', 'preliminary lien notices'),
+    (586, 'weather', 'weather'), (587, 'humidity', 'humidity'), (588, 'wind', 'winds'), (589, 'sky', 'skies'),
+    (590, 'ground conditions', 'ground conditions'), (700, 'location', 'locations'), (704, 'agreement', 'agreements'),
+    (706, 'work order', 'work orders'), (707, 'invoice', 'invoices'), (750, 'purchase order', 'purchase orders'),
+    (761, 'time entry', 'time entries'), (763, 'transaction', 'transactions');
 
 -- The compliance management screens' records: policies of vendors and commitments (one record per
 -- policy; a save also sets the kind's fields of the flat insurance records above), the notes and links

@@ -943,9 +943,19 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
       batchPoster.NewJCTFileName = ( string )_workingSet.GetValue( "NewJCTFileName" );
       batchPoster.NewJCTBatchTableName = ( string )_workingSet.GetValue( "NewJCTBatchTableName" );
       batchPoster.ConnectionKey = "AccountingConnectionKey";
-      batchPoster.Activate( _workingSet );
+      // a refused posting object posts nothing, which matters only where there is a batch to post
+      DataSet dataSet = ( DataSet )_workingSet.GetValue( JCServiceConstants.DataSetName );
+      bool bPostSucceeded = dataSet.Tables[ JCServiceConstants.BatchTableName ].Rows.Count == 0;
+      try
+      {
+        batchPoster.Activate( _workingSet );
+        bPostSucceeded = batchPoster.PostSucceeded;
+      }
+      catch( System.Runtime.InteropServices.COMException )
+      {
+      }
 
-      if( !batchPoster.PostSucceeded )
+      if( !bPostSucceeded )
       {
         MessageBox.Show( "One or more Job Cost transactions could not be posted.\n\n" +
           "Please close any unnecessary tasks and try to manually post from the Post feature under the Task menu.",

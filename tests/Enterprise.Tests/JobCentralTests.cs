@@ -107,6 +107,47 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void FinishAfterACostEstimateWarnsThatItsPostingIsRefusedAndLeavesItsTransactionEntered()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 }, { "PTLUNIT", false }, { "PTMUNIT", false }, { "PTSUNIT", false }, { "PTEUNIT", false },
+                    { "PTBUNIT", false }, { "PTOUNIT", false } }, QueryType.Update, out count);
+            }
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Depot", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", "01-100", "PDESC", "Footings", "PCTYPE", (short)1);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            string warning = null;
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, null))
+            using (JobCostComClassesTests.AnswerMessage(text => warning = text))
+            {
+                WorkingSet ws = frame.WorkingSet;
+                ws.SetValue("DatabaseKey", Folder + @"\");
+                ws.SetValue("UserIDKey", "first");
+                ws.SetValue("PasswordKey", "");
+                DataManager data = new DataManager(ws) { JobID = Job };
+                Assert.True(data.CheckDataAccessOkAndReserveFiles() && data.LoadData());
+                ws.SetValue("EntryMode", data.Mode);
+                new CostEstimateWindow(ws).OnOneTimePreActivate();
+                ((DataSet)ws.GetValue(JCServiceConstants.DataSetName)).Tables["CostEstimateTable"].Rows[0]["Amount"] = 1500.0;
+                Assert.True(data.PersistData());
+            }
+            Assert.StartsWith("One or more Job Cost transactions could not be posted.", warning);
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                DataRow entered = bridge.ExecuteScan("JCT_NEW_TRANSACTION", "TJOB = __paramJob", new Hashtable { { "__paramJob", Job } }, null, null, null).Rows.Cast<DataRow>().Single();
+                Assert.Equal(1500.0, entered["TAMOUNT"]);
+            }
+        }
+
         private DataSet Read(EntityService service)
         {
             return (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", Job } },

@@ -148,6 +148,25 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void TheShellsFrameClosesWithItsContentWindow()
+        {
+            Window window = new Window();
+            Form frame = new Sage.UI.AppShell.AppShell().OpenContentWindow(window);
+            frame.Show();
+            window.Form.Close();
+            Assert.True(frame.IsDisposed);
+        }
+
+        /// <summary>A content window of the shell, as Job Central's, whose form closes itself on Cancel or Finish.</summary>
+        private class Window : Sage.UI.AppShell.FormContentWindow
+        {
+            protected override Form CreateContentWindow()
+            {
+                return new Form();
+            }
+        }
+
         private DataSet Read(EntityService service)
         {
             return (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", Job } },

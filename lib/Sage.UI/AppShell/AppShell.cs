@@ -106,8 +106,8 @@ namespace Sage.UI.AppShell
         }
 
         /// <summary>
-        /// Hands the window this shell, creates its form and shows it inside a shell frame; the
-        /// frame is returned (not yet shown).
+        /// Hands the window this shell, creates its form and shows it inside a shell frame, which
+        /// closes when the form closes; the frame is returned (not yet shown).
         /// </summary>
         public Form OpenContentWindow(FormContentWindow window)
         {
@@ -127,6 +127,7 @@ namespace Sage.UI.AppShell
                 window.Close(true);
                 content.Close();
             };
+            content.FormClosed += delegate { frame.Close(); };
             _frame = frame;
             return frame;
         }

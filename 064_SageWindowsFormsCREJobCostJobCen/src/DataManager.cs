@@ -676,6 +676,10 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
             DataTable cncTable = cnDataSet.Tables[ "CNC_ACTIVE_CONTRACT" ];
             cncTable.Rows[ 0 ].EndEdit();
 
+            // the row added for a new contract is saved only once it names one (as the unlock has it)
+            if( cncTable.Rows[ 0 ][ "CCC" ].ToString() == "" )
+              return bSuccess;
+
             string[] outputNames = new string[ 1 ];
             Hashtable inputParams = _workingSet.ExportValues( new string[] { "@contract",
                                                                              "CNData" } );

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Sage.AOF;
@@ -49,6 +50,53 @@ namespace Enterprise.Tests
             Exception refused = Assert.ThrowsAny<Exception>(() => second.ExecuteAndReturn("JC_Entity_Commands:LockJob", job, new[] { JCServiceConstants.JobTableName }));
             Assert.Contains("Record in use: JCM_MASTER_JOB " + Job, refused.ToString());
             open.ExecuteAndReturn("JC_Entity_Commands:UnlockJob", new[] { JCServiceConstants.JobTableName });
+        }
+
+        [Fact]
+        public void FinishOnAJobBilledByContractThatHasNoneWritesNoContract()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 } }, QueryType.Update, out count);
+                if (bridge.ExecuteScan("ARM_MASTER_AR_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows.Count == 0)
+                {
+                    ModuleAgentsTests.PutIn("ARM_MASTER_AR_SETTINGS");
+                }
+            }
+            foreach (string file in new[] { "MASTER.ARM", "ACTIVE.CNC", "ACTIVE.CNA", "STANDARD.BLS", "MASTER.TXM" })
+            {
+                File.WriteAllText(Path.Combine(Folder, file), "");
+            }
+            File.WriteAllText(Path.Combine(Folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"AR\"/>"
+                + "<Application Abbreviation=\"BL\"/><Application Abbreviation=\"CN\"/><Application Abbreviation=\"JC\"/></DataFolderConfiguration>");
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Fire hall", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, null))
+            {
+                // the company as the task outside the desktop gives it
+                frame.WorkingSet.SetValue("DatabaseKey", Folder);
+                frame.WorkingSet.SetValue("UserIDKey", "first");
+                frame.WorkingSet.SetValue("PasswordKey", "");
+                DataManager manager = new DataManager(frame.WorkingSet) { JobID = Job, Mode = DataManager.EntryMode.EditJob };
+                Assert.True(manager.CheckDataAccessOkAndReserveFiles() && manager.LoadData());
+                ((DataSet)frame.WorkingSet.GetValue(JCServiceConstants.DataSetName)).Tables[JCServiceConstants.JobTableName].Rows[0]["JDESC"] = "Fire hall B";
+                using (JobCostComClassesTests.AnswerMessage(text => { }))
+                {
+                    Record.Exception(() => manager.PersistData());
+                }
+            }
+            Assert.Equal("Fire hall B", Read(new EntityService(company)).Tables[JCServiceConstants.JobTableName].Rows[0]["JDESC"]);
+#pragma warning restore 618
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                Assert.Equal(0, bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "CCC = __paramC", new Hashtable { { "__paramC", "" } }, new Hashtable(), null, null).Rows.Count);
+            }
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Sage.Data.CRE;
 using Sage.ELNETIA.ComboDataProviders;
@@ -79,6 +81,93 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A click into the weather grid's row for new lines and on into the labour grid, then Save: no empty line is stored.
+        /// </summary>
+        [Fact]
+        public void RowForNewLinesEnteredWithoutAValueStoresNoLine()
+        {
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(CompanyData.Key("FE")))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                DataGridView weather = (DataGridView)report.Controls.Find("weatherGridDataBoundGrid", true).Single();
+                weather.CurrentCell = weather.Rows[weather.NewRowIndex].Cells[1];
+                report.TabControl.SelectedTab = report.TabControl.TabPages["laborPage"];
+                Application.DoEvents();
+                ((ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single()).Items["saveToolStripButton"].PerformClick();
+                DataSet lines = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                Assert.Equal(0, lines.Tables[Constants.FieldReportWeatherSiteCondition.TableName].Rows.Count);
+                report.Close();
+                list.Close();
+            }
+        }
+
+        /// <summary>
+        /// A click into a new work-activities line's cost code cell, a cost code and a category picked from their lists and
+        /// the report saved: the line is stored with them.
+        /// </summary>
+        [Fact]
+        public void CostCodeAndCategoryPickedInANewWorkActivitiesLineAreSaved()
+        {
+            string job = CompanyData.Key("FC");
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", "100", "PSTATUS", (short)2);
+            ModuleAgentsTests.PutIn("JCM_MASTER_CATEGORY", "CJOB", job, "CPHASE", "100", "CAT", "L", "CSTATUS", (short)2);
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(job))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                report.TabControl.SelectedTab = report.TabControl.TabPages["wapPage"];
+                Application.DoEvents();
+                DataGridView view = (DataGridView)report.Controls.Find("workActivitiesGridDataBoundGrid", true).Single();
+                Pick(view, view.NewRowIndex, "WRCC", "100");
+                Pick(view, 0, "WRCAT", "L");
+                ((ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single()).Items["saveToolStripButton"].PerformClick();
+                // the save reads the report again from the store
+                DataSet saved = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                DataRow line = Assert.Single(saved.Tables[Constants.FieldReportWorkActivitiesAndProgress.TableName].Select());
+                Assert.Equal("100", line["WRCC"]);
+                Assert.Equal("L", line["WRCAT"]);
+                report.Close();
+                list.Close();
+            }
+        }
+
+        private static FRList OpenList(string job)
+        {
+            string folder = Suite.TempFolder();
+            foreach (string file in new[] { "MASTER.PJM", "MASTER.JCM", "MASTER.PRM", "NEW.JCT", "CURRENT.JCT" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
+                "<DataFolderConfiguration><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)2);
+            FRList list = new FRList();
+            Assert.True(list.CheckFiles());
+            list.Show();
+            Application.DoEvents();
+            ((ComboBox)list.Controls["jobComboBox"]).SelectedValue = job;
+            ((Button)list.Controls["newButton"]).PerformClick();
+            Application.DoEvents();
+            return list;
+        }
+
+        // a click into the cell (the grid's mouse-down), then the value picked in the cell's drop-down
+        private static void Pick(DataGridView grid, int row, string column, string value)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ((ComboBox)grid.EditingControl).SelectedValue = value;
+            Assert.Equal(value, ((ComboBox)grid.EditingControl).SelectedValue);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// The work activities' cost code drop-down, set as its section sets it (no group cost codes), then without the
         /// closed or completed ones.
         /// </summary>
@@ -99,7 +188,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Answers No to the closing windows' question whether to save: the stand-in grid's row for new lines counts as a change.
+        /// Answers No to the closing windows' question whether to save: a report just saved still counts as changed.
         /// </summary>
         private sealed class NoToQuestions : IDisposable
         {

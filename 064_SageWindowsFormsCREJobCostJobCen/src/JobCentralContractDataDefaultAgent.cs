@@ -7,12 +7,13 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 	/// <summary>
 	/// Gives a job's contract (CNData) its defaults from the job: when the contract's number is set,
 	/// its description (CCDESC) and GL prefix (CCPREFX) take the job's (JDESC, JPREFIX) while they are
-	/// blank. The data manager stops it while it changes the contract itself.
+	/// blank; a contract item added is the job's (IIJOB). The data manager stops it while it changes the contract itself.
 	/// </summary>
 	public class JobCentralContractDataDefaultAgent : Agent
 	{
 		private DataTable _jobTable;
 		private DataTable _contractTable;
+		private DataTable _itemTable;
 
 		/// <summary>The working-set key of the company-data connection.</summary>
 		public string ConnectionKey { get; set; }
@@ -23,6 +24,9 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			DataSet contractData = (DataSet)workingSet.GetValue("CNData");
 			_jobTable = jobData.Tables[JCServiceConstants.JobTableName];
 			_contractTable = contractData.Tables["CNC_ACTIVE_CONTRACT"];
+			_itemTable = contractData.Tables["CNC_ACTIVE_CONTRACT_ITEM"];
+			_itemTable.TableNewRow -= ItemTable_TableNewRow;
+			_itemTable.TableNewRow += ItemTable_TableNewRow;
 			ReqisterForContractColChanging(true);
 		}
 
@@ -41,8 +45,17 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			if (disposing && _contractTable != null)
 			{
 				ReqisterForContractColChanging(false);
+				_itemTable.TableNewRow -= ItemTable_TableNewRow;
 			}
 			base.Dispose(disposing);
+		}
+
+		private void ItemTable_TableNewRow(object sender, DataTableNewRowEventArgs e)
+		{
+			if (_jobTable.Rows.Count > 0)
+			{
+				e.Row["IIJOB"] = _jobTable.Rows[0]["JOB"];
+			}
 		}
 
 		private void ContractTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)

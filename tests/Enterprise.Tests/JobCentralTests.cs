@@ -107,6 +107,66 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Schedule of Values: a contract item typed into the row for new items (number, description, amount) is the job's,
+        /// keeps its amount, and the Total adds it to the contract's.
+        /// </summary>
+        [Fact]
+        public void AContractItemTypedInTheScheduleOfValuesKeepsItsJobAndAmountAndTheTotalAddsUp()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"JC\" />"
+                + "<Application Abbreviation=\"AR\" /><Application Abbreviation=\"CN\" /></DataFolderConfiguration>");
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                bridge.CreateFile("MASTER.ARM", "ARM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 } }, QueryType.Update, out count);
+            }
+            string contract = CompanyData.Key("C");
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Sheds", "JSTATUS", (short)2, "JBMETH", JCServiceConstants.JobBillingMethod_UseContracts, "JBLEVEL", (short)1);
+            ModuleAgentsTests.PutIn("CNC_ACTIVE_CONTRACT", "CCC", contract, "CCDESC", "Sheds", "CCSTAT", (short)1);
+            ModuleAgentsTests.PutIn("CNC_ACTIVE_CONTRACT_ITEM", "IIC", contract, "IIJOB", Job, "IICI", "001", "IIDESC", "Shed slabs", "IIOCNT", 40000d);
+            ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_DERIVED", "CC", contract, "COCN", 40000d, "CRCN", 40000d);
+            ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_ITEM_DERIVED", "IC", contract, "ICI", "001", "IRCN", 40000d);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, contract))
+            using (Form host = new Form())
+            {
+                WorkingSet ws = frame.WorkingSet;
+                ws.SetValue("ARUsingTaxes", false);
+                ws.SetValue("EntryMode", DataManager.EntryMode.EditJob);
+                Assert.True(new DataManager(ws) { JobID = Job, ContractID = contract }.LoadData());
+                ScheduleOfValuesWindow page = new ScheduleOfValuesWindow(ws);
+                host.Controls.Add(page);
+                page.OnOneTimeInitialization();
+                page.OnOneTimePreActivate();
+                page.OnElementActivate();
+                host.Show();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)page.Controls.Find("_contractItemGrid", true).Single();
+                int row = grid.NewRowIndex;
+                foreach (string[] cell in new[] { new[] { "IICI", "002" }, new[] { "IIDESC", "Shed roofs" }, new[] { "IIOCNT", "12500" } })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = cell[1];
+                    Application.DoEvents();
+                }
+                grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];
+                Application.DoEvents();
+                DataSet cn = (DataSet)ws.GetValue("CNData");
+                DataRow item = cn.Tables["CNC_ACTIVE_CONTRACT_ITEM"].Select("IICI = '002'").Single();
+                Assert.Equal(new object[] { Job, 12500d }, new[] { item["IIJOB"], item["IIOCNT"] });
+                Assert.Equal("52,500.00", page.Controls.Find("totalCurrencyTextBox", true).Single().Text);
+            }
+        }
+
         private DataSet Read(EntityService service)
         {
             return (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", Job } },

@@ -37,11 +37,11 @@ namespace Sage.CRE300.Accounting
                     {
                         return match.Value;
                     }
-                    if (flags.Contains("L"))
+                    if (flags.Contains("I") || flags.Contains("F"))
                     {
-                        return term.ToLower(CultureInfo.CurrentCulture);
+                        return char.ToUpper(term[0], CultureInfo.CurrentCulture) + term.Substring(1);
                     }
-                    return flags.Contains("I") || flags.Contains("F") ? char.ToUpper(term[0], CultureInfo.CurrentCulture) + term.Substring(1) : term;
+                    return flags.Contains("L") ? term.ToLower(CultureInfo.CurrentCulture) : term;
                 });
             }
             finally

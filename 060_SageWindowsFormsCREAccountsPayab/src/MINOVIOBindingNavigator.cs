@@ -133,6 +133,27 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         }
 
         /// <summary>
+        /// Validates the parent form, then writes the text typed into the box being edited to its
+        /// data, as the box's validation does on Windows: Mono's ContainerControl.Validate
+        /// validates nothing, its EndCurrentEdit reads no control, and a tool strip button takes
+        /// no focus.
+        /// </summary>
+        private bool ValidateParentForm()
+        {
+            bool valid = _ParentForm.Validate();
+            TextBoxBase edited = _ParentForm.ActiveControl as TextBoxBase;
+            if (valid && edited != null && edited.Modified)
+            {
+                foreach (Binding binding in edited.DataBindings)
+                {
+                    binding.WriteValue();
+                }
+                edited.Modified = false;
+            }
+            return valid;
+        }
+
+        /// <summary>
         /// Passing interface for logic and flow control to extend MINOVIOBindingNavigator.
         /// </summary>
         public ISTOBindingNavigatorExtension NavigatorExtension
@@ -293,7 +314,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             // The shared move pattern: validate the form, commit edits with EndEdit so the handler
             // sees the final row values, and treat a true return from the handler as cancel.
             // EndEdit runs only when a handler is attached.
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 bool cancel = false;
                 if (_bindingSource != null)
@@ -316,7 +337,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         private void MovePreviousToolStripButton_Click(object sender, EventArgs e)
         {
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 // At the first row (Position 0) the user gets a message, and neither the
                 // before-row-change handler nor the move runs.
@@ -349,7 +370,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         private void MoveNextToolStripButton_Click(object sender, EventArgs e)
         {
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 // The last row sits at Count - 1; with 5 rows that is index 4.
                 if (_bindingSource.Position == _bindingSource.Count - 1)
@@ -378,7 +399,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         private void MoveToLastToolStripButton_Click(object sender, EventArgs e)
         {
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 bool cancel = false;
                 if (_bindingSource != null)
@@ -404,7 +425,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             // Validation happens autonamtically at row level-if user input is not correct then user
             // wont be allowed to navigate to next control.  That means they can't press the add
             // new button either.
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 bool cancel = false;
                 if (_bindingSource != null)
@@ -675,7 +696,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             // Validation happens autonamtically at row level-if user input is not correct then user
             // wont be allowed to navigate to next control.  That means they can't press the add
             // new button either.
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 if (_navigatorExtension != null)
                 {
@@ -695,7 +716,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             // Validation happens autonamtically at row level-if user input is not correct then user
             // wont be allowed to navigate to next control.  That means they can't press the add
             // new button either.
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 if (_navigatorExtension != null)
                 {
@@ -768,7 +789,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         private void FindToolStripButton_Click(object sender, EventArgs e)
         {
-            if (_ParentForm.Validate())
+            if (ValidateParentForm())
             {
                 if (_navigatorExtension != null)
                 {

@@ -147,7 +147,18 @@ namespace Enterprise.Tests
                     message.Close();
                 }, () => window.Close());
                 Assert.True(window.Visible);
-                SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox").Text = "Corporate card";
+                TextBox name = SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox");
+                window.ActiveControl = name;
+                // Typed (as typing, it sets Modified), then Add New, a tool strip button that takes no focus: the
+                // description is saved before the next card.
+                name.Text = "Corporate card";
+                name.Modified = true;
+                WhenShown<Form>(next =>
+                {
+                    if (!(next is AddNewCreditCard)) refusals.Add(MessageText(next));
+                    next.Close();
+                }, () => addNew.PerformClick());
+                Assert.Equal("Corporate card", Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
                 window.Close();
             }
 

@@ -37,11 +37,12 @@ namespace ComHost
             DateTime settled = DateTime.Now.AddSeconds(5);
             while (DateTime.Now < settled)
             {
+                // a dialog that a window opens runs inside DoEvents: the window is asked for once it returns
+                System.Windows.Forms.Application.DoEvents();
                 if (OpenWindowShown())
                 {
                     settled = DateTime.Now.AddSeconds(5);
                 }
-                System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
         }

@@ -295,6 +295,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            // a click gives the grid the keyboard focus also where its window holds none (after a modal dialog under Mono)
+            if (!ContainsFocus) Focus();
             int r, c;
             if (e.Button == MouseButtons.Left && HitCell(e.Location, out r, out c))
             {

@@ -13,6 +13,8 @@ psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
 if [ "$(psql_admin "-c \"select 1 from pg_roles where rolname='sage'\"")" != "1" ]; then
     psql_admin "-c \"create role sage login password 'sage' createdb\"" >/dev/null
 fi
+# A database dropped "with (force)" ends its sessions, an autovacuum worker's among them.
+psql_admin "-c 'grant pg_signal_backend to sage'" >/dev/null 2>&1
 if [ $reset = 1 ]; then
     psql_admin "-c 'drop database if exists \"$db\" with (force)'" >/dev/null 2>&1
 fi

@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Sage.AOF;
 using Sage.Business.Security;
 using Sage.Data.CRE;
@@ -197,6 +199,76 @@ namespace Enterprise.Tests
                 DataTable entered = bridge.ExecuteScan("JCT_NEW_TRANSACTION", "TJOB = __paramJob", new Hashtable { { "__paramJob", Job } }, new Hashtable(), null, null);
                 Assert.Equal(CostCode + " 5000", string.Join(";", entered.Rows.Cast<DataRow>().Select(row => row["TPHASE"] + " " + row["TAMOUNT"])));
             }
+        }
+
+        // The category fix dialog's Pick category, as a user picks: the list shows the standard categories' codes and
+        // descriptions, sorted by code; the row clicked and OK put its code into the valid box, which OK hands on.
+        [Fact]
+        public void PickCategoryListsTheStandardCategoriesAndTheRowClickedIsTheValidCategory()
+        {
+            string material = CompanyData.Key("M");
+            string subcontract = CompanyData.Key("S");
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", subcontract, "SCDESC", "Subcontract");
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", material, "SCDESC", "Material");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            Assembly estimating = Assembly.LoadFrom(Suite.Bin("Sage.EstimatingIntegration.dll"));
+            Type accessorType = estimating.GetType("Sage.EstimatingIntegration.ValidationDataAccessor");
+            object accessor = Activator.CreateInstance(accessorType, Activator.CreateInstance(estimating.GetType("Sage.EstimatingIntegration.EstimatingPJAuditLog")));
+            Assert.True((bool)accessorType.GetMethod("LoadJCTables").Invoke(accessor, new object[] { Job, "Library", Enum.ToObject(estimating.GetType("Sage.EstimatingIntegration.CostAccount"), 1) }));
+            Type infoType = estimating.GetType("Sage.EstimatingIntegration.Validation.Checks.ItemValidationInfo");
+            object line = Activator.CreateInstance(infoType.GetConstructors()[0].GetParameters()[0].ParameterType);
+            line.GetType().GetProperty("CostCode").SetValue(line, CostCode);
+            line.GetType().GetProperty("CategoryValue").SetValue(line, "Q");
+            line.GetType().GetProperty("Description").SetValue(line, "Library");
+            Form fix = (Form)Activator.CreateInstance(estimating.GetType("Sage.EstimatingIntegration.Validation.FixCostCodeCategory"),
+                Enum.Parse(estimating.GetType("Sage.EstimatingIntegration.Validation.DialogType"), "Category"), accessor, "Q", Activator.CreateInstance(infoType, line, false));
+
+            string[] rows = null;
+            string valid = null;
+            int step = 0;
+            using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                user.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top == fix && step == 0)
+                    {
+                        step = 1;
+                        LinkLabel pick = (LinkLabel)fix.Controls["PickItemLinkLabel"];
+                        fix.BeginInvoke((Action)(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(pick, new object[] { new LinkLabelLinkClickedEventArgs(pick.Links[0]) })));
+                    }
+                    else if (top != null && top.GetType().Name == "CostCodeCategoryListDlg" && step == 1)
+                    {
+                        step = 2;
+                        DataGridView grid = SecurityScreensTests.All(top).OfType<DataGridView>().Single();
+                        rows = grid.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" | ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue))).ToArray();
+                        int index = Array.FindIndex(rows, row => row.StartsWith(subcontract));
+                        if (index >= 0)
+                        {
+                            Rectangle cell = grid.GetCellDisplayRectangle(1, index, false);
+                            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                            foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                            {
+                                typeof(Control).GetMethod(mouse, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                            }
+                        }
+                        top.BeginInvoke((Action)APScreensTests.Button(top, "OK").PerformClick);
+                    }
+                    else if (top == fix && step == 2)
+                    {
+                        step = 3;
+                        valid = fix.Controls["textBoxValid"].Text;
+                        fix.BeginInvoke((Action)APScreensTests.Button(fix, "OK").PerformClick);
+                    }
+                };
+                user.Start();
+                Assert.Equal(DialogResult.OK, fix.ShowDialog());
+            }
+
+            Assert.Equal(new[] { material + " | Material", subcontract + " | Subcontract" }, rows.Where(row => row.StartsWith(material) || row.StartsWith(subcontract)));
+            Assert.Equal(subcontract, valid);
+            Assert.Equal(subcontract, fix.GetType().GetProperty("NewValue").GetValue(fix));
         }
 
         [Fact]

@@ -165,6 +165,10 @@ namespace Sage.EstimatingIntegration.Validation
 				doExecStandardBindData();
 			else
 				doExecJobBindData();
+			// The grid is bound anew once its columns and the binding source are set: Mono's grid maps a column to its
+			// field only as the grid itself is bound, and a new data source of the binding source only rebuilds its rows.
+			dataGridView1.DataSource = null;
+			dataGridView1.DataSource = bindingSource1;
 
 		}
 

@@ -133,20 +133,27 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         }
 
         /// <summary>
-        /// Validates the parent form, then writes the text typed into the box being edited to its
-        /// data, as the box's validation does on Windows: Mono's ContainerControl.Validate
-        /// validates nothing, its EndCurrentEdit reads no control, and a tool strip button takes
-        /// no focus.
+        /// Validates the parent form, then writes the text of the box being edited to its data
+        /// where it is not the text that its data shows (typed, or set by code), as the box's
+        /// validation does on Windows: Mono's ContainerControl.Validate validates nothing, its
+        /// EndCurrentEdit reads no control, and a tool strip button takes no focus. A box left as
+        /// its data shows it is not written, so a row that nobody changed stays unchanged.
         /// </summary>
         private bool ValidateParentForm()
         {
             bool valid = _ParentForm.Validate();
             TextBoxBase edited = _ParentForm.ActiveControl as TextBoxBase;
-            if (valid && edited != null && edited.Modified)
+            if (valid && edited != null)
             {
+                string text = edited.Text;
                 foreach (Binding binding in edited.DataBindings)
                 {
-                    binding.WriteValue();
+                    binding.ReadValue();
+                    if (edited.Modified || edited.Text != text)
+                    {
+                        edited.Text = text;
+                        binding.WriteValue();
+                    }
                 }
                 edited.Modified = false;
             }

@@ -110,34 +110,13 @@ namespace Enterprise.Tests
         {
             string issuer = CompanyData.Key("V");
             string card = CompanyData.Key("4111");
-            PutIn("APM_MASTER_VENDOR", "VENDOR", issuer, "VNAME", "Card Issuer", "VTYPE", (short)6, "VINACT", "0");
-            // The last card ID given stays at or above the cards already in the store (an earlier run's among them):
-            // a card given the ID of another is saved over it.
-            double lastId = 500d;
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                bridge.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
-                lastId = bridge.ExecuteScan("APM_MASTER_CREDIT_CARD", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows
-                    .Cast<DataRow>().Select(r => (double)r["CCID"]).Concat(new[] { lastId }).Max();
-            }
-            PutIn("APM_MASTER_AP_PROCESSING_CONTROLS", "LASTCID", lastId);
             List<string> refusals = new List<string>();
 
             using (CreditCardSetup window = new CreditCardSetup())
             {
-                window.Show();
-                Application.DoEvents();
-                ToolStripItem addNew = SecurityScreensTests.All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
-                    .First(i => i.Name == "InsertToolStripButton");
-                WhenShown<AddNewCreditCard>(dialog =>
-                {
-                    SecurityScreensTests.All(dialog).OfType<ComboBox>().First().SelectedValue = issuer;
-                    Assert.Equal(issuer, dialog.CreditCardVendor);
-                    SecurityScreensTests.All(dialog).OfType<TextBox>().First(t => t.Visible && t.Enabled).Text = card;
-                    Button(dialog, "Add").PerformClick();
-                }, () => addNew.PerformClick());
-                Application.DoEvents();
+                double lastId;
+                ToolStripItem addNew = ShowCreditCardSetup(window, issuer, out lastId);
+                AddCard(addNew, issuer, card);
                 Assert.Equal(issuer, Value("APM_MASTER_CREDIT_CARD", "CCVNDR", "CCCARD", card));
                 Assert.Equal(lastId + 1, Value("APM_MASTER_CREDIT_CARD", "CCID", "CCCARD", card));
 
@@ -164,6 +143,34 @@ namespace Enterprise.Tests
 
             Assert.Contains("Please enter a credit card description.", Assert.Single(refusals));
             Assert.Equal("Corporate card", Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
+        }
+
+        [Fact]
+        public void CreditCardSetupRefusesToAddTheNextCardWhileTheOneAddedHasNoDescription()
+        {
+            string issuer = CompanyData.Key("V");
+            string card = CompanyData.Key("4111");
+            List<string> shown = new List<string>();
+
+            using (CreditCardSetup window = new CreditCardSetup())
+            {
+                double lastId;
+                ToolStripItem addNew = ShowCreditCardSetup(window, issuer, out lastId);
+                AddCard(addNew, issuer, CompanyData.Key("4111"));
+                TextBox name = SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox");
+                window.ActiveControl = name;
+                name.Text = "Fuel card";
+                name.Modified = true;
+                AddCard(addNew, issuer, card);
+                // Nothing typed: the name box holds what the window put into it after adding the card.
+                WhenShown<Form>(next =>
+                {
+                    shown.Add(next is AddNewCreditCard ? "the next card's Add dialog" : MessageText(next));
+                    next.Close();
+                }, () => addNew.PerformClick());
+                Assert.Contains("Please enter a credit card description.", Assert.Single(shown));
+                Assert.Equal(DBNull.Value, Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
+            }
         }
 
         [Fact]
@@ -266,6 +273,43 @@ namespace Enterprise.Tests
         internal static Button Button(Control parent, string text)
         {
             return SecurityScreensTests.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", string.Empty) == text);
+        }
+
+        /// <summary>
+        /// Shows credit card setup with a new card issuer (vendor type 6); the card IDs given before are at
+        /// <paramref name="lastId"/>. Returns its Add New button.
+        /// </summary>
+        private static ToolStripItem ShowCreditCardSetup(CreditCardSetup window, string issuer, out double lastId)
+        {
+            PutIn("APM_MASTER_VENDOR", "VENDOR", issuer, "VNAME", "Card Issuer", "VTYPE", (short)6, "VINACT", "0");
+            // The last card ID given stays at or above the cards already in the store (an earlier run's among them):
+            // a card given the ID of another is saved over it.
+            lastId = 500d;
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("APM_MASTER_AP_PROCESSING_CONTROLS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
+                lastId = bridge.ExecuteScan("APM_MASTER_CREDIT_CARD", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows
+                    .Cast<DataRow>().Select(r => (double)r["CCID"]).Concat(new[] { lastId }).Max();
+            }
+            PutIn("APM_MASTER_AP_PROCESSING_CONTROLS", "LASTCID", lastId);
+            window.Show();
+            Application.DoEvents();
+            return SecurityScreensTests.All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                .First(i => i.Name == "InsertToolStripButton");
+        }
+
+        /// <summary>Adds a card of the issuer through credit card setup's Add New button and its dialog.</summary>
+        private static void AddCard(ToolStripItem addNew, string issuer, string card)
+        {
+            WhenShown<AddNewCreditCard>(dialog =>
+            {
+                SecurityScreensTests.All(dialog).OfType<ComboBox>().First().SelectedValue = issuer;
+                Assert.Equal(issuer, dialog.CreditCardVendor);
+                SecurityScreensTests.All(dialog).OfType<TextBox>().First(t => t.Visible && t.Enabled).Text = card;
+                Button(dialog, "Add").PerformClick();
+            }, () => addNew.PerformClick());
+            Application.DoEvents();
         }
 
         private static object Value(string table, string field, string keyField, string key)

@@ -103,6 +103,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// An edit begun in the weather grid's row for new lines (its From Time cell clicked again) and ended with nothing
+        /// entered (a click into To Time), then Save: no line is stored.
+        /// </summary>
+        [Fact]
+        public void EditInTheRowForNewLinesEndedWithNothingEnteredStoresNoLine()
+        {
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(CompanyData.Key("FN")))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                DataGridView weather = (DataGridView)report.Controls.Find("weatherGridDataBoundGrid", true).Single();
+                weather.CurrentCell = weather.Rows[weather.NewRowIndex].Cells["WTFRTIM"];
+                weather.BeginEdit(true);
+                weather.CurrentCell = weather.Rows[weather.CurrentCellAddress.Y].Cells["WTTOTIM"];
+                report.TabControl.SelectedTab = report.TabControl.TabPages["laborPage"];
+                Application.DoEvents();
+                ((ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single()).Items["saveToolStripButton"].PerformClick();
+                DataSet lines = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                Assert.Equal(0, lines.Tables[Constants.FieldReportWeatherSiteCondition.TableName].Rows.Count);
+                report.Close();
+                list.Close();
+            }
+        }
+
+        /// <summary>
         /// A click into a new work-activities line's cost code cell, a cost code and a category picked from their lists and
         /// the report saved: the line is stored with them.
         /// </summary>

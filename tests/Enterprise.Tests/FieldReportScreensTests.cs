@@ -157,6 +157,43 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Two work-activities lines on cost codes with categories of their own: each line's category list, opened as a
+        /// click into its cell, holds its cost code's categories.
+        /// </summary>
+        [Fact]
+        public void CategoryListsFollowTheCostCodeOfTheLineClicked()
+        {
+            string job = CompanyData.Key("FQ");
+            foreach (string[] category in new[] { new[] { "02-215", "E" }, new[] { "02-215", "L" }, new[] { "03-340", "M" }, new[] { "03-340", "S" } })
+            {
+                if (category[1] == "E" || category[1] == "M")
+                {
+                    ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", category[0], "PSTATUS", (short)2);
+                }
+                ModuleAgentsTests.PutIn("JCM_MASTER_CATEGORY", "CJOB", job, "CPHASE", category[0], "CAT", category[1], "CSTATUS", (short)2);
+            }
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(job))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                report.TabControl.SelectedTab = report.TabControl.TabPages["wapPage"];
+                Application.DoEvents();
+                DataGridView view = (DataGridView)report.Controls.Find("workActivitiesGridDataBoundGrid", true).Single();
+                Pick(view, view.NewRowIndex, "WRCC", "03-340");
+                Pick(view, view.NewRowIndex, "WRCC", "02-215");
+                foreach (int line in new[] { 0, 1, 0 })
+                {
+                    ComboBox categories = Open(view, line, "WRCAT");
+                    Assert.Equal(line == 0 ? new[] { "M", "S" } : new[] { "E", "L" },
+                        categories.Items.Cast<object>().Select(item => categories.GetItemText(item)).OrderBy(text => text));
+                    view.EndEdit();
+                }
+                report.Close();
+                list.Close();
+            }
+        }
+
         private static FRList OpenList(string job)
         {
             string folder = Suite.TempFolder();
@@ -181,15 +218,21 @@ namespace Enterprise.Tests
         // a click into the cell (the grid's mouse-down), then the value picked in the cell's drop-down
         private static void Pick(DataGridView grid, int row, string column, string value)
         {
+            Open(grid, row, column).SelectedValue = value;
+            Assert.Equal(value, ((ComboBox)grid.EditingControl).SelectedValue);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        // a click into a drop-down cell (the grid's mouse-down) that opens its list
+        private static ComboBox Open(DataGridView grid, int row, string column)
+        {
             Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
-            ((ComboBox)grid.EditingControl).SelectedValue = value;
-            Assert.Equal(value, ((ComboBox)grid.EditingControl).SelectedValue);
-            grid.EndEdit();
-            Application.DoEvents();
+            return (ComboBox)grid.EditingControl;
         }
 
         /// <summary>

@@ -222,6 +222,35 @@ namespace Enterprise.Tests
         [Fact]
         public void AContractItemTypedInTheScheduleOfValuesKeepsItsJobAndAmountAndTheTotalAddsUp()
         {
+            OnScheduleOfValues(1, (page, grid, items) =>
+            {
+                TypeItem(grid, "002", "Shed roofs", "12500");
+                DataRow item = items.Select("IICI = '002'").Single();
+                Assert.Equal(new object[] { Job, 12500d }, new[] { item["IIJOB"], item["IIOCNT"] });
+                Assert.Equal("52,500.00", page.Controls.Find("totalCurrencyTextBox", true).Single().Text);
+            });
+        }
+
+        /// <summary>
+        /// Schedule of Values of a contract with two items: two items typed one after the other into the row for new items
+        /// keep all that was typed, and the grid shows their rows and the row for new items, no blank rows.
+        /// </summary>
+        [Fact]
+        public void ItemsTypedOnAContractWithTwoItemsKeepAllThatWasTypedAndLeaveNoBlankRows()
+        {
+            OnScheduleOfValues(2, (page, grid, items) =>
+            {
+                TypeItem(grid, "003", "Shed doors", "600");
+                TypeItem(grid, "004", "Shed paint", "700");
+                Assert.Equal(new[] { "001 Shed slabs 40000", "002 Shed walls 40000", "003 Shed doors 600", "004 Shed paint 700" },
+                    items.Select("", "IICI").Select(item => item["IICI"] + " " + item["IIDESC"] + " " + item["IIOCNT"]));
+                Assert.Equal(5, grid.Rows.Count);
+            });
+        }
+
+        // the page of a contract with its items on file (001, 002...), as Job Central opens it
+        private void OnScheduleOfValues(int itemsOnFile, Action<ScheduleOfValuesWindow, DataGridView, DataTable> act)
+        {
             EntityStore.Service();
             CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
             System.IO.File.WriteAllText(System.IO.Path.Combine(Folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"JC\" />"
@@ -237,9 +266,12 @@ namespace Enterprise.Tests
             string contract = CompanyData.Key("C");
             ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Sheds", "JSTATUS", (short)2, "JBMETH", JCServiceConstants.JobBillingMethod_UseContracts, "JBLEVEL", (short)1);
             ModuleAgentsTests.PutIn("CNC_ACTIVE_CONTRACT", "CCC", contract, "CCDESC", "Sheds", "CCSTAT", (short)1);
-            ModuleAgentsTests.PutIn("CNC_ACTIVE_CONTRACT_ITEM", "IIC", contract, "IIJOB", Job, "IICI", "001", "IIDESC", "Shed slabs", "IIOCNT", 40000d);
-            ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_DERIVED", "CC", contract, "COCN", 40000d, "CRCN", 40000d);
-            ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_ITEM_DERIVED", "IC", contract, "ICI", "001", "IRCN", 40000d);
+            ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_DERIVED", "CC", contract, "COCN", 40000d * itemsOnFile, "CRCN", 40000d * itemsOnFile);
+            foreach (string[] item in new[] { new[] { "001", "Shed slabs" }, new[] { "002", "Shed walls" } }.Take(itemsOnFile))
+            {
+                ModuleAgentsTests.PutIn("CNC_ACTIVE_CONTRACT_ITEM", "IIC", contract, "IIJOB", Job, "IICI", item[0], "IIDESC", item[1], "IIOCNT", 40000d);
+                ModuleAgentsTests.PutIn("CNA_ACTIVE_CONTRACT_ITEM_DERIVED", "IC", contract, "ICI", item[0], "IRCN", 40000d);
+            }
 #pragma warning disable 618
             AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
 #pragma warning restore 618
@@ -257,22 +289,23 @@ namespace Enterprise.Tests
                 page.OnElementActivate();
                 host.Show();
                 Application.DoEvents();
-                DataGridView grid = (DataGridView)page.Controls.Find("_contractItemGrid", true).Single();
-                int row = grid.NewRowIndex;
-                foreach (string[] cell in new[] { new[] { "IICI", "002" }, new[] { "IIDESC", "Shed roofs" }, new[] { "IIOCNT", "12500" } })
-                {
-                    grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = cell[1];
-                    Application.DoEvents();
-                }
-                grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];
-                Application.DoEvents();
-                DataSet cn = (DataSet)ws.GetValue("CNData");
-                DataRow item = cn.Tables["CNC_ACTIVE_CONTRACT_ITEM"].Select("IICI = '002'").Single();
-                Assert.Equal(new object[] { Job, 12500d }, new[] { item["IIJOB"], item["IIOCNT"] });
-                Assert.Equal("52,500.00", page.Controls.Find("totalCurrencyTextBox", true).Single().Text);
+                act(page, (DataGridView)page.Controls.Find("_contractItemGrid", true).Single(), ((DataSet)ws.GetValue("CNData")).Tables["CNC_ACTIVE_CONTRACT_ITEM"]);
             }
+        }
+
+        // an item typed into the row for new items (number, description, amount), then a click into the first item
+        private static void TypeItem(DataGridView grid, string number, string description, string amount)
+        {
+            int row = grid.NewRowIndex;
+            foreach (string[] cell in new[] { new[] { "IICI", number }, new[] { "IIDESC", description }, new[] { "IIOCNT", amount } })
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = cell[1];
+                Application.DoEvents();
+            }
+            grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];
+            Application.DoEvents();
         }
 
         private DataSet Read(EntityService service)

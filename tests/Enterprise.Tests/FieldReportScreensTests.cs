@@ -103,6 +103,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// An edit begun in the weather grid's row for new lines (its From Time cell clicked again) and ended with nothing
+        /// entered (a click into To Time), then Save: no line is stored.
+        /// </summary>
+        [Fact]
+        public void EditInTheRowForNewLinesEndedWithNothingEnteredStoresNoLine()
+        {
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(CompanyData.Key("FN")))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                DataGridView weather = (DataGridView)report.Controls.Find("weatherGridDataBoundGrid", true).Single();
+                weather.CurrentCell = weather.Rows[weather.NewRowIndex].Cells["WTFRTIM"];
+                weather.BeginEdit(true);
+                weather.CurrentCell = weather.Rows[weather.CurrentCellAddress.Y].Cells["WTTOTIM"];
+                report.TabControl.SelectedTab = report.TabControl.TabPages["laborPage"];
+                Application.DoEvents();
+                ((ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single()).Items["saveToolStripButton"].PerformClick();
+                DataSet lines = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                Assert.Equal(0, lines.Tables[Constants.FieldReportWeatherSiteCondition.TableName].Rows.Count);
+                report.Close();
+                list.Close();
+            }
+        }
+
+        /// <summary>
         /// A click into a new work-activities line's cost code cell, a cost code and a category picked from their lists and
         /// the report saved: the line is stored with them.
         /// </summary>
@@ -132,6 +157,43 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Two work-activities lines on cost codes with categories of their own: each line's category list, opened as a
+        /// click into its cell, holds its cost code's categories.
+        /// </summary>
+        [Fact]
+        public void CategoryListsFollowTheCostCodeOfTheLineClicked()
+        {
+            string job = CompanyData.Key("FQ");
+            foreach (string[] category in new[] { new[] { "02-215", "E" }, new[] { "02-215", "L" }, new[] { "03-340", "M" }, new[] { "03-340", "S" } })
+            {
+                if (category[1] == "E" || category[1] == "M")
+                {
+                    ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", job, "PHASE", category[0], "PSTATUS", (short)2);
+                }
+                ModuleAgentsTests.PutIn("JCM_MASTER_CATEGORY", "CJOB", job, "CPHASE", category[0], "CAT", category[1], "CSTATUS", (short)2);
+            }
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(job))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                report.TabControl.SelectedTab = report.TabControl.TabPages["wapPage"];
+                Application.DoEvents();
+                DataGridView view = (DataGridView)report.Controls.Find("workActivitiesGridDataBoundGrid", true).Single();
+                Pick(view, view.NewRowIndex, "WRCC", "03-340");
+                Pick(view, view.NewRowIndex, "WRCC", "02-215");
+                foreach (int line in new[] { 0, 1, 0 })
+                {
+                    ComboBox categories = Open(view, line, "WRCAT");
+                    Assert.Equal(line == 0 ? new[] { "M", "S" } : new[] { "E", "L" },
+                        categories.Items.Cast<object>().Select(item => categories.GetItemText(item)).OrderBy(text => text));
+                    view.EndEdit();
+                }
+                report.Close();
+                list.Close();
+            }
+        }
+
         private static FRList OpenList(string job)
         {
             string folder = Suite.TempFolder();
@@ -156,15 +218,21 @@ namespace Enterprise.Tests
         // a click into the cell (the grid's mouse-down), then the value picked in the cell's drop-down
         private static void Pick(DataGridView grid, int row, string column, string value)
         {
+            Open(grid, row, column).SelectedValue = value;
+            Assert.Equal(value, ((ComboBox)grid.EditingControl).SelectedValue);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        // a click into a drop-down cell (the grid's mouse-down) that opens its list
+        private static ComboBox Open(DataGridView grid, int row, string column)
+        {
             Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
-            ((ComboBox)grid.EditingControl).SelectedValue = value;
-            Assert.Equal(value, ((ComboBox)grid.EditingControl).SelectedValue);
-            grid.EndEdit();
-            Application.DoEvents();
+            return (ComboBox)grid.EditingControl;
         }
 
         /// <summary>

@@ -93,17 +93,19 @@ namespace Sage.Data.CRE
                             {
                                 selected.Add(WhereTranslator.QuoteName(table + "." + field.Key) + " AS " + QuoteAlias(field.Key));
                                 types.Add(field.Value);
-                                result.Columns.Add(field.Key, field.Value);
+                                result.Columns.Add(field.Key, field.Value).DefaultValue = Blank(table, field);
                             }
                         }
                         continue;
                     }
                     string alias = columnAliases != null && columnAliases.ContainsKey(column) ? (string)columnAliases[column] : null;
                     string fieldName = column.Substring(column.LastIndexOf('.') + 1).Trim();
-                    Type type = FieldType(column.Contains(".") ? new List<string> { TableName(column.Substring(0, column.LastIndexOf('.')), null) } : tableNames, fieldName);
+                    string fieldTable;
+                    KeyValuePair<string, Type> named = FieldOf(column.Contains(".") ? new List<string> { TableName(column.Substring(0, column.LastIndexOf('.')), null) } : tableNames, fieldName, out fieldTable);
+                    Type type = named.Value;
                     selected.Add(WhereTranslator.QuoteName(column) + " AS " + QuoteAlias(alias ?? fieldName));
                     types.Add(type);
-                    result.Columns.Add(alias ?? fieldName, type);
+                    result.Columns.Add(alias ?? fieldName, type).DefaultValue = Blank(fieldTable, named);
                 }
 
                 StringBuilder sql = new StringBuilder("SELECT ");
@@ -168,10 +170,11 @@ namespace Sage.Data.CRE
                     string name = TableName(table, parameters);
                     foreach (KeyValuePair<string, Type> field in Fields(name))
                     {
-                        if (!fields.Contains(WhereTranslator.QuoteName(field.Key)) && field.Value != typeof(DateTime) && !m_storeDefaults.Contains(name + "." + field.Key))
+                        object blank = Blank(name, field);
+                        if (!fields.Contains(WhereTranslator.QuoteName(field.Key)) && !(blank is DBNull))
                         {
                             fields.Add(WhereTranslator.QuoteName(field.Key));
-                            values.Add(WhereTranslator.AddValue(command, field.Value == typeof(string) ? string.Empty : Activator.CreateInstance(field.Value)));
+                            values.Add(WhereTranslator.AddValue(command, blank));
                         }
                     }
                 }
@@ -400,7 +403,7 @@ namespace Sage.Data.CRE
             return fields;
         }
 
-        private Type FieldType(List<string> tables, string fieldName)
+        private KeyValuePair<string, Type> FieldOf(List<string> tables, string fieldName, out string fieldTable)
         {
             foreach (string table in tables)
             {
@@ -408,11 +411,23 @@ namespace Sage.Data.CRE
                 {
                     if (string.Equals(field.Key, fieldName, StringComparison.OrdinalIgnoreCase))
                     {
-                        return field.Value;
+                        fieldTable = table;
+                        return field;
                     }
                 }
             }
             throw new StoredProcedureException("No field " + fieldName + " in " + string.Join(", ", tables.ToArray()));
+        }
+
+        // What a new record of the table holds in the field when it is given none: zero or blank; none
+        // (DBNull) for a date or a field that the store fills (a serial record id).
+        private object Blank(string table, KeyValuePair<string, Type> field)
+        {
+            if (field.Value == typeof(DateTime) || m_storeDefaults.Contains(table + "." + field.Key))
+            {
+                return DBNull.Value;
+            }
+            return field.Value == typeof(string) ? string.Empty : Activator.CreateInstance(field.Value);
         }
 
         private static Type ClrType(string storeType)

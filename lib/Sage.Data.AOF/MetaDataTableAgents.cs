@@ -227,8 +227,8 @@ namespace Sage.Data.AOF
         }
 
         /// <summary>
-        /// An empty table of the name shaped like the store's table: its fields (those listed, or all)
-        /// and their types.
+        /// An empty table of the name shaped like the store's table: its fields (those listed, or all),
+        /// their types and default values.
         /// </summary>
         public static DataTable BuildTable(WorkingSet workingSet, string sourceTableName, string tableName, StringCollection columns)
         {
@@ -238,7 +238,7 @@ namespace Sage.Data.AOF
             {
                 if (columns == null || columns.Contains(field.ColumnName))
                 {
-                    table.Columns.Add(field.ColumnName, field.DataType);
+                    table.Columns.Add(field.ColumnName, field.DataType).DefaultValue = field.DefaultValue;
                 }
             }
             return table;

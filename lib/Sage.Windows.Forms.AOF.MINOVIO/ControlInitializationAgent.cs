@@ -90,8 +90,9 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
 
         /// <summary>
         /// Binds the controls (and those they hold) that name a column of one of the extender's
-        /// tables and are not bound yet: a check box by Checked, a list of fixed values by its value,
-        /// a number box by its number, any other control by its text.
+        /// tables and are not bound yet: a check box by Checked, a list of fixed values by its value
+        /// (nothing selected writes the column's default value), a number box by its number, any other
+        /// control by its text.
         /// </summary>
         private static void Bind(AgentControlExtender extender, IEnumerable controls, IFormattingService formatting)
         {
@@ -117,7 +118,7 @@ namespace Sage.Windows.Forms.AOF.MINOVIO
                     }
                     else if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDownList && ((ComboBox)control).ValueMember.Length > 0)
                     {
-                        control.DataBindings.Add("SelectedValue", table, column, true, DataSourceUpdateMode.OnPropertyChanged);
+                        control.DataBindings.Add(new Binding("SelectedValue", table, column, true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = table.Columns[column].DefaultValue });
                     }
                     else if (control is Syncfusion.Windows.Forms.Tools.CurrencyTextBox)
                     {

@@ -10,7 +10,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The company-data engine over the data store: the where language, record ranges, joins with
-    /// aliases and sorts, the fields an insert is not given and a new row's, run-time file names, the company database setting and held records.
+    /// aliases and sorts, the fields an insert is not given, run-time file names, the company database setting and held records.
     /// </summary>
     [Collection("CompanyData")]
     public class DataBridgeTests
@@ -149,21 +149,6 @@ namespace Enterprise.Tests
                 DataRow costCode = bridge.ExecuteScan("JCM_MASTER_COST_CODE", " PJOB = __paramjob ", parameters, null, null, null).Rows[0];
                 Assert.Equal(new object[] { (short)0, (short)0, 0.0, 0.0 }, new[] { extra["XSTATUS"], costCode["PSTATUS"], costCode["PTEST"], costCode["PTLEST"] });
                 Assert.DoesNotContain(DBNull.Value, costCode.ItemArray);
-            }
-        }
-
-        [Fact]
-        public void ARowMadeInATableReadHoldsWhatTheInsertGivesAFieldItIsNotHanded()
-        {
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                DataRow contract = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "_RNF_ = -1,-1", new Hashtable(), null, null, null).NewRow();
-                DataRow item = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT_ITEM", "_RNF_ = -1,-1", new Hashtable(), null,
-                    new StringCollection { "IIC", "IISTAT", "IIOCNT", "IIAPRDT" }, new Hashtable { { "IIC", "CONTRACT" } }).NewRow();
-                DataRow line = bridge.ExecuteScan("APM_MASTER_OPEN_DISTRIBUTION", "_RNF_ = -1,-1", new Hashtable(), null, null, null).NewRow();
-                Assert.Equal(new object[] { "", "", "", (short)0, false, "", "" }, contract.ItemArray);
-                Assert.Equal(new object[] { "", (short)0, 0.0, DBNull.Value }, item.ItemArray);
-                Assert.Equal(new object[] { DBNull.Value, "", false, 0.0 }, new[] { line["RECORDID"], line["VENDOR"], line["INCLUDEDFORPAYMENT"], line["PAYMENTAMOUNT"] });
             }
         }
 

@@ -275,6 +275,85 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A job billed by contract without one: the contract named, two items typed into the Schedule of Values and its
+        /// status left as the page shows it (its drop-down lists no status 0); Finish saves the contract in bid status
+        /// and its items, none NULL.
+        /// </summary>
+        [Fact]
+        public void ANewContractLeftAtTheStatusShownIsSavedWithItsItemsInBidStatus()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 } }, QueryType.Update, out count);
+                if (bridge.ExecuteScan("ARM_MASTER_AR_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows.Count == 0)
+                {
+                    ModuleAgentsTests.PutIn("ARM_MASTER_AR_SETTINGS");
+                }
+            }
+            foreach (string file in new[] { "MASTER.ARM", "ACTIVE.CNC", "ACTIVE.CNA", "STANDARD.BLS", "MASTER.TXM" })
+            {
+                File.WriteAllText(Path.Combine(Folder, file), "");
+            }
+            File.WriteAllText(Path.Combine(Folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"AR\"/>"
+                + "<Application Abbreviation=\"BL\"/><Application Abbreviation=\"CN\"/><Application Abbreviation=\"JC\"/></DataFolderConfiguration>");
+            string contract = CompanyData.Key("C");
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Visitor centre", "JSTATUS", (short)2, "JBMETH", JCServiceConstants.JobBillingMethod_UseContracts, "JBLEVEL", (short)1);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            string said = null;
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, null))
+            using (Form host = new Form())
+            using (JobCostComClassesTests.AnswerMessage(text => said = text))
+            {
+                WorkingSet ws = frame.WorkingSet;
+                ws.SetValue("DatabaseKey", Folder + @"\");
+                ws.SetValue("UserIDKey", "first");
+                ws.SetValue("PasswordKey", "");
+                ws.SetValue("ARUsingTaxes", false);
+                DataManager data = new DataManager(ws) { JobID = Job, Mode = DataManager.EntryMode.EditJob };
+                Assert.True(data.CheckDataAccessOkAndReserveFiles() && data.LoadData());
+                ws.SetValue("EntryMode", data.Mode);
+                ((DataSet)ws.GetValue("CNData")).Tables["CNC_ACTIVE_CONTRACT"].Rows[0]["CCC"] = contract;
+                ScheduleOfValuesWindow page = new ScheduleOfValuesWindow(ws);
+                host.Controls.Add(page);
+                host.Show();
+                page.OnOneTimeInitialization();
+                page.OnOneTimePreActivate();
+                page.OnElementActivate();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)page.Controls.Find("_contractItemGrid", true).Single();
+                foreach (string[] item in new[] { new[] { "010", "18250.75" }, new[] { "020", "42300" } })
+                {
+                    int row = grid.NewRowIndex;
+                    foreach (string[] cell in new[] { new[] { "IICI", item[0] }, new[] { "IIOCNT", item[1] } })
+                    {
+                        grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = cell[1];
+                        Application.DoEvents();
+                    }
+                }
+                grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];
+                Application.DoEvents();
+                Assert.True(page.OnElementFinalDeactivate() && data.PersistData(), said);
+            }
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                Hashtable named = new Hashtable { { "__paramC", contract } };
+                DataRow saved = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "CCC = __paramC", named, new Hashtable(), null, null).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { (short)0, "" }, new[] { saved["CCSTAT"], saved["CCTYPE"] });
+                DataTable items = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT_ITEM", "IIC = __paramC", named, new Hashtable(), null, null);
+                Assert.Equal(new[] { "010 18250.75 0", "020 42300 0" }, items.Rows.Cast<DataRow>().Select(i => i["IICI"] + " " + i["IIOCNT"] + " " + i["IISTAT"]).OrderBy(i => i));
+            }
+        }
+
         private DataSet Read(EntityService service)
         {
             return (DataSet)service.ExecuteAndReturn("JC_Entity_Commands:GetJobExtraCostCodeData", new Hashtable { { "@job", Job } },

@@ -169,7 +169,7 @@ namespace Enterprise.Tests
                     next.Close();
                 }, () => addNew.PerformClick());
                 Assert.Contains("Please enter a credit card description.", Assert.Single(shown));
-                Assert.Equal(DBNull.Value, Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
+                Assert.Equal("", Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
             }
         }
 

@@ -293,15 +293,19 @@ namespace Enterprise.Tests
             }
         }
 
-        // an item typed into the row for new items (number, description, amount), then a click into the first item
+        // an item typed into the row for new items (number, Tab, description, Tab past the status, amount), then a click
+        // into the first item
         private static void TypeItem(DataGridView grid, string number, string description, string amount)
         {
-            int row = grid.NewRowIndex;
-            foreach (string[] cell in new[] { new[] { "IICI", number }, new[] { "IIDESC", description }, new[] { "IIOCNT", amount } })
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["IICI"];
+            foreach (string text in new[] { number, description, amount })
             {
-                grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
+                if (!ReferenceEquals(text, number))
+                {
+                    typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+                }
                 grid.BeginEdit(true);
-                grid.EditingControl.Text = cell[1];
+                grid.EditingControl.Text = text;
                 Application.DoEvents();
             }
             grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];

@@ -442,6 +442,15 @@ namespace Syncfusion.Windows.Forms.Grid
                     if (e.Cancel) return true;
                 }
             }
+            if ((keyData & Keys.KeyCode) == Keys.Tab)
+            {
+                // a cell that is not enabled takes no current cell: Tab goes on past it
+                bool moved = base.ProcessDialogKey(keyData);
+                for (int i = 0; moved && i < ColumnCount && CurrentCellAddress.X >= 0 && CurrentCellAddress.Y >= 0
+                    && !GetDrawStyle(CurrentCellAddress.Y + 1, CurrentCellAddress.X + 1).Enabled; i++)
+                    moved = base.ProcessDialogKey(keyData);
+                return moved;
+            }
             return base.ProcessDialogKey(keyData);
         }
 

@@ -30,7 +30,7 @@ namespace Sage.Data.CRE
         private readonly Dictionary<string, List<string>> m_heldRecords = new Dictionary<string, List<string>>();
         private readonly Dictionary<string, List<KeyValuePair<string, Type>>> m_fields =
             new Dictionary<string, List<KeyValuePair<string, Type>>>();
-        private readonly List<string> m_storeDefaults = new List<string>();
+        private readonly HashSet<string> m_storeDefaults = new HashSet<string>();
 
         /// <summary>
         /// Opens the data of a company folder.

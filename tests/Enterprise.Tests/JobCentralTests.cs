@@ -366,19 +366,8 @@ namespace Enterprise.Tests
                 page.OnElementActivate();
                 Application.DoEvents();
                 DataGridView grid = (DataGridView)page.Controls.Find("_contractItemGrid", true).Single();
-                foreach (string[] item in new[] { new[] { "010", "18250.75" }, new[] { "020", "42300" } })
-                {
-                    int row = grid.NewRowIndex;
-                    foreach (string[] cell in new[] { new[] { "IICI", item[0] }, new[] { "IIOCNT", item[1] } })
-                    {
-                        grid.CurrentCell = grid.Rows[row].Cells[cell[0]];
-                        grid.BeginEdit(true);
-                        grid.EditingControl.Text = cell[1];
-                        Application.DoEvents();
-                    }
-                }
-                grid.CurrentCell = grid.Rows[0].Cells["IIDESC"];
-                Application.DoEvents();
+                TypeItem(grid, "010", "", "18250.75");
+                TypeItem(grid, "020", "", "42300");
                 Assert.True(page.OnElementFinalDeactivate() && data.PersistData(), said);
             }
             using (DataBridge bridge = new DataBridge(Folder))

@@ -7,7 +7,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 	/// <summary>
 	/// Gives a job's contract (CNData) its defaults from the job: when the contract's number is set,
 	/// its description (CCDESC) and GL prefix (CCPREFX) take the job's (JDESC, JPREFIX) while they are
-	/// blank; a contract item added is the job's (IIJOB). The data manager stops it while it changes the contract itself.
+	/// blank; a contract item added is the job's (IIJOB) and takes the contract's status (IISTAT from CCSTAT), and a status
+	/// set on the contract becomes the status of its items. The data manager stops it while it changes the contract itself.
 	/// </summary>
 	public class JobCentralContractDataDefaultAgent : Agent
 	{
@@ -56,10 +57,21 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			{
 				e.Row["IIJOB"] = _jobTable.Rows[0]["JOB"];
 			}
+			if (_contractTable.Rows.Count > 0)
+			{
+				e.Row["IISTAT"] = _contractTable.Rows[0]["CCSTAT"];
+			}
 		}
 
 		private void ContractTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
 		{
+			if (e.Column.ColumnName == "CCSTAT")
+			{
+				foreach (DataRow item in _itemTable.Select())
+				{
+					item["IISTAT"] = e.Row["CCSTAT"];
+				}
+			}
 			if (e.Column.ColumnName != "CCC" || _jobTable.Rows.Count == 0)
 			{
 				return;

@@ -320,6 +320,41 @@ namespace Enterprise.Tests
         [Fact]
         public void ANewContractLeftAtTheStatusShownIsSavedWithItsItemsInBidStatus()
         {
+            DataRow saved;
+            DataTable items = FinishANewContract((page, grid) =>
+            {
+                TypeItem(grid, "010", "", "18250.75");
+                TypeItem(grid, "020", "", "42300");
+            }, out saved);
+            Assert.Equal(new object[] { (short)0, "" }, new[] { saved["CCSTAT"], saved["CCTYPE"] });
+            Assert.Equal(new[] { "010 18250.75 0", "020 42300 0" }, items.Rows.Cast<DataRow>().Select(i => i["IICI"] + " " + i["IIOCNT"] + " " + i["IISTAT"]).OrderBy(i => i));
+        }
+
+        /// <summary>
+        /// A new contract's status picked on the Schedule of Values page (Contract) is its items' status: the item typed
+        /// before the pick and the one typed after it show it in the grid's Status column, and Finish stores it.
+        /// </summary>
+        [Fact]
+        public void TheStatusPickedForANewContractIsItsItemsStatus()
+        {
+            DataRow saved;
+            DataTable items = FinishANewContract((page, grid) =>
+            {
+                TypeItem(grid, "510", "Anchor bolts", "2240.30");
+                ComboBox status = (ComboBox)page.Controls.Find("contractStatusComboBox", true).Single();
+                status.Focus(); // as a click into the list does: the grid ends the item's row as it loses the focus
+                Application.DoEvents();
+                status.SelectedIndex = status.FindStringExact("Contract");
+                TypeItem(grid, "520", "Base plates", "5610");
+                Assert.Equal(new object[] { (short)3, (short)3 }, grid.Rows.Cast<DataGridViewRow>().Take(2).Select(row => row.Cells["IISTAT"].Value));
+            }, out saved);
+            Assert.Equal(new object[] { (short)3, (short)3, (short)3 }, new[] { saved["CCSTAT"] }.Concat(items.Rows.Cast<DataRow>().Select(i => i["IISTAT"])));
+        }
+
+        // a job billed by contract without one, its new contract named and the Schedule of Values page shown as Job Central
+        // opens it; act's typing on the page, then Finish; the contract and its items as stored
+        private DataTable FinishANewContract(Action<ScheduleOfValuesWindow, DataGridView> act, out DataRow saved)
+        {
             EntityStore.Service();
             CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
             using (DataBridge bridge = new DataBridge(Folder))
@@ -365,18 +400,14 @@ namespace Enterprise.Tests
                 page.OnOneTimePreActivate();
                 page.OnElementActivate();
                 Application.DoEvents();
-                DataGridView grid = (DataGridView)page.Controls.Find("_contractItemGrid", true).Single();
-                TypeItem(grid, "010", "", "18250.75");
-                TypeItem(grid, "020", "", "42300");
+                act(page, (DataGridView)page.Controls.Find("_contractItemGrid", true).Single());
                 Assert.True(page.OnElementFinalDeactivate() && data.PersistData(), said);
             }
             using (DataBridge bridge = new DataBridge(Folder))
             {
                 Hashtable named = new Hashtable { { "__paramC", contract } };
-                DataRow saved = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "CCC = __paramC", named, new Hashtable(), null, null).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new object[] { (short)0, "" }, new[] { saved["CCSTAT"], saved["CCTYPE"] });
-                DataTable items = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT_ITEM", "IIC = __paramC", named, new Hashtable(), null, null);
-                Assert.Equal(new[] { "010 18250.75 0", "020 42300 0" }, items.Rows.Cast<DataRow>().Select(i => i["IICI"] + " " + i["IIOCNT"] + " " + i["IISTAT"]).OrderBy(i => i));
+                saved = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "CCC = __paramC", named, new Hashtable(), null, null).Rows.Cast<DataRow>().Single();
+                return bridge.ExecuteScan("CNC_ACTIVE_CONTRACT_ITEM", "IIC = __paramC", named, new Hashtable(), null, null);
             }
         }
 

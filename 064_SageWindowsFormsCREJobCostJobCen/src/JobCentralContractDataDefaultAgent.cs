@@ -34,9 +34,11 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 		/// <summary>Starts (true) or stops (false) following the changes of the contract.</summary>
 		public void ReqisterForContractColChanging(bool register)
 		{
+			_contractTable.ColumnChanging -= ContractTable_ColumnChanging;
 			_contractTable.ColumnChanged -= ContractTable_ColumnChanged;
 			if (register)
 			{
+				_contractTable.ColumnChanging += ContractTable_ColumnChanging;
 				_contractTable.ColumnChanged += ContractTable_ColumnChanged;
 			}
 		}
@@ -63,15 +65,20 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			}
 		}
 
-		private void ContractTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+		// a status set that differs from the contract's (a binding writing back the value it shows changes nothing)
+		private void ContractTable_ColumnChanging(object sender, DataColumnChangeEventArgs e)
 		{
-			if (e.Column.ColumnName == "CCSTAT")
+			if (e.Column.ColumnName == "CCSTAT" && e.ProposedValue.ToString() != e.Row["CCSTAT"].ToString())
 			{
 				foreach (DataRow item in _itemTable.Select())
 				{
-					item["IISTAT"] = e.Row["CCSTAT"];
+					item["IISTAT"] = e.ProposedValue;
 				}
 			}
+		}
+
+		private void ContractTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+		{
 			if (e.Column.ColumnName != "CCC" || _jobTable.Rows.Count == 0)
 			{
 				return;

@@ -248,6 +248,26 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// Schedule of Values: an item typed, then a click into the row for new items (an edit begins there) and one on the
+        /// Total box, nothing typed: no item is kept for that row, and no blank row stays.
+        /// </summary>
+        [Fact]
+        public void AClickIntoTheRowForNewItemsLeftForTheTotalKeepsNoItem()
+        {
+            OnScheduleOfValues(2, (page, grid, items) =>
+            {
+                TypeItem(grid, "003", "Shed doors", "600");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["IICI"];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                page.Controls.Find("totalCurrencyTextBox", true).Single().Focus();
+                Application.DoEvents();
+                Assert.Equal(new[] { "001", "002", "003" }, items.Select("", "IICI").Select(item => item["IICI"]));
+                Assert.Equal(4, grid.Rows.Count);
+            });
+        }
+
         // the page of a contract with its items on file (001, 002...), as Job Central opens it
         private void OnScheduleOfValues(int itemsOnFile, Action<ScheduleOfValuesWindow, DataGridView, DataTable> act)
         {

@@ -128,6 +128,32 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The work activities' cost-code list opened in the row for new lines and closed with Escape, then Save: no line is
+        /// stored.
+        /// </summary>
+        [Fact]
+        public void ListOpenedInTheRowForNewLinesAndClosedWithEscapeStoresNoLine()
+        {
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(CompanyData.Key("FX")))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                report.TabControl.SelectedTab = report.TabControl.TabPages["wapPage"];
+                Application.DoEvents();
+                DataGridView view = (DataGridView)report.Controls.Find("workActivitiesGridDataBoundGrid", true).Single();
+                Open(view, view.NewRowIndex, "WRCC").DroppedDown = true;
+                Application.DoEvents();
+                typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Escape });
+                Application.DoEvents();
+                ((ToolStrip)report.Controls.Find("frMainToolStripEx", true).Single()).Items["saveToolStripButton"].PerformClick();
+                DataSet saved = (DataSet)report.dataManager.taskSession.GetValue(Constants.DataSetName);
+                Assert.Empty(saved.Tables[Constants.FieldReportWorkActivitiesAndProgress.TableName].Select());
+                report.Close();
+                list.Close();
+            }
+        }
+
+        /// <summary>
         /// A click into a new work-activities line's cost code cell, a cost code and a category picked from their lists and
         /// the report saved: the line is stored with them.
         /// </summary>

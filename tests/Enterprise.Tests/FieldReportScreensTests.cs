@@ -220,7 +220,34 @@ namespace Enterprise.Tests
             }
         }
 
-        private static FRList OpenList(string job)
+        /// <summary>
+        /// The job's extras, the same list on every work-activities line: once the second extra was picked on a line, the
+        /// extras list of the next new line opens with nothing chosen.
+        /// </summary>
+        [Fact]
+        public void ExtrasListOfANewLineOpensWithNothingChosenAfterALaterExtraWasPicked()
+        {
+            string job = CompanyData.Key("FW");
+            foreach (string extra in new[] { "E3", "E9" })
+            {
+                ModuleAgentsTests.PutIn("JCM_MASTER_EXTRA", "XJOB", job, "EXTRA", extra, "XSTATUS", (short)2);
+            }
+            using (NoToQuestions answer = new NoToQuestions())
+            using (FRList list = OpenList(job, "JEXTRAS", (short)1))
+            {
+                FRMain report = Application.OpenForms.OfType<FRMain>().Single();
+                report.TabControl.SelectedTab = report.TabControl.TabPages["wapPage"];
+                Application.DoEvents();
+                DataGridView view = (DataGridView)report.Controls.Find("workActivitiesGridDataBoundGrid", true).Single();
+                Pick(view, view.NewRowIndex, "WREXTRA", "E9");
+                Assert.Equal(-1, Open(view, view.NewRowIndex, "WREXTRA").SelectedIndex);
+                view.EndEdit();
+                report.Close();
+                list.Close();
+            }
+        }
+
+        private static FRList OpenList(string job, params object[] jobFields)
         {
             string folder = Suite.TempFolder();
             foreach (string file in new[] { "MASTER.PJM", "MASTER.JCM", "MASTER.PRM", "NEW.JCT", "CURRENT.JCT" })
@@ -230,7 +257,7 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
                 "<DataFolderConfiguration><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
             CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
-            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)2);
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", new object[] { "JOB", job, "JDESC", "Tower", "JSTATUS", (short)2 }.Concat(jobFields).ToArray());
             FRList list = new FRList();
             Assert.True(list.CheckFiles());
             list.Show();

@@ -250,10 +250,12 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Schedule of Values: an item typed, then a click into the row for new items (an edit begins there) and one on the
-        /// Total box, nothing typed: no item is kept for that row, and no blank row stays.
+        /// Total box or into the first item, nothing typed: no item is kept for that row, and no blank row stays.
         /// </summary>
-        [Fact]
-        public void AClickIntoTheRowForNewItemsLeftForTheTotalKeepsNoItem()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AClickIntoTheRowForNewItemsLeftForTheTotalOrAnItemKeepsNoItem(bool total)
         {
             OnScheduleOfValues(2, (page, grid, items) =>
             {
@@ -261,9 +263,18 @@ namespace Enterprise.Tests
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["IICI"];
                 grid.BeginEdit(true);
                 Application.DoEvents();
-                page.Controls.Find("totalCurrencyTextBox", true).Single().Focus();
+                System.Drawing.Rectangle item = grid.GetCellDisplayRectangle(1, 0, false);
+                if (total)
+                {
+                    page.Controls.Find("totalCurrencyTextBox", true).Single().Focus();
+                }
+                else
+                {
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, item.X + 2, item.Y + 2, 0) });
+                }
                 Application.DoEvents();
-                Assert.Equal(new[] { "001", "002", "003" }, items.Select("", "IICI").Select(item => item["IICI"]));
+                Assert.Equal(new[] { "001", "002", "003" }, items.Select("", "IICI").Select(each => each["IICI"]));
                 Assert.Equal(4, grid.Rows.Count);
             });
         }

@@ -248,6 +248,37 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// Schedule of Values: an item typed, then a click into the row for new items (an edit begins there) and one on the
+        /// Total box or into the first item, nothing typed: no item is kept for that row, and no blank row stays.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AClickIntoTheRowForNewItemsLeftForTheTotalOrAnItemKeepsNoItem(bool total)
+        {
+            OnScheduleOfValues(2, (page, grid, items) =>
+            {
+                TypeItem(grid, "003", "Shed doors", "600");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["IICI"];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                System.Drawing.Rectangle item = grid.GetCellDisplayRectangle(1, 0, false);
+                if (total)
+                {
+                    page.Controls.Find("totalCurrencyTextBox", true).Single().Focus();
+                }
+                else
+                {
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, item.X + 2, item.Y + 2, 0) });
+                }
+                Application.DoEvents();
+                Assert.Equal(new[] { "001", "002", "003" }, items.Select("", "IICI").Select(each => each["IICI"]));
+                Assert.Equal(4, grid.Rows.Count);
+            });
+        }
+
         // the page of a contract with its items on file (001, 002...), as Job Central opens it
         private void OnScheduleOfValues(int itemsOnFile, Action<ScheduleOfValuesWindow, DataGridView, DataTable> act)
         {

@@ -388,6 +388,13 @@ namespace CDIntf
 				if (fCapture)
 					CaptureEvents(false);
 
+				if (eventMonitor != null)
+				{
+					eventMonitor.DestroyHandle();
+					eventMonitor = null;
+					fCapture = false;
+				}
+
 				DriverEnd();
 			}
 			 
@@ -539,6 +546,9 @@ namespace CDIntf
 		/// </summary>
 		public bool Open(string Filename, string Password)
 		{
+			if (hDoc != IntPtr.Zero)
+				Close();
+
 			if (CDintfDll.DocOpen(ref hDoc, Filename, Password) < 0)
 				return false;
 
@@ -552,7 +562,16 @@ namespace CDIntf
 			if (CDintfDll.DocClose(hDoc) < 0)
 				return false;
 		
+			hDoc = IntPtr.Zero;
 			return true;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (hDoc != IntPtr.Zero)
+				Close();
+
+			base.Dispose(disposing);
 		}
 		/// <summary>
 		/// Implementation to Save a PDF file to the disk

@@ -150,11 +150,19 @@ namespace CDIntfNet
 
 		[DllImport("cdintf450.dll")]
 		public static extern int Lock(IntPtr hPrinter, string LockName);
-		[DllImport("cdintf450.dll")]
-		public static extern int Unlock(IntPtr hPrinter, string LockName, long Timeout);
+		[DllImport("cdintf450.dll", EntryPoint = "Unlock")]
+		private static extern int UnlockNative(IntPtr hPrinter, string LockName, int Timeout);
+		public static int Unlock(IntPtr hPrinter, string LockName, long Timeout)
+		{
+			return UnlockNative(hPrinter, LockName, (int)Timeout);
+		}
 
-		[DllImport("cdintf450.dll")]
-		public static extern int SetDocFileProps(IntPtr hPrinter, string DocTitle, long Options, string FileDir, string FileName);
+		[DllImport("cdintf450.dll", EntryPoint = "SetDocFileProps")]
+		private static extern int SetDocFilePropsNative(IntPtr hPrinter, string DocTitle, int Options, string FileDir, string FileName);
+		public static int SetDocFileProps(IntPtr hPrinter, string DocTitle, long Options, string FileDir, string FileName)
+		{
+			return SetDocFilePropsNative(hPrinter, DocTitle, (int)Options, FileDir, FileName);
+		}
 	}
 
 }

@@ -32,13 +32,16 @@ namespace Sage.Security.ACL
 		/// </summary>
 		string m_fullPathToFileOrDirectory = null;
 		/// <summary>
-		/// Bitwise union of FileSystemRights values held as an int; Allow rules OR their bits in
-		/// and Deny rules clear theirs, in the order applyAccessRule sees them.
+		/// Bitwise union of FileSystemRights values held as an int; Allow rules OR in the bits no
+		/// earlier Deny has claimed and Deny rules clear theirs, in the order applyAccessRule sees them.
 		/// </summary>
 		int m_fileSystemRights = 0;
 		/// <summary>
-		/// Holds the flags of the most recent audit rule applied for the identity, not a merge of
-		/// all of them.
+		/// Bits claimed by Deny rules seen so far; later Allow rules cannot set them.
+		/// </summary>
+		int m_deniedFileSystemRights = 0;
+		/// <summary>
+		/// Holds the union of the flags of all audit rules applied for the identity.
 		/// </summary>
 		AuditFlags m_auditFlags = AuditFlags.None;
 		/// <summary>
@@ -71,6 +74,7 @@ namespace Sage.Security.ACL
 			// a descriptor left over from an earlier call.
 			this.m_fullPathToFileOrDirectory = null;
 			this.m_fileSystemRights = 0;
+			this.m_deniedFileSystemRights = 0;
 
 			this.m_auditFlags = AuditFlags.None;
 			this.m_currentFileSecurity = null;
@@ -338,7 +342,7 @@ namespace Sage.Security.ACL
 				foreach (FileSystemAuditRule fileSystemAuditRule in this.m_currentFileSecurity.GetAuditRules(true, true, this.m_identityReference.GetType()))
 				{
 					// As with access rules, only audit rules naming this exact identity are
-					// applied, and each one replaces the cached audit flags.
+					// applied, and each one adds its flags to the cached audit flags.
 					if (identityReference.Equals(fileSystemAuditRule.IdentityReference))
 					{
 						this.applyAuditRule(fileSystemAuditRule);
@@ -684,7 +688,7 @@ namespace Sage.Security.ACL
 		{
 			get
 			{
-				return this.HasAudit(AuditFlags.None);
+				return this.m_auditFlags == AuditFlags.None;
 			}
 		}
 
@@ -910,18 +914,19 @@ namespace Sage.Security.ACL
 			// Each rule changes the running total, so the order matters. Example: starting at 0,
 			// an Allow for Modify sets every Modify bit, and a following Deny for Delete clears
 			// only the Delete bit, so HasModifyRight turns false. If the Deny came first it would
-			// clear nothing, and the Allow would then set Delete.
+			// claim Delete, and the Allow would then leave Delete unset.
 			if (AccessControlType.Deny.Equals(rule.AccessControlType))
 			{
 				// if the rule's type is deny then BINARY NOT the input rights
 				// and apply them to the current member rights
 				this.m_fileSystemRights = this.m_fileSystemRights & ~(int)rule.FileSystemRights;
+				this.m_deniedFileSystemRights = this.m_deniedFileSystemRights | (int)rule.FileSystemRights;
 			}
 			else if (AccessControlType.Allow.Equals(rule.AccessControlType))
 			{
 				// if the rule's type is Allow then BINARY OR the input rights
 				// and apply them to the current member rights
-				this.m_fileSystemRights = this.m_fileSystemRights | (int)rule.FileSystemRights;
+				this.m_fileSystemRights = this.m_fileSystemRights | ((int)rule.FileSystemRights & ~this.m_deniedFileSystemRights);
 			}
 		}
 
@@ -996,8 +1001,8 @@ namespace Sage.Security.ACL
 				if (this.m_currentFileSecurity is FileSecurity)
 				{
 					File.SetAccessControl(this.m_fullPathToFileOrDirectory, this.m_currentFileSecurity as FileSecurity);
-					// Replaces the cached flags with this rule's flags rather than adding to them,
-					// matching what SetupACL does while reading rules.
+					// Adds this rule's flags to the cached flags, matching what SetupACL does while
+					// reading rules.
 					this.applyAuditRule(fileSystemAuditRule);
 					return true;
 				}
@@ -1021,9 +1026,9 @@ namespace Sage.Security.ACL
 
 		private void applyAuditRule(FileSystemAuditRule rule)
 		{
-			// Assignment rather than OR: after rules with Success and then Failure, only Failure
-			// is cached.
-			this.m_auditFlags = rule.AuditFlags;
+			// OR rather than assignment: after rules with Success and then Failure, both are
+			// cached.
+			this.m_auditFlags = this.m_auditFlags | rule.AuditFlags;
 		}
 	}
 }

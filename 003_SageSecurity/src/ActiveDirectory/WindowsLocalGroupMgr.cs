@@ -181,7 +181,7 @@ namespace Sage.Security.ActiveDirectory
             {
                 // Record i starts at the buffer start plus i times the record size; with 8-byte
                 // records, the third group (i = 2) begins 16 bytes in.
-                int memptr = buf_Local_Group_Info.ToInt32() + (iLocalGroupInfo * iEntriesRead);
+                long memptr = buf_Local_Group_Info.ToInt64() + (iLocalGroupInfo * iEntriesRead);
                 LocalGroupInfo pLocalGroup = (LocalGroupInfo)Marshal.PtrToStructure(new IntPtr(memptr), typeof(LocalGroupInfo));
 
                 // The strings are copied into managed memory here, so they stay valid after the
@@ -220,7 +220,7 @@ namespace Sage.Security.ActiveDirectory
                 for (int iLocalGroupMember_EntriesRead = 0; iLocalGroupMember_EntriesRead < (int)totalentries_Local_Group_Member; iLocalGroupMember_EntriesRead++)
                 {
                     // Same offset arithmetic as for the groups, using the member record size.
-                    int localGroupMemberPtr = buf_Local_Group_Member_Info.ToInt32() + (iLocalGroupMemberInfo * iLocalGroupMember_EntriesRead);
+                    long localGroupMemberPtr = buf_Local_Group_Member_Info.ToInt64() + (iLocalGroupMemberInfo * iLocalGroupMember_EntriesRead);
                     LocalGroupMemberInfo pLocalGroupMember = (LocalGroupMemberInfo)Marshal.PtrToStructure(new IntPtr(localGroupMemberPtr), typeof(LocalGroupMemberInfo));
 
                     string memberName = Marshal.PtrToStringAuto(pLocalGroupMember.lgrmi1_name);
@@ -231,6 +231,7 @@ namespace Sage.Security.ActiveDirectory
                 // Freed once per group after all its names are copied, so each group's query fills
                 // a fresh buffer.
                 NetApi.NetApiBufferFree(buf_Local_Group_Member_Info);
+                buf_Local_Group_Member_Info = IntPtr.Zero;
             }
 
             NetApi.NetApiBufferFree(buf_Local_Group_Info);

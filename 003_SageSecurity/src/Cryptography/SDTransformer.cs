@@ -59,7 +59,8 @@ namespace Sage.Security.Cryptography
             ArgumentValidator.ValidateNonEmptyString(SD, "SD", "SDTransformer:Transform");
 
             // Check to see if the SD data value is greater than the max SD Size, use our standard force a throw utility,
-            ArgumentValidator.ValidateMaxStringLength(SD, "SD", "SDTransformer:Transform", SDTransformer.MaxSDSize);
+            if (transformationDirection == SDTransformer.Direction.In)
+                ArgumentValidator.ValidateMaxStringLength(SD, "SD", "SDTransformer:Transform", SDTransformer.MaxSDSize);
 
             // Translate the SD to a byte array.
             Byte[] textToTransform = new Byte[SD.Length * 2];

@@ -13,6 +13,8 @@ namespace Sage.Security.Cryptography.Utils
         public PasswordGenerator()
             : this(DalviRia.CryptoAlgorithmName.TripleDES)
         {
+            if (Convert.ToBase64String(Assembly.GetExecutingAssembly().GetName().GetPublicKey()) != Convert.ToBase64String(Assembly.GetCallingAssembly().GetName().GetPublicKey()))
+                throw new SecurityException(Strings.IllegalAccessMsg);
         }
 
         public PasswordGenerator(string cryptoAlgorithmName)

@@ -98,8 +98,10 @@ namespace Sage.Security
             }
 
             // Create an impersonation context
-            WindowsIdentity newId = new WindowsIdentity(_tokenHandle);
-            _impersonatedUser = newId.Impersonate();              
+            using (WindowsIdentity newId = new WindowsIdentity(_tokenHandle))
+            {
+                _impersonatedUser = newId.Impersonate();
+            }
         }
 
         /// <summary>
@@ -138,7 +140,15 @@ namespace Sage.Security
         {
             if (!_disposed)
             {
-                EndImpersonation();                
+                if (disposing)
+                {
+                    EndImpersonation();
+                }
+                else if (_tokenHandle != IntPtr.Zero)
+                {
+                    Kernel32.CloseHandle(_tokenHandle);
+                    _tokenHandle = IntPtr.Zero;
+                }
             }
 
             _disposed = true;

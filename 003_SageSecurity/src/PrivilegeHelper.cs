@@ -19,9 +19,10 @@ namespace Sage.Security
         /// <returns>Returns true if user has the specified role's rights.</returns>
         public static bool DoesUserHaveRights(string domainName, string userName, string password, WindowsBuiltInRole role)
         {
-            WindowsIdentity identity = WindowsLoginHelper.GetWindowsIdentity(domainName, userName, password);
-
-            return ((identity != null) && CheckIdentityRights(identity, role));
+            using (WindowsIdentity identity = WindowsLoginHelper.GetWindowsIdentity(domainName, userName, password))
+            {
+                return ((identity != null) && CheckIdentityRights(identity, role));
+            }
         }
 
         /// <summary>
@@ -31,18 +32,19 @@ namespace Sage.Security
         /// <returns>Returns true if user has the role's rights.</returns>
         public static bool DoesCurrentUserHaveRights(WindowsBuiltInRole role)
         {
-            WindowsIdentity identity = WindowsIdentity.GetCurrent();
-
-            if (CheckIdentityRights(identity, role))
+            using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
             {
-                // User has the role's rights
-                return true;
-            }
-            else
-            {
-                // User does not have the role's rights
-                DumpRights(identity);
-                return false;
+                if (CheckIdentityRights(identity, role))
+                {
+                    // User has the role's rights
+                    return true;
+                }
+                else
+                {
+                    // User does not have the role's rights
+                    DumpRights(identity);
+                    return false;
+                }
             }
         }
 

@@ -33,7 +33,7 @@ namespace Sage.Security
       /// computer, such as a user being logged on by a terminal server, remote 
       /// shell, or similar process.
       /// </summary>
-      Interactive = 1,
+      Interactive = 2,
 
       /// <summary>
       /// This logon type is intended for high performance servers to authenticate 
@@ -209,6 +209,10 @@ namespace Sage.Security
         catch (Exception exception)
         {
           ErrorTrace.WriteLine(null, exception.Message);
+        }
+        finally
+        {
+          CloseHandle(token);
         }
       }
       else

@@ -28,13 +28,18 @@ namespace Sage.LiveCode.CodeSpace{
             double total = 0.0f;
             if(table.Rows.Count > 0)
             {
+                int count = 0;
                 foreach(DataRow row in table.Rows)
                 {
-                    double dbl = (double)System.Convert.ChangeType(row[fieldName], typeof(double));
+                    if(row[fieldName] == System.DBNull.Value)
+                        continue;
+                    double dbl = row[fieldName] is char ? (char)row[fieldName] : (double)System.Convert.ChangeType(row[fieldName], typeof(double));
                     total += dbl;
+                    count++;
                 }
 
-                total /= table.Rows.Count;
+                if(count > 0)
+                    total /= count;
             }
 
             UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), total);
@@ -65,7 +70,9 @@ namespace Sage.LiveCode.CodeSpace{
             double total = 0.0f;
             foreach(DataRow row in table.Rows)
             {
-                double dbl = (double)System.Convert.ChangeType(row[fieldName], typeof(double));
+                if(row[fieldName] == System.DBNull.Value)
+                    continue;
+                double dbl = row[fieldName] is char ? (char)row[fieldName] : (double)System.Convert.ChangeType(row[fieldName], typeof(double));
                 total += dbl;
             }
             UpdateDataSetWithValue(dataSet, "SUM_RESULTS", typeof(double), total);
@@ -103,7 +110,8 @@ namespace Sage.LiveCode.CodeSpace{
             ArrayList minValues = new ArrayList();
             foreach(DataRow row in table.Rows)
             {
-                minValues.Add(row[selectField]);
+                if(row[selectField] != System.DBNull.Value)
+                    minValues.Add(row[selectField]);
             }
 
             minValues.Sort();
@@ -132,7 +140,8 @@ namespace Sage.LiveCode.CodeSpace{
             ArrayList maxValues = new ArrayList();
             foreach(DataRow row in table.Rows)
             {
-                maxValues.Add(row[selectField]);
+                if(row[selectField] != System.DBNull.Value)
+                    maxValues.Add(row[selectField]);
             }
 
             maxValues.Sort();
@@ -165,6 +174,7 @@ namespace Sage.LiveCode.CodeSpace{
                t == typeof(System.Int64) ||
                t == typeof(float) ||
                t == typeof(byte) ||
+               t == typeof(decimal) ||
                t == typeof(char))
             {
                 isNumberType = true;

@@ -187,6 +187,7 @@ namespace Sage.LiveCode.CodeSpace
 			{
 				DataTable table = dataSet.Tables[0];
 				Hashtable h = new Hashtable();
+				ArrayList order = new ArrayList();
 				
 				foreach(DataRow row in table.Rows)
 				{
@@ -197,13 +198,16 @@ namespace Sage.LiveCode.CodeSpace
 					
 					
 					if(!h.Contains(key))
+					{
 						h.Add(key, row);
+						order.Add(row);
+					}
 						
 				}
 				
 				DataTable retTable = new DataTable(table.TableName);
 				retTable = table.Clone();
-				foreach(DataRow row in h.Values)
+				foreach(DataRow row in order)
 				{
 					retTable.Rows.Add(row.ItemArray);
 					
@@ -264,13 +268,18 @@ namespace Sage.LiveCode.CodeSpace
 			//Sum it up
 			if (table.Rows.Count != 0)
 			{
+				int valueCount = 0;
 				foreach (DataRow row in table.Rows)
 				{
+					if (row[fieldName] == DBNull.Value)
+						continue;
 					double value = (double)Convert.ChangeType(row[fieldName], typeof(double));
 					aggregateValue += value;
+					valueCount++;
 				}
 				
-				aggregateValue /= table.Rows.Count;
+				if (valueCount != 0)
+					aggregateValue /= valueCount;
 			}
 			
 			UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), aggregateValue);
@@ -311,6 +320,8 @@ namespace Sage.LiveCode.CodeSpace
 
 			foreach (DataRow row in table.Rows)
 			{
+				if (row[fieldName] == DBNull.Value)
+					continue;
 				double value = (double)Convert.ChangeType(row[fieldName], typeof(double));
 				aggregateValue += value;
 			}
@@ -368,6 +379,8 @@ namespace Sage.LiveCode.CodeSpace
 			
 			/////////////////////////////////////////////////////////////
 			//Find the minimum value in the dataset.
+			while (collection.Contains(DBNull.Value))
+				collection.Remove(DBNull.Value);
 			collection.Sort();
 			//////////////////////////////////////////////////////////////
 			
@@ -413,6 +426,8 @@ namespace Sage.LiveCode.CodeSpace
 			
 			/////////////////////////////////////////////////////////////
 			//Find the maximum value in the dataset.
+			while (collection.Contains(DBNull.Value))
+				collection.Remove(DBNull.Value);
 			collection.Sort();
 			//////////////////////////////////////////////////////////////
 			
@@ -442,7 +457,7 @@ namespace Sage.LiveCode.CodeSpace
 		private static bool IsNumberType(Type t)
 		{
 			bool isNumber = false;
-			if(t==typeof(double) ||t == typeof(uint) ||t == typeof(int) ||t == typeof(ushort) ||t == typeof(ulong) ||t == typeof(short) ||t == typeof(long) ||t == typeof(float) ||t == typeof(byte) ||t == typeof(char))
+			if(t==typeof(double) ||t == typeof(uint) ||t == typeof(int) ||t == typeof(ushort) ||t == typeof(ulong) ||t == typeof(short) ||t == typeof(long) ||t == typeof(float) ||t == typeof(byte) ||t == typeof(decimal))
 			{
 				isNumber = true;
 			}

@@ -233,7 +233,7 @@ namespace Sage.EstBusinessObjects.Bos {
             this.Columns.Add(this.m_Refresh);
             this.m_Refresh.AllowDBNull = true;
             this.m_Refresh.Unique = false;
-            this.m_Refresh.DefaultValue = "12/29/2008 3:41:25 PM";
+            this.m_Refresh.DefaultValue = new System.DateTime(2008, 12, 29, 15, 41, 25);
             this.Columns.Add(this.m_Newqsby);
             this.m_Newqsby.AllowDBNull = true;
             this.m_Newqsby.Unique = false;
@@ -245,7 +245,7 @@ namespace Sage.EstBusinessObjects.Bos {
             this.Columns.Add(this.m_Timedue);
             this.m_Timedue.AllowDBNull = true;
             this.m_Timedue.Unique = false;
-            this.m_Timedue.DefaultValue = "12/29/2008 3:41:25 PM";
+            this.m_Timedue.DefaultValue = new System.DateTime(2008, 12, 29, 15, 41, 25);
             this.Columns.Add(this.m_Rndeqty);
             this.m_Rndeqty.AllowDBNull = true;
             this.m_Rndeqty.Unique = false;

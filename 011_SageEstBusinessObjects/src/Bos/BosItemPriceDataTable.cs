@@ -356,21 +356,21 @@ namespace Sage.EstBusinessObjects.Bos {
         /// that matches no column leaves that field null, and any accessor that uses it then fails.
         /// </summary>
         internal void InitVars() {
-            this.m_Sisub = base.Columns["SISUBColumn"];
-            this.m_Siphase = base.Columns["SIPHASEColumn"];
-            this.m_Siitem = base.Columns["SIITEMColumn"];
-            this.m_Sicat = base.Columns["SICATColumn"];
-            this.m_Sivend = base.Columns["SIVENDColumn"];
-            this.m_Sioid = base.Columns["SIOIDColumn"];
-            this.m_Sidesc = base.Columns["SIDESCColumn"];
-            this.m_Siprice = base.Columns["SIPRICEColumn"];
-            this.m_Siunit = base.Columns["SIUNITColumn"];
-            this.m_Sisdesc = base.Columns["SISDESCColumn"];
-            this.m_Sisref = base.Columns["SISREFColumn"];
-            this.m_Sipuc = base.Columns["SIPUCColumn"];
-            this.m_Sinote = base.Columns["SINOTEColumn"];
-            this.m_Sicdate = base.Columns["SICDATEColumn"];
-            this.m_Siedate = base.Columns["SIEDATEColumn"];
+            this.m_Sisub = base.Columns["SISUB"];
+            this.m_Siphase = base.Columns["SIPHASE"];
+            this.m_Siitem = base.Columns["SIITEM"];
+            this.m_Sicat = base.Columns["SICAT"];
+            this.m_Sivend = base.Columns["SIVEND"];
+            this.m_Sioid = base.Columns["SIOID"];
+            this.m_Sidesc = base.Columns["SIDESC"];
+            this.m_Siprice = base.Columns["SIPRICE"];
+            this.m_Siunit = base.Columns["SIUNIT"];
+            this.m_Sisdesc = base.Columns["SISDESC"];
+            this.m_Sisref = base.Columns["SISREF"];
+            this.m_Sipuc = base.Columns["SIPUC"];
+            this.m_Sinote = base.Columns["SINOTE"];
+            this.m_Sicdate = base.Columns["SICDATE"];
+            this.m_Siedate = base.Columns["SIEDATE"];
         }
 
         /// <summary>

@@ -133,9 +133,9 @@ namespace Sage.EstBusinessObjects.Bow {
         }
         
         internal void InitVars() {
-            this.m_Eaoid = base.Columns["EAOIDColumn"];
-            this.m_Eaeid = base.Columns["EAEIDColumn"];
-            this.m_Easeq = base.Columns["EASEQColumn"];
+            this.m_Eaoid = base.Columns["EAOID"];
+            this.m_Eaeid = base.Columns["EAEID"];
+            this.m_Easeq = base.Columns["EASEQ"];
         }
         
         protected override global::System.Data.DataTable CreateInstance() {

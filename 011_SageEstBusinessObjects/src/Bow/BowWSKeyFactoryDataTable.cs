@@ -120,8 +120,8 @@ namespace Sage.EstBusinessObjects.Bow {
         }
         
         internal void InitVars() {
-            this.m_Keyname = base.Columns["KEYNAMEColumn"];
-            this.m_Keyoid = base.Columns["KEYOIDColumn"];
+            this.m_Keyname = base.Columns["KEYNAME"];
+            this.m_Keyoid = base.Columns["KEYOID"];
         }
         
         protected override global::System.Data.DataTable CreateInstance() {

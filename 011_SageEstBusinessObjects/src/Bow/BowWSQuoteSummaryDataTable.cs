@@ -174,11 +174,11 @@ namespace Sage.EstBusinessObjects.Bow {
             base.Columns.Add(this.m_Qsdued);
             this.m_Qsdued.AllowDBNull = true;
             this.m_Qsdued.Unique = false;
-            this.m_Qsdued.DefaultValue = "12/29/2008 3:59:07 PM";
+            this.m_Qsdued.DefaultValue = new System.DateTime(2008, 12, 29, 15, 59, 7);
             base.Columns.Add(this.m_Qsduet);
             this.m_Qsduet.AllowDBNull = true;
             this.m_Qsduet.Unique = false;
-            this.m_Qsduet.DefaultValue = "12/29/2008 3:59:07 PM";
+            this.m_Qsduet.DefaultValue = new System.DateTime(2008, 12, 29, 15, 59, 7);
             base.Columns.Add(this.m_Qstotal);
             this.m_Qstotal.AllowDBNull = true;
             this.m_Qstotal.Unique = false;

@@ -110,9 +110,9 @@ namespace Sage.EstBusinessObjects{
 
 			groupPhaseSortedList.Add(phaseValue);
 			groupPhaseSortedList.Sort();
-			// IndexOf returns the first equal element, so when the phase equals a stored group,
-			// the result depends on where the sort placed the equal entries.
-			int indexOfPhaseValue = groupPhaseSortedList.IndexOf(phaseValue);
+			// LastIndexOf returns the last equal element, so when the phase equals a stored group,
+			// the entry before it is that equal group.
+			int indexOfPhaseValue = groupPhaseSortedList.LastIndexOf(phaseValue);
 
 			string formattedGroupPhase = "";
 			if (indexOfPhaseValue - 1 >= 0)

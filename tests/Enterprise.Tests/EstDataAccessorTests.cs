@@ -138,6 +138,7 @@ namespace Enterprise.Tests
 
             GroupPhaseFinder finder = new GroupPhaseFinder(new[] { "02000000", "01000000" }, false, 0);
             Assert.Equal("01000000".PadLeft(20), finder.Find("01500000"));
+            Assert.Equal("02000000".PadLeft(20), finder.Find("02000000"));
             Assert.Equal("56100000".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("06100000", 0, false, 0));
             Assert.Equal("67000003".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("20100000", 3, false, 0));
         }

@@ -264,12 +264,12 @@ namespace Sage.EstBusinessObjects.Pee {
 			this.Columns.Add(this.m_Cadate);
 			this.m_Cadate.AllowDBNull = true;
 			this.m_Cadate.Unique = false;
-			this.m_Cadate.DefaultValue = "12/30/2008 1:42:44 AM";
+			this.m_Cadate.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
 
 			this.Columns.Add(this.m_Catime);
 			this.m_Catime.AllowDBNull = true;
 			this.m_Catime.Unique = false;
-			this.m_Catime.DefaultValue = "12/30/2008 1:42:44 AM";
+			this.m_Catime.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
 
 			this.Columns.Add(this.m_CagenQuote);
 			this.m_CagenQuote.AllowDBNull = true;

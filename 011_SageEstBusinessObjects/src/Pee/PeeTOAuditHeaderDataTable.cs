@@ -169,11 +169,11 @@ namespace Sage.EstBusinessObjects.Pee {
             this.Columns.Add(this.m_Hdate);
             this.m_Hdate.AllowDBNull = true;
             this.m_Hdate.Unique = false;
-            this.m_Hdate.DefaultValue = "12/30/2008 1:42:44 AM";
+            this.m_Hdate.DefaultValue = new DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this.m_Htime);
             this.m_Htime.AllowDBNull = true;
             this.m_Htime.Unique = false;
-            this.m_Htime.DefaultValue = "12/30/2008 1:42:44 AM";
+            this.m_Htime.DefaultValue = new DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this.m_Xmlid28);
             this.m_Xmlid28.AllowDBNull = true;
             this.m_Xmlid28.Unique = false;

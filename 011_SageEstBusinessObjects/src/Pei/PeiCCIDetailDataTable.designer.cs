@@ -222,13 +222,12 @@ namespace Sage.EstBusinessObjects.Pei {
             this.columnHDRSEQ.Unique = false;
             this.columnHDRSEQ.DefaultValue = ((double)(0));
             base.Columns.Add(this.columnHDRSEQ);
-            this.Constraints.Add(new global::System.Data.UniqueConstraint("Dataset1Key1", new global::System.Data.DataColumn[] {
-                this.columnHDRSEQ}, false));
             this.columnDETSEQ.AllowDBNull = false;
             this.columnDETSEQ.Unique = false;
             this.columnDETSEQ.DefaultValue = ((double)(0));
             base.Columns.Add(this.columnDETSEQ);
-            this.Constraints.Add(new global::System.Data.UniqueConstraint("Dataset2Key2", new global::System.Data.DataColumn[] {
+            this.Constraints.Add(new global::System.Data.UniqueConstraint("Dataset1Key1", new global::System.Data.DataColumn[] {
+                this.columnHDRSEQ,
                 this.columnDETSEQ}, false));
             this.columnCSI.AllowDBNull = true;
             this.columnCSI.Unique = false;

@@ -271,7 +271,7 @@ namespace Sage.EstBusinessObjects.Pei
             this.columnXMLID09.DefaultValue = 0;
             this.Columns.Add(this.columnPRIUPDT);
             this.columnPRIUPDT.AllowDBNull = true;
-            this.columnPRIUPDT.DefaultValue = "12/29/2008 3:10:07 PM";
+            this.columnPRIUPDT.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 10, 7);
             this.Columns.Add(this.columnDBPRCNT);
             this.columnDBPRCNT.AllowDBNull = true;
             this.columnDBPRCNT.DefaultValue = 0;

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
@@ -88,6 +90,27 @@ namespace Enterprise.Tests
                 items = accessor.PeiDbAccessor.BuildPeiItemDataTable(true);
                 Assert.Equal(2, items.Count);
                 Assert.Equal("Site office", ((PeiItemDataTable.ItemRow)items.Rows.Find(new object[] { "01000000", "20" })).Meandsc);
+            }
+        }
+
+        [Fact]
+        public void AnEstimateIsMadeWhereDatesReadDayFirst()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                string folder = MakeEstimate("pw");
+                using (EstimatingDbAccessor accessor = new EstimatingDbAccessor())
+                {
+                    Assert.True(accessor.Open(folder, true, "pw"));
+                    PesGeneralDataTable general = accessor.PesDbAccessor.BuildPesGeneralDataTable(true);
+                    Assert.Equal(new DateTime(2008, 12, 29), general[0].Gldrfdt);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

@@ -747,7 +747,7 @@ namespace Sage.EstBusinessObjects.Pes {
             this.columnGLDRFDT.Unique = false;
             // Unlike the other non-string defaults, this one is built by parsing a string, not
             // from a numeric literal.
-            this.columnGLDRFDT.DefaultValue = System.Convert.ToDateTime("12/29/2008 3:12:07 PM");
+            this.columnGLDRFDT.DefaultValue = System.Convert.ToDateTime("12/29/2008 3:12:07 PM", global::System.Globalization.CultureInfo.InvariantCulture);
             this.Columns.Add(this.columnJCJLENS);
             this.columnJCJLENS.AllowDBNull = true;
             this.columnJCJLENS.Unique = false;

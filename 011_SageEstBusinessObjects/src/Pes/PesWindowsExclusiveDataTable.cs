@@ -126,9 +126,9 @@ namespace Sage.EstBusinessObjects.Pes {
             base.Columns.Add(this.m_Verdate);
             this.m_Verdate.AllowDBNull = true;
             this.m_Verdate.Unique = false;
-            // The string is converted to DateTime when it is assigned, so new rows read this fixed
-            // moment rather than DBNull.
-            this.m_Verdate.DefaultValue = "12/29/2008 3:12:07 PM";
+            // The string is parsed to DateTime with the invariant culture, so new rows read this
+            // fixed moment rather than DBNull.
+            this.m_Verdate.DefaultValue = System.DateTime.Parse("12/29/2008 3:12:07 PM", System.Globalization.CultureInfo.InvariantCulture);
             base.Columns.Add(this.m_Dbnumb);
             this.m_Dbnumb.AllowDBNull = true;
             this.m_Dbnumb.Unique = false;

@@ -32,7 +32,7 @@ namespace Sage.EstBusinessObjects.Pes {
         #region Simplified Column Access
 
         /// <summary>
-        /// WBS Description is a 20 character string.
+        /// WBS Description is a 10 character string.
         /// </summary>
         public string Description {
             // All settings live in the first row of the table, so the table must hold at least one
@@ -40,7 +40,7 @@ namespace Sage.EstBusinessObjects.Pes {
             get { return m_wbsTable.Rows[0]["WBSD" + m_wbsIndexString].ToString(); }
             set {
                 if( value.ToString().Length > 10 ) {
-                    throw new ArgumentException( "A WBS Description must be from 0 to 20 characters long." );
+                    throw new ArgumentException( "A WBS Description must be from 0 to 10 characters long." );
                 }
 
                 m_wbsTable.Rows[0]["WBSD" + m_wbsIndexString] = value.ToString();
@@ -56,7 +56,7 @@ namespace Sage.EstBusinessObjects.Pes {
             get { return System.Convert.ToInt16( m_wbsTable.Rows[0]["WBSS" + m_wbsIndexString] ); }
             set {
                 short newValue = System.Convert.ToInt16( value );
-                if( newValue >= 1 && newValue <= 20 ) {
+                if( newValue >= 0 && newValue <= 20 ) {
                     m_wbsTable.Rows[0]["WBSS" + m_wbsIndexString] = newValue;
                 } else {
                     throw new ArgumentException( "WBS Size must be from 0 to 20 characters: " +

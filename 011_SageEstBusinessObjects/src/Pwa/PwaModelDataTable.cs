@@ -644,11 +644,11 @@ namespace Sage.EstBusinessObjects.Pwa {
             this.Columns.Add(this.m_Mdldate);
             this.m_Mdldate.AllowDBNull = true;
             this.m_Mdldate.Unique = false;
-            this.m_Mdldate.DefaultValue = ((object)("12/29/2008 3:12:48 PM"));
+            this.m_Mdldate.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 15, 12, 48)));
             this.Columns.Add(this.m_Mdltime);
             this.m_Mdltime.AllowDBNull = true;
             this.m_Mdltime.Unique = false;
-            this.m_Mdltime.DefaultValue = ((object)("12/29/2008 3:12:48 PM"));
+            this.m_Mdltime.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 15, 12, 48)));
             this.Columns.Add(this.m_Mdqnote);
             this.m_Mdqnote.AllowDBNull = true;
             this.m_Mdqnote.Unique = false;

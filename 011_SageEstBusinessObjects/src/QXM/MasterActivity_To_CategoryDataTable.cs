@@ -72,13 +72,13 @@ namespace Sage.EstBusinessObjects.QXM
            
             this.m_Sasacds.AllowDBNull = true;
             this.m_Sasacds.Unique = false;
-            this.m_Sasacds.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.m_Sasacds.DefaultValue = new System.DateTime(2008, 12, 29, 18, 37, 9);
 
             Columns.Add(this.m_Sasacts);
             
             this.m_Sasacts.AllowDBNull = true;
             this.m_Sasacts.Unique = false;
-            this.m_Sasacts.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.m_Sasacts.DefaultValue = new System.DateTime(2008, 12, 29, 18, 37, 9);
         }
 
 

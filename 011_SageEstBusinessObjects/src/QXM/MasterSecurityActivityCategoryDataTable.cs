@@ -289,11 +289,11 @@ namespace Sage.EstBusinessObjects.QXM {
 			this.Columns.Add(this.m_Sacdstm);
 			this.m_Sacdstm.AllowDBNull = true;
 			this.m_Sacdstm.Unique = false;
-			this.m_Sacdstm.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+			this.m_Sacdstm.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
 			this.Columns.Add(this.m_Sactstm);
 			this.m_Sactstm.AllowDBNull = true;
 			this.m_Sactstm.Unique = false;
-			this.m_Sactstm.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+			this.m_Sactstm.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
 		}
 		
 		internal void InitVars() {

@@ -265,11 +265,11 @@ namespace Sage.EstBusinessObjects.QXM {
             this.Columns.Add(this.m_Sadstmp);
             m_Sadstmp.AllowDBNull = true;
             m_Sadstmp.Unique = false;
-            m_Sadstmp.DefaultValue = "12/29/2008 6:37:09 PM";
+            m_Sadstmp.DefaultValue = new System.DateTime(2008, 12, 29, 18, 37, 9);
             this.Columns.Add(this.m_Satstmp);
             m_Satstmp.AllowDBNull = true;
             m_Satstmp.Unique = false;
-            m_Satstmp.DefaultValue = "12/29/2008 6:37:09 PM";
+            m_Satstmp.DefaultValue = new System.DateTime(2008, 12, 29, 18, 37, 9);
         }
         
         internal void InitVars() {

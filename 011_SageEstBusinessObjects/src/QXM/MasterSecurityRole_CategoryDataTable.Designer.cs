@@ -168,11 +168,11 @@ namespace Sage.EstBusinessObjects.QXM {
 			this.Columns.Add(this.columnSRSACDS);
             this.columnSRSACDS.AllowDBNull = true;
             this.columnSRSACDS.Unique = false;
-			this.columnSRSACDS.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+			this.columnSRSACDS.DefaultValue = ((object)(System.DateTime.Parse("12/29/2008 6:37:09 PM", System.Globalization.CultureInfo.InvariantCulture)));
 			this.Columns.Add(this.columnSRSACTS);
             this.columnSRSACTS.AllowDBNull = true;
             this.columnSRSACTS.Unique = false;
-            this.columnSRSACTS.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            this.columnSRSACTS.DefaultValue = ((object)(System.DateTime.Parse("12/29/2008 6:37:09 PM", System.Globalization.CultureInfo.InvariantCulture)));
 		}
         
         internal void InitVars() {

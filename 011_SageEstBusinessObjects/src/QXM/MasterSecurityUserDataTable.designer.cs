@@ -390,20 +390,20 @@ namespace Sage.EstBusinessObjects.QXM {
         }
         
         internal void InitVars() {
-            this.columnSUUSRID = base.Columns["SUUSRIDColumn"];
-            this.columnSUUSRNM = base.Columns["SUUSRNMColumn"];
-            this.columnSUPWHSH = base.Columns["SUPWHSHColumn"];
-            this.columnSUDESC = base.Columns["SUDESCColumn"];
-            this.columnSUINIT = base.Columns["SUINITColumn"];
-            this.columnSUDSBL = base.Columns["SUDSBLColumn"];
-            this.columnSULCKD = base.Columns["SULCKDColumn"];
-            this.columnSUSYSUR = base.Columns["SUSYSURColumn"];
-            this.columnSULWUSR = base.Columns["SULWUSRColumn"];
-            this.columnSULDUSR = base.Columns["SULDUSRColumn"];
-            this.columnSUGUID = base.Columns["SUGUIDColumn"];
-            this.columnSUOSTMP = base.Columns["SUOSTMPColumn"];
-            this.columnSUDSTMP = base.Columns["SUDSTMPColumn"];
-            this.columnSUTSTMP = base.Columns["SUTSTMPColumn"];
+            this.columnSUUSRID = base.Columns["SUUSRID"];
+            this.columnSUUSRNM = base.Columns["SUUSRNM"];
+            this.columnSUPWHSH = base.Columns["SUPWHSH"];
+            this.columnSUDESC = base.Columns["SUDESC"];
+            this.columnSUINIT = base.Columns["SUINIT"];
+            this.columnSUDSBL = base.Columns["SUDSBL"];
+            this.columnSULCKD = base.Columns["SULCKD"];
+            this.columnSUSYSUR = base.Columns["SUSYSUR"];
+            this.columnSULWUSR = base.Columns["SULWUSR"];
+            this.columnSULDUSR = base.Columns["SULDUSR"];
+            this.columnSUGUID = base.Columns["SUGUID"];
+            this.columnSUOSTMP = base.Columns["SUOSTMP"];
+            this.columnSUDSTMP = base.Columns["SUDSTMP"];
+            this.columnSUTSTMP = base.Columns["SUTSTMP"];
         }
         
         private void InitializeComponent() {
@@ -489,12 +489,12 @@ namespace Sage.EstBusinessObjects.QXM {
             base.Columns.Add(this.columnSUDSTMP);
             this.columnSUDSTMP.AllowDBNull = true;
             this.columnSUDSTMP.Unique = false;
-            this.columnSUDSTMP.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.columnSUDSTMP.DefaultValue = global::System.DateTime.Parse("12/29/2008 6:37:09 PM", global::System.Globalization.CultureInfo.InvariantCulture);
 
             base.Columns.Add(this.columnSUTSTMP);
             this.columnSUTSTMP.AllowDBNull = true;
             this.columnSUTSTMP.Unique = false;
-            this.columnSUTSTMP.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.columnSUTSTMP.DefaultValue = global::System.DateTime.Parse("12/29/2008 6:37:09 PM", global::System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #region IPervasiveRecord Members

@@ -232,25 +232,25 @@ namespace Sage.EstBusinessObjects.QXM {
             Columns.Add(this.m_Ualfld);
             m_Ualfld.AllowDBNull = true;
             m_Ualfld.Unique = false;
-            m_Ualfld.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualfld.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALFLTColumn
             Columns.Add(this.m_Ualflt);
             m_Ualflt.AllowDBNull = true;
             m_Ualflt.Unique = false;
-            m_Ualflt.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualflt.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALSLDColumn
             Columns.Add(this.m_Ualsld);
             m_Ualsld.AllowDBNull = true;
             m_Ualsld.Unique = false;
-            m_Ualsld.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualsld.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALSLTColumn
             Columns.Add(this.m_Ualslt);
             m_Ualslt.AllowDBNull = true;
             m_Ualslt.Unique = false;
-            m_Ualslt.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualslt.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALFCTColumn
             Columns.Add(this.m_Ualfct);
@@ -262,37 +262,37 @@ namespace Sage.EstBusinessObjects.QXM {
             Columns.Add(this.m_Ualild);
             m_Ualild.AllowDBNull = true;
             m_Ualild.Unique = false;
-            m_Ualild.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualild.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALILTColumn
             Columns.Add(this.m_Ualilt);
             m_Ualilt.AllowDBNull = true;
             m_Ualilt.Unique = false;
-            m_Ualilt.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Ualilt.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALLODColumn
             Columns.Add(this.m_Uallod);
             m_Uallod.AllowDBNull = true;
             m_Uallod.Unique = false;
-            m_Uallod.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uallod.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UALLOTColumn
             Columns.Add(this.m_Uallot);
             m_Uallot.AllowDBNull = true;
             m_Uallot.Unique = false;
-            m_Uallot.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uallot.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UAENBLDColumn
             Columns.Add(this.m_Uaenbld);
             m_Uaenbld.AllowDBNull = true;
             m_Uaenbld.Unique = false;
-            m_Uaenbld.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uaenbld.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UADBLDColumn
             Columns.Add(this.m_Uadbld);
             m_Uadbld.AllowDBNull = true;
             m_Uadbld.Unique = false;
-            m_Uadbld.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uadbld.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UAFPWUDColumn
             Columns.Add(this.m_Uafpwud);
@@ -322,35 +322,35 @@ namespace Sage.EstBusinessObjects.QXM {
             Columns.Add(this.m_Uadstmp);
             m_Uadstmp.AllowDBNull = true;
             m_Uadstmp.Unique = false;
-            m_Uadstmp.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uadstmp.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
             
             //Initialise UATSTMPColumn
             Columns.Add(this.m_Uatstmp);
             m_Uatstmp.AllowDBNull = true;
             m_Uatstmp.Unique = false;
-            m_Uatstmp.DefaultValue = ((object)("12/29/2008 6:37:09 PM"));
+            m_Uatstmp.DefaultValue = ((object)(new System.DateTime(2008, 12, 29, 18, 37, 9)));
         }
         
         
         internal void InitVars() {
-            this.m_Uausrid = base.Columns["UAUSRIDColumn"];
-            this.m_Ualfld = base.Columns["UALFLDColumn"];
-            this.m_Ualflt = base.Columns["UALFLTColumn"];
-            this.m_Ualsld = base.Columns["UALSLDColumn"];
-            this.m_Ualslt = base.Columns["UALSLTColumn"];
-            this.m_Ualfct = base.Columns["UALFCTColumn"];
-            this.m_Ualild = base.Columns["UALILDColumn"];
-            this.m_Ualilt = base.Columns["UALILTColumn"];
-            this.m_Uallod = base.Columns["UALLODColumn"];
-            this.m_Uallot = base.Columns["UALLOTColumn"];
-            this.m_Uaenbld = base.Columns["UAENBLDColumn"];
-            this.m_Uadbld = base.Columns["UADBLDColumn"];
-            this.m_Uafpwud = base.Columns["UAFPWUDColumn"];
-            this.m_Uaepwcg = base.Columns["UAEPWCGColumn"];
-            this.m_Uapwne = base.Columns["UAPWNEColumn"];
-            this.m_Uaostmp = base.Columns["UAOSTMPColumn"];
-            this.m_Uadstmp = base.Columns["UADSTMPColumn"];
-            this.m_Uatstmp = base.Columns["UATSTMPColumn"];
+            this.m_Uausrid = base.Columns["UAUSRID"];
+            this.m_Ualfld = base.Columns["UALFLD"];
+            this.m_Ualflt = base.Columns["UALFLT"];
+            this.m_Ualsld = base.Columns["UALSLD"];
+            this.m_Ualslt = base.Columns["UALSLT"];
+            this.m_Ualfct = base.Columns["UALFCT"];
+            this.m_Ualild = base.Columns["UALILD"];
+            this.m_Ualilt = base.Columns["UALILT"];
+            this.m_Uallod = base.Columns["UALLOD"];
+            this.m_Uallot = base.Columns["UALLOT"];
+            this.m_Uaenbld = base.Columns["UAENBLD"];
+            this.m_Uadbld = base.Columns["UADBLD"];
+            this.m_Uafpwud = base.Columns["UAFPWUD"];
+            this.m_Uaepwcg = base.Columns["UAEPWCG"];
+            this.m_Uapwne = base.Columns["UAPWNE"];
+            this.m_Uaostmp = base.Columns["UAOSTMP"];
+            this.m_Uadstmp = base.Columns["UADSTMP"];
+            this.m_Uatstmp = base.Columns["UATSTMP"];
         }
 
         protected override DataTable CreateInstance() {

@@ -258,8 +258,9 @@ namespace Sage.EstMeansTransform.Analysis
 
 				return true;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				SetErrorMessage(ex.Message);
 				return false;
 			}
 		}
@@ -374,8 +375,9 @@ namespace Sage.EstMeansTransform.Analysis
 				SetErrorMessage(cE.Message);
 				return false;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				SetErrorMessage(ex.Message);
 				return false;
 			}
 		}
@@ -463,11 +465,11 @@ namespace Sage.EstMeansTransform.Analysis
 				//
 				// Check our definition first, if one item then it has to guaranteed be equal percentage.
 				//
-				if ((NumMf95Items == TotalItemsAnalyzed) || (GetPercentageMf95Items() > m_percentageThreshold))
+				if ((TotalItemsAnalyzed > 0) && ((NumMf95Items == TotalItemsAnalyzed) || (GetPercentageMf95Items() > m_percentageThreshold)))
 				{
 					return MasterFormatType.MF95;
 				}
-				else if ((NumMf04Items == TotalItemsAnalyzed) || (GetPercentageMf04Items() > m_percentageThreshold))
+				else if ((TotalItemsAnalyzed > 0) && ((NumMf04Items == TotalItemsAnalyzed) || (GetPercentageMf04Items() > m_percentageThreshold)))
 				{
 					return MasterFormatType.MF04;
 				}

@@ -54,6 +54,7 @@ namespace Sage.EstMeansTransform.Data
          }
          catch (Exception ex)
          {
+            System.Diagnostics.Trace.WriteLine(string.Format("Validation of '{0}' failed: {1}", xmlFileName, ex));
          }
          finally
          {

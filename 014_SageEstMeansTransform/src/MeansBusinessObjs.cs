@@ -69,8 +69,8 @@ namespace Sage.EstMeansTransform
 					AssemblyDetailsTable.Clear() ;
 				if ( ItemTableDetailsTable != null )
 					ItemTableDetailsTable.Clear() ;
-				// CciDetailsTable is the only table this method leaves uncleared; its rows survive
-				// a Clear.
+				if ( CciDetailsTable != null )
+					CciDetailsTable.Clear() ;
 				if ( OriginalItemTable != null )
 					OriginalItemTable.Clear() ;
 				if ( TransformedItemTable != null )

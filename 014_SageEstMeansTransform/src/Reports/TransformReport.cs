@@ -296,7 +296,7 @@ namespace Sage.EstMeansTransform.Reports
 
         /// <summary>
         /// With a page width of 80 and a 12-character heading: charRange is 10, startCol is 35, and
-        /// endCol is 47. The heading is right-padded to 47 characters and then followed by a blank
+        /// endCol is 47. The heading is left-padded to 47 characters and then followed by a blank
         /// line.
         /// </summary>
         private void addReportHeader(String reportHeading)
@@ -312,8 +312,8 @@ namespace Sage.EstMeansTransform.Reports
                 startCol +
                 charRange + 2;
 
-            reportHeading = // pad right to center...
-                reportHeading.PadRight(endCol);
+            reportHeading = // pad left to center...
+                reportHeading.PadLeft(endCol);
 
             addLogMessage(
                 reportHeading,

@@ -195,12 +195,11 @@ namespace Sage.EstMeansTransform.Transform.DestinationDbSteps
       }
 
       /// <summary>
-      /// Must equal the stepProgress calls made: three deletes plus eight updates give eleven,
-      /// while 8 is returned.
+      /// Must equal the stepProgress calls made: three deletes plus nine updates give twelve.
       /// </summary>
       public override int GetTotalProgressSteps()
       {
-         return 8;
+         return 12;
       }
 
       public override string ProgressTitle

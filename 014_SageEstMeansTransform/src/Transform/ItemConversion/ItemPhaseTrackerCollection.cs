@@ -86,9 +86,9 @@ namespace Sage.EstMeansTransform.Transform.ItemConversion
 		/// <returns>The lookup key</returns>
 		private string getLookupKey(string oldItemValue, string oldPhaseValue)
 		{
-			// Phase and item are joined with no separator, so for example phase "12" with item "3"
-			// and phase "1" with item "23" give the same key.
-			string id = oldPhaseValue + oldItemValue;
+			// The phase length prefixes the key, so for example phase "12" with item "3"
+			// and phase "1" with item "23" give different keys.
+			string id = (oldPhaseValue == null ? 0 : oldPhaseValue.Length).ToString() + ":" + oldPhaseValue + oldItemValue;
 
 			// ASCII encoding turns any non-ASCII character into '?', which can make different
 			// values hash to the same key.

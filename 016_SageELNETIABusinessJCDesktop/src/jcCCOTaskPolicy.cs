@@ -111,6 +111,8 @@ namespace Sage.ELNETIA.Business.JC.Desktop
                             if(CompanyFileExists("master.jcm"))
                             {
                                 IDbConnection dbconn = new tsDbConnection();
+                                try
+                                {
                                 dbconn.ConnectionString = string.Format("provider=Accounting Data;dbq={0};uid={1};pwd={2};do_compatibility_check=true;", DataFolder, UserID, Password);
                                 dbconn.Open();
                                     
@@ -159,9 +161,12 @@ namespace Sage.ELNETIA.Business.JC.Desktop
                                     codata.Dispose();
                                 }
                                 masterCODS.Dispose();
-                                
+                                }
+                                finally
+                                {
                                 dbconn.Close();
                                 dbconn.Dispose();
+                                }
                             }
                             else
                             {

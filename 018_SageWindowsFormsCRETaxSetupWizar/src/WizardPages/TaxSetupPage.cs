@@ -119,29 +119,23 @@ namespace Sage.Windows.Forms.CRE.Tax.SetupWizard.WizardPages
 		
 		private void DetermineProviderTaskToUse()
 		{
-			if (_wSet.Contains("APTrackingTaxes"))
+			if (_wSet.Contains("APTrackingTaxes") && ((Boolean)_wSet.GetValue("APTrackingTaxes")))
 			{
-				if ((Boolean)_wSet.GetValue("APTrackingTaxes"))
-				{
-					_sProviderFile = AP_PROVIDER_FILENAME;
-					_sTaxGroupsTaskID = AP_TAXGROUPS_TASKID;
-					_sTaxRatesTaskID = AP_TAXRATES_TASKID;
-				}
-				else if(_wSet.Contains("ARTrackingTaxes"))
-				{
-					if ((Boolean)_wSet.GetValue("ARTrackingTaxes"))
-					{
-						_sProviderFile = AR_PROVIDER_FILENAME;
-						_sTaxGroupsTaskID = AR_TAXGROUPS_TASKID;
-						_sTaxRatesTaskID = AR_TAXRATES_TASKID;
-					}
-					else if(_wSet.Contains("CMTrackingTaxes") && ((Boolean)_wSet.GetValue("CMTrackingTaxes")))
-					{
-						_sProviderFile = CM_PROVIDER_FILENAME;
-						_sTaxGroupsTaskID = CM_TAXGROUPS_TASKID;
-						_sTaxRatesTaskID = CM_TAXRATES_TASKID;
-					}
-				}
+				_sProviderFile = AP_PROVIDER_FILENAME;
+				_sTaxGroupsTaskID = AP_TAXGROUPS_TASKID;
+				_sTaxRatesTaskID = AP_TAXRATES_TASKID;
+			}
+			else if(_wSet.Contains("ARTrackingTaxes") && ((Boolean)_wSet.GetValue("ARTrackingTaxes")))
+			{
+				_sProviderFile = AR_PROVIDER_FILENAME;
+				_sTaxGroupsTaskID = AR_TAXGROUPS_TASKID;
+				_sTaxRatesTaskID = AR_TAXRATES_TASKID;
+			}
+			else if(_wSet.Contains("CMTrackingTaxes") && ((Boolean)_wSet.GetValue("CMTrackingTaxes")))
+			{
+				_sProviderFile = CM_PROVIDER_FILENAME;
+				_sTaxGroupsTaskID = CM_TAXGROUPS_TASKID;
+				_sTaxRatesTaskID = CM_TAXRATES_TASKID;
 			}
 		}
 

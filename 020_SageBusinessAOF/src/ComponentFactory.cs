@@ -315,6 +315,7 @@ namespace Sage.Business.AOF {
     /// seen, and a category with no rows is never cached, so it is queried again on every call.
     /// </summary>
     private static DataTable GetComponents(System.Guid componentCategory) {
+      lock (_componentTables) {
       if (! _componentTables.ContainsKey(componentCategory)) {
         DataTable components = null;
         ISession session = SessionFactoryLoader.GetSession();
@@ -338,12 +339,13 @@ namespace Sage.Business.AOF {
         return _componentTables[componentCategory];
 
       throw new System.ArgumentException(string.Format(Thread.CurrentThread.CurrentCulture, Sage.Business.AOF.Internal.StringTable.INVALID_COMPONENT_CATEGORY, componentCategory));
+      }
     } // GetComponents
 
     #endregion Metadata Scenarios
 
     /// <summary>
-    /// A plain Dictionary with no locking, shared by all threads through the static methods.
+    /// A plain Dictionary shared by all threads through the static methods; GetComponents locks on it.
     /// </summary>
     private static Dictionary<System.Guid, DataTable> _componentTables = new Dictionary<System.Guid, DataTable>();
 

@@ -94,11 +94,13 @@ namespace Sage.Business.AOF
         ArrayList filterStrings = new ArrayList();
         Hashtable newRow = new Hashtable();
         for (int i = 0; i < design.ParentColumns.Length; i++) {
-          // Values are compared as strings through ToString. A DBNull child value becomes an empty
-          // string, and only a parent value of '' matches it.
+          // Values are compared as strings through ToString. A child row with a null key value
+          // needs no parent and is skipped.
+          if (childRow.IsNull(design.ChildColumns[i])) { newRow = null; break; }
           filterStrings.Add(string.Format("{0}='{1}'", design.ParentColumns[i], childRow[design.ChildColumns[i]].ToString().Replace("'", "''")));
           newRow.Add(design.ParentColumns[i], childRow[design.ChildColumns[i]]);
         }
+        if (newRow == null) continue;
         string filter = string.Join(" AND ", (string[]) filterStrings.ToArray(typeof(string)));
 
         DataRow[] parentRows = parentTable.Select(filter);

@@ -31,8 +31,8 @@ namespace Sage.Business.AOF {
     ///<para>This property defaults assuming that UnfilteredDataTable always has a value.</para></remarks>
     public virtual IBindingList DataView {
       get {
-        // Built once from the data loaded at that time. Requery replaces the table, but this view
-        // still wraps the old one's DefaultView.
+        // Built from the data loaded at that time. Requery replaces the table and clears this view,
+        // so it is rebuilt over the new table's DefaultView.
         if (_dataView == null) {
           _dataView = new SortableDataView(UnfilteredDataTable.DefaultView);
         }
@@ -144,6 +144,7 @@ namespace Sage.Business.AOF {
     public virtual void Requery() {
       // The data is reloaded before the event fires, so handlers see the new table.
       GetData();
+      _dataView = null;
       if (DataSourceRequeried != null)
         DataSourceRequeried(this, System.EventArgs.Empty);
     }

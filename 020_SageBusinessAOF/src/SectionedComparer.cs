@@ -112,9 +112,10 @@ namespace Sage.Business.AOF
         private int SectionedCompare(string sLeft, string sRight)
         {
             // Strings equal apart from case return 0 at once, so "ABC" and "abc" are equal.
-            if (String.Compare(sLeft, sRight, true, Thread.CurrentThread.CurrentCulture) == 0)
+            var cmp = String.Compare(sLeft, sRight, true, Thread.CurrentThread.CurrentCulture);
+            if (cmp == 0 || sLeft == null || sRight == null)
             {
-                return 0;
+                return cmp;
             }
 
             // If MaxLength is zero or less the loop never runs, and any two strings that differ

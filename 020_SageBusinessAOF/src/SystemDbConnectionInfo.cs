@@ -25,8 +25,10 @@ namespace Sage.Business.AOF {
 				RegistryKey general = Registry.LocalMachine.OpenSubKey("Software\\" + 
 																		"Solvinor" + 
 																		"\\" + "General");
-				if (general != null)
-					server = general.GetValue("Server") as string;
+				if (general != null) {
+					server = general.GetValue("Server") as string ?? server;
+					general.Close();
+				}
 				return server;
 			}
 		}

@@ -24,31 +24,38 @@ namespace Sage.Business.CRE.AccountsPayable
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
 
         public bool Load()
         {
-            _Init();
-            ICompanyInfo compInfo = new CompanyInfoServices().GetCompanyInfo();
-            this.CompanyName = compInfo.CompanyName;
+            if (!_Init())
+                return false;
+            try
+            {
+                ICompanyInfo compInfo = new CompanyInfoServices().GetCompanyInfo();
+                this.CompanyName = compInfo.CompanyName;
 
-            IAPEFTSettings apEFTSettings                   = _apMasterRepository.GetAPEFTSettings();
-            this.OriginatorsID                             = apEFTSettings.OriginatorsID;
-            this.DestinationDataCentre                     = apEFTSettings.DestinationDataCentre;
-            this.ReturnsInstitutionID                      = apEFTSettings.ReturnsInstitutionID;
-            this.ReturnsBranchRoutingNumber                = apEFTSettings.ReturnsBranchRoutingNumber;
-            this.ReturnsAccountNumber                      = apEFTSettings.ReturnsAccountNumber;
-            this.SettlementInstitutionID                   = apEFTSettings.SettlementInstitutionID;
-            this.SettlementBranchRoutingNumber             = apEFTSettings.SettlementBranchRoutingNumber;
-            this.SettlementAccountNumber                   = apEFTSettings.SettlementAccountNumber;
-            this.SettlementAccountNumber                   = apEFTSettings.SettlementAccountNumber;
-            this.IncludeOptionalHardReturn                 = apEFTSettings.IncludeOptionalHardReturn;
-            this.IncludeItemTrace                          = apEFTSettings.IncludeItemTrace;
-            this.DefaultTransactionType                    = _defaultTransactionType;
-
-            _fileOpener.CloseDataFile(_apmFileNum);
+                IAPEFTSettings apEFTSettings                   = _apMasterRepository.GetAPEFTSettings();
+                this.OriginatorsID                             = apEFTSettings.OriginatorsID;
+                this.DestinationDataCentre                     = apEFTSettings.DestinationDataCentre;
+                this.ReturnsInstitutionID                      = apEFTSettings.ReturnsInstitutionID;
+                this.ReturnsBranchRoutingNumber                = apEFTSettings.ReturnsBranchRoutingNumber;
+                this.ReturnsAccountNumber                      = apEFTSettings.ReturnsAccountNumber;
+                this.SettlementInstitutionID                   = apEFTSettings.SettlementInstitutionID;
+                this.SettlementBranchRoutingNumber             = apEFTSettings.SettlementBranchRoutingNumber;
+                this.SettlementAccountNumber                   = apEFTSettings.SettlementAccountNumber;
+                this.SettlementAccountNumber                   = apEFTSettings.SettlementAccountNumber;
+                this.IncludeOptionalHardReturn                 = apEFTSettings.IncludeOptionalHardReturn;
+                this.IncludeItemTrace                          = apEFTSettings.IncludeItemTrace;
+                this.DefaultTransactionType                    = _defaultTransactionType;
+            }
+            finally
+            {
+                _fileOpener.CloseDataFile(_apmFileNum);
+            }
             return true;
         }
 

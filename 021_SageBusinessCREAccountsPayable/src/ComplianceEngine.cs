@@ -354,6 +354,7 @@ namespace Sage.Business.CRE.AccountsPayable
                     }
                     throw;
                 }
+                passed = false;
 
                 if (thisSessionMessages != null)
                 {
@@ -760,6 +761,7 @@ namespace Sage.Business.CRE.AccountsPayable
                     }
                     throw;
                 }
+                passed = false;
 
                 if (thisSessionMessages != null)
                 {
@@ -1108,9 +1110,11 @@ namespace Sage.Business.CRE.AccountsPayable
             }
 
             bool openedMyOwnJCM = (jcm_file_num == 0);
+            bool openedMyOwnAPM = (apm_file_num == 0);
+            try
+            {
             JCMasterRepository jcmRepository = GetJCMRepository(ref jcm_file_num);
 
-            bool openedMyOwnAPM = (apm_file_num == 0);
             short vendorType = GetAPMRepository(ref apm_file_num).GetVendorType(vendor);
 
             bool doJobMasterCompliance = false;
@@ -1152,7 +1156,7 @@ namespace Sage.Business.CRE.AccountsPayable
                         transactionTotal = jctRepository.GetTransactionsTotalForCommitment(commitment);
                     }
 
-                    thresholdCloseHit = ((recentlyPaidAmount / 100.0) + comRec.AmountPaid + transactionTotal >
+                    thresholdCloseHit = ((recentlyPaidAmount / 100.0) + comRec.AmountPaid + transactionTotal >=
                         (1.00 - (jobCompliance.MasterCmplncTolerance / 100.0)) * comRec.RevisedAmount);
                 }
 
@@ -1225,7 +1229,9 @@ namespace Sage.Business.CRE.AccountsPayable
             {
                 _JobCommitmentMasterComplianceCache[key] = passed;
             }
-
+            }
+            finally
+            {
             if (openedMyOwnAPM && apm_file_num != 0)
             {
                 RemoveAPMRepositoryAndCloseFile(apm_file_num);
@@ -1235,6 +1241,7 @@ namespace Sage.Business.CRE.AccountsPayable
             {
                 RemoveJCMRepositoryAndCloseFile(jcm_file_num);
                 jcm_file_num = 0;
+            }
             }
             return passed;
         }

@@ -192,6 +192,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void APaymentThatReachesTheCommitmentNeedsItsMasterApproval()
+        {
+            PutIn("JCM_MASTER_JOB_COMPLIANCE", "JOB", Job, "JURISDICTION", "Not Specified", "REQSBCNTRCTRMSTRAPPRVL", true);
+            PutIn("APM_MASTER_VENDOR", "VENDOR", Vendor, "VTYPE", (short)1);
+            PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", Commitment, "VENDOR", Vendor, "AMOUNTPAID", 7500.0, "REVISEDAMOUNT", 10000.0);
+            Assert.True(new ComplianceEngine().ValidateMasterCompliance(Vendor, Commitment, Job, 249900, "AP", TaskID.APID_PRINT_CHECKS, 0, 0, 0));
+            Assert.False(new ComplianceEngine().ValidateMasterCompliance(Vendor, Commitment, Job, 250000, "AP", TaskID.APID_PRINT_CHECKS, 0, 0, 0));
+        }
+
+        [Fact]
         public void QuickReceiveDialogMarksAnInvoicesWaiverReceived()
         {
             Replace("APM_MASTER_AP_COMPLIANCE_SETTINGS", "GENERATECONDLW", (short)2, "GENERATEUNCONDLW", (short)2);

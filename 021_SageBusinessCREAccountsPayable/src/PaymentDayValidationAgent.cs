@@ -85,8 +85,8 @@ namespace Sage.Business.CRE.AccountsPayable
                 if ((2 == sPaymentType) || (3 == sPaymentType))
                 {
                     // payment day values are 1 through 31
-                    ushort usPaymentDay = Convert.ToUInt16(proposedDay);
-                    if (usPaymentDay > 31)
+                    int iPaymentDay = Convert.ToInt32(proposedDay);
+                    if (iPaymentDay < 0 || iPaymentDay > 31)
                     {
                         RowColumnException rce = null;
                         rce = new RowColumnException(e.Row, "VPMTDAY", PAYMENT_DAYS_VALIDATION_ERROR, DataRowAction.Nothing);

@@ -34,10 +34,10 @@ using Sage.Diagnostics;
 			}
 			for (int i = 0; i < this._attribs.Count; i++) {
 				string aString = this._attribs[i].ToString();
-				// The key may match anywhere within an item, and the first item that contains it
+				// The key must start the item and be followed by '=', and the first such item
 				// wins.
-				int retIndex = aString.IndexOf(xmlAttribKey);
-				if (retIndex != -1) {
+				int retIndex = aString.IndexOf(xmlAttribKey + "=", System.StringComparison.Ordinal);
+				if (retIndex == 0) {
 					// The value starts after the key plus two more characters and drops the item's
 					// last character, counting from the start of the item. For item id="42" and
 					// key id, attrProps is 4 and possAttribLen is 7-4-1 = 2, which gives 42.

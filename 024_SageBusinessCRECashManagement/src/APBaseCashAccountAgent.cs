@@ -154,7 +154,7 @@ namespace Sage.Business.CRE.CashManagement
 		{
 			DataRow oChangedRow = e.Row;
 
-			if (oChangedRow != null)
+			if (oChangedRow != null && e.Action != DataRowAction.Delete && oChangedRow.RowState != DataRowState.Deleted)
 			{
 				if (Convert.ToBoolean(oChangedRow[APBankAccountColumnName])
 					&& oChangedRow[BaseCashAccountColumnName].ToString().Length == 0)

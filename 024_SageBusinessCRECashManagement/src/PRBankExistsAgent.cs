@@ -36,6 +36,7 @@ namespace Sage.Business.CRE.CashManagement
 				foreach (DataRow row in dt.Rows)
 				{
 					if (row != null
+						&& row.RowState != DataRowState.Deleted
 						&&  typeof(System.DBNull) != row["BPRVALD"].GetType()
 						&& (bool)row["BPRVALD"] == true)
 					{

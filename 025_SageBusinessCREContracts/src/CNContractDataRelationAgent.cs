@@ -61,7 +61,7 @@ namespace Sage.Business.CRE.Contracts
         {
             foreach (DataRow row in _dtContractDerived.Rows)
             {
-                if (row["CC"].ToString() == e.Row["CCC"].ToString())
+                if (row["CC"].ToString() == e.Row["CCC", DataRowVersion.Original].ToString())
                 {
                     row.Delete();
                     break;

@@ -46,8 +46,8 @@ namespace Sage.Business.CRE.JobCost
 
         /// <summary>
         /// Created on first access through the JCMRepository property and reused for every later
-        /// query; it is never reset, so a handle passed to SetJCMFileNum after that first access
-        /// does not reach it.
+        /// query; it is reset only when Cleanup closes a file this object opened, so otherwise a
+        /// handle passed to SetJCMFileNum after that first access does not reach it.
         /// </summary>
         private JCMasterRepository _jcmRepository = null;
         /// <summary>
@@ -317,6 +317,7 @@ namespace Sage.Business.CRE.JobCost
                 openerUtil.CloseDataFile(_jcmFileNum);
                 _cleanupJCMFile = false;
                 _jcmFileNum = 0;
+                _jcmRepository = null;
             }
         }
 

@@ -54,6 +54,7 @@ namespace Sage.Business.CRE.JobCost.Common
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			return false;

@@ -72,7 +72,7 @@ namespace Sage.Business.CRE.JobCost
 			row1["SCCACCA"] = "";
 			row1["SCCACCB"] = "";
 			row1["SCCACCC"] = "";
-			row1["SCUDESC"] = "";
+			row1["SCUDESC"] = "Hr";
 			row1.EndEdit();
 			dt.Rows.Add(row1);
 

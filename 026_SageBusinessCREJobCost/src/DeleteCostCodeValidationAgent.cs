@@ -103,7 +103,7 @@ namespace Sage.Business.CRE.JobCost
 
 			foreach (DataRow dr in _dt.Rows)
 			{
-				if (dr != ccrow)
+				if (dr != ccrow && dr.RowState != DataRowState.Deleted)
 				{
 					string sthaseCode = dr["SPHASE"].ToString();
 					if (_CCsToBeDeleted.Contains(sthaseCode))
@@ -113,7 +113,7 @@ namespace Sage.Business.CRE.JobCost
 					}
 					else 
 					{
-						if (dr.RowState != DataRowState.Unchanged)
+						if (dr.RowState != DataRowState.Detached)
 						{
 							string strGrpCC = CostCodeInfo.GetGroupCC(workingSet, sthaseCode, lowestGrpCCSegmentIdx, -1);
 							if (strGrpCC == ccID)

@@ -117,8 +117,10 @@ namespace Sage.Business.CRE.JobCost
         {
             // Dispose(true) releases the COM object; SuppressFinalize stops the finalizer from
             // calling Dispose(false) later.
+            if (_bDisposed) return;
             Dispose(true);
             GC.SuppressFinalize(this);
+            sem.Close();
         }
 
         /// <summary>

@@ -174,6 +174,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AWaiversInvoiceAmountFollowsTheInvoicesChange()
+        {
+            double id = 800000 + new Random().Next(100000);
+            PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", id, "PRIMARYVENDOR", Vendor, "JOB", Job, "COMMITMENT", Commitment,
+                "LIENWAIVERTYPE", (short)1, "LIENWAIVERAMOUNT", 2500.0, "INVOICEAMOUNT", 2500.0);
+            new LienWaiverGenerator().UpdateLienWaiversWithChangedInvAmt(id, 0, 1, 250020);
+
+            JCMasterRepository repository = new JCMasterRepository();
+            repository.OpenSession(Folder, 1);
+            Assert.Equal(2500.20, repository.GetLienWaiver(id).InvoiceAmount, 2);
+            repository.Dispose();
+        }
+
+        [Fact]
         public void ACommitmentWithoutAStartDateIsReportedWhereTheJobWantsCertifiedReports()
         {
             SetUpJob(DayOfWeek.Sunday);

@@ -385,6 +385,8 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 			bool openedJCMRepStandalone = jcm_file_num == 0;
 
 			CRE300.Accounting.JCMasterRepository jcmRepository = GetJCMRepository(ref jcm_file_num);
+			if (_lienWaiverBuckets.Count > 0)
+				GetAPMRepository(ref apm_file_num);
             foreach (CRE300.Accounting.Domain.ILienWaiverCompliance liveLienWaiver in GetLienWaiverRecordsToBeGenerated(apm_file_num, jcmRepository))
             {
                 CRE300.Accounting.Domain.LienWaiverCompliance lienWaiver = (CRE300.Accounting.Domain.LienWaiverCompliance)liveLienWaiver;
@@ -929,6 +931,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 			bool openedJCMRepStandalone = jcm_file_num == 0;
 
 			CRE300.Accounting.JCMasterRepository jcmRepository = GetJCMRepository(ref jcm_file_num);
+			GetAPMRepository(ref apm_file_num);
 			System.Collections.Generic.IEnumerable<CRE300.Accounting.Domain.ILienWaiverCompliance> allRecords = 
 				GetLienWaiverRecordsToBeGenerated(apm_file_num, jcmRepository);
 
@@ -1349,7 +1352,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
             public int GetHashCode(LienWaiverGenerator.LWKey objKey)
             {
-                return objKey.Vendor.GetHashCode() + objKey.Job.GetHashCode() + objKey.Commitment.GetHashCode() + objKey.Invoice.GetHashCode() + (objKey.IsConditional ? 1: 0)
+                return StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Vendor) + StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Job) + StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Commitment ?? "") + StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Invoice) + (objKey.IsConditional ? 1: 0)
 					+ (int)objKey.SecondaryVendor + (int)objKey.OriginalLWID + (objKey.IsReceived ? 1 : 0);
             }
 
@@ -1688,7 +1691,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 			double invoiceAmountInDollars = (double)newInvoiceAmount / 100.0;
 			if (lien != null && !lien.Voided)
 			{
-				if (Math.Abs(lien.InvoiceAmount - invoiceAmountInDollars) > .5)
+				if (Math.Abs(lien.InvoiceAmount - invoiceAmountInDollars) > .005)
 				{
 					lien.InvoiceAmount = invoiceAmountInDollars;
 					jcmRepository.Update(lien);
@@ -1699,7 +1702,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 					secondaryList = jcmRepository.GetSecondaryLienWaivers(lien.LienWaiverId, false);
 				foreach (CRE300.Accounting.Domain.ILienWaiverCompliance secondary in secondaryList)
 				{
-                    if (Math.Abs(secondary.InvoiceAmount - invoiceAmountInDollars) > .5)
+                    if (Math.Abs(secondary.InvoiceAmount - invoiceAmountInDollars) > .005)
                     {
                         secondary.InvoiceAmount = invoiceAmountInDollars;
 						jcmRepository.Update(secondary);

@@ -289,6 +289,11 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
                     LienWaivers.Remove(keyNew);
                 }
                 LienWaivers[keyNew] = LienWaivers[keyOld];
+                foreach (LienWaiverQuickReceive lwqr in LienWaivers[keyNew])
+                {
+                    lwqr.PrimaryVendor = new_vendor;
+                    lwqr.Invoice = new_invoice;
+                }
                 LienWaivers.Remove(keyOld);
             }
 

@@ -416,9 +416,9 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
             // opens the menu.
             if (e.Button == MouseButtons.Right && e.RowIndex == -1)
             {
-                // The menu is added to the form's components container, so each menu created here
-                // is disposed along with the form. A new menu is built on every right-click.
-                ContextMenuStrip menuStrip = new ContextMenuStrip(this.components);
+                // Each menu created here is disposed once it has closed. A new menu is built on
+                // every right-click.
+                ContextMenuStrip menuStrip = new ContextMenuStrip();
 
                 ToolStripMenuItem showCols = new ToolStripMenuItem();
                 showCols.Text = "Show Columns";
@@ -448,6 +448,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
                 }
 
                 menuStrip.Items.Add(showCols);
+                menuStrip.Closed += delegate { menuStrip.BeginInvoke(new MethodInvoker(menuStrip.Dispose)); };
                 // The menu opens at the current screen position of the mouse pointer.
                 menuStrip.Show(Cursor.Position);
             }

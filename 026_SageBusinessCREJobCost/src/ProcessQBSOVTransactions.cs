@@ -72,7 +72,7 @@ namespace Sage.Business.CRE.JobCost
                 tmpTable3 = (DataTable)workingSet.GetValue(BatchTableName);
 			}
 
-			if (tmpTable2 == null)
+			if (tmpTable2 == null || tmpTable2.Rows.Count == 0)
 			{
 				return;
 			}

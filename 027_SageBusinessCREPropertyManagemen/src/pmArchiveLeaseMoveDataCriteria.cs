@@ -947,7 +947,10 @@ namespace Sage.Business.CRE.PropertyManagement.ArchiveLeases
 			get
 			{
 				XmlDocument moveDefinitionDoc = new XmlDocument();
-				moveDefinitionDoc.Load(this.GetType().Assembly.GetManifestResourceStream(this.GetType().Assembly.GetName().Name + ".ArchiveLeases.pmArchiveLeaseMove.xml"));
+				using (System.IO.Stream moveDefinitionStream = this.GetType().Assembly.GetManifestResourceStream(this.GetType().Assembly.GetName().Name + ".ArchiveLeases.pmArchiveLeaseMove.xml"))
+				{
+					moveDefinitionDoc.Load(moveDefinitionStream);
+				}
 				return moveDefinitionDoc;
 			}
 		}

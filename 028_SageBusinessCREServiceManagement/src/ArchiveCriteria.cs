@@ -387,7 +387,10 @@ namespace Sage.Business.CRE.ServiceManagement.Archive
 			get
 			{
 				XmlDocument document = new XmlDocument();
-                document.Load(this.GetType().Assembly.GetManifestResourceStream(this.GetType().Assembly.GetName().Name + ".XML.Move.xml"));
+                using (System.IO.Stream stream = this.GetType().Assembly.GetManifestResourceStream(this.GetType().Assembly.GetName().Name + ".XML.Move.xml"))
+                {
+                    document.Load(stream);
+                }
 				return document;
 			}
 		}

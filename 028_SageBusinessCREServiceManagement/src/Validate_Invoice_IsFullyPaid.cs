@@ -25,6 +25,7 @@ namespace Sage.Business.CRE.ServiceManagement.Archive
             oPerfTimer.Start();
 
             bool bValid = true;
+            bool bError = false;
             DataRow dataRow = (DataRow)workingSet.GetValue("DataRow");
             ArchiveCriteria oMoveData = (ArchiveCriteria)workingSet.GetValue("IMoveData");
             
@@ -56,13 +57,14 @@ namespace Sage.Business.CRE.ServiceManagement.Archive
                 catch (Exception ex)
                 {
                     bValid = false;
+                    bError = true;
                     workingSet.SetValue("ErrorMessage", "an error occurred while retrieving the AR [306].  " + ex.Message);
                 }
             }
 
             workingSet.SetValue("Valid", bValid);
 
-            if (!bValid)
+            if (!bValid && !bError)
             {
                 workingSet.SetValue("ErrorMessage", "the AR [306] is not fully paid");
             }

@@ -17,7 +17,8 @@ namespace Sage.ELNETIA.FieldReportsForms
 
 		public void LaunchFieldReports()
 		{
-	myDRhelper=new FRLauncherHelper();
+	if(myDRhelper==null)
+		myDRhelper=new FRLauncherHelper();
 	myDRhelper._messagebrd=_messageBoard;
  
 			if(t==null)
@@ -28,7 +29,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 
 				t.Start();
 			}
-			else
+			else if((t.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested))!=0)
 			{
 			t.Resume();
 			}
@@ -42,6 +43,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 
 	if(f.CheckFiles())
 				f.ShowDialog();
+	f.Dispose();
 
 
 		

@@ -28,6 +28,7 @@ public Sage.Messaging.IMessageBoard _messagebrd;
 				_messagebrd.PostMessage(new MessageTypeDescriptor("PJFieldReportsIsClosing").Xml,null,null);
 			}
 			successfullyCheckedFiles=false;
+			myDR.Dispose();
 		}
 		if(successfullyCheckedFiles)
 		{

@@ -87,47 +87,47 @@ namespace Sage.ELNETIA.FieldReportsForms
         }
         private void weatherSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 0;
+            TabControl.SelectedTab = weatherPage;
         }
         private void laborSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 1;
+            TabControl.SelectedTab = laborPage;
         }
         private void payrollSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 2;
+            TabControl.SelectedTab = payrollPage;
         }
         private void subcontractorSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 3;
+            TabControl.SelectedTab = subsPage;
         }
         private void equipmentSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 4;
+            TabControl.SelectedTab = equipmentPage;
         }
         private void materialsSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 5;
+            TabControl.SelectedTab = materialsPage;
         }
         private void workActivitiesSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 6;
+            TabControl.SelectedTab = wapPage;
         }
         private void extrasSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 7;
+            TabControl.SelectedTab = ewocoPage;
         }
         private void eventSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 8;
+            TabControl.SelectedTab = eventsPage;
         }
         private void visitorSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 9;
+            TabControl.SelectedTab = visitorsPage;
         }
         private void journalSectionControl_GridValidationBubble(object sender, EventArgs e)
         {
-            TabControl.SelectedIndex = 10;
+            TabControl.SelectedTab = journalPage;
         }
         #endregion
 
@@ -285,6 +285,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 
                     Sage.Diagnostics.EventLogger.LogException(ex);
                     Sage.Diagnostics.ErrorTrace.WriteLine(this, "*********************Error closing the field report: {0}.", ex.Message);
+                    e.Cancel = true;
                 }
                 finally
                 {
@@ -339,6 +340,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 
                 Sage.Diagnostics.EventLogger.LogException(ex);
                 Sage.Diagnostics.ErrorTrace.WriteLine(this, "*********************Error saving the field report: {0}.", ex.Message);
+                return false;
             }
             finally
             {
@@ -428,7 +430,7 @@ namespace Sage.ELNETIA.FieldReportsForms
             catch (FieldReportSaveException fieldReportSaveException)
             {
                 DisplayErrorMessage(fieldReportSaveException.Message, null);
-                throw;
+                Sage.Diagnostics.EventLogger.LogException(fieldReportSaveException);
             }
             catch (DataConflictException)
             {

@@ -1,8 +1,8 @@
 /*
  * Intercepts keyboard messages before they are dispatched, so that Ctrl+Tab reaches the form's tab
  * control from any focused child. Control key-down and key-up set and clear a shared flag. A Tab
- * key-down while that flag is set, aimed at some other window, moves focus to the tab control and
- * replays the key pair there.
+ * key-down while that flag is set and Control is still held (its key-up may have gone to another
+ * window), aimed at some other window, moves focus to the tab control and replays the key pair there.
  */
 using System;
 using System.Linq;
@@ -40,6 +40,7 @@ namespace Sage.ELNETIA.FieldReportsForms
                 }
                 //ctrl-tab kay down
                 if (_bControlPressed
+                    && (Control.ModifierKeys & Keys.Control) == Keys.Control
                     && m.HWnd != hMain
                     && (int)m.WParam == (int)Keys.Tab)
                 {

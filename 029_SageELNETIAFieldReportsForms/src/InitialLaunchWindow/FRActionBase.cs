@@ -36,7 +36,7 @@ namespace Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow
          taskSession.AddValue("PJSettings", dmcTaskSession.GetValue("PJSettings"));
 
          string strNewJCTFileName = (string)dmcTaskSession.GetValue("strNewJCTFileName");
-         if (strNewJCTFileName.Equals("") && newJCTFileName != null)
+         if (string.IsNullOrEmpty(strNewJCTFileName) && newJCTFileName != null)
          {  
            // the management task session does not already contain the new jct filename
            strNewJCTFileName = newJCTFileName;
@@ -45,7 +45,7 @@ namespace Sage.ELNETIA.FieldReportsForms.InitialLaunchWindow
          taskSession.AddValue("strNewJCTFileName", strNewJCTFileName);
 
          string strCurrentJCTFileName = (string)dmcTaskSession.GetValue("strCurrentJCTFileName");
-         if (strCurrentJCTFileName.Equals("") && currentJCTFileName != null)
+         if (string.IsNullOrEmpty(strCurrentJCTFileName) && currentJCTFileName != null)
          {  
             // the management task session does not already contain the current jct filename
             strCurrentJCTFileName = currentJCTFileName; 

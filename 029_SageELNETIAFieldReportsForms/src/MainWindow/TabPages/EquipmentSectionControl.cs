@@ -599,6 +599,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
       }
       catch (Exception)
       {
+        throw;
       }
     }
 

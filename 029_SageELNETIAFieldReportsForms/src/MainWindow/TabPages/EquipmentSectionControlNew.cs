@@ -150,8 +150,10 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 
                 base.Initialize();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Trace.WriteLine(string.Format("Equipment section initialization failed: {0}", ex));
+                throw;
             }
         }
 

@@ -72,8 +72,9 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
             InitializeLists();
             base.Initialize();
          }
-         catch (Exception)
+         catch (Exception ex)
          {
+            System.Windows.Forms.MessageBox.Show(ex.Message, SectionName);
          }
       }
 

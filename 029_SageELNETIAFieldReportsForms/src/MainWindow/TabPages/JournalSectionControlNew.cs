@@ -121,6 +121,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
             }
             catch (Exception)
             {
+                throw;
             }
 		}
 

@@ -85,7 +85,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 

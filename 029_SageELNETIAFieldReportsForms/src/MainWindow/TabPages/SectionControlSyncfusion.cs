@@ -263,6 +263,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 
                     //PEPPER-3624 CellDoubleClick event to implement Cancel Changes
                     //when row contains new record in edit mode and we want to cancel edit...
+                    gdbg.CellDoubleClick -= new GridCellClickEventHandler(gdbg_CellDoubleClick);
                     gdbg.CellDoubleClick += new GridCellClickEventHandler(gdbg_CellDoubleClick);
 
                 }
@@ -356,6 +357,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
                     {
                         gdbg.Properties.BackgroundColor = parentControl.BackColor;
                         //capture Current Cell does not move error
+                        gdbg.CurrentCellActivating -= new GridCurrentCellActivatingEventHandler(g_CurrentCellActivating);
                         gdbg.CurrentCellActivating += new GridCurrentCellActivatingEventHandler(g_CurrentCellActivating);
                         gdbg.CurrentCell.MoveRight(1);
                         gdbg.CurrentCell.MoveLeft(1);

@@ -133,6 +133,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
             }
             catch (Exception)
             {
+                throw;
              
            }
         }

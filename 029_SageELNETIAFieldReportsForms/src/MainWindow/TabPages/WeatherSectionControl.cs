@@ -167,6 +167,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
       }
       catch (Exception)
       {
+        throw;
       }
     }
 

@@ -257,8 +257,9 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
 
                 base.Initialize();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.SectionName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

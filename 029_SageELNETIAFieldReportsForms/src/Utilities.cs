@@ -25,10 +25,12 @@ namespace Sage.ELNETIA.FieldReportsForms
             bool newTabRule = false;
             try
             {
-                newTabRule = (int)Registry
+                using (RegistryKey key = Registry
                     .CurrentUser
-                    .OpenSubKey(@"Software\Solvinor\Project Management")
-                    .GetValue(@"UseNewFieldReportTabs") > 0;
+                    .OpenSubKey(@"Software\Solvinor\Project Management"))
+                {
+                    newTabRule = (int)key.GetValue(@"UseNewFieldReportTabs") > 0;
+                }
             }
             catch { }
 
@@ -43,10 +45,12 @@ namespace Sage.ELNETIA.FieldReportsForms
             bool newTabRule = false;
             try
             {
-                newTabRule = (int)Registry
+                using (RegistryKey key = Registry
                     .CurrentUser
-                    .OpenSubKey(@"Software\Solvinor\Project Management")
-                    .GetValue(@"UseNewFieldReportTabs") == 2;
+                    .OpenSubKey(@"Software\Solvinor\Project Management"))
+                {
+                    newTabRule = (int)key.GetValue(@"UseNewFieldReportTabs") == 2;
+                }
             }
             catch { }
 

@@ -441,6 +441,8 @@ namespace Sage.CRE300.Licensing
 				}
 			}
 
+			ReadPendingActivations();
+
 			if ( PendingActivations == null || PendingActivations.Length <= 0 )
 				bSuccess = true;
 			

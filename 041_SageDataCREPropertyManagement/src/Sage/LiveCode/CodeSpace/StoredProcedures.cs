@@ -18,6 +18,7 @@ namespace Sage.LiveCode.CodeSpace
 			{
 				DataTable sourceTable = dataSet.Tables[0];
 				Hashtable rejectedRows = new Hashtable();
+				ArrayList distinctRows = new ArrayList();
 
 				foreach(DataRow row in sourceTable.Rows)
 				{
@@ -27,12 +28,15 @@ namespace Sage.LiveCode.CodeSpace
 						dataRowSignature += string.Format("{0}{1}",o.ToString(),'\u0001');
 
 					if (!rejectedRows.Contains(dataRowSignature))
+					{
 						rejectedRows.Add(dataRowSignature, row);
+						distinctRows.Add(row);
+					}
 				}
 
 				DataTable newDataTable = new DataTable(sourceTable.TableName);
 				newDataTable = sourceTable.Clone();
-				foreach(DataRow row in rejectedRows.Values)
+				foreach(DataRow row in distinctRows)
 					newDataTable.Rows.Add(row.ItemArray);
 
 				DataSet __tmpDataSet = new DataSet();
@@ -74,12 +78,17 @@ namespace Sage.LiveCode.CodeSpace
 
 			if (dataTable.Rows.Count != 0)
 			{
+				int count = 0;
 				foreach(DataRow dataRow in dataTable.Rows)
 				{
+					if (dataRow[fieldName] == DBNull.Value)
+						continue;
+					count++;
 					double dVal = (double) System.Convert.ChangeType(dataRow[fieldName] ,typeof(double));	
 					sum = sum + dVal;
 				}
-				sum = sum/dataTable.Rows.Count;
+				if (count != 0)
+					sum = sum/count;
 			}
 			UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), sum);
 		}
@@ -110,6 +119,8 @@ namespace Sage.LiveCode.CodeSpace
 			double sum = 0;			
 			foreach(DataRow dataRow in dataTable.Rows)
 			{
+				if (dataRow[fieldName] == DBNull.Value)
+					continue;
 				double dVal = (double) System.Convert.ChangeType(dataRow[fieldName] ,typeof(double));	
 				sum = sum + dVal;
 			}
@@ -149,7 +160,8 @@ namespace Sage.LiveCode.CodeSpace
 
 			ArrayList arrayList = new ArrayList();
 			foreach(DataRow row in dataTable.Rows)
-				arrayList.Add(row[selectField]);
+				if (row[selectField] != DBNull.Value)
+					arrayList.Add(row[selectField]);
 
 			arrayList.Sort();
 
@@ -178,7 +190,8 @@ namespace Sage.LiveCode.CodeSpace
 
 			ArrayList arrayList = new ArrayList();
 			foreach(DataRow row in dataTable.Rows)
-				arrayList.Add(row[selectField]);
+				if (row[selectField] != DBNull.Value)
+					arrayList.Add(row[selectField]);
 
 			arrayList.Sort();
 			if (arrayList.Count != 0)
@@ -202,7 +215,7 @@ namespace Sage.LiveCode.CodeSpace
 			bool ret = false;
 			if (t == typeof(double) || t == typeof(UInt32) || t == typeof(Int32) || 
 				t == typeof(UInt16) || t == typeof(UInt64) || t == typeof(Int16) ||
-				t == typeof(Int64) || t == typeof(float) || t == typeof(byte) || t == typeof(char))
+				t == typeof(Int64) || t == typeof(float) || t == typeof(byte) || t == typeof(decimal))
 				ret = true;
 			return ret;
 		}

@@ -72,7 +72,10 @@ namespace Sage.DataMgmtSqlServer.Api
             }
             catch (Exception)
             {
-               invokeLoginDlg(loginOptions, ref connection);
+               if (m_loginCount < m_maxConnectionAttempts)
+               {
+                  invokeLoginDlg(loginOptions, ref connection);
+               }
             }
 
             //one more attempt

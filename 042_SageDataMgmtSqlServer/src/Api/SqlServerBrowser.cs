@@ -79,6 +79,7 @@ namespace Sage.DataMgmtSqlServer.Api
         public bool Search()
         {
             int index = 0;
+            m_matchedServers.Clear();
             foreach (SqlServerEngineInfo serverEngineInfo in m_totalServers)
             {
                 bool found = searchFilters(serverEngineInfo);

@@ -1157,15 +1157,16 @@ namespace Sage.DataMgmtSqlServer.Api
         {
             bool allDbswerevalid = true;
 
-            // The check uses the login the connection runs as, found among server logins, rather
-            // than a name passed in.
+            // The check uses the login the connection runs as, found among server logins when one
+            // matches, rather than a name passed in.
             Login foundUser = FindServerLogin();
+            string loginName = (null != foundUser) ? foundUser.Name : m_smoServer.ConnectionContext.TrueLogin;
 
             // Only the core databases are checked, and the loop continues after a failure so each
             // one gets its own detail line.
             foreach (string db in DatabaseNameFuncts.GetCoreDatabases())
             {
-                if (!CheckDatabasePermission(db, foundUser.Name, detailsProvider))
+                if (!CheckDatabasePermission(db, loginName, detailsProvider))
                 {
                     allDbswerevalid = false;
                 }

@@ -174,7 +174,7 @@ namespace Sage.DataMgmtSqlServer.Api
                 // clean the version in case it might have a build revision
                 int maj = value.Major;
                 int min = value.Minor;
-                int bld = value.Build;
+                int bld = value.Build < 0 ? 0 : value.Build; // 0 if not defined
 
                 int rev = 0;
 

@@ -46,10 +46,11 @@ namespace Sage.DataMgmtSqlServer.Api
 			try
 			{
 				// read the dataset from internal resource
-				Stream xmlStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(
-					"Sage.DataMgmtSqlServer.Api.SqlServerDefinition.xml");
-
-				m_sqlExpressDefinition.ReadXml(xmlStream);
+				using (Stream xmlStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(
+					"Sage.DataMgmtSqlServer.Api.SqlServerDefinition.xml"))
+				{
+					m_sqlExpressDefinition.ReadXml(xmlStream);
+				}
 			}
 			catch (System.Exception)
 			{

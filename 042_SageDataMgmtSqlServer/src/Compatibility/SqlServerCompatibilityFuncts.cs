@@ -124,7 +124,10 @@ namespace Sage.DataMgmtSqlServer.Compatibility
         public static bool IsSqlServerCompatible(Version version)
         {
             return (version != null)  //check for null version
-               && (version.Major >= MinSupportedSqlServerVersion.Major) && (version.Minor >= MinSupportedSqlServerVersion.Minor) && (version.Build >= MinSupportedSqlServerVersion.Build);
+               && ((version.Major > MinSupportedSqlServerVersion.Major)
+                   || ((version.Major == MinSupportedSqlServerVersion.Major)
+                       && ((version.Minor > MinSupportedSqlServerVersion.Minor)
+                           || ((version.Minor == MinSupportedSqlServerVersion.Minor) && (version.Build >= MinSupportedSqlServerVersion.Build)))));
         }
 
         public static bool CheckCollation(string collationValue)

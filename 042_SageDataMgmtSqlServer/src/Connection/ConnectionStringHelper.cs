@@ -175,7 +175,7 @@ namespace Sage.DataMgmtSqlServer.Connection
             }
 
             return (CreateSmoConnectionString(connection.MachineName, connection.Server,
-                GetDefaultConnectionAppName(), login, password));
+                connection.Port, GetDefaultConnectionAppName(), login, password));
         }   //  End of CreateSmoConnectionString()
 
         public static string CreateSmoConnectionString( string machineName,
@@ -232,8 +232,7 @@ namespace Sage.DataMgmtSqlServer.Connection
                     GetNetworkLibraryId(networkProtocol));
             }
 
-            if ( string.IsNullOrEmpty ( login ) ||
-                 string.IsNullOrEmpty ( password ) )
+            if ( string.IsNullOrEmpty ( login ) )
             {
 
                 connectionString += "Trusted_Connection=true;";
@@ -241,7 +240,7 @@ namespace Sage.DataMgmtSqlServer.Connection
             else
             {
                 connectionString += string.Format("uid='{0}';", login.Replace("'", "''"));
-                connectionString += string.Format("password='{0}';", password.Replace("'", "''"));
+                connectionString += string.Format("password='{0}';", (password ?? "").Replace("'", "''"));
                 connectionString += "Trusted_Connection=false;";
             }
 

@@ -52,7 +52,8 @@ namespace Sage.DataMgmtSqlServer.DataFile
            return m_testResult;
         }
 
-        return MdfAttachPathTestResult.LogicalDisk;
+        m_testResult = MdfAttachPathTestResult.TestSuccessful;
+        return m_testResult;
       }
 
       private static string GetTestResultMessage(MdfAttachPathTestResult testResult, string directoryTested)

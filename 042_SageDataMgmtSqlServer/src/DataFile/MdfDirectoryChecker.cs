@@ -25,7 +25,8 @@ namespace Sage.DataMgmtSqlServer.DataFile
       /// <param name="fullPathToFileOrFolder"></param>
       internal MdfDirectoryChecker(string fullPathToFileOrFolder)
       {
-         bool hasFileExtension = Path.HasExtension(fullPathToFileOrFolder);
+         bool hasFileExtension = Path.HasExtension(fullPathToFileOrFolder) && !Directory.Exists(fullPathToFileOrFolder)
+            && (File.Exists(fullPathToFileOrFolder) || string.Equals(Path.GetExtension(fullPathToFileOrFolder), ".mdf", StringComparison.OrdinalIgnoreCase));
       
          if(hasFileExtension == true)
             m_directory=Path.GetDirectoryName(fullPathToFileOrFolder);

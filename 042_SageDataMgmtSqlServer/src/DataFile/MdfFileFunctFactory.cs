@@ -97,13 +97,17 @@ namespace Sage.DataMgmtSqlServer.DataFile
 
          try
          {
-            var connection = new SqlConnection(m_connectionStr);
-            connection.Open();
+            using (var connection = new SqlConnection(m_connectionStr))
+            {
+               connection.Open();
 
-            var command = new SqlCommand(sqlCmdStr.ToString(), connection);
-            var reader = command.ExecuteReader();
-            fileFunct.ProcessRows(reader);
-            connection.Close();
+               using (var command = new SqlCommand(sqlCmdStr.ToString(), connection))
+               using (var reader = command.ExecuteReader())
+               {
+                  fileFunct.ProcessRows(reader);
+               }
+               connection.Close();
+            }
 
             return true;
          }

@@ -162,6 +162,7 @@ namespace Sage.DataMgmtSqlServer.DataFile
               m_isHeaderValid = false;
               return false;
            }
+           m_isHeaderValid = true;
            if (stringWriter != null)
               stringWriter.WriteLine("The data file has been checked and is OK.");
         }

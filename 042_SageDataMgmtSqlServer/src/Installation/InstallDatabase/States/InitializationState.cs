@@ -67,7 +67,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallDatabase.States
 
          if (loginSolvinorServer() == false)
          {
-            if (findSolvinorServer() == true)
+            if (findSolvinorServer() == false)
             {
                StateConfigObj.Notify.WriteLine(SharedStrings.FoundServerNOK);
                SetExitCodeInfo(DatabaseInstallationStateExitCode.FindDefaultServer, SharedStrings.FoundServerNOK);

@@ -200,6 +200,10 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
             {
                 return false;
             }
+            finally
+            {
+                pingSender.Dispose();
+            }
         }
 
         /// <summary>

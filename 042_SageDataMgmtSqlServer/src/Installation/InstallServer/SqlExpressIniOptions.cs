@@ -251,7 +251,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer
         }
 
 
-        [ParseValue("SAPWD", DefaultValue = "master", IsRequired = true)]
+        [ParseValue("SAPWD", IsRequired = true)]
         public string SysAdminPassword
         {
             get { return m_saPassword; }

@@ -40,7 +40,7 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallServer.States
         public override void ExecuteState()
         {
             StateConfigObj.Notify.WriteLine(ServerInstallationMsg.MaxInstancesCheckStateMsg);
-            if (getInstanceCount() + 1 >= SqlServerDefs.MaxInstances)
+            if (getInstanceCount() + 1 > SqlServerDefs.MaxInstances)
             {
                 StateConfigObj.Notify.WriteLine(ServerInstallationMsg.MaxInstancesNOK);
                 SetExitCodeInfo(ServerInstallationStateExitCode.MaxInstances, String.Format(ServerInstallationMsg.MaxInstances, SqlServerDefs.MaxInstances));

@@ -365,7 +365,7 @@ namespace Sage.DataMgmtSqlServer.SSV
 
             if (!detailedMsg)
             {
-                message = string.Format(SSVStrings.ServicePackCheckFailed, requiredMajorVersion, requiredMajorVersion);
+                message = string.Format(SSVStrings.ServicePackCheckFailed, foundMajorVersion, requiredMajorVersion);
             }
 
             m_detailsProvider.AddDetailsItem(message);

@@ -183,8 +183,8 @@ namespace Sage.DataMgmtSqlServer.Security
         public static string CreateFullTextBrowserGroupName(
             string machineName, string instanceName)
         {
-            return ( CreateSqlServerGroupName ( convertMachineName(machineName),
-                instanceName ) );
+            return String.Format( "SQLServer2005MSFTEUser${0}${1}",
+                convertMachineName(machineName), instanceName );
         }   //  End of CreateFullTextBrowserGroupName() function.
 
         /// <summary>

@@ -189,8 +189,7 @@ namespace Sage.DataMgmtSqlServer.Service
             {
                 try
                 {
-                    Start();
-                    return true;
+                    return Start();
                 }
                 catch (System.Exception)
                 {

@@ -304,7 +304,7 @@ namespace Sage.DataMgmtSqlServer.Service
                 if ( pathMatch.Success )
                 {
                     string filename = pathMatch.Groups[1].Value;
-                    if ( File.Exists ( filename ) )
+                    if ( !IPCompare.IsLocalHostName ( m_machineName ) || File.Exists ( filename ) )
                     {
                         return new SqlService ( windowsService, filename );
                     }

@@ -47,7 +47,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 ExtendActivitySetup activityExtender = extender.ActivitySetupExtenders[activityType];              
                 // false keeps the activity list visible, and null means no launch origin is passed
                 // on to the grant control.
-                return CreateForm(session, activityExtender, extender, false, null).ShowDialog(parent);
+                using (DataSetupForm form = CreateForm(session, activityExtender, extender, false, null))
+                {
+                    return form.ShowDialog(parent);
+                }
             }
             catch (Exception ex)
             {
@@ -123,11 +126,13 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 
                 // true hides the list, so only the details of the preselected row are shown, in
                 // the smaller 400 by 425 layout.
-                DataSetupForm dsf = CreateForm(session, activityExtender, extender, true, launchedFrom);
-                // The window text names the category loaded at the start, using its cached name.
-                dsf.Text = string.Format(CultureInfo.CurrentCulture, Strings.DetailsWindowTitle, ac.CachedActivityCategory.ActivityCategoryName);
-                dsf.SelectRow(foundDataRow);
-                return dsf.ShowDialog(parent);
+                using (DataSetupForm dsf = CreateForm(session, activityExtender, extender, true, launchedFrom))
+                {
+                    // The window text names the category loaded at the start, using its cached name.
+                    dsf.Text = string.Format(CultureInfo.CurrentCulture, Strings.DetailsWindowTitle, ac.CachedActivityCategory.ActivityCategoryName);
+                    dsf.SelectRow(foundDataRow);
+                    return dsf.ShowDialog(parent);
+                }
             }
             catch (Exception ex)
             {

@@ -73,8 +73,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
         {
             try
             {
-                DataSetupForm form = CreateForm(session, roles, extender, false);
-                return form.ShowDialog(parent);
+                using (DataSetupForm form = CreateForm(session, roles, extender, false))
+                {
+                    return form.ShowDialog(parent);
+                }
             }
             catch (Exception e)
             {
@@ -100,9 +102,11 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 RoleServices roleService = new RoleServices();
                 roleService.SessionInfo = session;
                 roleService.GetRoleByName(roleName);
-                DataSetupForm form = CreateForm(session, roleService.CachedRoles, extender, true);
-                form.SelectRow(roleService.CachedRoles.Rows[0]);
-                return form.ShowDialog(parent);
+                using (DataSetupForm form = CreateForm(session, roleService.CachedRoles, extender, true))
+                {
+                    form.SelectRow(roleService.CachedRoles.Rows[0]);
+                    return form.ShowDialog(parent);
+                }
             }
             catch (Exception e)
             {

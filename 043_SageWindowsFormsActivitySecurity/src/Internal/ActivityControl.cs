@@ -95,6 +95,18 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 		public void DisplayAsReadOnly()
 		{
 			_readonly = true;
+			_allActivitiesAreAccessible = false;
+			_accessibleActivities = null;
+			DisableNodeButtons(activityTreeViewAdv.Nodes);
+		}
+
+		private void DisableNodeButtons(TreeNodeAdvCollection nodes)
+		{
+			foreach (TreeNodeAdv node in nodes)
+			{
+				node.EnabledButtons = false;
+				DisableNodeButtons(node.Nodes);
+			}
 		}
 
 		private void InitializeTreeView()

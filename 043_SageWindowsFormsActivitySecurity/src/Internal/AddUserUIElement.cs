@@ -187,6 +187,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 				{
 					e.Cancel = true;
 				}
+
+				userQuickAdd.Dispose();
 			}
 			else
 			{

@@ -37,6 +37,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 
         private void PasswordSettingsForm_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             DisplayHelp();
         }
 

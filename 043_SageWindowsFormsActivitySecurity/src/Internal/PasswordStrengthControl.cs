@@ -165,11 +165,13 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
         /// </summary>
         private void customPasswordSettingsButton_Click(object sender, EventArgs e)
         {
-            PasswordSettingsForm form = new PasswordSettingsForm();
-            form.Initialize(_passwordPolicy);
-            if (form.ShowDialog(this) == DialogResult.OK)
+            using (PasswordSettingsForm form = new PasswordSettingsForm())
             {
-                descriptionLabel.Text = GetCustomDescription(_passwordPolicy);
+                form.Initialize(_passwordPolicy);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    descriptionLabel.Text = GetCustomDescription(_passwordPolicy);
+                }
             }
         }
 

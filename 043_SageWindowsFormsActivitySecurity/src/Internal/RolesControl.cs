@@ -871,10 +871,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 
                 // Select the first node in the list if we haven't selected one.  Probably caused because we've changed the
                 // filter type and had to re-initialize the filter.
-                if (this.rolesTreeViewAdv.SelectedNode == null && this.rolesTreeViewAdv.Nodes.Count > 1)
+                if (this.rolesTreeViewAdv.SelectedNode == null && this.rolesTreeViewAdv.Nodes.Count > 0)
                 {
-                    // Selects the first node only when more than one node remains, so a single
-                    // remaining role is not selected automatically.
+                    // Selects the first node whenever at least one node remains.
                     this.rolesTreeViewAdv.SelectedNode = (TreeNodeAdv)this.rolesTreeViewAdv.Nodes[0];
                 }
             }

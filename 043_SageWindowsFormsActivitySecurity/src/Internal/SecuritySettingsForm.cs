@@ -134,9 +134,10 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
         /// <param name="e">CancelEventArgs</param>
         private void SecuritySettingsForm_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            // e.Cancel is left false, so Windows Forms still goes on into its context-help mode
+            // e.Cancel is set to true, so Windows Forms does not go on into its context-help mode
             // after the page opens.
             this.DisplayHelp();
+            e.Cancel = true;
         }
 
         /// <summary>

@@ -329,7 +329,17 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
                     secureString.AppendChar(chr);
                 }
 
-                if (!_passwordPolicy.ValidPasswordComplexity(secureString))
+                bool validComplexity;
+                try
+                {
+                    validComplexity = _passwordPolicy.ValidPasswordComplexity(secureString);
+                }
+                finally
+                {
+                    secureString.Dispose();
+                }
+
+                if (!validComplexity)
                 {
                     var passwordBusinessException = new RowColumnException(null, "Password", Strings.PasswordErrorPasswordComplexity_Instructions, DataRowAction.Nothing, RowColumnException.MessageType.Fatal);
                     _workingSet.MessageBoard().SendMessage(new MessageTypeDescriptor("Validator").Xml, passwordBusinessException);

@@ -56,6 +56,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 
             // Add a right parenthesis after string
             e.Graphics.DrawString(Strings.Right_Parenthesis, node.Font, brush, x, y);
+            brush.Dispose();
         }
 
         /// <summary>
@@ -79,6 +80,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
             // The LinkLabel is created only to read the platform's link colour for the brush.
             System.Windows.Forms.LinkLabel linkLabel = new System.Windows.Forms.LinkLabel();
             Brush blueBrush = new SolidBrush(linkLabel.LinkColor);
+            linkLabel.Dispose();
 
             // The underlined copy of the node font is used for the link text and for measuring it,
             // so the recorded zone matches the drawn width.
@@ -113,6 +115,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 
             // Add a right parenthesis after string
             e.Graphics.DrawString(Strings.Right_Parenthesis, node.Font, blackBrush, x, y);
+            blackBrush.Dispose();
+            blueBrush.Dispose();
+            fnt.Dispose();
         }
         #endregion
     }

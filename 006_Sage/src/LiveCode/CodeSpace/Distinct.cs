@@ -17,6 +17,7 @@ namespace Sage.LiveCode.CodeSpace{
                 {
                     DataTable sourceTable = dataSet.Tables[0];
                     Hashtable table = new Hashtable();
+                    ArrayList order = new ArrayList();
                     foreach(DataRow row in sourceTable.Rows)
                     {
                         object[] props = row.ItemArray;
@@ -28,12 +29,13 @@ namespace Sage.LiveCode.CodeSpace{
                         if(!table.Contains(propList))
                         {
                             table.Add(propList, row);
+                            order.Add(row);
                         }
                     }
 
                     DataTable dataTable = new DataTable(sourceTable.TableName);
                     dataTable = sourceTable.Clone();
-                    foreach(DataRow row in table.Values)
+                    foreach(DataRow row in order)
                     {
                         dataTable.Rows.Add(row.ItemArray);
                     }

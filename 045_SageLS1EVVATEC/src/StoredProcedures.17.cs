@@ -293,6 +293,7 @@ namespace Sage.LiveCode.CodeSpace
 			{
 				DataTable dataTable = dataSet.Tables[0];
 				Hashtable hashtable = new Hashtable();
+				ArrayList order = new ArrayList();
 				foreach (DataRow row in dataTable.Rows)
 				{
 					object[] items = row.ItemArray;
@@ -300,13 +301,16 @@ namespace Sage.LiveCode.CodeSpace
 					foreach (object item in items)
 						key += string.Format("{0}\x0001", item.ToString());
 					if (!hashtable.Contains(key))
+					{
 						hashtable.Add(key, row);
+						order.Add(row);
+					}
 				}
 
 				{
 					DataTable distinctDataTable = new DataTable (dataTable.TableName);
 					distinctDataTable = dataTable.Clone();
-				foreach (DataRow row in hashtable.Values)
+				foreach (DataRow row in order)
 					distinctDataTable.Rows.Add(row.ItemArray);
 
 				//Create a Dataset to hold the filtered DataTable

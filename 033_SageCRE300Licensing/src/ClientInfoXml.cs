@@ -382,6 +382,8 @@ namespace Sage.CRE300.Licensing
                 }
              }
 
+            ReadPendingActivations();
+
             if (null == PendingActivations || PendingActivations.Length == 0)
             {
                 bReturn = true;

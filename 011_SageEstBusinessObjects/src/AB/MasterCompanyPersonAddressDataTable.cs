@@ -355,15 +355,14 @@ namespace Sage.EstBusinessObjects.AB
             this.Columns.Add(this.m_Adstmp);
             this.m_Adstmp.AllowDBNull = true;
             this.m_Adstmp.Unique = false;
-            // A row created through NewRow gets this fixed timestamp, parsed from the string into
-            // DateTime, unless a caller sets the value or sets it to null. ATSTMP below works the
-            // same way.
-            this.m_Adstmp.DefaultValue = "12/29/2008 3:39:56 PM";
+            // A row created through NewRow gets this fixed timestamp unless a caller sets the value
+            // or sets it to null. ATSTMP below works the same way.
+            this.m_Adstmp.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 39, 56);
             
             this.Columns.Add(this.m_Atstmp);
             this.m_Atstmp.AllowDBNull = true;
             this.m_Atstmp.Unique = false;
-            this.m_Atstmp.DefaultValue = "12/29/2008 3:39:56 PM";
+            this.m_Atstmp.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 39, 56);
         }
         
         /// <summary>

@@ -474,14 +474,11 @@ namespace Sage.EstBusinessObjects.AB {
             this.Columns.Add(this.m_Ctdstmp);
             this.m_Ctdstmp.AllowDBNull = true;
             this.m_Ctdstmp.Unique = false;
-            // This default is a string and is converted to DateTime using the current culture when
-            // the column adopts it. A culture that does not parse month/day order could reject it
-            // or give a different date.
-            this.m_Ctdstmp.DefaultValue = "12/29/2008 3:39:56 PM";
+            this.m_Ctdstmp.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 39, 56);
             this.Columns.Add(this.m_Cttstmp);
             this.m_Cttstmp.AllowDBNull = true;
             this.m_Cttstmp.Unique = false;
-            this.m_Cttstmp.DefaultValue = "12/29/2008 3:39:56 PM";
+            this.m_Cttstmp.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 39, 56);
         }
         
         /// <summary>

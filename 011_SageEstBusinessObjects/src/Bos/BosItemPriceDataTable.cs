@@ -344,11 +344,11 @@ namespace Sage.EstBusinessObjects.Bos {
             this.Columns.Add(this.m_Sicdate);
             this.m_Sicdate.AllowDBNull = true;
             this.m_Sicdate.Unique = false;
-            this.m_Sicdate.DefaultValue = "12/29/2008 3:41:25 PM";
+            this.m_Sicdate.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 41, 25);
             this.Columns.Add(this.m_Siedate);
             this.m_Siedate.AllowDBNull = true;
             this.m_Siedate.Unique = false;
-            this.m_Siedate.DefaultValue = "12/29/2008 3:41:25 PM";
+            this.m_Siedate.DefaultValue = new global::System.DateTime(2008, 12, 29, 15, 41, 25);
         }
 
         /// <summary>

@@ -265,11 +265,11 @@ namespace Sage.EstBusinessObjects.Bow {
             base.Columns.Add(this.m_Qdatetx);
             this.m_Qdatetx.AllowDBNull = true;
             this.m_Qdatetx.Unique = false;
-            this.m_Qdatetx.DefaultValue = "12/29/2008 3:59:07 PM";
+            this.m_Qdatetx.DefaultValue = new System.DateTime(2008, 12, 29, 15, 59, 7);
             base.Columns.Add(this.m_Qdaterx);
             this.m_Qdaterx.AllowDBNull = true;
             this.m_Qdaterx.Unique = false;
-            this.m_Qdaterx.DefaultValue = "12/29/2008 3:59:07 PM";
+            this.m_Qdaterx.DefaultValue = new System.DateTime(2008, 12, 29, 15, 59, 7);
             base.Columns.Add(this.m_Qponum);
             this.m_Qponum.AllowDBNull = true;
             this.m_Qponum.Unique = false;

@@ -80,11 +80,11 @@ namespace Sage.EstBusinessObjects.Pee {
             this.Columns.Add(this.m_Adate);
             this.m_Adate.AllowDBNull = true;
             this.m_Adate.Unique = false;
-            this.m_Adate.DefaultValue = "12/30/2008 1:42:44 AM";
+            this.m_Adate.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this.m_Atime);
             this.m_Atime.AllowDBNull = true;
             this.m_Atime.Unique = false;
-            this.m_Atime.DefaultValue = "12/30/2008 1:42:44 AM";
+            this.m_Atime.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this.m_Labmhrs);
             this.m_Labmhrs.AllowDBNull = true;
             this.m_Labmhrs.Unique = false;

@@ -229,11 +229,11 @@ namespace Sage.EstBusinessObjects.Pee {
             this.Columns.Add(this._Aadate);
             this._Aadate.AllowDBNull = true;
             this._Aadate.Unique = false;
-            this._Aadate.DefaultValue = "12/30/2008 1:42:44 AM";
+            this._Aadate.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this._Aatime);
             this._Aatime.AllowDBNull = true;
             this._Aatime.Unique = false;
-            this._Aatime.DefaultValue = "12/30/2008 1:42:44 AM";
+            this._Aatime.DefaultValue = new System.DateTime(2008, 12, 30, 1, 42, 44);
             this.Columns.Add(this._Xmlid29);
             this._Xmlid29.AllowDBNull = true;
             this._Xmlid29.Unique = false;

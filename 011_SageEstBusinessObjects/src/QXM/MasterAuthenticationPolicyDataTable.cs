@@ -400,14 +400,11 @@ namespace Sage.EstBusinessObjects.QXM {
             this.Columns.Add(this.m_Plcydst);
             this.m_Plcydst.AllowDBNull = true;
             this.m_Plcydst.Unique = false;
-            // The default is given as a string and converted to DateTime when it is assigned. That
-            // parse follows the current culture, so the resulting date depends on the thread's
-            // culture settings.
-            this.m_Plcydst.DefaultValue = "12/29/2008 6:37:08 PM";
+            this.m_Plcydst.DefaultValue = new global::System.DateTime(2008, 12, 29, 18, 37, 8);
             this.Columns.Add(this.m_Plcytst);
             this.m_Plcytst.AllowDBNull = true;
             this.m_Plcytst.Unique = false;
-            this.m_Plcytst.DefaultValue = "12/29/2008 6:37:08 PM";
+            this.m_Plcytst.DefaultValue = new global::System.DateTime(2008, 12, 29, 18, 37, 8);
         }
         
         /// <summary>

@@ -139,11 +139,11 @@ namespace Sage.EstBusinessObjects.QXM {
             base.Columns.Add(this.m_Srsudst);
             this.m_Srsudst.AllowDBNull = true;
             this.m_Srsudst.Unique = false;
-            this.m_Srsudst.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.m_Srsudst.DefaultValue = new global::System.DateTime(2008, 12, 29, 18, 37, 9);
             base.Columns.Add(this.m_Srsutst);
             this.m_Srsutst.AllowDBNull = true;
             this.m_Srsutst.Unique = false;
-            this.m_Srsutst.DefaultValue = "12/29/2008 6:37:09 PM";
+            this.m_Srsutst.DefaultValue = new global::System.DateTime(2008, 12, 29, 18, 37, 9);
         }
         
         internal void InitVars() {

@@ -49,7 +49,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 // list-and-details form.
                 DataSetupForm setupForm = CreateForm(session, extender, false, null);
                 Cursor.Current = Cursors.Default;
-                return setupForm.ShowDialog(parent);
+                using (setupForm)
+                {
+                    return setupForm.ShowDialog(parent);
+                }
             }
             catch (Exception error)
             {
@@ -82,7 +85,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 setupForm.AddNewRow();		// Add empty row
                 setupForm.Text = Strings.NewRoleWindowTitle;
                 setupForm.HelpButton = true;
-                return setupForm.ShowDialog(parent);
+                using (setupForm)
+                {
+                    return setupForm.ShowDialog(parent);
+                }
             }
             catch (Exception error)
             {
@@ -132,7 +138,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 setupForm.Text = string.Format(CultureInfo.CurrentCulture, Strings.DetailsWindowTitle, detailRole.RoleName);
                 setupForm.SelectRow(dataRow);
                 setupForm.HelpButton = false;
-                return setupForm.ShowDialog(parent);
+                using (setupForm)
+                {
+                    return setupForm.ShowDialog(parent);
+                }
             }
             catch (Exception error)
             {

@@ -603,6 +603,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         /// </summary>
         private void OnHelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             this.helpProvider.ShowFormHelp();
         }
 

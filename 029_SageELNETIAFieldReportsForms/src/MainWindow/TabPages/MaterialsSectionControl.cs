@@ -149,6 +149,7 @@ namespace Sage.ELNETIA.FieldReportsForms.MainWindow.TabPages
       }
       catch (Exception)
       {
+        throw;
       }
     }
 

@@ -174,6 +174,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AWaiversInvoiceAmountFollowsTheInvoicesChange()
+        {
+            double id = 800000 + new Random().Next(100000);
+            PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", id, "PRIMARYVENDOR", Vendor, "JOB", Job, "COMMITMENT", Commitment,
+                "LIENWAIVERTYPE", (short)1, "LIENWAIVERAMOUNT", 2500.0, "INVOICEAMOUNT", 2500.0);
+            new LienWaiverGenerator().UpdateLienWaiversWithChangedInvAmt(id, 0, 1, 250020);
+
+            JCMasterRepository repository = new JCMasterRepository();
+            repository.OpenSession(Folder, 1);
+            Assert.Equal(2500.20, repository.GetLienWaiver(id).InvoiceAmount, 2);
+            repository.Dispose();
+        }
+
+        [Fact]
         public void ACommitmentWithoutAStartDateIsReportedWhereTheJobWantsCertifiedReports()
         {
             SetUpJob(DayOfWeek.Sunday);
@@ -189,6 +203,16 @@ namespace Enterprise.Tests
             messages.GetComplianceMessage(0, out type, out text);
             Assert.Equal(ComplianceMessageType.MissingStartDate, type);
             Assert.Contains("commitment " + Commitment + " on job " + Job, text);
+        }
+
+        [Fact]
+        public void APaymentThatReachesTheCommitmentNeedsItsMasterApproval()
+        {
+            PutIn("JCM_MASTER_JOB_COMPLIANCE", "JOB", Job, "JURISDICTION", "Not Specified", "REQSBCNTRCTRMSTRAPPRVL", true);
+            PutIn("APM_MASTER_VENDOR", "VENDOR", Vendor, "VTYPE", (short)1);
+            PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", Commitment, "VENDOR", Vendor, "AMOUNTPAID", 7500.0, "REVISEDAMOUNT", 10000.0);
+            Assert.True(new ComplianceEngine().ValidateMasterCompliance(Vendor, Commitment, Job, 249900, "AP", TaskID.APID_PRINT_CHECKS, 0, 0, 0));
+            Assert.False(new ComplianceEngine().ValidateMasterCompliance(Vendor, Commitment, Job, 250000, "AP", TaskID.APID_PRINT_CHECKS, 0, 0, 0));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Sage.EstBusinessObjects;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
@@ -92,6 +94,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnEstimateIsMadeWhereDatesReadDayFirst()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                string folder = MakeEstimate("pw");
+                using (EstimatingDbAccessor accessor = new EstimatingDbAccessor())
+                {
+                    Assert.True(accessor.Open(folder, true, "pw"));
+                    PesGeneralDataTable general = accessor.PesDbAccessor.BuildPesGeneralDataTable(true);
+                    Assert.Equal(new DateTime(2008, 12, 29), general[0].Gldrfdt);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void OpenAndWriteRulesOfTheAccessor()
         {
             string folder = MakeEstimate(null);
@@ -138,6 +161,7 @@ namespace Enterprise.Tests
 
             GroupPhaseFinder finder = new GroupPhaseFinder(new[] { "02000000", "01000000" }, false, 0);
             Assert.Equal("01000000".PadLeft(20), finder.Find("01500000"));
+            Assert.Equal("02000000".PadLeft(20), finder.Find("02000000"));
             Assert.Equal("56100000".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("06100000", 0, false, 0));
             Assert.Equal("67000003".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("20100000", 3, false, 0));
         }

@@ -182,7 +182,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 					return;
 				}
 
-				if (DateTime.Now.Ticks - _ticksAtLastRefresh >= _refreshIntervalInTicks)
+				if ((_refreshTimer != null && sender == _refreshTimer) || DateTime.Now.Ticks - _ticksAtLastRefresh >= _refreshIntervalInTicks)
 				{
 					VerboseTrace.WriteLine(this, "ready for refresh:  ticks={0}, _ticksAtLastRefresh={1}", DateTime.Now.Ticks, _ticksAtLastRefresh);
 					RefreshBrowserData();
@@ -194,7 +194,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 					{
 						_refreshTimer = new Timer();
 						_refreshTimer.Tick += new EventHandler(UpdateActivityData);
-						_refreshTimer.Interval = (int)((_refreshIntervalInTicks - (DateTime.Now.Ticks - _ticksAtLastRefresh)) / TimeSpan.TicksPerMillisecond);
+						_refreshTimer.Interval = Math.Max(1, (int)((_refreshIntervalInTicks - (DateTime.Now.Ticks - _ticksAtLastRefresh)) / TimeSpan.TicksPerMillisecond));
 						_refreshTimer.Start();
 						VerboseTrace.WriteLine(this, "creating timer;  will fire in {0} seconds", _refreshTimer.Interval/1000);
 					}
@@ -218,6 +218,13 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 				if(components != null)
 				{
 					components.Dispose();
+				}
+
+				if (_refreshTimer != null)
+				{
+					_refreshTimer.Stop();
+					_refreshTimer.Dispose();
+					_refreshTimer = null;
 				}
 
 				if (disposing && _userActivityEventManager != null)

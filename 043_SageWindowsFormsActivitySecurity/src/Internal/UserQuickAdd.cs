@@ -230,6 +230,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
                 // Whether the selected row is found or not, no DialogResult reset happens in this
                 // branch, so the dialog closes with OK.
                 DataRowView dataRowView = existingUsersComboBox.SelectedItem as DataRowView;
+                if (dataRowView == null)
+                    return;
                 UserClass usr = new UserClass();
                 usr.LoadValues(dataRowView.Row);
                 // Finds the list entry by exact user name; if none matches, no role is added and

@@ -425,28 +425,29 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 		/// </summary>
 		private void setPasswordButton_Click(object sender, EventArgs e)
 		{
-			var diag = new SetPasswordForm();
-
-			// Get the password policy settings
-			var attributes = new PasswordAuthenticationPolicyAttributes();
-			attributes.Load(_session);
-			diag.Initialize(attributes);
-			if (DialogResult.OK == diag.ShowDialog(this))
+			using (var diag = new SetPasswordForm())
 			{
-				// When the account can change its password and the password expires, the user is
-				// also forced to change it at next logon; ticking the bound check box keeps the
-				// display in step with the cached flag.
-				_userServices.CachedUserClass.UnhashedSecurePassword = diag.Password;
-
-				// Force the user to change the password if requirement is not already met, 
-				// and the account qualifies for a change.
-				if (!_userServices.CachedUserClass.PasswordNeverExpires && !_userServices.CachedUserClass.DisablePasswordChange)
+				// Get the password policy settings
+				var attributes = new PasswordAuthenticationPolicyAttributes();
+				attributes.Load(_session);
+				diag.Initialize(attributes);
+				if (DialogResult.OK == diag.ShowDialog(this))
 				{
-					_userServices.CachedUserClass.ForcePasswordUpdateAtNextLogin = true;
-					changePasswordAtLogonCheckBox.Checked = true;
-				}
+					// When the account can change its password and the password expires, the user is
+					// also forced to change it at next logon; ticking the bound check box keeps the
+					// display in step with the cached flag.
+					_userServices.CachedUserClass.UnhashedSecurePassword = diag.Password;
 
-				FireDataChanged();
+					// Force the user to change the password if requirement is not already met, 
+					// and the account qualifies for a change.
+					if (!_userServices.CachedUserClass.PasswordNeverExpires && !_userServices.CachedUserClass.DisablePasswordChange)
+					{
+						_userServices.CachedUserClass.ForcePasswordUpdateAtNextLogin = true;
+						changePasswordAtLogonCheckBox.Checked = true;
+					}
+
+					FireDataChanged();
+				}
 			}
 		}
 
@@ -952,6 +953,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 			//Invalid or deleted rows are not an exception
 			if (string.IsNullOrEmpty(name))
 			{
+				// A user just added is not stored yet and stays cached; another user cached is dropped.
+				if (_userServices.CachedUserClass == null || _userServices.CachedUserClass.UserId != userID)
+					_userServices.NewUser();
 				DisplayNewUser();
 				return;
 			}

@@ -164,6 +164,8 @@ namespace Sage.Windows.Forms.ActivitySecurity
 		/// </summary>
 		void binding_Format(object sender, ConvertEventArgs e)
 		{
+			if (e.Value == null)
+				return;
 			e.Value = _formatter.FormatString(e.Value.ToString());
 		}
 

@@ -86,8 +86,11 @@ namespace Sage.Windows.Forms.ActivitySecurity
                 RegistryKey zoneMapKey;
                 zoneMapKey = Registry.CurrentUser.CreateSubKey(
                     @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\ZoneMap\EscDomains");
-                zoneMapKey = zoneMapKey.CreateSubKey("security_Desktop.exe");
-                zoneMapKey.SetValue("about", 2);
+                using (RegistryKey escDomainsKey = zoneMapKey)
+                using (RegistryKey entryKey = escDomainsKey.CreateSubKey("security_Desktop.exe"))
+                {
+                    entryKey.SetValue("about", 2);
+                }
             }
             catch (ArgumentNullException) { }
             catch (SecurityException) { }
@@ -147,6 +150,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
             {
                 _userActivityDMC = new UserActivityDMC();
                 _userActivityDMC.Formatter = this.Formatter;
+                _userActivityDMC.AdminRole = this.AdminRole;
                 _userActivityDMC.Initialize();
                 _userActivityDMC.Dock = DockStyle.Fill;
                 this.userTabPage.Controls.Add(_userActivityDMC);
@@ -389,19 +393,21 @@ namespace Sage.Windows.Forms.ActivitySecurity
 			Cursor.Current = Cursors.WaitCursor;
             try
             {
-                SecuritySettingsForm form = new SecuritySettingsForm();
-                foreach (KeyValuePair<string, ControlFactory> kvp
-                                                in _extender.SecuritySettingsExtender.AdditionalSecuritySettings)
+                using (SecuritySettingsForm form = new SecuritySettingsForm())
                 {
-                    form.AddControl(kvp.Value);
-                }   //end foreach
-                form.Initialize(RetrieveSession(), _extender);
-                if (form.ShowDialog(_owner) == DialogResult.OK)
-                {
-                    // in case they changed the login security settings to turn it off
-                    // or to no longer expire we need to redisplay the secured functionality
-                    InitializeSecurityAdmin();
-                }   //end if
+                    foreach (KeyValuePair<string, ControlFactory> kvp
+                                                    in _extender.SecuritySettingsExtender.AdditionalSecuritySettings)
+                    {
+                        form.AddControl(kvp.Value);
+                    }   //end foreach
+                    form.Initialize(RetrieveSession(), _extender);
+                    if (form.ShowDialog(_owner) == DialogResult.OK)
+                    {
+                        // in case they changed the login security settings to turn it off
+                        // or to no longer expire we need to redisplay the secured functionality
+                        InitializeSecurityAdmin();
+                    }   //end if
+                }   //end using
 				GiveDMCFocus();
             }
             catch (Exception ex)
@@ -467,8 +473,10 @@ namespace Sage.Windows.Forms.ActivitySecurity
         void LogTypeSetupLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            LogTypeSetupForm form = new LogTypeSetupForm();
-            form.ShowDialog(_owner);
+            using (LogTypeSetupForm form = new LogTypeSetupForm())
+            {
+                form.ShowDialog(_owner);
+            }
             GiveDMCFocus();
             Cursor.Current = Cursors.Default;
         }   //end method LogTypeSetupLinkLabel_LinkClicked
@@ -527,11 +535,11 @@ namespace Sage.Windows.Forms.ActivitySecurity
 			}	//end if
 			else
 			{
-				HideSecuredFunctionality();
 				this.userPanel.Visible = true;
 				this.rolesPanel.Visible = true;
 				this.permissionsPanel.Visible = true;
 				this.splitContainer.Panel2Collapsed = false;
+				HideSecuredFunctionality();
 			}	//end else
 
 			Cursor.Current = Cursors.Default;

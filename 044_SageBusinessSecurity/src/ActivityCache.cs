@@ -73,14 +73,15 @@ namespace Sage.Business.Security
 				foreach (DataRow dr in dtAllActivityCategoryAssociations.Rows)
 				{
 
-					// Parent column holds the category id and child column the activity id.
+					// Parent column holds the activity id and child column the category id, so sCat
+					// holds the activity id and sAct the category id.
 					string sCat = dr[acrc.ParentColumnName()].ToString();
 					string sAct = dr[acrc.ChildColumnName()].ToString();
 
 					// Rows missing either end are skipped, so no list ever holds an empty id.
 					if (!string.IsNullOrEmpty(sAct) && !string.IsNullOrEmpty(sCat))
 					{
-						// Keyed by activity id, each list holds category ids, and the other table
+						// Keyed by category id, each list holds activity ids, and the other table
 						// is the reverse. Duplicate association rows add duplicate list entries.
 						if (!htActivitiesByCategories.Contains(sAct))
 							htActivitiesByCategories[sAct] = new ArrayList();
@@ -199,7 +200,7 @@ namespace Sage.Business.Security
 				{
 					htActivityIdsByName[ac.ActivityName] = ac.ActivityId;
 				}
-				if (htActivityNamesByAlternateName != null)
+				if (htActivityNamesByAlternateName != null && !string.IsNullOrEmpty(ac.AlternateActivityId))
 				{
 					htActivityNamesByAlternateName[ac.AlternateActivityId] = ac.ActivityName;
 				}

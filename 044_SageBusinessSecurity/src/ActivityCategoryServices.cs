@@ -294,7 +294,7 @@ namespace Sage.Business.Security
 				return true;
 			// A row whose state is Modified means a field of the category itself changed since the
 			// last load.
-			if ((CachedActivityCategories.Rows.Count == 1) && 
+			if ((null != CachedActivityCategories) && (CachedActivityCategories.Rows.Count == 1) && 
 				(CachedActivityCategories.Rows[0].RowState == DataRowState.Modified))
 				return true;
 
@@ -368,6 +368,7 @@ namespace Sage.Business.Security
 			}
 
 			// Save the edits
+			bool bCommitted = false;
 			EntityService.BeginTransaction();
 			
 			try
@@ -388,6 +389,7 @@ namespace Sage.Business.Security
 					// links succeed or fail together. The disabled-state update and the
 					// notification below run outside this transaction.
 					EntityService.CommitTransaction();
+					bCommitted = true;
 
 					GetAssociatedRelations(CachedActivityCategory.ActivityCategoryId);
 
@@ -406,12 +408,18 @@ namespace Sage.Business.Security
 
 					CachedActivityCategory.SendUpdaterNotification(nEventState, acOldObject);
 				}
+				else
+				{
+					EntityService.CommitTransaction();
+					bCommitted = true;
+				}
 			}
 			catch
 			{
 				LogWrapper.LogError(string.Format
 					(Sage.Business.Security.Properties.Resources.EntitySaveFailureError, "Activity category"));
-				EntityService.RollbackTransaction();
+				if (!bCommitted)
+					EntityService.RollbackTransaction();
 				throw;
 			}
 			// Left and right numbers are recomputed only after a successful save and outside the

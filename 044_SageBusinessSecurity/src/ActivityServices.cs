@@ -608,7 +608,7 @@ namespace Sage.Business.Security
         /// </summary>
         public void DeleteActivity()
         {
-            if (CachedActivities != null && CachedActivities.Rows.Count == 1)
+            if (CachedActivities != null && CachedActivities.Rows.Count == 1 && SecurityServices.AccessAllowed(UpdateActivityName))
             {
                 EntityService.BeginTransaction();
 

@@ -96,11 +96,11 @@ namespace Sage.Business.Security
       for (int iIndex = 0; iIndex < dtCategoryRoles.Rows.Count; iIndex++)
       {
         DataRow drCategoryRole = dtCategoryRoles.Rows[iIndex];
-        string sRowCategoryId = drCategoryRole[this.ParentColumnName()].ToString();
 
         //get the row state
         if (drCategoryRole.RowState != DataRowState.Deleted)
         {
+          string sRowCategoryId = drCategoryRole[this.ParentColumnName()].ToString();
           if (string.IsNullOrEmpty(sCategoryId) || (sCategoryId == sRowCategoryId))
           {
             lAffectedRoles.Add(drCategoryRole[this.ChildColumnName()].ToString());
@@ -347,8 +347,8 @@ namespace Sage.Business.Security
         }
         else
         {
-          // The existence check here goes through a round trip rather than dtAssociations.
-          if (!this.AssociationExists(sChildCategoryId, sRoleId))
+          // The existence check here reads dtAssociations.
+          if (!this.AssociationExists(sChildCategoryId, sRoleId, dtAssociations))
           {
             //associate the child with the sruc
             AddAssociation(sChildCategoryId, sRoleId, dtAssociations, true, false);
@@ -382,8 +382,8 @@ namespace Sage.Business.Security
         }
         else
         {
-          // The existence check here goes through a round trip rather than dtAssociations.
-          if (this.AssociationExists(sChildCategoryId, sRoleId))
+          // The existence check here reads dtAssociations.
+          if (this.AssociationExists(sChildCategoryId, sRoleId, dtAssociations))
           {
             //disassociate the child from the sruc
             RemoveAssociation(sChildCategoryId, sRoleId, dtAssociations, true, false);

@@ -107,16 +107,15 @@ namespace Sage.Business.Security
 						DataRow[] roleact = null;
 						if (drowa2 != null)
 						{
-							// The search stops at the first role of the user that links to this
-							// activity. Only that role is then checked for being enabled, so a
-							// disabled first match is not followed by a search through the user's
-							// other roles.
+							// The search stops at the first enabled role of the user that links to
+							// this activity. A disabled match is skipped and the search goes on
+							// through the user's other roles.
 							foreach (DataRow row in drowa2)
 							{
 								string strFilterRoleAct = "SRSAAID='" + drowAct["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 								roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-								if (roleact != null && roleact.Length > 0)
+								if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
 									break;
 							}
 						}
@@ -208,7 +207,7 @@ namespace Sage.Business.Security
 							string strFilterRoleAct = "SRSAAID='" + drowaAct[0]["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 							roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-							if (roleact != null && roleact.Length > 0)
+							if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
 								break;
 						}
 					}
@@ -295,7 +294,7 @@ namespace Sage.Business.Security
 							string strFilterRoleAct = "SRSAAID='" + drowaAct[0]["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 							roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-							if (roleact != null && roleact.Length > 0)
+							if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
 								break;
 						}
 					}
@@ -446,7 +445,7 @@ namespace Sage.Business.Security
 			//  if an Activity exists in our cached Security Data, then test it
 			if (drowaAct != null && drowaAct.Length > 0)
 			{								
-                string strFilter1 = "SUUSRNM='" + sUserName.Replace("'","''") + "' AND SUDSBL='False'";  
+                string strFilter1 = "SUUSRNM='" + (sUserName == null ? "" : sUserName).Replace("'","''") + "' AND SUDSBL='False'";  
 				DataRow[] drowa = _security.SecurityUser.Select(strFilter1);
 				if (drowa != null && drowa.Length > 0)
 				{

@@ -423,7 +423,8 @@ namespace Sage.Business.Security
                 }
                 EventLogger.WriteMessage("Sage Security", errorString, MessageType.Warning);
             }
-            security.EnforceConstraints = true;
+            if (!invalidDataDeleted)
+                security.EnforceConstraints = true;
         }
 
         private static void AddToRow(DataRow row, DataColumn column, string value)

@@ -138,7 +138,7 @@ namespace Sage.Business.Security
 			{
 				string actualParentId = null;
 				// With no parent id given, each row's own parent column is used for the log entry.
-				if( string.IsNullOrEmpty( sParentId ) ) actualParentId = dr[ iRI.ParentColumnName() ].ToString();
+				if( string.IsNullOrEmpty( sParentId ) ) actualParentId = dr[ iRI.ParentColumnName(), DataRowState.Deleted == dr.RowState ? DataRowVersion.Original : DataRowVersion.Default ].ToString();
 				else actualParentId = sParentId;
 
 				if( DataRowState.Added == dr.RowState || DataRowState.Modified == dr.RowState )
@@ -212,9 +212,9 @@ namespace Sage.Business.Security
 					// Rows with a blank parent are removed as well as those of sParentId.
 					if( string.IsNullOrEmpty( existingParentId ) || sParentId == existingParentId )
 					{
-						// The log always uses sParentId, even for blank-parent rows. Reading
-						// Original on a row in the Added state would throw.
-						iRI.LogAssociationsDeleted( sParentId, dr[ iRI.ChildColumnName(), DataRowVersion.Original ].ToString() );
+						// The log always uses sParentId, even for blank-parent rows. A row in the
+						// Added state has no Original version, so its Current value is read.
+						iRI.LogAssociationsDeleted( sParentId, dr[ iRI.ChildColumnName(), dr.HasVersion( DataRowVersion.Original ) ? DataRowVersion.Original : DataRowVersion.Current ].ToString() );
 						dr.Delete();
 					}
 				}

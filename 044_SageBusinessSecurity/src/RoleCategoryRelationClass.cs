@@ -586,6 +586,7 @@ namespace Sage.Business.Security
             // The category row is written first so later completion checks for the parent can see
             // this child as assigned.
             RelationsEntityInteractionHelpers.AddAssociation(this, sParentId, sChildId);
+            ActivityCategoryRolesCache.InvalidateCache();
 			// Activities go through the in-memory role-activity table set on this instance, not
 			// dtAssociations, which holds category rows.
 			AddActivities(sParentId, sChildId, this.RoleActivitiesAssociations, this.RoleActivitiesInteractions, this.RoleActivitiesDataTable);
@@ -627,7 +628,7 @@ namespace Sage.Business.Security
 			{
 				// Rows are only marked deleted, so removal takes effect when the table is saved;
 				// related activities are not removed here.
-				foreach (DataRow dr in dtAssociations.Rows)
+				foreach (DataRow dr in dtAssociations.Select())
 				{
 					if (childrenToRemove.Contains(dr[this.ChildColumnName()].ToString()))
 					{

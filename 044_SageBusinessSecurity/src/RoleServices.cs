@@ -417,6 +417,8 @@ namespace Sage.Business.Security {
 					// the save was a modification.
 					CachedRole.SendUpdaterNotification(savedState, origRCR);
 				}
+				else
+					throw new InvalidOperationException(string.Format(Resources.EntitySaveFailureError, "Role"));
 			}
 			catch {
 				LogWrapper.LogError(string.Format(Resources.EntitySaveFailureError, "Role"));

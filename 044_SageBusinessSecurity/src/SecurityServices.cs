@@ -306,7 +306,7 @@ namespace Sage.Business.Security
 						// This named mutex is shared by everything that opens it by this name. If
 						// it is not acquired within 1000 ms, the user-service logout is skipped,
 						// but the session credentials below are still cleared.
-						Mutex mutUserLogout = new Mutex(false, "Sage.Business.Security.SecurityServices.Logout");
+						using (Mutex mutUserLogout = new Mutex(false, "Sage.Business.Security.SecurityServices.Logout"))
 						if (mutUserLogout.WaitOne(1000, false))
 						{
 							try

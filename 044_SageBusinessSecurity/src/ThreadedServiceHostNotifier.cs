@@ -13,10 +13,10 @@ namespace Sage.Business.Security
     {
         #region Data Members
 
-        private static string _currentProcessId;
-        private static string _currentMachineName;
-        private static string _currentUserIdentifier;
-        private static string _activityName;
+        [ThreadStatic] private static string _currentProcessId;
+        [ThreadStatic] private static string _currentMachineName;
+        [ThreadStatic] private static string _currentUserIdentifier;
+        [ThreadStatic] private static string _activityName;
 
         #endregion
 
@@ -32,7 +32,8 @@ namespace Sage.Business.Security
 
         /// <summary>
         /// Runs on the caller's thread before the worker starts, so the worker reads these fields
-        /// only after they hold this call's values. Each later call overwrites all four fields.
+        /// only after they hold this call's values. Each later call overwrites all four fields on
+        /// the calling thread; each worker gets its own copy.
         /// </summary>
         private static void _CaptureCurrentState(string sActivityName)
         {
@@ -40,6 +41,19 @@ namespace Sage.Business.Security
             _currentMachineName = Environment.MachineName;
             _currentUserIdentifier = SecurityServices.CurrentUserIdentifier();
             _activityName = sActivityName;
+        }
+
+        private static ThreadStart _WithCapturedState(ThreadStart worker)
+        {
+            string processId = _currentProcessId, machineName = _currentMachineName, userIdentifier = _currentUserIdentifier, activityName = _activityName;
+            return () =>
+            {
+                _currentProcessId = processId;
+                _currentMachineName = machineName;
+                _currentUserIdentifier = userIdentifier;
+                _activityName = activityName;
+                worker();
+            };
         }
 
         private static void _Logout()
@@ -61,10 +75,10 @@ namespace Sage.Business.Security
             // Each notification gets its own new thread, so the caller never waits on the tracking
             // service. No thread is joined or kept.
             var threadStart = new ThreadStart(_Logout);
-            var thread = new Thread(threadStart);
             
             // Logout and login send no activity, so the activity name is reset to an empty string.
             _CaptureCurrentState("");
+            var thread = new Thread(_WithCapturedState(threadStart));
 
             thread.Start();
         }
@@ -84,9 +98,9 @@ namespace Sage.Business.Security
         internal static void Login()
         {
             var threadStart = new ThreadStart(_Login);
-            var thread = new Thread(threadStart);
             
             _CaptureCurrentState("");
+            var thread = new Thread(_WithCapturedState(threadStart));
 
             thread.Start();
         }
@@ -106,11 +120,11 @@ namespace Sage.Business.Security
         internal static void ActivityStart(String sActivityName)
         {
             var threadStart = new ThreadStart(_ActivityStart);
-            var thread = new Thread(threadStart);
 
             // The activity name is captured here because the worker takes no arguments and reads
             // it from the static field.
             _CaptureCurrentState(sActivityName);
+            var thread = new Thread(_WithCapturedState(threadStart));
 
             thread.Start();
         }
@@ -132,9 +146,9 @@ namespace Sage.Business.Security
         internal static void ActivityEnd(String sActivityName)
         {
             var threadStart = new ThreadStart(_ActivityEnd);
-            var thread = new Thread(threadStart);
 
             _CaptureCurrentState (sActivityName);
+            var thread = new Thread(_WithCapturedState(threadStart));
 
             thread.Start();
         }

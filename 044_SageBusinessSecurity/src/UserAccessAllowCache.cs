@@ -83,7 +83,7 @@ namespace Sage.Business.Security
                 return true;
 
             if (_htActivityNameCache == null)
-                _htActivityNameCache = new Hashtable();
+                Interlocked.CompareExchange(ref _htActivityNameCache, new Hashtable(), null);
 
             bool result = false;
             lock (_htActivityNameCache)
@@ -155,7 +155,7 @@ namespace Sage.Business.Security
                 return true;
 
             if (_htAlternateActivityNameCache == null)
-                _htAlternateActivityNameCache = new Hashtable();
+                Interlocked.CompareExchange(ref _htAlternateActivityNameCache, new Hashtable(), null);
 
             bool result = false;
             lock (_htAlternateActivityNameCache)
@@ -224,7 +224,7 @@ namespace Sage.Business.Security
                 return true;
 
             if (_htAlternateActivityPrefixCache == null)
-                _htAlternateActivityPrefixCache = new Hashtable();
+                Interlocked.CompareExchange(ref _htAlternateActivityPrefixCache, new Hashtable(), null);
 
             bool result = false;
             lock (_htAlternateActivityPrefixCache)

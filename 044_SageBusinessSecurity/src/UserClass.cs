@@ -471,8 +471,8 @@ namespace Sage.Business.Security
             return ucPersisted.Description != Description ||
                    ucPersisted.Disabled != Disabled ||
                    ucPersisted.Initials != Initials ||
-                   ucPersisted.LinkedDatabaseUser != LinkedDatabaseUser ||
-                   ucPersisted.LinkedWindowsUser != LinkedWindowsUser ||
+                   !String.Equals( ucPersisted.LinkedDatabaseUser, LinkedDatabaseUser, StringComparison.OrdinalIgnoreCase ) ||
+                   !String.Equals( ucPersisted.LinkedWindowsUser, LinkedWindowsUser, StringComparison.OrdinalIgnoreCase ) ||
                    ucPersisted.Locked != Locked ||
                    ucPersisted.PasswordHash != PasswordHash ||    
                    ucPersisted.SystemUser != SystemUser ||

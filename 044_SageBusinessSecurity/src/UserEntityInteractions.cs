@@ -232,14 +232,14 @@ namespace Sage.Business.Security
                 // depends on the user and user authentication identifier being set
                 RetrieveUserPasswordHistory(uac.CachedUserClass.UserId);
 
-                ((ITransaction)EntityService).CommitTransaction();
-
                 UserRoleRelationClass urrc = new UserRoleRelationClass();
                 urrc.SetEntityService(EntityService);
                 // don't catch just let the exception propagate back
 
                 urrc.AddAssociations(uphc.UserId, CachedUserRolesDataTable);
                 RetrieveUserRoles(uphc.UserId);
+
+                ((ITransaction)EntityService).CommitTransaction();
 
                 // test for user change impacting the current user and reinstantiate the user
                 // credentials as necessary

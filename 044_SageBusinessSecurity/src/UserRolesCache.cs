@@ -72,6 +72,12 @@ namespace Sage.Business.Security
             {
                 return new string[0];
             }
+            // Without an app domain session there is no entity service, so nothing is looked up
+            // or cached.
+            if (AsyncEntityService == null)
+            {
+                return new string[0];
+            }
             // Get the GUID of the user
             UserDecoder UD = new UserDecoder(AsyncEntityService);
             string sUserGUID = "";

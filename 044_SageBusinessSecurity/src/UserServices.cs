@@ -844,7 +844,8 @@ namespace Sage.Business.Security
 		{
 			if ( RetrieveUserEntity( validationType, ref authenticationError, false, silent ) )
 			{
-				if ( !PolicyAttributes.AuthenticationRequired &&
+				if ( CachedUserClass != null &&
+					!PolicyAttributes.AuthenticationRequired &&
 					!PolicyAttributes.UseWindowsAuthentication &&
 					!PasswordEncryptor.ValidPassword( CachedUserClass.UserGUID,
 					ssPassword,

@@ -105,7 +105,7 @@ namespace Sage.Environment.Verification
         using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
         {
           // MD5 yields 16 bytes, which Base64 turns into a 24-character string.
-          result = Convert.ToBase64String(md5.ComputeHash(Encoding.ASCII.GetBytes(concatenizer.ToString())));
+          result = Convert.ToBase64String(md5.ComputeHash(Encoding.UTF8.GetBytes(concatenizer.ToString())));
         }
 
         return result;

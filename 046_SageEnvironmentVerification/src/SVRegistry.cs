@@ -106,6 +106,8 @@ namespace Sage.Environment.Verification
             // name is used, relative to the current directory.
             LocalAppDataConfigFile = key.GetValue("Application Data Directory", string.Empty).ToString() + Strings.SSVSettingsFile;
           }
+
+          key.Close();
         }
 
         // Write configuration File
@@ -142,6 +144,7 @@ namespace Sage.Environment.Verification
           // Writes the same value name that HasCompletedMachineLevelSSV reads, but in the current
           // user's hive, not in HKLM.
           key.SetValue(SVRegistry.m_regName, currentVersion);
+          key.Close();
 
           // The log entry is only reached when the write succeeded, because an exception skips it
           // and is swallowed.

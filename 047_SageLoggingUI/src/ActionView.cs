@@ -49,6 +49,7 @@ namespace Sage.Logging.UI
 			viewerForm.RowPositionInformation = queryArgs.PositionInformation;
 
 			viewerForm.ShowDialog();
+			viewerForm.Dispose();
 		}
 
 		private void OnRowSelectionChanged(object sender, RowSelectionChangeEventArgs e)

@@ -334,7 +334,7 @@ namespace Sage.Logging.UI
 
         private void ShowDetailsWindow()
         {
-            new HtmlContentForm
+            using (var form = new HtmlContentForm
                 {
                     HtmlContent = this._details, 
                     ShowInTaskbar = false,
@@ -342,7 +342,10 @@ namespace Sage.Logging.UI
                     Text = Strings.WindowTitle,
                     WindowStateSettingsFolderName = Strings.LogViewer,
                     WindowStateSettingsFileName = Strings.WindowStateLogDetailViewer
-                }.ShowDialog();
+                })
+            {
+                form.ShowDialog();
+            }
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)

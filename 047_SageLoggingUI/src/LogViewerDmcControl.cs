@@ -409,8 +409,9 @@ namespace Sage.Logging.UI
         /// <summary>
         /// An answer of Yes means archive and then delete, any other answer except Cancel means
         /// archive only, and Cancel does nothing. After a run that was not cancelled, a description
-        /// of the active filters is built and saved as an informational "Archive Logs" entry. Any
-        /// exception is shown in a message box.
+        /// of the active filters is built and saved as an informational "Archive Logs" entry; a
+        /// failed delete is shown and named in its message. A failed archive, as any exception, is
+        /// shown in a message box and leaves no entry.
         /// </summary>
         private void archiveButton_Click(object sender, EventArgs e)
         {
@@ -439,7 +440,19 @@ namespace Sage.Logging.UI
                             StartDeleteThread();
                             this.dataMaintenanceControlFrame1.RefreshBrowserData();
                             CheckForExcessRecords();
-                            msg = "Log records archived and deleted";
+                            if (!string.IsNullOrEmpty(_delLogsError))
+                            {
+                                System.Windows.Forms.MessageBox.Show(_delLogsError);
+                                msg = "Log records archived; delete failed";
+                            }
+                            else
+                            {
+                                msg = "Log records archived and deleted";
+                            }
+                        }
+                        else if (archive.Error.Length != 0)
+                        {
+                            throw new InvalidOperationException(archive.Error);
                         }
                         else
                         {
@@ -498,6 +511,7 @@ namespace Sage.Logging.UI
                     System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -526,7 +540,7 @@ namespace Sage.Logging.UI
             {
                 this.archive.GridReference.Refresh();
             }
-
+            form.Dispose();
         }
         
         /// <summary>
@@ -686,11 +700,21 @@ namespace Sage.Logging.UI
         private void DeleteLogs()
         {
             _delLogsError = string.Empty;
-            deleteLogs.Activate(logTS);
-            _delLogsError = deleteLogs.Error;
-            if (_progressForm != null)
+            try
             {
-                _progressForm.ShouldCloseNow = true;
+                deleteLogs.Activate(logTS);
+                _delLogsError = deleteLogs.Error;
+            }
+            catch (Exception ex)
+            {
+                _delLogsError = ex.Message;
+            }
+            finally
+            {
+                if (_progressForm != null)
+                {
+                    _progressForm.ShouldCloseNow = true;
+                }
             }
         }
 

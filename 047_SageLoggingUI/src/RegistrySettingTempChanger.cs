@@ -9,6 +9,7 @@ namespace Sage.Logging.UI
         private RegistryKey _rkRoot;
         private RegistryKey _rkLocal;
         private RegistryValueKind _rvk;
+        private object _origData;
 
         public RegistrySettingTempChanger(RegistryKey regKeyRoot,string regPath, string name)
         {
@@ -18,18 +19,21 @@ namespace Sage.Logging.UI
         }
         public void SetValueTemporarily(string newValue)
         {
+            if (_rkLocal != null)
+                _rkLocal.Close();
             _rkLocal = _rkRoot.OpenSubKey(_regPath, true);
             if (_rkLocal != null)
             {
                 _rvk = _rkLocal.GetValueKind(_name);
-                _origValue = (string)_rkLocal.GetValue(_name, string.Empty,RegistryValueOptions.DoNotExpandEnvironmentNames);
+                _origData = _rkLocal.GetValue(_name, string.Empty,RegistryValueOptions.DoNotExpandEnvironmentNames);
+                _origValue = _origData as string;
                 _rkLocal.SetValue(_name, newValue,_rvk);
             }
         }
         public void RestoreValue()
         {
             if (_rkLocal != null)
-                { _rkLocal.SetValue(_name, _origValue,_rvk); }
+                { _rkLocal.SetValue(_name, _origData,_rvk); _rkLocal.Close(); _rkLocal = null; }
         }
 
     }

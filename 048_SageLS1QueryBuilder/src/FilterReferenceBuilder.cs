@@ -16,6 +16,7 @@ namespace Sage.LS1.QueryBuilder
         #endregion Data Members
         public override DataSet BuildEntityData(IEntityService entityService, string entityName, string operationSet, Hashtable parameters, WorkingSet sessionState, bool readOnly, bool useLocks)
         {
+            string _connectionType = this._connectionType;
             if (sessionState.Contains("ConnectionType") && sessionState.GetValue("ConnectionType") is String)
             {
                 _connectionType = sessionState.GetValue("ConnectionType") as string;
@@ -33,10 +34,11 @@ namespace Sage.LS1.QueryBuilder
             }
 
             string filterReferenceName = (string)parameters["@Name"];
+            string cacheKey = _connectionType + "|" + filterReferenceName;
             //Caching the filterable column table
             lock (_filterableColumn)
             {
-                if (!_filterableColumn.ContainsKey(filterReferenceName))
+                if (!_filterableColumn.ContainsKey(cacheKey))
                 {
                     DataSet filterableColumns;
                     using (filterableColumns = entityService.GetEntity("FilterableColumn", "FilterableColumn__SelectByFilterReferenceName", parameters, sessionState, readOnly, useLocks, false, false, _connectionType))
@@ -45,14 +47,14 @@ namespace Sage.LS1.QueryBuilder
                         {
                             filterableColumns.Tables.Remove("FilterableColumn");
                             filterReferenceDataSet.Merge(table);
-                            _filterableColumn[filterReferenceName] = table;
+                            _filterableColumn[cacheKey] = table;
                         }
                     }
                 }
                 else
                     // Copy datatable and marging to dataset, because dataset need to be disposed
                     // as thread safety mechanism
-                    filterReferenceDataSet.Merge(_filterableColumn[filterReferenceName].Copy());
+                    filterReferenceDataSet.Merge(_filterableColumn[cacheKey].Copy());
             }
 
             DataSet filter;

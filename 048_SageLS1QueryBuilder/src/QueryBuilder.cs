@@ -315,6 +315,8 @@ namespace Sage.LS1.QueryBuilder
     public DataSet ExecuteQuery()
     {
       this.ExecuteDatabaseQuery();
+      if (this._databaseResult == null)
+        return null;
       this.ExecuteInMemoryFiltering();
       if (EntityRefreshed != null)
       {
@@ -342,6 +344,7 @@ namespace Sage.LS1.QueryBuilder
         {
           ThresholdViolated(this, new ThresholdViolationEventArgs(this.maxRows, selectedRows));
           this._databaseResult = null;
+          return;
         }
       }
 
@@ -532,6 +535,9 @@ namespace Sage.LS1.QueryBuilder
             queryBuilder.Add(element);
           }
         }
+        // A term that no searchable column can hold matches no row.
+        if (queryBuilder.Count == 0)
+          queryBuilder.Add("FALSE");
         string subQuery = string.Format("({0})", string.Join(" OR ", queryBuilder.ToArray()));
         expressionBuilder.Add(subQuery);
       }
@@ -625,7 +631,7 @@ namespace Sage.LS1.QueryBuilder
           }
           else
           {
-            i1 = terms.IndexOf('\"', i1 + 1);
+            i1 = terms.IndexOf('\"', i1);
           }
         }
         else

@@ -323,13 +323,16 @@ namespace Sage.Windows.Forms.AOF
                 this.InitializeGridWithSource(grid);
             }
 
-            // Hashtable.Add throws for a binder that is already present, so each grid may pass
-            // through here only once per agent instance.
-            this._binderToGrid.Add(grid.DataBoundGridModel.Binder, grid);
-            grid.DataBoundGridModel.Binder.DataSourceChanged += new EventHandler(Binder_DataSourceChanged);
+            // A binder is registered, its handler subscribed and its grid's text guarded only the
+            // first time its grid passes through here for this agent instance.
+            if (!this._binderToGrid.ContainsKey(grid.DataBoundGridModel.Binder))
+            {
+                this._binderToGrid.Add(grid.DataBoundGridModel.Binder, grid);
+                grid.DataBoundGridModel.Binder.DataSourceChanged += new EventHandler(Binder_DataSourceChanged);
 
-            //Guard the text fields and capticalize the first character like ControlTextGuard
-            new GridTextGuard(grid, this._agentControlExtender, this._metaDataLoader, this._loaderInformation);
+                //Guard the text fields and capticalize the first character like ControlTextGuard
+                new GridTextGuard(grid, this._agentControlExtender, this._metaDataLoader, this._loaderInformation);
+            }
         }
 
         /// <summary>
@@ -566,7 +569,7 @@ namespace Sage.Windows.Forms.AOF
                     string instanceName = xmlReader["InstanceName"];
                     if (tableName != null && tableName != string.Empty
                         && mappingName != null && mappingName != string.Empty
-                        && instanceName == null || instanceName == this.InstanceName)
+                        && (instanceName == null || instanceName == this.InstanceName))
                     {
                         this.InitializeControl((Windows.Control)argument, tableName, mappingName);
                     }

@@ -71,12 +71,19 @@ namespace Sage.Windows.Forms.AOF
 		{
 			if(disposing)
 			{
-				// Timers are stopped but not disposed, and the base Dispose is not called here.
+				// Timers are stopped and disposed, and the adapter event is unhooked.
 				foreach(Timer t in _timers.Values)
 				{
 					t.Stop();
+					t.Tick -= new EventHandler(this._timer_Tick);
+					t.Dispose();
 				}
+				_timers.Clear();
+				_accumulators.Clear();
+				if (this._bestFitAdapter != null)
+					this._bestFitAdapter.BestFit -= new EventHandler<BestFitEventArgs>(_bestFitAdapter_BestFit);
 			}
+			base.Dispose(disposing);
 		}
 
 		#region Event Handlers

@@ -63,7 +63,7 @@ namespace Sage.Windows.Forms.AOF
 			{
 				EventInfo controlsEventSpecified = c.ControlToReadFrom.GetType().GetEvent(c.ControlsEventToHandle);
 				if(controlsEventSpecified != null)
-					controlsEventSpecified.AddEventHandler(c.ControlToReadFrom, new EventHandler(controlToReadFrom_TheEvent));
+					controlsEventSpecified.AddEventHandler(c.ControlToReadFrom, Delegate.CreateDelegate(controlsEventSpecified.EventHandlerType, this, typeof(CommunicatePropertiesAgent).GetMethod("controlToReadFrom_TheEvent", BindingFlags.NonPublic | BindingFlags.Instance)));
 			}
 		}
 		#region Event Handlers

@@ -486,6 +486,10 @@ namespace Sage.Windows.Forms.AOF.Design
 		private void ControlColumnsButton_Click(object sender, EventArgs e)
 		{
 			GridDataBoundGrid dataGrid = (GridDataBoundGrid)_sourceComponent.Site.Container.Components[GridCombo.Text];
+			if (dataGrid == null)
+			{
+				return;
+			}
 			StringCollection showOnlyFields = new StringCollection();
 
 			// Required columns are left out so that a column cannot be both hidden and always
@@ -514,6 +518,10 @@ namespace Sage.Windows.Forms.AOF.Design
 		private void RequiredColumns_Click(object sender, EventArgs e)
 		{
 			GridDataBoundGrid dataGrid = (GridDataBoundGrid)_sourceComponent.Site.Container.Components[GridCombo.Text];
+			if (dataGrid == null)
+			{
+				return;
+			}
 			StringCollection showOnlyFields = new StringCollection();
 
 			foreach (GridBoundColumn column in dataGrid.Binder.InternalColumns)
@@ -689,7 +697,7 @@ namespace Sage.Windows.Forms.AOF.Design
 			// name.
 			if (BucketName.Text.Length == 0)
 			{
-				BucketName.Text = TypeDescriptor.GetComponentName(_sourceComponent.Site.Name);
+				BucketName.Text = TypeDescriptor.GetComponentName(_sourceComponent);
 			}
 
 			ControlColumnsName.Text = _sourceComponent.ControlColumnsName;

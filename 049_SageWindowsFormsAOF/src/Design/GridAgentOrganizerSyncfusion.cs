@@ -224,7 +224,8 @@ namespace Sage.Windows.Forms.AOF.Design
 					if (requiresGridDataBoundGrid != null)
 					{
 						requiresGridDataBoundGrid.GridReference = grid;
-						requiresGridDataBoundGrid.Grid = requiresGridDataBoundGrid.GridReference.Name;
+						if (grid != null)
+							requiresGridDataBoundGrid.Grid = grid.Name;
 						// Redraws are suppressed while agents configure the grid, and the one
 						// Refresh in the finally block updates the display.
 						requiresGridDataBoundGrid.GridRefreshEnabled = false;

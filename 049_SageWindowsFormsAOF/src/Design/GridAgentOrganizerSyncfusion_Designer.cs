@@ -53,14 +53,18 @@ namespace Sage.Windows.Forms.AOF.Design
         #region event handlers
         protected void ConfigureAgents(object sender, EventArgs args)
         {
-            AgentOrganizerForm aof = new AgentOrganizerForm(this.Component);
-            aof.ShowDialog();
+            using (AgentOrganizerForm aof = new AgentOrganizerForm(this.Component))
+            {
+                aof.ShowDialog();
+            }
         }
 
 		protected void ScanAgents(object sender, EventArgs args)
 		{
-			MenuExtractor menuExtractor = new MenuExtractor(this.Component);
-			menuExtractor.ShowDialog();
+			using (MenuExtractor menuExtractor = new MenuExtractor(this.Component))
+			{
+				menuExtractor.ShowDialog();
+			}
 		}
 
 		protected void Refresh(object sender, EventArgs args)
@@ -290,6 +294,10 @@ namespace Sage.Windows.Forms.AOF.Design
 			// The ID set above joins the agent's component name and the command with an
 			// underscore, for example "gridRowCommandsAgent1_AddNewRow". It is also used as the
 			// item's site name in the container.
+			if (_sourceComponent.Site.Container.Components[item.ID] != null)
+			{
+				return false;
+			}
 			item.Text = command;
 			item.CategoryIndex = categoryIndex;
 
@@ -310,7 +318,10 @@ namespace Sage.Windows.Forms.AOF.Design
 						}
 						// Each icon is appended to the list, so ImageIndex points to the new last
 						// position: a list holding two images gets the third at index 2.
-						_theImageList.Images.Add(new Icon(agent.GetType().Assembly.GetManifestResourceStream(((CommandIconAttribute)attribute).IconResourcePath)));
+						using (System.IO.Stream iconStream = agent.GetType().Assembly.GetManifestResourceStream(((CommandIconAttribute)attribute).IconResourcePath))
+						{
+							_theImageList.Images.Add(new Icon(iconStream));
+						}
 						item.ImageList = _theImageList;
 						item.ImageIndex = _theImageList.Images.Count - 1;
 					}

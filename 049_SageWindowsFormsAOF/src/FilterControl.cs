@@ -167,6 +167,9 @@ namespace Sage.Windows.Forms.AOF
                 {
                     components.Dispose();
                 }
+
+                Filters.FiltersChanged -= new Filters.FiltersChangedHandler(Filters_FiltersChanged);
+                Filters.FilterApplied -= new Filters.FilterAppliedHandler(Filters_FilterApplied);
             }
             
 			base.Dispose(disposing);
@@ -309,7 +312,7 @@ namespace Sage.Windows.Forms.AOF
 			FilterList.Items.Clear();
 			FilterList.Items.Add("<<No Filter>>");
 
-			if (_filters.FilterList.Count == 0)
+			if (_filters == null || _filters.FilterList.Count == 0)
 			{
                 return;
 			}
@@ -364,7 +367,9 @@ namespace Sage.Windows.Forms.AOF
 			}
 
 			if (_targetGrid.Binder.DataSource != null && 
-                !(_targetGrid.Binder.DataSource is DataTable))
+                !(_targetGrid.Binder.DataSource is DataTable ||
+                  _targetGrid.Binder.DataSource is DataView ||
+                  _targetGrid.Binder.DataSource is SortableDataView))
 			{
 				throw new ArgumentException(Properties.Resources.BadGridType);
 			}

@@ -138,10 +138,12 @@ namespace Sage.Windows.Forms.AOF
             foreach (FilterRow fr in FilterRows)
             {
                 if (fr.Validate(firstLine))
+                {
                     retVal += string.Format(Thread.CurrentThread.CurrentUICulture, "{0} {1} {2} '{3}' ", fr.AndOr, fr.ColumnName, fr.Test, fr.Value.Replace("'", "''"));
-                // firstLine turns false after the first row even if that row is invalid, so a
-                // later row with an AndOr still starts the expression with that word.
-                firstLine = false;
+                    // firstLine turns false only after a valid row, so the expression never
+                    // starts with an AndOr word.
+                    firstLine = false;
+                }
             }
 
             return retVal;

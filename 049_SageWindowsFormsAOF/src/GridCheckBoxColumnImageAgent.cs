@@ -94,7 +94,7 @@ namespace Sage.Windows.Forms.AOF
             {
                 Image image;
                 // DBNull is tested before the cast, so a missing value is drawn as unchecked.
-                if (e.Style.CellValue.GetType() != typeof(DBNull) && (Boolean)e.Style.CellValue)
+                if (e.Style.CellValue != null && e.Style.CellValue.GetType() != typeof(DBNull) && (Boolean)e.Style.CellValue)
                     image = _imageList.Images[0];
                 else
                     image = _imageList.Images[1];

@@ -94,7 +94,7 @@ namespace Sage.Windows.Forms.AOF
             {
                 Image img;
                 // A DBNull value counts as unchecked, the same as false.
-                if (e.Style.CellValue.GetType() != typeof(System.DBNull) && (bool)e.Style.CellValue)
+                if (e.Style.CellValue != null && e.Style.CellValue.GetType() != typeof(System.DBNull) && (bool)e.Style.CellValue)
                 {
                     img = this._imageList.Images[0];
                 }

@@ -71,6 +71,8 @@ namespace Sage.Windows.Forms.AOF
         /// of it and never change it.
         /// </summary>
         private DataTable _entityInformation;
+        private DataTable _filteredInformation;
+        private int _filteredRowIndex = -1;
 
         /// <summary>
         /// Called when the Agent is instantiated and the layout manager is finished setting up the base attribute values.
@@ -149,9 +151,11 @@ namespace Sage.Windows.Forms.AOF
                                 temp.Rows.Add(r.ItemArray);
                             }
                         }
-                        // This sets the column-wide style, and grid_PrepareViewStyleInfo assigns
-                        // the full table again whenever it prepares a cell in this column.
+                        // This sets the column-wide style; grid_PrepareViewStyleInfo assigns the
+                        // full table to it again and keeps the filtered copy on this row's cell.
                         gc.StyleInfo.DataSource = temp;
+                        _filteredInformation = temp;
+                        _filteredRowIndex = e.RowIndex;
                     }
                 }
             }
@@ -186,6 +190,8 @@ namespace Sage.Windows.Forms.AOF
                 gc.StyleInfo.ValueMember = _valueMember;
                 gc.StyleInfo.DisplayMember = _displayMember;
                 gc.StyleInfo.DataSource = _entityInformation;
+                if (e.RowIndex == _filteredRowIndex && _filteredInformation != null)
+                    e.Style.DataSource = _filteredInformation;
             }
         }
 

@@ -276,7 +276,7 @@ namespace Sage.Windows.Forms.AOF
                 if (colState == null)
                 {
                     // We don't have column information stored, AKA new column, so calculate the width based on the label and apply that
-                    Graphics textDraw = this.GridReference.CreateGraphics();
+                    using (Graphics textDraw = this.GridReference.CreateGraphics())
                     // The lookup by FieldName finds the same column the loop is on, because the
                     // loop runs over the grid's own columns. A column with no saved state gets its
                     // width from GridUtility.CalculateColWidth.
@@ -285,12 +285,13 @@ namespace Sage.Windows.Forms.AOF
                 else
                 {
                     // Column was found, so apply the saved width for the column restoration
+                    int currentWidth = this.GridReference.Columns[column.FieldName].Width;
                     this.GridReference.Columns[column.FieldName].Width = manager.GetState(column.FieldName).Width;
 
                     // Sometimes the state has a 0 width, if so, ignore it and user our current width
                     if (this.GridReference.Columns[column.FieldName].Width == 0)
                     {
-                        this.GridReference.Columns[column.FieldName].Width = colState.Width;
+                        this.GridReference.Columns[column.FieldName].Width = currentWidth;
                     }
 
                     // Apply visibility changes based on state information
@@ -315,10 +316,15 @@ namespace Sage.Windows.Forms.AOF
                 RadSortOrder sortOrder = RadSortOrder.None;
                 sortOrder = ConvertSortDirection(state.SortDirection);
 
-                // SortColumn is one-based, so a value of 3 sorts the column at index 2. The
-                // direction is also written back to Tag so the next save records the sort again.
-                this.GridReference.Columns[state.SortColumn - 1].Sort(sortOrder, false);
-                this.GridReference.Columns[state.SortColumn - 1].Tag = state.SortDirection;
+                // SortColumn is one-based and points into the saved column list, so a value of 3
+                // names the third saved column. The direction is also written back to Tag so the
+                // next save records the sort again.
+                GridViewDataColumn sortColumn = this.GridReference.Columns[state.Columns[state.SortColumn - 1].DataName];
+                if (sortColumn != null)
+                {
+                    sortColumn.Sort(sortOrder, false);
+                    sortColumn.Tag = state.SortDirection;
+                }
             }
 
 

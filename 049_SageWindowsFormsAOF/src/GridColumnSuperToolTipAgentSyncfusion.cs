@@ -22,6 +22,7 @@ namespace Sage.Windows.Forms.AOF
 
         private List<string> _ColumnNames = new List<string>();
         private SuperToolTip _superTip;
+        private Font _headerFont;
         public List<string> SuperToolTipColumnNames
         {
             get 
@@ -63,6 +64,11 @@ namespace Sage.Windows.Forms.AOF
                         // The tooltip is hidden before it is disposed, so none stays on screen.
                         _superTip.Hide();
                         _superTip.Dispose();
+                    }
+                    if (_headerFont != null)
+                    {
+                        _headerFont.Dispose();
+                        _headerFont = null;
                     }
             }
             base.Dispose(disposing);
@@ -112,14 +118,16 @@ namespace Sage.Windows.Forms.AOF
                 // The text is measured in the cell's font. Bound column i sits at grid column i +
                 // 1 because of the row header, which is why InternalColumns is read at ColIndex -
                 // 1.
-                SizeF textWidth = GridReference.Model.GetGraphicsProvider().Graphics.MeasureString(e.Style.Text, e.Style.Font.GdipFont);
+                SizeF textWidth = GridReference.Model.GetGraphicsProvider().Graphics.MeasureString(e.Style.FormattedText, e.Style.Font.GdipFont);
                 // Text exactly as wide as the column also counts as cut off.
                 if ((int)(textWidth.Width) >= GridReference.Model.Cols.Size[e.ColIndex])
                 {
                     //Set the maximum width beyond with the tool tip text gets wrapped.
                     _superTip.MaxWidth = 500;
                     ToolTipInfo info = new ToolTipInfo();
-                    info.Header.Font = new Font(info.Header.Font,FontStyle.Bold);
+                    if (_headerFont == null)
+                        _headerFont = new Font(info.Header.Font,FontStyle.Bold);
+                    info.Header.Font = _headerFont;
 
                     string strHeaderText = GridReference.Binder.InternalColumns[e.ColIndex - 1].HeaderText;
                     info.Header.Text = strHeaderText + "\n";
@@ -132,7 +140,7 @@ namespace Sage.Windows.Forms.AOF
                     // the cursor instead. With the cursor at x 700, a 200-pixel body and the grid
                     // ending at 800, 900 is past the edge, so the tooltip starts at x 500.
                     if (mouseLocation.X + width
-                            < this.GridReference.Location.X + this.GridReference.Size.Width)
+                            < this.GridReference.ClientSize.Width)
                     {
                         _superTip.Show(info, new Point(mouseLocation.X + 15, mouseLocation.Y + 15));
                     }

@@ -154,7 +154,7 @@ namespace Sage.Windows.Forms.AOF
             // The text is measured on one line in the cell font and compared with the column
             // width; text 140 pixels wide shows the tooltip in a 120-pixel column but not in a
             // 150-pixel one.
-            int textWidth = (int)g.MeasureString(e.Style.Text, e.Style.Font.GdipFont).Width;
+            int textWidth = (int)g.MeasureString(e.Style.FormattedText, e.Style.Font.GdipFont).Width;
 
             if(textWidth < GridReference.Model.Cols.Size[e.ColIndex])
             {
@@ -172,7 +172,7 @@ namespace Sage.Windows.Forms.AOF
             string text = GridReference.Binder.InternalColumns[e.ColIndex - 1].HeaderText;
             // The trailing newline separates the bold header from the body.
             info.Header.Text = text + "\n";
-            // The body shows FormattedText, while the overflow test above measured Text.
+            // The body shows FormattedText, the same text the overflow test above measured.
             info.Body.Text = e.Style.FormattedText;
 
             int width = info.Body.GetPreferredSize(500, true).Width;
@@ -181,7 +181,7 @@ namespace Sage.Windows.Forms.AOF
             // it is placed that full width to the left of the mouse; otherwise it is offset 15
             // pixels right and down. With mouse X 700, width 200 and the grid's right edge at 800,
             // 900 is past 800, so it shows at X 500.
-            if (mousePosition.X + width < GridReference.Location.X + GridReference.Size.Width)
+            if (mousePosition.X + width < GridReference.ClientSize.Width)
             {
                 _superTip.Show(info, new Point(mousePosition.X + 15, mousePosition.Y + 15));
             }

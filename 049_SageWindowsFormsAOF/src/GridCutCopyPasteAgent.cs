@@ -156,9 +156,9 @@ namespace Sage.Windows.Forms.AOF
 		{
 			if (!IncludeHiddenColumns)
 			{
-				bool[] hidden = GridReference.Model.Cols.Hidden.GetRange(0, GridReference.Model.ColCount-1);
+				bool[] hidden = GridReference.Model.Cols.Hidden.GetRange(0, GridReference.Model.ColCount);
 				
-				for (int i = GridReference.Model.Cols.HeaderCount+1; i < GridReference.Model.ColCount; i++)
+				for (int i = GridReference.Model.Cols.HeaderCount+1; i <= GridReference.Model.ColCount; i++)
 				{
 					if (hidden[i])
 					{
@@ -340,6 +340,7 @@ namespace Sage.Windows.Forms.AOF
 					if (txt != null)
 					{
 						bool fail = false;
+						bool updating = false;
 						int rows = 0;
 						int cols = 0;
 						OperationFeedback feedback = new OperationFeedback(GridReference.Model);
@@ -383,6 +384,7 @@ namespace Sage.Windows.Forms.AOF
 							int count = 0;
 
 							GridReference.Model.BeginUpdate(BeginUpdateOptions.Invalidate);
+							updating = true;
 
 							// Need to deactivate the current cell here because the PasteText call deactivates
 							// the current cell otherwise and enters edit mode on the current cell.
@@ -520,35 +522,38 @@ namespace Sage.Windows.Forms.AOF
 							
 							feedback.Close();
 
-							if (_newRowsPasted > 0)
+							if (updating)
 							{
-								// If there are new rows, go to the last row of the grid.
-								_newRow = GridReference.Model.RowCount - 1;
-							}
-							else if (rows > 1)
-							{
-								// Otherwise, go to the last row of pasted text.
-								_newRow = _lastRow + rows - 1;
-							} 
-							
-							// Current cell and active range must be set, in order to apply a new sort.
-							GridReference.CurrentCell.SetCurrentCellNoActivate(_newRow, _lastColumn);
-							GridReference.Model.RaiseSelectionChanged(new GridSelectionChangedEventArgs(GridRangeInfo.Empty, null, GridSelectionReason.MouseDown));
-
-							RefreshGrid();
-
-							try
-							{
-								// End edit if more than one row was pasted.
-								if (rows > 1 && !fail && GridReference.Binder.IsEditing)
+								if (_newRowsPasted > 0)
 								{
-									GridReference.Binder.EndEdit();
+									// If there are new rows, go to the last row of the grid.
+									_newRow = GridReference.Model.RowCount - 1;
 								}
-							}
-							finally
-							{
-								// Restore scrollbars again.
-								GridReference.Model.EndUpdate();
+								else if (rows > 1)
+								{
+									// Otherwise, go to the last row of pasted text.
+									_newRow = _lastRow + rows - 1;
+								} 
+								
+								// Current cell and active range must be set, in order to apply a new sort.
+								GridReference.CurrentCell.SetCurrentCellNoActivate(_newRow, _lastColumn);
+								GridReference.Model.RaiseSelectionChanged(new GridSelectionChangedEventArgs(GridRangeInfo.Empty, null, GridSelectionReason.MouseDown));
+
+								RefreshGrid();
+
+								try
+								{
+									// End edit if more than one row was pasted.
+									if (rows > 1 && !fail && GridReference.Binder.IsEditing)
+									{
+										GridReference.Binder.EndEdit();
+									}
+								}
+								finally
+								{
+									// Restore scrollbars again.
+									GridReference.Model.EndUpdate();
+								}
 							}
 						}
 					}

@@ -229,10 +229,9 @@ namespace Sage.Windows.Forms.AOF
             if (IncludeHiddenColumns == false)
             {
                 //check if any column is hidden, if not dont prepare the range
-                bool[] bHidden = this.GridReference.Model.Cols.Hidden.GetRange(0, GridReference.Model.ColCount - 1);
-                // Starts after the header columns and stops before ColCount, so the last column is
-                // never checked as hidden here.
-                for (int col = this.GridReference.Model.Cols.HeaderCount + 1; col < this.GridReference.Model.ColCount; col++)
+                bool[] bHidden = this.GridReference.Model.Cols.Hidden.GetRange(0, GridReference.Model.ColCount);
+                // Starts after the header columns and runs through the last column.
+                for (int col = this.GridReference.Model.Cols.HeaderCount + 1; col <= this.GridReference.Model.ColCount; col++)
                 {
                     if (bHidden[col])
                     {
@@ -464,6 +463,7 @@ namespace Sage.Windows.Forms.AOF
                     if (CSVclipboard != null)
                     {
                         bool stopped = false;
+                        bool updateBegun = false;
                         int pasterows = 0, pastercols = 0;
 
                         OperationFeedback feedback = new OperationFeedback(GridReference.Model);
@@ -527,6 +527,7 @@ namespace Sage.Windows.Forms.AOF
                             int n = 0, N = pasterows * pastercols;
 
                             GridReference.Model.BeginUpdate(BeginUpdateOptions.Invalidate);
+                            updateBegun = true;
 
                             // if current cell is in "editing mode" deactivate it and save its value
                             // Storing the value in the cell happens by caching the underlying text
@@ -736,8 +737,9 @@ namespace Sage.Windows.Forms.AOF
                             }
                             finally
                             {
-                                // Pairs with BeginUpdate and always runs, even if EndEdit throws.
-                                GridReference.Model.EndUpdate();
+                                // Pairs with BeginUpdate and runs whenever it was called, even if EndEdit throws.
+                                if (updateBegun)
+                                    GridReference.Model.EndUpdate();
                             }
                         }
                     }

@@ -35,8 +35,8 @@ namespace Sage.Windows.Forms.AOF
 			// Find the column that is sorted
 			int sortedColumn = -1;
 			// Scans data columns for a header cell tagged with a sort direction, stopping at the
-			// first one found; a column at ColCount itself is never checked.
-			for( int i = _grid.Model.Cols.HeaderCount; i < _grid.Model.ColCount && sortedColumn == -1; i++ )
+			// first one found; the column at ColCount is included.
+			for( int i = _grid.Model.Cols.HeaderCount; i <= _grid.Model.ColCount && sortedColumn == -1; i++ )
 			{
 				if( _grid.Model[0, i].Tag is ListSortDirection )
 					sortedColumn = i;
@@ -59,7 +59,7 @@ namespace Sage.Windows.Forms.AOF
 					_sortDirection = ((IBindingList)record.Table).SortDirection;
 				}
 				else // not sorted at all (or at least, not our column)
-					_sortCol = _grid.Model.Rows.HeaderCount + 1;
+					_sortCol = _grid.Model.Cols.HeaderCount + 1;
 			}
 			else // if it's a column, then save it so we can sort that way
 				_sortCol = sortedColumn;
@@ -87,7 +87,12 @@ namespace Sage.Windows.Forms.AOF
 				GridBoundRecordState record = _grid.Binder.GetRecordStateAtRowIndex( _grid.Model.Rows.HeaderCount + 1 );
 
 				if( record.Table is IBindingList )
-					((IBindingList)record.Table).ApplySort( _sort, _sortDirection );
+				{
+					if( _sort != null )
+						((IBindingList)record.Table).ApplySort( _sort, _sortDirection );
+					else if( ((IBindingList)record.Table).IsSorted )
+						((IBindingList)record.Table).RemoveSort();
+				}
 			}
 		}
 			

@@ -228,7 +228,8 @@ namespace Sage.Windows.Forms.AOF
         /// <returns>Returns the file name created with which the export is performed</returns>
         protected string CreateFileName(string sExt, string sFilter)
         {
-            var dialog = new System.Windows.Forms.SaveFileDialog();
+            using (var dialog = new System.Windows.Forms.SaveFileDialog())
+            {
             dialog.AddExtension = true;
             dialog.CheckPathExists = true;
             dialog.DefaultExt = sExt;
@@ -260,6 +261,7 @@ namespace Sage.Windows.Forms.AOF
             // An empty string means the user cancelled; callers check for it and stop without
             // exporting.
             return string.Empty;
+            }
         }
 
         /// <summary>

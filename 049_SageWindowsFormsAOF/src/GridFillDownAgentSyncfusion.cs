@@ -100,7 +100,8 @@ namespace Sage.Windows.Forms.AOF
         {
             // Fill down runs only when cells within a single column are selected; any other state
             // does nothing.
-            if (_configuration.GetSelectionState() == Sage.AOF.GridSelectionState.CellsInColumn)
+            if (_configuration.GetSelectionState() == Sage.AOF.GridSelectionState.CellsInColumn &&
+                GridUtility.IsInCollection(this.GridReference, GridReference.CurrentCell.ColIndex, _enabledForColumns))
             {
                 string fillDownValue = "";
                 bool foundValue = false;

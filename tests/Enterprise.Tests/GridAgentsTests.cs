@@ -51,7 +51,7 @@ namespace Enterprise.Tests
                 _organizer.ActivationPipeline.AddRange(new object[]
                 {
                     new GridFacilitiesAgent(), new GridUndoAgent(), new GridCutCopyPasteAgentSyncfusion(),
-                    new GridFillDownAgentSyncfusion(), Export
+                    new GridFillDownAgentSyncfusion { EnabledForColumns = { "Amount" } }, Export
                 });
                 _organizer.EndInit();
                 Application.DoEvents();

@@ -24,8 +24,10 @@ namespace Sage.Windows.Forms.AOF
         /// </summary>
         private void AddGridHelp(object sender, System.EventArgs args)
         {
-            AddGridHelpDialog gridHelpDefinitionsDialog = new AddGridHelpDialog(Component);
-            gridHelpDefinitionsDialog.ShowDialog();
+            using (AddGridHelpDialog gridHelpDefinitionsDialog = new AddGridHelpDialog(Component))
+            {
+                gridHelpDefinitionsDialog.ShowDialog();
+            }
         }
     }
 }

@@ -196,7 +196,7 @@ Tables[0] = parent, Tables[1] = child, etc.  Layouts[0] = parent layout, Layouts
                 return;
             _theRow = e.Row;
             MessageTypeDescriptor mtdReinitializeGrid = new MessageTypeDescriptor("ReinitializeGrid");
-            base.workingSet.MessageBoard(WorkingSetScope.Application).PostMessage(
+            base.workingSet.MessageBoard(WorkingSetScope.Workspace).PostMessage(
                 mtdReinitializeGrid.Xml,
                 _theRow,
                 null);

@@ -77,6 +77,20 @@ namespace Sage.Windows.Forms.AOF
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _theDataSet != null)
+            {
+                foreach (DataTable tbl in _theDataSet.Tables)
+                {
+                    tbl.ColumnChanged -= new DataColumnChangeEventHandler(t_ColumnChanged);
+                    tbl.RowChanged -= new DataRowChangeEventHandler(t_RowChanged);
+                    tbl.RowDeleted -= new DataRowChangeEventHandler(t_RowDeleted);
+                }
+            }
+            base.Dispose(disposing);
+        }
+
         #region Public Properties
 
 

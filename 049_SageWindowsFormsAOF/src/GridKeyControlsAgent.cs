@@ -56,11 +56,10 @@ namespace Sage.Windows.Forms.AOF
         /// </summary>
         private void grid_KeyDown(object sender, KeyEventArgs e)
         {
-            if (_grid.CurrentCell.ColIndex == 1 && e.KeyCode == Keys.Left)
+            if (_grid.CurrentCell.ColIndex == 1 && e.KeyCode == Keys.Left && _grid.CurrentCell.RowIndex > 1)
             {
                 // Targets column ColCount + 1 on the previous row, so the grid's own Left move
-                // that follows lands on the last column, ColCount. On the first row this asks for
-                // row 0.
+                // that follows lands on the last column, ColCount. The first row does not wrap.
                 _grid.CurrentCell.SetCurrentCellNoActivate(_grid.CurrentCell.RowIndex - 1, _grid.Model.ColCount + 1);
                 _grid.CurrentCell.ScrollInView();
             }
@@ -90,9 +89,9 @@ namespace Sage.Windows.Forms.AOF
                 }
             }
             else
-                if (_grid.CurrentCell.ColIndex == 1 && e.KeyCode == Keys.Tab && e.Shift == true)
+                if (_grid.CurrentCell.ColIndex == 1 && e.KeyCode == Keys.Tab && e.Shift == true && _grid.CurrentCell.RowIndex > 1)
                 {
-                    // No lower bound here, so Shift+Tab on the first row asks for row 0.
+                    // Shift+Tab on the first row does not wrap.
                     _grid.CurrentCell.SetCurrentCellNoActivate(_grid.CurrentCell.RowIndex - 1, _grid.Model.ColCount);
                     _grid.CurrentCell.ScrollInView();
                 }

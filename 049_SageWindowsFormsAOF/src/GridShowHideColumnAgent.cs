@@ -514,9 +514,9 @@ namespace Sage.Windows.Forms.AOF
                             int numHidden = 0;
                             int trueHidden = 0;
 
-                            // The loop stops before right, so the last column in the range is not
+                            // The loop runs through right, so the last column in the range is
                             // counted.
-                            for (int j = left; j != right; j++)
+                            for (int j = left; j <= right; j++)
                             {
                                 if ((bool)hiddenCols[j - left] && GridUtility.IsInCollection(GridReference, j, _controlColumns))
                                 {

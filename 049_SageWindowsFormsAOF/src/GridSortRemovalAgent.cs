@@ -28,15 +28,15 @@ namespace Sage.Windows.Forms.AOF
 
         private void OnRemoveSort(object sender, EventArgs e)
         {
-            // DataTable and DataView clear the table's default view sort; a DataView that is not
-            // the default view keeps its own sort. Any other source throws.
+            // DataTable clears the table's default view sort; DataView clears its own sort.
+            // Any other source throws.
             if (GridReference.DataSource is DataTable)
             {
                 ((DataTable) GridReference.DataSource).DefaultView.Sort = "";
             }
             else if (GridReference.DataSource is DataView)
             {
-                ((DataView) GridReference.DataSource).Table.DefaultView.Sort = "";
+                ((DataView) GridReference.DataSource).Sort = "";
             }
             else if (GridReference.DataSource is SortableDataView)
             {

@@ -288,9 +288,9 @@ namespace Sage.Windows.Forms.AOF
 
                     if (range.IsTable)
                     {
-                        start = 0;
-                        // A table range covers rows 0 through RowCount inclusive, so row 0 (the
-                        // header) is part of the result.
+                        start = 1;
+                        // A table range covers the data rows 1 through RowCount inclusive, so row 0
+                        // (the header) is left out of the result.
                         end = grid.Model.RowCount;
                     }
 
@@ -735,7 +735,7 @@ namespace Sage.Windows.Forms.AOF
                 var count = cm.Count;
                 // Ensures gridRow - 1 is a valid list index. Items that are not DataRowViews give
                 // null.
-                if ((count > 0) && (count >= gridRow))
+                if ((count > 0) && (gridRow > 0) && (count >= gridRow))
                 {
                     if (cm.List[gridRow - 1] is DataRowView dataRow)
                     {
@@ -1232,18 +1232,22 @@ namespace Sage.Windows.Forms.AOF
 
             // These are deferred queries, so each Count() or Any() below enumerates SelectedCells
             // again.
-            var selectedRows = selections.Select(cell => cell.RowInfo.Index);
-            var selectedColumns = selections.Select(cell => cell.ColumnInfo.Index);
+            var selectedRows = selections.Select(cell => cell.RowInfo.Index).Distinct();
+            var selectedColumns = selections.Select(cell => cell.ColumnInfo.Index).Distinct();
+            // Whole rows are selected when every column of each selected row is selected, and
+            // whole columns likewise.
+            var wholeRows = (selectedColumns.Count() == grid.Columns.Count) && (selections.Count == selectedRows.Count() * grid.Columns.Count);
+            var wholeColumns = (selectedRows.Count() == grid.Rows.Count) && (selections.Count == selectedColumns.Count() * grid.Rows.Count);
 
-            // When any cell is selected, both sequences are non-empty, so this branch handles
-            // every non-empty selection.
-            if (selectedColumns.Any() && selectedRows.Any())
+            // Every non-empty selection that is not made of whole rows or whole columns is
+            // handled here as a cell selection.
+            if (selectedColumns.Any() && selectedRows.Any() && !wholeRows && !wholeColumns)
             {
                 //Cell selections. 
                 //  1) Multiple Cell Selection, or testing single selections in the same column.
                 thisSelection = GridSelectionState.GridSection;
 
-                if ((selections.Count() == 0) && (singleCellColumn == UndefinedRowCol))
+                if ((selections.Count() == 1) && (singleCellColumn == UndefinedRowCol))
                 {
                     thisSelection = GridSelectionState.SingleCell;
                     singleCellColumn = 0;
@@ -1269,13 +1273,13 @@ namespace Sage.Windows.Forms.AOF
             {
                 //Row selections.
                 thisSelection = GridSelectionState.OneRow;
-                selectedRow = 0;
+                selectedRow = selectedRows.First();
             }
             else if (selectedColumns.Count() == 1)
             {
                 //column selections.
                 thisSelection = GridSelectionState.OneColumn;
-                selectedColumn = 0;
+                selectedColumn = selectedColumns.First();
             }
             else if (selectedRows.Count() > 1)
             {
@@ -1605,21 +1609,28 @@ namespace Sage.Windows.Forms.AOF
             {
                 exportGrid = grid;
             }
-            exportGrid.Refresh();
 
-            var excelGridConverter = new Syncfusion.GridExcelConverter.GridExcelConverterControl();
-            // Visible limits the spreadsheet to visible cells, and RowHeaders includes the header
-            // row and column.
-            excelGridConverter.GridToExcel(exportGrid.Model, sFileName,
-                Syncfusion.GridExcelConverter.ConverterOptions.RowHeaders |
-                Syncfusion.GridExcelConverter.ConverterOptions.Visible);
-
-            if (bRemoveTempGrid)
+            try
             {
-                // The handler is detached so the static method keeps no hold on the temporary
-                // grid.
-                exportGrid.Model.QueryCellInfo -= OnAdjustDateFormatForExport;
-                grid.Parent.Controls.Remove(exportGrid);
+                exportGrid.Refresh();
+
+                var excelGridConverter = new Syncfusion.GridExcelConverter.GridExcelConverterControl();
+                // Visible limits the spreadsheet to visible cells, and RowHeaders includes the header
+                // row and column.
+                excelGridConverter.GridToExcel(exportGrid.Model, sFileName,
+                    Syncfusion.GridExcelConverter.ConverterOptions.RowHeaders |
+                    Syncfusion.GridExcelConverter.ConverterOptions.Visible);
+            }
+            finally
+            {
+                if (bRemoveTempGrid)
+                {
+                    // The handler is detached so the static method keeps no hold on the temporary
+                    // grid.
+                    exportGrid.Model.QueryCellInfo -= OnAdjustDateFormatForExport;
+                    grid.Parent.Controls.Remove(exportGrid);
+                    exportGrid.Dispose();
+                }
             }
         }
 
@@ -1705,16 +1716,40 @@ namespace Sage.Windows.Forms.AOF
         /// <param name="bOpenInExcel">if set to <c>true</c> [b open in excel].</param>
         public static void ExportToXml(RadGridView grid, string sFileName, bool bSelectedOnly, bool bVisibleColumnsOnly, bool bOpenInExcel)
         {
-            var dt = grid.DataSource as DataTable;
+            var dt = (grid.DataSource as DataTable)?.Copy();
 
             if (dt != null)
             {
+                if (bSelectedOnly)
+                {
+                    dt.Rows.Clear();
+                    foreach (int rowIndex in grid.SelectedCells.Select(cell => cell.RowInfo.Index).Distinct())
+                    {
+                        if (grid.Rows[rowIndex].DataBoundItem is DataRowView rowView)
+                        {
+                            dt.ImportRow(rowView.Row);
+                        }
+                    }
+                }
+
+                if (bVisibleColumnsOnly)
+                {
+                    dt.Constraints.Clear();
+                    foreach (GridViewDataColumn gridColumn in grid.Columns)
+                    {
+                        if (!gridColumn.IsVisible && dt.Columns.Contains(gridColumn.FieldName))
+                        {
+                            dt.Columns.Remove(gridColumn.FieldName);
+                        }
+                    }
+                }
+
                 foreach (DataColumn column in dt.Columns)
                 {
                     //XML Column names have no spaces...
                     string mappingName = column.Caption.Replace(" ", string.Empty);
-                    // Here the table is the grid's own data source, so this renames the columns of
-                    // the live table.
+                    // The table is a copy of the grid's data source, so the bound table keeps its
+                    // column names.
                     column.ColumnName = mappingName;
                 }
 

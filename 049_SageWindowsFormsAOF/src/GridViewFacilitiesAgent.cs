@@ -127,9 +127,9 @@ namespace Sage.Windows.Forms.AOF
 				// handlers and the timer below are still set up.
 				try
 				{
-					// Captions are only copied from the data source when the grid has no columns
-					// yet, so captions on columns that already exist are kept.
-					if (GridReference.ColumnCount == 0)
+					// Captions are only copied from the data source once the grid has columns,
+					// since each caption is applied to its column by name.
+					if (GridReference.ColumnCount > 0)
 					{
 						SetColumnsToCaption();
 					}
@@ -555,7 +555,7 @@ namespace Sage.Windows.Forms.AOF
 				// starts fresh.
 				if (_f1Pressed)
 				{
-					colIndex = ((GridCellElement)GridReference.CurrentCell).ColumnIndex;
+					colIndex = GridReference.CurrentCell != null ? ((GridCellElement)GridReference.CurrentCell).ColumnIndex : -1;
 				}
 				else
 				{
@@ -716,11 +716,11 @@ namespace Sage.Windows.Forms.AOF
 
 				bool foundlast = false;
 				bool foundbuffer = false;
-				for (int c = GridReference.ColumnCount - 1; c < 0; c--)
+				for (int c = GridReference.ColumnCount - 1; c >= 0; c--)
 				{
 					if (!foundlast || c <= bufferIndex)
 					{
-						if (!GridReference.Columns[c].IsVisible)
+						if (GridReference.Columns[c].IsVisible)
 						{
 							if (!foundlast)
 							{

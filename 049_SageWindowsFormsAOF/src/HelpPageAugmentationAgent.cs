@@ -33,8 +33,7 @@ namespace Sage.Windows.Forms.AOF
 
         /// <summary>
         /// Replaced at activation by the table stored in the working set under
-        /// ParameterHashWorkingSetName; if that entry is absent this becomes null and augmenting a
-        /// page will throw.
+        /// ParameterHashWorkingSetName; if that entry is absent the default empty table is kept.
         /// </summary>
         private Hashtable _parameters = new Hashtable();
 
@@ -84,7 +83,7 @@ namespace Sage.Windows.Forms.AOF
             ArgumentValidator.ValidateNonNullReference(_targetForm, "TargetForm", "HelpPageAugmentationAgent");
             ArgumentValidator.ValidateNonNullReference(_helpProvider, "HelpProvider", "HelpPageAugmentationAgent");
 
-            _parameters = (Hashtable) ((WorkingSetV1) workingSet).GetValue(_workingSetNameOfParameters);
+            _parameters = (Hashtable) ((WorkingSetV1) workingSet).GetValue(_workingSetNameOfParameters) ?? _parameters;
             ConnectToControls(_targetForm);
         }
 
@@ -164,16 +163,25 @@ namespace Sage.Windows.Forms.AOF
         /// <param name="container">active control</param>
         private void ConnectToControls(ContainerControl container)
         {
-            // Only direct children are hooked, and recursion goes only into ContainerControl
-            // children, so controls inside plain panels or group boxes get no handler. Controls
-            // added after activation are not hooked.
+            // All child controls are hooked, recursively, including those inside panels or group
+            // boxes. Controls added after activation are not hooked.
             foreach (Control ctl in container.Controls)
             {
                 ctl.HelpRequested += c_HelpRequested;
-                if (ctl is ContainerControl)
-                {
-                    ConnectToControls((ContainerControl) ctl);
-                }
+                ConnectToChildControls(ctl);
+            }
+        }
+
+        /// <summary>
+        /// Hooks every descendant of the given control.
+        /// </summary>
+        /// <param name="parent">control whose children are hooked</param>
+        private void ConnectToChildControls(Control parent)
+        {
+            foreach (Control ctl in parent.Controls)
+            {
+                ctl.HelpRequested += c_HelpRequested;
+                ConnectToChildControls(ctl);
             }
         }
 

@@ -266,6 +266,7 @@ namespace Sage.Windows.Forms.AOF.Internal
  
 		private void WriteCurrentFilter()
 		{
+			this._displayFilter.Name = this.FilterName.Text;
 			_currentFilter = new Filter(_displayFilter);
 			
 			foreach (FilterRow filterRow in _currentFilter.FilterRows)
@@ -329,7 +330,7 @@ namespace Sage.Windows.Forms.AOF.Internal
 		}
 
 		/// <summary>
-		/// The typed name reaches the display filter only through this handler.
+		/// The typed name reaches the display filter through this handler and when the filter is written.
 		/// </summary>
 		private void FilterName_LostFocus(object sender, System.EventArgs e)
 		{

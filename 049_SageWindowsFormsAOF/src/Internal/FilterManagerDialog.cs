@@ -211,6 +211,10 @@ namespace Sage.Windows.Forms.AOF.Internal
 			// Now add in the list of stored filters if any
 			if (_filters.FilterList.Count == 0)
 			{
+				ApplyButton.Enabled = false;
+				EditButton.Enabled = false;
+				CopyButton.Enabled = false;
+				DeleteButton.Enabled = false;
 				return;
 			}
 			foreach (Filter filter in _filters.FilterList)
@@ -243,6 +247,7 @@ namespace Sage.Windows.Forms.AOF.Internal
 				SaveData();
 				UpdateDisplay();
 			}
+			filterDialog.Dispose();
 		}
 
 		private void EditButton_Click(object sender, System.EventArgs e)
@@ -262,6 +267,7 @@ namespace Sage.Windows.Forms.AOF.Internal
 				SaveData();
 				UpdateDisplay();
 			}
+			filterDialog.Dispose();
 		}
 
 		private void CopyButton_Click(object sender, System.EventArgs e)

@@ -51,6 +51,9 @@ namespace Sage.Windows.Forms.AOF.Internal
 				initObj.BeginInit();
 			}
 
+			try
+			{
+
 			// Look at all the public properties of the list provider to see
 			// if any of them have a FilterProperty attribute on them.
 			//
@@ -120,9 +123,13 @@ namespace Sage.Windows.Forms.AOF.Internal
 				}
 			}
 			
+			}
+			finally
+			{
 			if (initObj != null)
 			{
 				initObj.EndInit();
+			}
 			}
 			// This also throws on a duplicate list provider. That happens after EndInit, so the
 			// init bracket is already closed.
@@ -173,14 +180,30 @@ namespace Sage.Windows.Forms.AOF.Internal
 
 
 		/// <summary>
-		/// Only the helper link is removed. The list provider stays in the filter provider tables
-		/// and still receives property sets.
+		/// Removes the helper link and takes the list provider out of the filter provider tables,
+		/// so it no longer receives property sets.
 		/// </summary>
 		internal void DropListProvider(IListProvider listProvider)
 		{
 			if (_helpersForListProviders.Contains(listProvider))
 			{
 				_helpersForListProviders.Remove(listProvider);
+			}
+
+			ArrayList filterProviders = new ArrayList(_propertyInfosForFilterProviders.Keys);
+			foreach (IFilterPropertyProvider filterProvider in filterProviders)
+			{
+				Hashtable infosForListProv = _propertyInfosForFilterProviders[filterProvider] as Hashtable;
+				if (infosForListProv != null && infosForListProv.Contains(listProvider))
+				{
+					infosForListProv.Remove(listProvider);
+					filterProvider.PropertyChanged -= 
+						new EventHandler<FilterPropertyChangedEventArgs>(FilterProvider_PropertyChanged);
+					if (infosForListProv.Count == 0)
+					{
+						_propertyInfosForFilterProviders.Remove(filterProvider);
+					}
+				}
 			}
 		}
 	}

@@ -4,6 +4,8 @@ using System.Collections.Specialized;
 using System.Drawing;
 using System.Data;
 using System.Threading;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Interop.HoverTool;
 
@@ -90,6 +92,23 @@ namespace Sage.Windows.Forms.AOF.Internal
 
     protected override void Dispose( bool disposing )
     {
+      if (disposing)
+      {
+        _updateButtonsTimer.Stop();
+        _updateButtonsTimer.Tick -= new EventHandler(_updateButtonsTimer_Tick);
+        _updateButtonsTimer.Dispose();
+        if (_grid != null)
+        {
+          _grid.CurrentCellMoved -= new GridCurrentCellMovedEventHandler(_grid_CurrentCellMoved);
+          _grid.Model.SelectionChanged -= new GridSelectionChangedEventHandler(Model_SelectionChanged);
+        }
+        if (_toolTip != null)
+        {
+          if (Marshal.IsComObject(_toolTip))
+            Marshal.ReleaseComObject(_toolTip);
+          _toolTip = null;
+        }
+      }
       base.Dispose (disposing );
     }
 
@@ -306,13 +325,16 @@ namespace Sage.Windows.Forms.AOF.Internal
 	      foreach (GridBoundColumn gc in _grid.Binder.InternalColumns)
 	      {
 		      // Columns named in _controlColumns are left out of the Look-in list and the lookup
-		      // hash. The hash is keyed by header text, so two columns with the same header would
-		      // make Add throw.
+		      // hash. The hash is keyed by header text, so only the first column with a given
+		      // header is added.
 		      if ((_controlColumns == null) ||
 				      (_controlColumns != null && !_controlColumns.Contains(gc.MappingName)))
 		      {
-			      _columnNameToIndexHash.Add(gc.HeaderText, gc.MappingName);
-			      _LookinCombo.Items.Add(gc.HeaderText);
+			      if (!_columnNameToIndexHash.Contains(gc.HeaderText))
+			      {
+				      _columnNameToIndexHash.Add(gc.HeaderText, gc.MappingName);
+				      _LookinCombo.Items.Add(gc.HeaderText);
+			      }
 		      }
 	      }
 	      this._findEngine = new GridFindReplaceDialogSink(this._grid);
@@ -506,20 +528,22 @@ namespace Sage.Windows.Forms.AOF.Internal
 		    int initialCol = _grid.CurrentCell.ColIndex;
 
 		    // For a whole-field match, the current cell is replaced only when its text equals the
-		    // search text exactly. Otherwise every occurrence in the cell is replaced, and
-		    // String.Replace is always case-sensitive here. Find then moves to the next match.
+		    // search text. Otherwise every occurrence in the cell is replaced, and both follow
+		    // the Match case setting. Find then moves to the next match.
 		    if (_MatchCombo.Text == Properties.Resources.WholeField)
 		    {
-			    if (_grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text == 
-				    _FindTextBox.Text)
+			    if (String.Compare(_grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text, 
+				    _FindTextBox.Text, !_MatchCase.Checked) == 0)
 			    {
 				    _grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text = _ReplaceText.Text;
 			    }
 		    }
-		    else
+		    else if (_FindTextBox.Text.Length > 0)
 		    {
-			    _grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text = 
-				    _grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text.Replace(_FindTextBox.Text, _ReplaceText.Text);
+			    _grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text = _MatchCase.Checked ?
+				    _grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text.Replace(_FindTextBox.Text, _ReplaceText.Text) :
+				    Regex.Replace(_grid.Model[ _grid.CurrentCell.RowIndex, _grid.CurrentCell.ColIndex].Text,
+					    Regex.Escape(_FindTextBox.Text), _ReplaceText.Text.Replace("$", "$$"), RegexOptions.IgnoreCase);
 		    }
 		    _findEngine.Find(new GridFindReplaceEventArgs(this._FindTextBox.Text, this._ReplaceText.Text, gridFindTextOptions, null));
 
@@ -550,13 +574,15 @@ namespace Sage.Windows.Forms.AOF.Internal
 
 			    // Runs ReplaceAll once per pass. Complete moves _currentRange forward only after
 			    // it lands on a cell it has already seen. The loop ends once the last range is
-			    // current, and that range gets no ReplaceAll pass of its own.
+			    // current, and that range then gets one more ReplaceAll pass.
 			    while(this._currentRange+1 < this._list.Count )
 			    {
 				    this._findEngine.ReplaceAll(new GridFindReplaceEventArgs(this._FindTextBox.Text, 
 					    this._ReplaceText.Text, gridFindTextOptions, null));
 				    this.Complete();
 			    }
+			    this._findEngine.ReplaceAll(new GridFindReplaceEventArgs(this._FindTextBox.Text, 
+				    this._ReplaceText.Text, gridFindTextOptions, null));
 		    }
 		    else
 		    {
@@ -752,10 +778,11 @@ namespace Sage.Windows.Forms.AOF.Internal
     }
 
     /// <summary>
-    /// Returns true only when the current cell has not moved and _looped is 0, after calling
-    /// Complete to advance to the next range. The caller then re-runs the same click, so a search
-    /// that finds nothing in one range goes on to the next. When _looped is -1 or 1, the user is
-    /// told the search is complete and nothing is retried.
+    /// Returns true only when the current cell has not moved and a later saved range is left
+    /// (or _looped is 0), after calling Complete to advance to the next range. The caller then
+    /// re-runs the same click, so a search that finds nothing in one range goes on to the next.
+    /// When _looped is -1 or the last range has been loaded, the user is told the search is
+    /// complete and nothing is retried.
     /// </summary>
     private bool DetermineFinishedState(int row, int col)
     {
@@ -766,12 +793,12 @@ namespace Sage.Windows.Forms.AOF.Internal
 	
 			if (currentRow == row && currentCol == col)
 			{
-				if (_looped == 1 || _looped == -1)
+				if (_looped == -1 || (_looped >= 1 && _looped >= _list.Count - 1))
 				{
 					MessageBox.Show(Properties.Resources.FindReplaceComplete, 
 							Properties.Resources.FindReplaceTitle);
 				}
-				else if (_looped == 0)
+				else if (_looped >= 0)
 				{
 					Complete();
 					rtn = true;

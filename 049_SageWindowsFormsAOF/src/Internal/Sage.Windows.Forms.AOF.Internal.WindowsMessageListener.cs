@@ -230,6 +230,7 @@ namespace Sage.Windows.Forms.AOF.Internal
 				tbCopy.Text = _grid.Model[0, msg.WParam.ToInt32()].Text;
 				tbCopy.SelectAll();
 				tbCopy.Copy();
+				tbCopy.Dispose();
 				bRes = true;
 			}
 			catch(Exception)
@@ -261,50 +262,57 @@ namespace Sage.Windows.Forms.AOF.Internal
 			// Reports drop-down choices only for ComboBox cells, with WParam as the row and LParam
 			// as the column. Choices go to the clipboard one per line, each followed by "\n" (two
 			// choices "A" and "B" give "A\nB\n"). This handler never writes msg.Result.
-			if (_grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].CellType == "ComboBox")
+			try
 			{
-				// Use textbox to copy text to clipboard
-				TextBox tbCopy = new TextBox();
-				// Multiline keeps the "\n" separators in the copied text.
-				tbCopy.Multiline = true;
-				string text = "";
-				object datasourceObj = _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].DataSource;
-				string dataMemberStr = _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].DisplayMember;
-				DataTable dataTableLocal = null;
-				// A DataTable, a DataView or a SortableDataView data source is reduced to its
-				// DataTable and read through DisplayMember. Any other source, or none, falls back
-				// to the cell's ChoiceList.
-				if (datasourceObj is DataTable)
+				if (_grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].CellType == "ComboBox")
 				{
-					dataTableLocal = (DataTable)datasourceObj;
-				}
-				else if (datasourceObj is DataView)
-				{
-					dataTableLocal = ((DataView)datasourceObj).Table;
-				}
-				else if (datasourceObj is Sage.AOF.SortableDataView)
-				{
-					dataTableLocal = ((Sage.AOF.SortableDataView)datasourceObj).UnderlyingDataView.Table;
-				}
-				if (dataTableLocal != null)
-				{
-					foreach (DataRow row in dataTableLocal.Rows)
+					// Use textbox to copy text to clipboard
+					TextBox tbCopy = new TextBox();
+					// Multiline keeps the "\n" separators in the copied text.
+					tbCopy.Multiline = true;
+					string text = "";
+					object datasourceObj = _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].DataSource;
+					string dataMemberStr = _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].DisplayMember;
+					DataTable dataTableLocal = null;
+					// A DataTable data source, or the rows of a DataView or SortableDataView in view
+					// order, is read through DisplayMember. Any other source, or none, falls back
+					// to the cell's ChoiceList.
+					if (datasourceObj is DataTable)
 					{
-						text += row[dataMemberStr].ToString();
-						text += "\n";
+						dataTableLocal = (DataTable)datasourceObj;
 					}
-				}
-				else
-				{
-					foreach(String s in _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].ChoiceList)
+					else if (datasourceObj is DataView)
 					{
-						text += s;
-						text += "\n";
+						dataTableLocal = ((DataView)datasourceObj).ToTable();
 					}
+					else if (datasourceObj is Sage.AOF.SortableDataView)
+					{
+						dataTableLocal = ((Sage.AOF.SortableDataView)datasourceObj).UnderlyingDataView.ToTable();
+					}
+					if (dataTableLocal != null)
+					{
+						foreach (DataRow row in dataTableLocal.Rows)
+						{
+							text += row[dataMemberStr].ToString();
+							text += "\n";
+						}
+					}
+					else
+					{
+						foreach(String s in _grid.Model[msg.WParam.ToInt32(), msg.LParam.ToInt32()].ChoiceList)
+						{
+							text += s;
+							text += "\n";
+						}
+					}
+					tbCopy.Text = text;
+					tbCopy.SelectAll();
+					tbCopy.Copy();
+					tbCopy.Dispose();
 				}
-				tbCopy.Text = text;
-				tbCopy.SelectAll();
-				tbCopy.Copy();
+			}
+			catch(Exception)
+			{
 			}
 		}
 	}

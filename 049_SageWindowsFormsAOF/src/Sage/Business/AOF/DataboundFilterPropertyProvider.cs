@@ -45,9 +45,10 @@ namespace Sage.Business.AOF
 		public DataboundFilterPropertyProvider(GridDataBoundGrid grid, string columnName)
 		{
 			_columnName = columnName;
-			// Only a DataTable data source gets the column-change hook; any other source type
-			// leaves _table null, and GetProperty then throws whenever a current row exists.
-			_table = grid.DataSource as DataTable;
+			// The table comes from the bound list's DataView, or else from a DataTable data source;
+			// any other source leaves _table null, and GetProperty then throws whenever a current row exists.
+			CurrencyManager boundMgr = grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
+			_table = (boundMgr != null && boundMgr.List is DataView) ? ((DataView)boundMgr.List).Table : grid.DataSource as DataTable;
 			if(_table != null)
 				_table.ColumnChanged += new DataColumnChangeEventHandler(Table_ColumnChanged);
 			// The currency manager is looked up through the grid's BindingContext, so it must be
@@ -73,7 +74,7 @@ namespace Sage.Business.AOF
 		{
 			// ProposedValue is raised before the change is committed, so listeners see the new
 			// value even if the edit is later cancelled.
-			if( PropertyChanged != null && e.Column.ColumnName == _columnName)
+			if( PropertyChanged != null && e.Column.ColumnName == _columnName && e.Row == this.Row)
 				PropertyChanged(this, new FilterPropertyChangedEventArgs(e.ProposedValue));
 		}
 

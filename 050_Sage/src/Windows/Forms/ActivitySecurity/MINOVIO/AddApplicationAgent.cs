@@ -96,7 +96,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
             }
             // When no activity has an alternate id, the Application cell is never set and stays
             // null.
-            if (appName != string.Empty)
+            if (appName != null && appName.Length >= 2)
             {
                 // pull the first 2 letters from the string
                 String subString = appName.Substring(0, 2);

@@ -311,6 +311,22 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         }
 
         /// <summary>
+        /// Returns the company combo's row for the given company ID, or null when none matches.
+        /// </summary>
+        private DataRow GetCompanyRow(string companyId)
+        {
+            DataTable companies = (DataTable)this.companyToolStripComboBox.ComboBox.DataSource;
+            foreach (DataRow companyRow in companies.Rows)
+            {
+                if (companyRow["CompanyId"].ToString() == companyId)
+                {
+                    return companyRow;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Gets the security role name associated with the given file.
         /// </summary>
         /// <param name="file">The file that may be associated with a role.</param>
@@ -355,8 +371,14 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
             // of the activity that guards it.
             XioDataFile dataFile = new XioDataFile(folder);
             dataFile.Open(file, CursorMode.Read);
-            securityActivityName = dataFile.SecurityID;
-            dataFile.Close();
+            try
+            {
+                securityActivityName = dataFile.SecurityID;
+            }
+            finally
+            {
+                dataFile.Close();
+            }
 
             return securityActivityName;
         }
@@ -412,12 +434,14 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         private void okButton_Click(object sender, EventArgs e)
         {
             bool displayedError = false;
-            // The folder and file object are built from the company selected now and reused for
-            // every modified row in every cached table.
-            DataFolder folder = GetDataFolder();
-            XioDataFile dataFile = new XioDataFile(folder);
+            CRESession creSession = SessionHelper.RetrieveSession() as CRESession;
             foreach (KeyValuePair<string, DataTable> securableFiles in _securableFiles)
             {
+                // The folder and file object are built from the company that owns this table and
+                // reused for every modified row in it.
+                DataRow companyRow = GetCompanyRow(securableFiles.Key);
+                DataFolder folder = new DataFolder(companyRow[COMPANY_DATA_FOLDER].ToString(), CursorMode.Read, creSession.UserName, creSession.Password, true);
+                XioDataFile dataFile = new XioDataFile(folder);
                 DataTable table = securableFiles.Value;
                 foreach (DataRow row in table.Rows)
                 {
@@ -445,11 +469,11 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
                             else
                             {
                                 // The current activity name is passed in along with the file, the
-                                // selected company's text and the role; the name returned is then
-                                // written into the file as its security ID.
+                                // owning company's display name and the role; the name returned is
+                                // then written into the file as its security ID.
                                 string activityName = this.GetSecurityActivityName(file, folder);
                                 activityName = _upgradeHelper.CreateActivity(activityName,
-                                    file, this.companyToolStripComboBox.Text, roleName, false);
+                                    file, companyRow[DISPLAY_NAME_COL].ToString(), roleName, false);
                                 dataFile.ChangeSecurityID(activityName);
                             }
                         }

@@ -248,6 +248,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         _application = String.Empty;
         _fileType = String.Empty;
       }
+
+      openFileDialog.Dispose();
     }
 
     /// <summary>

@@ -97,7 +97,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 			// Copying a user also copies the add-and-remove-company activity.
 			e.AdditionalCopyUserActivities.Add(SecurityConstants.AddAndRemoveCompanyActivity);
 			// form_DeletingUser is attached before extender_DeletingUser, so a plain raise runs
-			// the last-admin check first. extender_DeletingUser does not read Cancel itself.
+			// the last-admin check first. extender_DeletingUser skips its removal when Cancel is set.
 			e.DeletingUser += new System.EventHandler<UserCancelEventHandlerArgs>(form_DeletingUser);
 			e.RemovingUserRoleRelationship += new System.EventHandler<RoleCancelEventHandlerArgs>(form_RemovingUserRoleRelationship);
 			e.DeletingUser += new System.EventHandler<UserCancelEventHandlerArgs>(extender_DeletingUser);
@@ -276,7 +276,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 		private static void extender_DeletingUser(object sender, UserCancelEventHandlerArgs e)
 		{
 			// Every link in the chain is null-checked before the linked database user is read.
-			if (e != null && e.UserServices != null && e.UserServices.CachedUserClass != null)
+			if (e != null && !e.Cancel && e.UserServices != null && e.UserServices.CachedUserClass != null)
 			{ // if database login information is linked
 				// Only users linked to a database login have anything to remove; a null or empty
 				// link skips the removal.

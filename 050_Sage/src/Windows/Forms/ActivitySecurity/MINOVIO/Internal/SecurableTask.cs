@@ -539,9 +539,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
             //Get the Activity
             _saServices.GetActivityByTask(Convert.ToInt16(this.NewTaskID), this.ApplicationAbbreviation);
 
-            // A cached activity counts as existing only when its name matches NewActivityName.
-            // Otherwise a new activity is created rather than renaming the one that was found.
-            if (_saServices.CachedActivity != null && _saServices.CachedActivity.ActivityName.Equals(NewActivityName))
+            // Any activity found for this task and abbreviation counts as existing, whatever its name.
+            // A new activity is created only when none was found.
+            if (_saServices.CachedActivity != null)
             {
                 //Activity Exists that the user wantsm so simply retrieve ID
                 NewActivityID = _saServices.CachedActivity.ActivityId;

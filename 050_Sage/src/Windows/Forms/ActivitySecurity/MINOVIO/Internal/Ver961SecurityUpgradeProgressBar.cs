@@ -227,6 +227,11 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         /// </summary>
         private void OnProgressUpdate(Object sender, System.EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler<System.EventArgs>(OnProgressUpdate), sender, e);
+                return;
+            }
             // Bump the progress bar 
             progressBar.Increment(1);
         }

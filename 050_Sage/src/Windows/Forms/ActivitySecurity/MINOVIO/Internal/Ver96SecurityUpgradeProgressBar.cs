@@ -301,7 +301,12 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         /// </summary>
         private void OnProgressUpdate(Object sender, System.EventArgs e)
         {
-            // Bump the progress bar 
+            // Bump the progress bar on the thread that owns it
+            if (progressBar.InvokeRequired)
+            {
+                progressBar.BeginInvoke(new EventHandler<System.EventArgs>(OnProgressUpdate), sender, e);
+                return;
+            }
             progressBar.Increment(1);
         }
 

@@ -65,22 +65,24 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         {
             try
             {
-                var securityUpdateProgressBar = new SecurityUpdateProgressBar();
-                var result = securityUpdateProgressBar.ShowDialog();
-                // Any other result, such as Cancel, sends no status update, so the task keeps its
-                // current state.
-                if (result == DialogResult.OK)
+                using (var securityUpdateProgressBar = new SecurityUpdateProgressBar())
                 {
-                    // if the entire update did not run correctly then we don't want to track the task as complete
-                    if (securityUpdateProgressBar.FailureOccurred)
+                    var result = securityUpdateProgressBar.ShowDialog();
+                    // Any other result, such as Cancel, sends no status update, so the task keeps its
+                    // current state.
+                    if (result == DialogResult.OK)
                     {
-                        // This is the proper way to set task to failed to execute and available to run at a later time
-                        this.FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Failed));
-                    }
-                    else
-                    {
-                        // This is proper way to set task to complete and designate it has been run and is no longer available 
-                        this.FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Undisplayable));
+                        // if the entire update did not run correctly then we don't want to track the task as complete
+                        if (securityUpdateProgressBar.FailureOccurred)
+                        {
+                            // This is the proper way to set task to failed to execute and available to run at a later time
+                            this.FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Failed));
+                        }
+                        else
+                        {
+                            // This is proper way to set task to complete and designate it has been run and is no longer available 
+                            this.FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Undisplayable));
+                        }
                     }
                 }
                    

@@ -76,18 +76,20 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
     {
       try
       {
-        UpgradeSecurityProgressBar upgradeProgressMonitor = new UpgradeSecurityProgressBar();
-        DialogResult dr = upgradeProgressMonitor.ShowDialog();
-        // A result other than OK sends no status update, so the task keeps its previous hub state.
-        if (dr == DialogResult.OK)
+        using (UpgradeSecurityProgressBar upgradeProgressMonitor = new UpgradeSecurityProgressBar())
         {
-          if (upgradeProgressMonitor.FailureOccurred)
+          DialogResult dr = upgradeProgressMonitor.ShowDialog();
+          // A result other than OK sends no status update, so the task keeps its previous hub state.
+          if (dr == DialogResult.OK)
           {
-            FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Failed));
-          }
-          else
-          {
-            FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Complete));
+            if (upgradeProgressMonitor.FailureOccurred)
+            {
+              FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Failed));
+            }
+            else
+            {
+              FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Complete));
+            }
           }
         }
       }

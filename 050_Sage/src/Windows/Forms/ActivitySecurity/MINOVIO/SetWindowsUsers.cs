@@ -238,6 +238,11 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 			{
 				if( this.components != null )
 					this.components.Dispose();
+				if( this._windowsUserList != null )
+				{
+					this._windowsUserList.Dispose();
+					this._windowsUserList = null;
+				}
 			}
 			base.Dispose( disposing );
 		}

@@ -172,6 +172,13 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
                 components.Dispose();
             }
 
+            if (disposing && _refreshTimer != null)
+            {
+                _refreshTimer.Stop();
+                _refreshTimer.Dispose();
+                _refreshTimer = null;
+            }
+
             // Releases the event manager so it stops calling back into a disposed control.
             if (disposing && _taskActivityEventManager != null)
             {

@@ -101,6 +101,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
                         FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Complete));
                     }
                 }
+                progressBar.Dispose();
             }
             catch
             {

@@ -1103,8 +1103,12 @@ namespace QuariTia
                         if (ShowEmailPDFButton == false)
                         {
                             // Add the Email PDF button just after the print button
-                            Icon oIconEmailPDF = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("Sage.Configuration.Resources.EmailPDF.ico"));
-                            ToolStripButton btnEmailPDF = new ToolStripButton(null, oIconEmailPDF.ToBitmap(), new EventHandler(this.btnEmailPDF_Click), EmailPDFButtonName);
+                            ToolStripButton btnEmailPDF;
+                            using (System.IO.Stream oStreamEmailPDF = this.GetType().Module.Assembly.GetManifestResourceStream("Sage.Configuration.Resources.EmailPDF.ico"))
+                            using (Icon oIconEmailPDF = new Icon(oStreamEmailPDF))
+                            {
+                                btnEmailPDF = new ToolStripButton(null, oIconEmailPDF.ToBitmap(), new EventHandler(this.btnEmailPDF_Click), EmailPDFButtonName);
+                            }
                             btnEmailPDF.ToolTipText = "E-mail report as a PDF file";
                             // Position 3 refers to the toolbar as it stands at the time of the
                             // call, so where the button lands depends on whether OnLoad has
@@ -1309,7 +1313,8 @@ namespace QuariTia
 			k.DeleteSubKey(@"Control", false);
 
 			RegistryKey inProc = k.OpenSubKey("InprocServer32", true);
-			k.DeleteSubKey("CodeBase", false);
+			inProc?.DeleteValue("CodeBase", false);
+			inProc?.Close();
 			k.Close();
 		}
 

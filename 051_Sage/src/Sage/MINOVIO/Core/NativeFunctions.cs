@@ -59,7 +59,7 @@ namespace Sage.MINOVIO.Core
         /// This overload marshals the string as UTF-16, so only messages expecting a wide string
         /// pointer in lParam should use it.
         /// </summary>
-        [DllImport("user32.dll", SetLastError=true)]
+        [DllImport("user32.dll", CharSet = CharSet.Unicode, SetLastError=true)]
         public static extern IntPtr SendMessageTimeout(
           IntPtr hwnd,
           uint uMessage,

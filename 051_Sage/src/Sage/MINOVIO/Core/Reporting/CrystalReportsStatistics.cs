@@ -118,11 +118,14 @@ namespace Sage.MINOVIO.Core.Reporting
         /// <returns>This object serialized as an XML string.</returns>
         public string GetAsXML()
         {
-            // This call is not under the lock, so recording from other threads while serializing
-            // can change a list during the write.
+            // The write runs under the lock, so recording from other threads waits until the
+            // lists have been serialized.
             XmlSerializer serializer = new XmlSerializer(typeof(CrystalReportsStatistics));
             StringWriter xmlWriter = new StringWriter();
-            serializer.Serialize(xmlWriter, this);
+            lock (_lock)
+            {
+                serializer.Serialize(xmlWriter, this);
+            }
             return xmlWriter.ToString();
         }
 

@@ -65,6 +65,7 @@ namespace Sage.Data.CRE
                 if (processRunning & restart)// found process & restart -> terminate and restart 
                 {
                     pervasiveProcess.Kill();
+                    pervasiveProcess.WaitForExit();
                     StartPervasiveProcess(ref pervasiveProcess);
                 }
                 else if (!processRunning) // process not running -> start
@@ -91,7 +92,10 @@ namespace Sage.Data.CRE
 
         private static void StopService(ServiceController sc)
         {
-            sc.Stop();
+            if (sc.Status != ServiceControllerStatus.Stopped)
+            {
+                sc.Stop();
+            }
             // WaitForStatus throws a System.ServiceProcess.TimeoutException if the status is not
             // reached within 30 seconds, and nothing here catches it, so it leaves Start.
             sc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 0, 30));

@@ -107,7 +107,7 @@ namespace Sage.Environment.Verification.Internal
             bool retVal = false;
             try
             {
-                RegistryKey key = Registry.LocalMachine.OpenSubKey($@"SYSTEM\CurrentControlSet\Services\EventLog\{logName}");
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey($@"SYSTEM\CurrentControlSet\Services\EventLog\{logName}"))
                 if (null != key && null != key.GetValue("Retention"))
                 {
                     retVal = true;

@@ -1,5 +1,6 @@
 using System;
 using Sage.Environment.Verification.ObjectModel;
+using System.Net;
 using System.Net.NetworkInformation;
 
 namespace Sage.Environment.Verification.Internal
@@ -65,6 +66,18 @@ namespace Sage.Environment.Verification.Internal
                 {
                     available = false;
                     break;
+                }
+            }
+
+            if (available)
+            {
+                foreach (IPEndPoint endPoint in ipGlobalProperties.GetActiveTcpListeners())
+                {
+                    if (endPoint.Port == port)
+                    {
+                        available = false;
+                        break;
+                    }
                 }
             }
 

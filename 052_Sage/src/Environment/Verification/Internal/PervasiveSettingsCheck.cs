@@ -213,7 +213,6 @@ namespace Sage.Environment.Verification.Internal
         private ISystemCheckResult ReportEngineSettings(PervasiveEngine engine, out ProblemFixerInfo problemFixerInfo)
         {
             problemFixerInfo = null;
-            uint currentSettingId = 0;
 
             engine.LoadSettings();
 
@@ -232,8 +231,6 @@ namespace Sage.Environment.Verification.Internal
                         var settings = category.Settings;
                         foreach (var setting in settings)
                         {
-                            currentSettingId = setting.ID;
-
                             // avoid reporting some settings
                             if (setting.ID != 135)
                             {
@@ -251,7 +248,7 @@ namespace Sage.Environment.Verification.Internal
                     // add details for fixing error
                     problemFixerInfo = new ProblemFixerInfo(typeof(PervasiveEngineSettingsFixer), ElevationRequirement.Required, AutoFixBehavior.Automatic);
                     problemFixerInfo.AddArgument(Constants.PervasiveEngineTypeArgumentName, engine.EngineType.ToString());
-                    problemFixerInfo.AddArgument(Constants.SettingIdArgumentName, currentSettingId.ToString(CultureInfo.InvariantCulture));
+                    problemFixerInfo.AddArgument(Constants.SettingIdArgumentName, engine.MaxMicroKernelMemoryUsageSettingID.ToString(CultureInfo.InvariantCulture));
                     problemFixerInfo.AddArgument(Constants.SettingValueArgumentName, Convert.ToString(60, CultureInfo.InvariantCulture));
                     problemFixerInfo.AddArgument(Constants.RestartEngineArgumentName, Convert.ToString(true, CultureInfo.InvariantCulture));
 

@@ -177,7 +177,7 @@ namespace Sage.EstimatingIntegration
 				if (data.UserCanceled)
 					return data;
 
-				foreach (CategoryListData category in categories)
+				foreach (CategoryListData category in categories ?? new List<CategoryListData>())
 				{
 					JcCategory viewModelCategory = new JcCategory(category.Id, category.Description);
 					viewModel.EquipmentCategories.Add(viewModelCategory);
@@ -891,7 +891,7 @@ namespace Sage.EstimatingIntegration
 
 							int unitOfMeasureIndex = 0;
 
-							if (CostCodeInfo.IsGroupCostCode(wsIn, validationInfo.FormattedCode, out unitOfMeasureIndex))
+							if (CostCodeInfo.IsGroupCostCode(wsIn, formattedCode, out unitOfMeasureIndex))
 							{
 								isValid = false;
 								validationInfo.State = ValidationState.Invalid;
@@ -1224,7 +1224,15 @@ namespace Sage.EstimatingIntegration
 
 			progressContext.UpdateProgress((int)ExportSteps.VerifyJob);
 			progressContext.UpdateStatus("Verifiy Job");
-			bool result = VerifyAddJob(data, estimate, log);
+			bool result = false;
+			try
+			{
+				result = VerifyAddJob(data, estimate, log);
+			}
+			catch (Exception ex)
+			{
+				LogLine("ImportEstimate:  catch (Exception ex)" + Environment.NewLine + ex.Message);
+			}
 
 			if (result)
 			{
@@ -1313,7 +1321,7 @@ namespace Sage.EstimatingIntegration
 					}
 				}
 
-				if (validator != null && validator.HasError == false && totals != null)
+				if (validator != null && validator.HasError == false && totals != null && totals.ShowTotals != false)
 					validExport = true;
 
 				progressContext.Finish();
@@ -1443,6 +1451,7 @@ namespace Sage.EstimatingIntegration
 				catch (Exception ex)
 				{
 					LogLine("CreateTransactions:  catch (Exception ex)" + Environment.NewLine + ex.Message);
+					totals.ShowTotals = false;
 				}
 				finally
 				{

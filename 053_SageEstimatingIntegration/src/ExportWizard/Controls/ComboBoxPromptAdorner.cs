@@ -1,7 +1,7 @@
 /*
  * Draws a prompt over a combo box while the box has no selection. The adorner adds itself to the
  * element's adorner layer when constructed. It removes itself when the box gets a selection or is
- * disabled, and adds itself back when the selection is cleared or the box is enabled. The adorning
+ * disabled, and adds itself back when the selection is cleared or the box is enabled with none. The adorning
  * flag records whether it is in the layer, so it is never added twice. Prompt text, font and
  * colours are read from ComboBoxInputPrompt at each render.
  */
@@ -114,12 +114,15 @@ namespace Sage.EstimatingIntegration.ExportWizard.Controls
 
         if (layer != null)
         {
-          // The prompt is added only when the box is enabled and the prompt is not already shown.
-          // Every other case, including enabled while already shown, removes it.
-          if (comboOwner.IsEnabled && !adorning)
+          // The prompt is added only when the box is enabled, has no selection and the prompt is
+          // not already shown. Disabling the box removes it.
+          if (comboOwner.IsEnabled)
           {
-            layer.Add(this);
-            adorning = true;
+            if (!adorning && comboOwner.SelectedIndex < 0)
+            {
+              layer.Add(this);
+              adorning = true;
+            }
           }
           else
           {

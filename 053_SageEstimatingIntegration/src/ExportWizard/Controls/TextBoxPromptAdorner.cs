@@ -2,7 +2,7 @@
  * Draws a prompt string over a text box as an adorner, and adds itself to or removes itself from
  * the element's adorner layer so the prompt shows only when wanted. The constructor subscribes to
  * the text box's TextChanged and IsEnabledChanged events. The handlers remove the adorner when the
- * box has text or is disabled, and add it back when the text is empty or the box is enabled.
+ * box has text or is disabled, and add it back when the text is empty or an empty box is enabled.
  * OnRender fills the box area with the prompt background and draws the text, with font and colours
  * read for each element through the TextBoxInputPrompt getters. A mouse press also removes the
  * adorner and clears the box's read-only flag.
@@ -76,8 +76,8 @@ namespace Sage.EstimatingIntegration.ExportWizard.Controls
         /// <param name="e">Event data associated with event.</param>
         private void TextBoxOwnerIsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            // With an owner, the enabled state decides the outcome: enabled adds the prompt and
-            // disabled removes it. Without an owner, the adorner is always added.
+            // With an owner, enabling an empty box adds the prompt once and disabling removes it.
+            // Without an owner, the adorner is always added.
             if (this.textBoxOwner != null)
             {
                 // GetAdornerLayer returns null when no adorner layer exists above the element, for
@@ -88,7 +88,10 @@ namespace Sage.EstimatingIntegration.ExportWizard.Controls
                 {
                     if (this.textBoxOwner.IsEnabled)
                     {
-                        layer.Add(this);
+                        if (string.IsNullOrEmpty(this.textBoxOwner.Text) && VisualTreeHelper.GetParent(this) != layer)
+                        {
+                            layer.Add(this);
+                        }
                     }
                     else
                     {

@@ -90,6 +90,7 @@ namespace Sage.EstimatingIntegration.ExportWizard.Views
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            helpProvider.Dispose();
             helpProvider = new HelpProvider
             {
                 FormHelpFile = "tspath://shared/help/jc.chm",

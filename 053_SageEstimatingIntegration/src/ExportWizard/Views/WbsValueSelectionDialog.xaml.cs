@@ -1,7 +1,7 @@
 /*
  * Modal picker that shows a list of WBS values and returns one through SelectedWbsValue once the
  * dialog closes with a true result. The OK button starts disabled and is enabled only while an
- * item is selected, and double-clicking the window also accepts.
+ * item is selected, and double-clicking the window then also accepts.
  */
 using System.Collections.Generic;
 using System.Windows;
@@ -22,6 +22,10 @@ namespace Sage.EstimatingIntegration.ExportWizard.Views
 
     private void WbsValueSelectionDialog_MouseDoubleClick(object sender, MouseButtonEventArgs e)
     {
+      if (wbsValueListBox.SelectedItem == null)
+      {
+        return;
+      }
       DialogResult = true;
       Close();
     }

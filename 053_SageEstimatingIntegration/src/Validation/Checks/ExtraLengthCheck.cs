@@ -104,12 +104,13 @@ namespace Sage.EstimatingIntegration.Validation.Checks
             if (JCEstimateValidator.CurrentValidationMode == ValidationMode.Fix)
             {
 
-                FixExtra dlg = new FixExtra(info.JobCostExtra);
-
-                if (dlg.ShowDialog( Parent) == DialogResult.OK)
+                using (FixExtra dlg = new FixExtra(info.JobCostExtra))
                 {
-                    info.JobCostExtra = dlg.Extra;
-                    return true;
+                    if (dlg.ShowDialog( Parent) == DialogResult.OK)
+                    {
+                        info.JobCostExtra = dlg.Extra;
+                        return true;
+                    }
                 }
             }
 

@@ -89,9 +89,11 @@ namespace Sage.EstimatingIntegration.Validation.Checks
                 AuditLog.AddAuditEntry(string.Format(CultureInfo.CurrentCulture, "InvalidCategoryCheck::interactUser user is asked to fix the category.", 
                     new object[0]));
 
-                FixCostCodeCategory fixCostCodeCategory;
+                FixCostCodeCategory fixCostCodeCategory = null;
                 do
                 {
+                    if (fixCostCodeCategory != null)
+                        fixCostCodeCategory.Dispose();
                     fixCostCodeCategory = new FixCostCodeCategory(DialogType.Category, DataAccessor,
                                                                   oldJcCategoryValue, info);
                     if (fixCostCodeCategory.ShowDialog(Parent) != DialogResult.OK)
@@ -104,12 +106,14 @@ namespace Sage.EstimatingIntegration.Validation.Checks
                 
                 if (fixCostCodeCategory.ReplaceAllInstances)
                     ValidationMap.Add(oldJcCategoryValue, fixCostCodeCategory.NewValue);
+                fixCostCodeCategory.Dispose();
                 return true;
 
             doNothing:
                 {
                     AuditLog.AddAuditEntry(string.Format(CultureInfo.CurrentCulture, "InvalidCategoryCheck::interactUser user cancelled out of dialog.", 
                         new object[0]));
+                    fixCostCodeCategory.Dispose();
                 }
             }
             else

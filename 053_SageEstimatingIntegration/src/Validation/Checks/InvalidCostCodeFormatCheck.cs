@@ -79,6 +79,7 @@ namespace Sage.EstimatingIntegration.Validation.Checks
                     new object[0]));
 
                 var oldPhaseValue = info.JobCostPhase;
+                var originalPhaseValue = info.JobCostPhase;
                 FixCostCodeCategory fixCostCodeCategory;
                 do
                 {
@@ -94,13 +95,14 @@ namespace Sage.EstimatingIntegration.Validation.Checks
                     new object[0]));
                 
                 if (fixCostCodeCategory.ReplaceAllInstances)
-                    ValidationMap.Add(oldPhaseValue, fixCostCodeCategory.NewValue);
+                    ValidationMap.Add(originalPhaseValue, fixCostCodeCategory.NewValue);
                 return true;
 
             doNothing:
                 {
                     AuditLog.AddAuditEntry(string.Format(CultureInfo.CurrentCulture, "InvalidCostCodeFormatCheck::interactUser user cancelled out of dialog.", 
                         new object[0]));
+                    info.JobCostPhase = originalPhaseValue;
                 }
             }
             

@@ -101,6 +101,8 @@ namespace Sage.EstimatingIntegration.Validation
 
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
 			setSelectedItem(e.RowIndex);
 			DialogResult = DialogResult.OK;
 			Close();

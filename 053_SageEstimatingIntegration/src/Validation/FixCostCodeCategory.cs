@@ -209,11 +209,13 @@ namespace Sage.EstimatingIntegration.Validation
 
         private void PickItemLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CostCodeCategoryListDlg categoryListDlg = new CostCodeCategoryListDlg(this.m_dlgType, this.m_dataAccessor, this.m_validationInfo);
-            if (categoryListDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
-                return;
-            // This only fills the box; the user must still press OK to commit the choice.
-            this.textBoxValid.Text = categoryListDlg.GetSelectedItem();
+            using (CostCodeCategoryListDlg categoryListDlg = new CostCodeCategoryListDlg(this.m_dlgType, this.m_dataAccessor, this.m_validationInfo))
+            {
+                if (categoryListDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                    return;
+                // This only fills the box; the user must still press OK to commit the choice.
+                this.textBoxValid.Text = categoryListDlg.GetSelectedItem();
+            }
         }
 
         /// <summary>
@@ -236,8 +238,11 @@ namespace Sage.EstimatingIntegration.Validation
         (object) "I"
             }));
             categoryViewModel.AddDialogType = this.m_dlgType;
-            if (new AddNewCostCodeCategory(categoryViewModel).ShowDialog((IWin32Window)this) != DialogResult.OK)
-                return;
+            using (AddNewCostCodeCategory addDlg = new AddNewCostCodeCategory(categoryViewModel))
+            {
+                if (addDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                    return;
+            }
             if (this.m_dlgType == DialogType.CostCode)
                 this.m_dataAccessor.JCCostCodeTable.AddJCM_MASTER_COST_CODERow(this.m_dataAccessor.JCJobId, this.m_validationInfo.JobCostExtra, categoryViewModel.Code, categoryViewModel.Description, false, (short)1, string.Empty, string.Empty, string.Empty, string.Empty, (short)1, (short)0, string.Empty, (short)1);
             else

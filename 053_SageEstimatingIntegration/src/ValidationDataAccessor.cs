@@ -223,6 +223,12 @@ namespace Sage.EstimatingIntegration
             m_jcCostAccount     = jcCostAccount;
             // Reset so that a failure anywhere below leaves LoadDataStatus false.
             m_accessorLoadStatus = false;
+            m_costControlsTable.Clear();
+            m_jcStdCostCodeTable.Clear();
+            m_jcCostCodeTable.Clear();
+            m_jcCatTable.Clear();
+            m_jcStdCatTable.Clear();
+            m_jcExtrasTable.Clear();
 
             try
             {
@@ -326,7 +332,7 @@ namespace Sage.EstimatingIntegration
         {
             // The standard cost code query has no job filter, so only SPHASE is matched; the
             // loaded rows already exclude those whose SPGPHAS is true.
-            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "SPHASE='{0}'", jcCostCode);
+            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "SPHASE='{0}'", escapeSqlValue(jcCostCode));
 
             // Search the standard cost code table for the specified cost code
             DataRow[] drsFound = m_jcStdCostCodeTable.Select(sqlFilter);
@@ -360,7 +366,7 @@ namespace Sage.EstimatingIntegration
             // The job comes from the value stored by LoadJCTables; before a load the table is
             // empty and the result is null. Example: after loading job J1, extra E1 and cost code
             // 100 select the row with PJOB J1, PEXTRA E1 and PHASE 100.
-            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "PJOB='{0}' AND PEXTRA='{1}' AND PHASE='{2}'", JCJobId, jcExtra, jcCostCode);
+            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "PJOB='{0}' AND PEXTRA='{1}' AND PHASE='{2}'", escapeSqlValue(JCJobId), escapeSqlValue(jcExtra), escapeSqlValue(jcCostCode));
 
             // Search the cost code table for the specified job, extra and cost code
             DataRow[] drsFound = m_jcCostCodeTable.Select(sqlFilter);
@@ -405,7 +411,7 @@ namespace Sage.EstimatingIntegration
         /// <returns>The found category on success; <c>null</c> otherwise.</returns>
         public ValidationDS.JCM_MASTER_STANDARD_CATEGORYRow FindStdCategory(String jcCategory)
         {
-            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "SCAT='{0}'", jcCategory);
+            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "SCAT='{0}'", escapeSqlValue(jcCategory));
 
             // Search the standard categories table for the specified category
             DataRow[] drsFound = m_jcStdCatTable.Select(sqlFilter);
@@ -439,7 +445,7 @@ namespace Sage.EstimatingIntegration
             // cost code and not anywhere else in the job.
             String sqlFilter = string.Format(System.Globalization.CultureInfo.CurrentCulture,
                                              "CJOB='{0}' AND CEXTRA='{1}' AND CPHASE='{2}' AND CAT='{3}'",
-                                             JCJobId, jcExtra, jcCostCode, jcCategory);
+                                             escapeSqlValue(JCJobId), escapeSqlValue(jcExtra), escapeSqlValue(jcCostCode), escapeSqlValue(jcCategory));
 
             // Search the categories table for the specified job, extra, cost code and category
             DataRow[] drsFound = m_jcCatTable.Select(sqlFilter);
@@ -573,7 +579,7 @@ namespace Sage.EstimatingIntegration
         {
             // The extras query loads extras for every job, so this filter narrows by the current
             // JCJobId in memory as well as by the extra code.
-            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "XJOB='{0}' AND EXTRA='{1}'", JCJobId, jcExtra);
+            String sqlFilter = String.Format(System.Globalization.CultureInfo.CurrentCulture, "XJOB='{0}' AND EXTRA='{1}'", escapeSqlValue(JCJobId), escapeSqlValue(jcExtra));
 
             // Search the extras table for the specified job and extra
             DataRow[] drsFound = m_jcExtrasTable.Select(sqlFilter);

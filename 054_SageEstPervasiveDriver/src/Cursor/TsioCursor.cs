@@ -400,11 +400,20 @@ namespace Sage.EstPervasiveDriver.Cursor
 		{
 			if (this.m_record.RecordType == TsioRecordType.Record)
 			{
+				this.transferBufferToTsio();
+
 				short status = TsioFuncts.tsio_rd_record(m_dataFile.FileNumber,
 					m_record.RecordNumber,
 					(short)this.Index,
 					(short)this.LockOption);
+				if (status == 11)
+				{
+					return false;
+				}
+
 				this.handleStatus(status, true, "GetEQ");
+				m_currentPosition = CursorPosition.Record;
+				this.transferTsioToBuffer();
 
 				return true;
 			}
@@ -419,11 +428,21 @@ namespace Sage.EstPervasiveDriver.Cursor
 		{
 			if (this.m_record.RecordType == TsioRecordType.Record)
 			{
+				this.transferBufferToTsio();
+
 				short status = TsioFuncts.tsio_rd_gt(m_dataFile.FileNumber,
 					m_record.RecordNumber,
 					(short)this.Index,
 					(short)this.LockOption);
 				this.handleStatus(status, true, "GetGT");
+				if (status == 10)
+				{
+					m_currentPosition = CursorPosition.End;
+					return false;
+				}
+
+				m_currentPosition = CursorPosition.Record;
+				this.transferTsioToBuffer();
 
 				return true;
 			}
@@ -446,11 +465,21 @@ namespace Sage.EstPervasiveDriver.Cursor
 		{
 			if (this.m_record.RecordType == TsioRecordType.Record)
 			{
+				this.transferBufferToTsio();
+
 				short status = TsioFuncts.tsio_rd_ge(m_dataFile.FileNumber,
 					m_record.RecordNumber,
 					(short)this.Index,
 					(short)this.LockOption);
 				this.handleStatus(status, true, "GetGE");
+				if (status == 10)
+				{
+					m_currentPosition = CursorPosition.End;
+					return false;
+				}
+
+				m_currentPosition = CursorPosition.Record;
+				this.transferTsioToBuffer();
 
 				return true;
 			}
@@ -694,7 +723,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 				short dupKey = 0;
 				short status = TsioFuncts.tsio_wr_record(m_dataFile.FileNumber,
 					m_record.RecordNumber, ref dupKey);
-				this.handleStatus(status, true, "Insert");
+				this.handleStatus(status, dupKey, true, "Insert");
 			}
 		}
 

@@ -44,6 +44,14 @@ namespace Sage.EstPervasiveDriver.Field
 			m_fieldsMap.Clear ();
 		}
 
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			base.OnRemoveComplete (index, value);
+			TsioField field = value as TsioField;
+			if (field != null)
+				m_fieldsMap.Remove (field.Name);
+		}
+
 		//---------------- method(s) --------------------
 		public int IndexOf(TsioField field)
 		{

@@ -168,8 +168,9 @@ namespace Sage.EstPervasiveDriver
                 1);
             if (m_lastErrorStatus != 0)
             {
+                short status = m_lastErrorStatus;
                 this.Close(true);
-                throw new TsioException(m_lastErrorStatus);
+                throw new TsioException(status);
             }
 
             if (!this.isCompatibleVersion())

@@ -222,6 +222,7 @@ namespace Sage.EstPervasiveDriver
                 if (0 == string.Compare(process.ProcessName, WorkstationProcessName, true, CultureInfo.CurrentCulture))
                 {
                     process.Kill();
+                    process.WaitForExit();
                 }
             }
             return !checkWorkstationStatus();
@@ -253,6 +254,8 @@ namespace Sage.EstPervasiveDriver
                     bTransactional = service.Status != ServiceControllerStatus.Stopped;
                 }
             }
+            foreach (ServiceController service in services)
+                service.Dispose();
             if (bRelational)
             {
                 if (bTransactional)
@@ -278,7 +281,13 @@ namespace Sage.EstPervasiveDriver
                 {
                     if (service.Status != ServiceControllerStatus.Running)
                     {
-                        service.Start();
+                        try
+                        {
+                            service.Start();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
                         // Refresh is needed because the controller caches Status. Without it, the
                         // check below would read the state from before the Start call.
                         service.Refresh();
@@ -289,12 +298,20 @@ namespace Sage.EstPervasiveDriver
                 {
                     if (service.Status != ServiceControllerStatus.Running)
                     {
-                        service.Start();
+                        try
+                        {
+                            service.Start();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
                         service.Refresh();
                     }
                     bTransactional = service.Status != ServiceControllerStatus.Stopped;
                 }
             }
+            foreach (ServiceController service in services)
+                service.Dispose();
             if (bRelational)
             {
                 if (bTransactional)
@@ -335,6 +352,8 @@ namespace Sage.EstPervasiveDriver
                     bTransactional = service.Status != ServiceControllerStatus.Running;
                 }
             }
+            foreach (ServiceController service in services)
+                service.Dispose();
             if (bRelational)
             {
                 if (bTransactional)

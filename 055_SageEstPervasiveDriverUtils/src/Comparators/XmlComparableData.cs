@@ -31,9 +31,8 @@ namespace Sage.EstPervasiveDriverUtils.Comparators
             m_fullPathToOutputXmlFile = fullPathToOutputXmlFile;
             try
             {
-                // ReadSchema uses the schema embedded in the file; any read failure is swallowed
-                // below, leaving the groups array null so TotalComparisons reports 0 and LoadData
-                // does nothing.
+                // ReadSchema uses the schema embedded in the file; any read failure is passed on
+                // to the caller below.
                 m_comparisonDataSet.ReadXml(fullPathToInputXmlFile, XmlReadMode.ReadSchema);          
                 if (m_comparisonDataSet.PervasiveComparison.Count > 0)
                 {
@@ -47,6 +46,7 @@ namespace Sage.EstPervasiveDriverUtils.Comparators
             catch (Exception)
             {
                 // The file has invalid data in it.
+                throw;
             }
         }
 
@@ -128,12 +128,13 @@ namespace Sage.EstPervasiveDriverUtils.Comparators
             try
             {
                 // The schema is written with the data so the file can be read back with
-                // ReadSchema; write failures are swallowed and the caller gets no signal.
+                // ReadSchema; write failures are passed on to the caller.
                 resultsDataSet.WriteXml(m_fullPathToOutputXmlFile, XmlWriteMode.WriteSchema);
             }
             catch (Exception)
             {
                 // We couldn't write the Xml file, alas...
+                throw;
             }
         }
         #endregion // Comparator Members

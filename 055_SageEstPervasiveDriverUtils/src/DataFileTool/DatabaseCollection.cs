@@ -42,10 +42,10 @@ namespace Sage.EstPervasiveDriverUtils.DataFileTool
         public bool Copy(string destinationPath, bool overwrite, FileListOption option)
         {
             m_destinationPath = destinationPath;
+            m_runtimeDestinationPath = null;
             m_overwrite = overwrite;
 
-            // Later calls keep any runtime delegate set earlier. That delegate still takes
-            // priority over the path passed here.
+            // Any runtime delegate set earlier is cleared, so the path passed here is used.
             return copy(option);
         }
 
@@ -58,8 +58,7 @@ namespace Sage.EstPervasiveDriverUtils.DataFileTool
         /// <returns>A value indicating true if the copy was successful, false otherwise</returns>
         public bool Copy(GetRuntimeDestinationPath destPathFunct, bool overwrite, FileListOption option)
         {
-            // The delegate stays set after this call. Any later Copy then uses it even when a
-            // fixed path is passed.
+            // The delegate stays set after this call. A later Copy with a fixed path clears it.
             m_runtimeDestinationPath = destPathFunct;
             m_overwrite = overwrite;
 

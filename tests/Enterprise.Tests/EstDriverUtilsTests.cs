@@ -57,7 +57,7 @@ namespace Enterprise.Tests
             PervasiveDatabaseInfo found = scanner.Results.Find("Estimate");
             Assert.Equal(estimate, found.FullPathDatabaseFolder);
             Assert.Single(scanner.Results.GetPeWinDatabases(InstallableDatabaseType.None));
-            Assert.Empty(scanner.Results.GetPeWinDatabases());
+            Assert.Single(scanner.Results.GetPeWinDatabases());
 
             Assert.True(InstallableDatabaseUtility.IsInstallableDatabaseFolderName("ext commercial gc", InstallableDatabaseType.Sample));
             Assert.False(InstallableDatabaseUtility.IsInstallableDatabaseFolderName("Ext Commercial GC", InstallableDatabaseType.Means));

@@ -185,7 +185,7 @@ namespace Sage.EstPervasiveDriverUtils.DataFileTool
         
         public DatabaseCollection GetPeWinDatabases()
         {
-             return GetPeWinDatabases(InstallableDatabaseType.All);
+             return GetPeWinDatabases(InstallableDatabaseType.None);
         }
 
         public DatabaseCollection GetPeWinDatabases(InstallableDatabaseType installableDbTypes)

@@ -15,7 +15,7 @@ namespace Sage.EstPervasiveDriverUtils
 		/// </summary>
 		public static string MoveAndPreservePath(string fullPathToStrip, string fullPathToModify, string destinationPath)
 		{
-			string newPath = fullPathToModify.Replace(fullPathToStrip, "");
+			string newPath = fullPathToStrip == string.Empty ? fullPathToModify : fullPathToModify.Replace(fullPathToStrip, "");
 
 			//We need to manually strip out the install paths
 			newPath = newPath.Replace("\\Program Files\\", "\\");

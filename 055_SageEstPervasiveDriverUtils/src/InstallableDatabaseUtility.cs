@@ -41,10 +41,11 @@ namespace Sage.EstPervasiveDriverUtils
             // return false. Nothing is thrown, so the type still initialises.
             try
             {
-                Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Sage.EstPervasiveDriverUtils.EstInstallableDatabases.xml");
-
                 DataSet ds = new DataSet();
-                ds.ReadXml(stream);
+                using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Sage.EstPervasiveDriverUtils.EstInstallableDatabases.xml"))
+                {
+                    ds.ReadXml(stream);
+                }
                 fillTable(ds, InstallableDatabaseType.Sample, m_sampleDbList);
                 fillTable(ds, InstallableDatabaseType.Optional, m_optionalDbList);
                 fillTable(ds, InstallableDatabaseType.ConstructionKnowledge, m_ckDbList);

@@ -82,13 +82,19 @@ namespace Sage.EstPervasiveDriverUtils.StronglyTypedDataSetBuilder
                 for (int i = 0; i < fullPathArr.Length; i++)
                 {
 					// Each file is opened, read and disposed in turn. An exception stops the loop,
-					// leaving the files already added in the dataset, and it also skips Dispose
-					// for the file that failed.
+					// leaving the files already added in the dataset; the file that failed is
+					// still disposed.
 					PervasiveDataFile pdf = new PervasiveDataFile(fullPathArr[i], TsioOpenMode.Strip);
-                    // False is passed because any clearing has already happened above; clearing
-                    // here would wipe the database row that was just chosen.
-                    Build(pdf, dataset, tsioDbRow, false);
-					pdf.Dispose();
+					try
+					{
+						// False is passed because any clearing has already happened above; clearing
+						// here would wipe the database row that was just chosen.
+						Build(pdf, dataset, tsioDbRow, false);
+					}
+					finally
+					{
+						pdf.Dispose();
+					}
 				}
 
 				return true;
@@ -222,7 +228,7 @@ namespace Sage.EstPervasiveDriverUtils.StronglyTypedDataSetBuilder
                 // Finds the record row added in the first pass by file id, record name and record
                 // number. A record whose row cannot be found is skipped, so it gets no keys.
                 string DbFilter = string.Format("TsioFileId='{0}' AND RecordName='{1}' AND RecordNumber='{2}'",
-                    fileRow.TsioFileId, record.Name, record.RecordNumber);
+                    fileRow.TsioFileId, record.Name.Replace("'", "''"), record.RecordNumber);
                 DataRow[] tsioRecordRow = dataset.TsioRecord.Select(DbFilter);
 
                 if (tsioRecordRow == null || tsioRecordRow.Length == 0)

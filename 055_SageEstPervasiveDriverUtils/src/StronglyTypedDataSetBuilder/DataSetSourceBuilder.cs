@@ -81,8 +81,8 @@ namespace Sage.EstPervasiveDriverUtils.StronglyTypedDataSetBuilder
                     addDataTableMembers(m_dataSetClass.NestedClasses[i], initVarsMethod, initClassMethod);
             }
 
-            // This is built after the loop, but it emits a branch for every nested class of the
-            // data set.
+            // This is built after the loop, and it emits a branch for every nested DataTable class
+            // of the data set.
             ConstructorElement serializedConstructor = createSerializedConstructor(m_dataSetClass);
             m_dataSetClass.Constructors.Add(serializedConstructor);
 
@@ -224,10 +224,13 @@ namespace Sage.EstPervasiveDriverUtils.StronglyTypedDataSetBuilder
             serializationConstructor.Block.AddSourceExpressionLine("	System.Data.DataSet ds = new System.Data.DataSet();");
             serializationConstructor.Block.AddSourceExpressionLine("	ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));");
 
-            // A branch is emitted for every nested class, and each one checks that its table
+            // A branch is emitted for every nested DataTable class, and each one checks that its table
             // exists at run time, so a schema without a given table leaves it out.
             foreach (ClassElement dataTableClass in m_dataSetClass.NestedClasses)
             {
+                if (dataTableClass.DoesInheritFrom(typeof(System.Data.DataTable)) == false)
+                    continue;
+
                 string dataTableName = DataFormatFuncts.GetDataTablePropertyName(dataTableClass);
 
                 serializationConstructor.Block.AddSourceExpressionLine(string.Format("	if ((ds.Tables[\"{0}\"] != null)) {{", dataTableName));
@@ -272,6 +275,9 @@ namespace Sage.EstPervasiveDriverUtils.StronglyTypedDataSetBuilder
 
             foreach (ClassElement dataTableClass in m_dataSetClass.NestedClasses)
             {
+                if (dataTableClass.DoesInheritFrom(typeof(System.Data.DataTable)) == false)
+                    continue;
+
                 string dataTableName = dataTableClass.Name.Replace("DataTable", "");
 
                 readXmlSerializableMethod.Block.AddSourceExpressionLine(string.Format("	if ((ds.Tables[\"{0}\"] != null)) {{", dataTableName));

@@ -63,6 +63,7 @@ namespace Sage.EstPervasiveDriverUtils.UI
             openFileDlg.Title = Strings.ChooseDatabaseFile;
             openFileDlg.Filter = PervasiveDataFileFilter;
             openFileDlg.Multiselect = false;
+            openFileDlg.InitialDirectory = initialFolder;
             if (openFileDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 return openFileDlg.FileName;
@@ -102,6 +103,7 @@ namespace Sage.EstPervasiveDriverUtils.UI
 
             FolderBrowserDialog folderBrowserDlg = new FolderBrowserDialog();
             folderBrowserDlg.Description = Strings.ChooseDatabaseFolder;
+            folderBrowserDlg.SelectedPath = initialFolder;
             // Cancelling the dialog returns null, the same result as a folder with no database
             // files.
             if (folderBrowserDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)

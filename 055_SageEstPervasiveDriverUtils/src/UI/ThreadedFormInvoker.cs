@@ -53,8 +53,13 @@ namespace Sage.EstPervasiveDriverUtils.UI {
 		}
 
 		private static void ShowThreadedForm() {
-			if(!CheckThreadedDlgObj()) { return; }
-			m_threadedDlg.ShowDialog();
+			Form dlg = m_threadedDlg;
+			if(dlg == null) { return; }
+			try {
+				dlg.ShowDialog();
+			} catch(Exception e) {
+				System.Console.WriteLine(e.ToString());
+			}
 		}
 		
 		public static void Close() {
@@ -114,8 +119,17 @@ namespace Sage.EstPervasiveDriverUtils.UI {
 		public static void AddMessage(string message) {
 			if(!CheckThreadedDlgObj()) { return; }
 			if(message == null) { return; }
-			// The text passes through a static field, so concurrent callers from several threads
-			// can overwrite each other's message before the invoke runs.
+			// The text is handed to the dialog thread with the invoke, so concurrent callers from
+			// several threads each get their own message shown.
+			try {
+				if(m_threadedDlg.InvokeRequired) {
+					m_threadedDlg.Invoke(new MethodInvoker(delegate { m_message = message; AddMessageFunct(); }));
+					return;
+				}
+			} catch(Exception e) {
+				System.Console.WriteLine(e.ToString());
+				return;
+			}
 			m_message = message;
 			AddMessageFunct();
 		}

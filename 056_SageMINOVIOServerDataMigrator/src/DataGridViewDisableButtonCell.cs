@@ -67,22 +67,22 @@ namespace Sage.MINOVIO.ServerDataMigrator
                 Rectangle buttonArea = cellBounds;
                 // BorderWidths returns the left, top, right and bottom widths as X, Y, Width and
                 // Height. With 1-pixel borders, a 100×20 cell gives a button at offset (1,1) sized
-                // 99×19.
+                // 98×18.
                 Rectangle buttonAdjustment =
                     this.BorderWidths(advancedBorderStyle);
                 buttonArea.X += buttonAdjustment.X;
                 buttonArea.Y += buttonAdjustment.Y;
-                buttonArea.Height -= buttonAdjustment.Height;
-                buttonArea.Width -= buttonAdjustment.Width;
+                buttonArea.Height -= buttonAdjustment.Height + buttonAdjustment.Y;
+                buttonArea.Width -= buttonAdjustment.Width + buttonAdjustment.X;
                 // Draw the disabled button.                
                 ButtonRenderer.DrawButton(graphics, buttonArea, System.Windows.Forms.VisualStyles.PushButtonState.Disabled);
                
                 // Draw the disabled button text. 
-                if (this.FormattedValue is String)
+                if (formattedValue is String)
                 {
                     // Only a string formatted value is drawn, so any other value leaves the button
                     // without text.
-                    TextRenderer.DrawText(graphics, (string)this.FormattedValue,
+                    TextRenderer.DrawText(graphics, (string)formattedValue,
                         this.DataGridView.Font, buttonArea, SystemColors.GrayText);
                 }
             }

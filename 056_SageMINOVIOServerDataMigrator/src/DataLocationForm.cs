@@ -459,6 +459,7 @@ namespace Sage.MINOVIO.ServerDataMigrator
 					_printerNameList.Clear();
 					_printerNameList = printListForm.PrinterNameList.Copy();
 				}
+				printListForm.Dispose();
 			}
 			return iResult;
 		}
@@ -519,6 +520,7 @@ namespace Sage.MINOVIO.ServerDataMigrator
 						_attachmentPathList.Clear();
 						_attachmentPathList = attachmentPathListForm.AttachmentPathList.Copy();
 					}
+					attachmentPathListForm.Dispose();
 				}
 			}
 			else
@@ -1082,7 +1084,7 @@ namespace Sage.MINOVIO.ServerDataMigrator
 				if (folderBrowseDialog.ShowDialog() == DialogResult.OK)
 				{
 					int newDataLocationIndex                = _dataFolders.Columns["NewDataLocation"].Ordinal;
-					_dataFolders.Rows[e.RowIndex][newDataLocationIndex] = folderBrowseDialog.SelectedPath;
+					((DataRowView)dataGridViewDataLocations.Rows[e.RowIndex].DataBoundItem).Row[newDataLocationIndex] = folderBrowseDialog.SelectedPath;
 				}
 				dataGridViewDataLocations.Refresh();
 			}

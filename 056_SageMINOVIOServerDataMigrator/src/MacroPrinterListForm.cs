@@ -87,13 +87,16 @@ namespace Sage.MINOVIO.ServerDataMigrator
         DataColumn idxMacroPrinterName = _printerNameList.Columns["NewMacroPrinterName"];
         int newMacroPrinterNameColumnIdx = idxMacroPrinterName.Ordinal;
 
-        // The picker opens with the row's current new name, and the grid row index is used
-        // directly as the table row index.
-        SelectPrinterForm selectPrinterForm = new SelectPrinterForm(_printerNameList.Rows[e.RowIndex][newMacroPrinterNameColumnIdx].ToString());
-        if (selectPrinterForm.ShowDialog() == DialogResult.OK)
+        // The picker opens with the row's current new name, and the table row is taken from the
+        // grid row's bound item.
+        DataRow printerRow = ((DataRowView)dataGridViewDataLocations.Rows[e.RowIndex].DataBoundItem).Row;
+        using (SelectPrinterForm selectPrinterForm = new SelectPrinterForm(printerRow[newMacroPrinterNameColumnIdx].ToString()))
         {
-          // Only OK writes the selection; a cancelled picker leaves the row's name unchanged.
-          _printerNameList.Rows[e.RowIndex][newMacroPrinterNameColumnIdx] = selectPrinterForm.SelectedPrinter;
+          if (selectPrinterForm.ShowDialog() == DialogResult.OK)
+          {
+            // Only OK writes the selection; a cancelled picker leaves the row's name unchanged.
+            printerRow[newMacroPrinterNameColumnIdx] = selectPrinterForm.SelectedPrinter;
+          }
         }
         dataGridViewDataLocations.Refresh();
 			}

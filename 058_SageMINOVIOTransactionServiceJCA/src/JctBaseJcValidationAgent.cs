@@ -106,10 +106,10 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 			{
 				FactoryManager fm = (FactoryManager)workingSet.GetValue(Sage.MINOVIO.TransactionService.TransactionService.FactoryManagerKey);
 				_rlsManager = (IRecordLevelSecurity)fm.CreateObject("tsGoldSecurityManager.RecordLevelSecurityManager");
-				if (_rlsManager.IsRLSGloballyEnabled() && _rlsManager.IsRLSEnabled("JCM", 1))
-				{
-					_jobRLSOn = true;
-				}
+			}
+			if (_rlsManager.IsRLSGloballyEnabled() && _rlsManager.IsRLSEnabled("JCM", 1))
+			{
+				_jobRLSOn = true;
 			}
 
 			//Attach to the ColumnChanging event for the table
@@ -162,6 +162,11 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 		{
 			DataRow jobDR = null;
 			DataRow[] resultsDR = null;
+
+			if (dataCache == null && workingSet.Contains(JctEntityName))
+			{
+				dataCache = (DataTable)workingSet.GetValue(JctEntityName);
+			}
 
             if (dataCache != null)
             {

@@ -279,8 +279,14 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
                 postJcBatches.NewJCTFileName = newJctFileBaseName;
                 postJcBatches.CurrentJCTFileName = Path.GetFileNameWithoutExtension(entityParameters[JctConstants.ParamCurrentJctFile].ToString());
                 postJcBatches.NewJCTBatchTableName = "jct_" + newJctFileBaseName + "_batch";
-                postJcBatches.Activate(workingSet);
-                postJcBatches.Dispose();
+                try
+                {
+                    postJcBatches.Activate(workingSet);
+                }
+                finally
+                {
+                    postJcBatches.Dispose();
+                }
             }
         } // PostTransaction
 

@@ -242,6 +242,7 @@ namespace ZenmeZa.Reports
 			// BaseDocument.Clear calls this for every stored item; subclasses release their
 			// resources in OnDispose.
 			OnDispose();
+			m_defaultStringFormat.Dispose();
 		}
 
 		protected virtual void OnDispose()

@@ -45,10 +45,11 @@ namespace ZenmeZa.Reports
 
 			// Display each row until we are near the bottom of the page.
 			bool displayPageFull = false;
-			for (int i = m_rowIndex; i < m_bodyStringWriter.Count; i++, m_rowIndex++)
+			for (int i = m_rowIndex; i < m_bodyStringWriter.Count; i++)
 			{
 				if (addRowData(g, ref xLoc, ref yLoc, lineHeight))
 				{
+					m_rowIndex++;
 					if (isAtBottomOfPage(g, xLoc, yLoc, lineHeight))
 					{
 						displayPageFull = true;
@@ -57,6 +58,7 @@ namespace ZenmeZa.Reports
 				}
 				else
 				{
+					m_rowIndex++;
 					displayPageFull = false;
 				}
 			}

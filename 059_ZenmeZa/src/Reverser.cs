@@ -1,5 +1,5 @@
 /*
- * Reverses a string recursively, one nested call per character; null throws.
+ * Reverses a string one character at a time; null throws.
  */
 namespace ZenmeZa
 {
@@ -11,7 +11,9 @@ namespace ZenmeZa
 			{
 				return strValue;
 			}
-			return Reverse(strValue.Substring(1)) + strValue.Substring(0, 1);
+			char[] chars = strValue.ToCharArray();
+			System.Array.Reverse(chars);
+			return new string(chars);
 		}
 	}
 }

@@ -168,7 +168,8 @@ namespace ZenmeZa
             filename = null;
 
             //dialog for saveing
-            SaveFileDialog save = new SaveFileDialog();
+            using (SaveFileDialog save = new SaveFileDialog())
+            {
             
             //Configure
             save.Filter = Strings.TextFileFilter;
@@ -208,6 +209,7 @@ namespace ZenmeZa
             // filename is set only after both the dialog and the folder test pass, so a true
             // return always comes with a name.
             return true;
+            }
         }
 
 		/// <summary>
@@ -256,10 +258,12 @@ namespace ZenmeZa
                 }
 
                 // A StreamWriter opened with only a path writes UTF-8 without a byte order mark.
-                StreamWriter outfile = new StreamWriter(fullPathToDocumentFile);
-                // Buffer entries are joined exactly as stored, with no separators added here.
-                outfile.Write( ConvertStringWriter(stringWriter) );
-                outfile.Close();
+                using (StreamWriter outfile = new StreamWriter(fullPathToDocumentFile))
+                {
+                    // Buffer entries are joined exactly as stored, with no separators added here.
+                    outfile.Write( ConvertStringWriter(stringWriter) );
+                    outfile.Close();
+                }
                 return true;
             }
             catch( Exception )

@@ -150,7 +150,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private static T50Map CreateT50Record(double amount)
         {
             T50Map map = new T50Map();
-            map.SetData(eT50.Field1, amount.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            map.SetData(eT50.Field1, amount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return map;
         }

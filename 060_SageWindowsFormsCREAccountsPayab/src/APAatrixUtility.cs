@@ -79,6 +79,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                     APMUniqueValidPrefixTable,
                     qm );
 
+                try
+                {
                 System.Windows.Forms.DialogResult dlgResult = form.ShowDialog();
                 if (dlgResult == System.Windows.Forms.DialogResult.OK)
                 {
@@ -91,7 +93,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         LaunchAatrix(form, qm, (country != AatrixCountryCode.US));
                     }
                 }
-                form.Dispose();
+                }
+                finally
+                {
+                    form.Dispose();
+                }
             }
             catch (Exception ex)
             {

@@ -680,8 +680,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.APComplianceManagementFormUI
       if (!CompUtility.DoesReportNeedUpgrade(ConditionalFinal_PrintDesign_FullPath))
       {
         if (!_doPrint) {
-          SendTo(_ConditionalFinals, ConditionalFinal_PrintDesign_FullPath);
-          PrintingCompleted();  // Return UI to normal function
+          try { SendTo(_ConditionalFinals, ConditionalFinal_PrintDesign_FullPath); }
+          finally { PrintingCompleted(); }  // Return UI to normal function
         }
         else
         {
@@ -714,8 +714,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.APComplianceManagementFormUI
       if (!CompUtility.DoesReportNeedUpgrade(ConditionalPartial_PrintDesign_FullPath))
       {
         if (!_doPrint) {
-          SendTo(_ConditionalPartials, ConditionalPartial_PrintDesign_FullPath);
-          PrintingCompleted();  // Return UI to normal function
+          try { SendTo(_ConditionalPartials, ConditionalPartial_PrintDesign_FullPath); }
+          finally { PrintingCompleted(); }  // Return UI to normal function
         }
         else
         {
@@ -746,8 +746,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.APComplianceManagementFormUI
       if (!CompUtility.DoesReportNeedUpgrade(UnconditionalFinal_PrintDesign_FullPath))
       {
         if (!_doPrint) {
-          SendTo(_UnconditionalFinals, UnconditionalFinal_PrintDesign_FullPath);
-          PrintingCompleted();  // Return UI to normal function
+          try { SendTo(_UnconditionalFinals, UnconditionalFinal_PrintDesign_FullPath); }
+          finally { PrintingCompleted(); }  // Return UI to normal function
         }
         else
         {
@@ -778,8 +778,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.APComplianceManagementFormUI
       if (!CompUtility.DoesReportNeedUpgrade(UnconditionalPartial_PrintDesign_FullPath))
       {
         if (!_doPrint) {
-          SendTo(_UnconditionalPartials, UnconditionalPartial_PrintDesign_FullPath);
-          PrintingCompleted();  // Return UI to normal function
+          try { SendTo(_UnconditionalPartials, UnconditionalPartial_PrintDesign_FullPath); }
+          finally { PrintingCompleted(); }  // Return UI to normal function
         }
         else
         {

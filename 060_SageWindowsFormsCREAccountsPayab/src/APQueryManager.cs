@@ -164,7 +164,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 										if (!glFiscalEntityOk)
 										{
 											string pmtGlCash = rr.Field<string>("PDGLCSH");
-											string glFE = pmtGlCash.Substring(0, fiscalEntity.Length);
+											string glFE = (pmtGlCash != null && pmtGlCash.Length >= fiscalEntity.Length) ? pmtGlCash.Substring(0, fiscalEntity.Length) : null;
 											if (glFE == fiscalEntity)
 											{
 												glFiscalEntityOk = true;
@@ -194,7 +194,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 										if (!glFiscalEntityOk)
 										{
 											string pmtGlCash = rr.Field<string>("PDGLCSH");
-											string glFE = pmtGlCash.Substring(0, fiscalEntity.Length);
+											string glFE = (pmtGlCash != null && pmtGlCash.Length >= fiscalEntity.Length) ? pmtGlCash.Substring(0, fiscalEntity.Length) : null;
 											if (glFE == fiscalEntity)
 											{
 												glFiscalEntityOk = true;
@@ -224,7 +224,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 										if (!ccAccountCodeOk)
 										{
 											string ccAccount = rr.Field<string>("PDCCPA");
-											string glFE = ccAccount.Substring(0, fiscalEntity.Length);
+											string glFE = (ccAccount != null && ccAccount.Length >= fiscalEntity.Length) ? ccAccount.Substring(0, fiscalEntity.Length) : null;
 											if (glFE == fiscalEntity)
 											{
 												ccAccountCodeOk = true;
@@ -429,6 +429,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 			}
 			catch (System.Exception)
 			{
+				m_FiscalEntityTable = null;
 				if (m_pi != null)
 				{
 					m_pi.Close();

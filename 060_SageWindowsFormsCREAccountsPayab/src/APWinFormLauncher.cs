@@ -106,10 +106,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// <param name="okNotCancel"> If <c>true</c>, temporary changes were committed.</param>
         public void LaunchAPVendorInsurance(int file, out bool dirty, out bool okNotCancel)
         {
-            APVendorInsurance frm = new APVendorInsurance(file);
-            frm.ShowDialog();
-            dirty = frm.IsDirty();
-            okNotCancel = frm.OK;
+            using (APVendorInsurance frm = new APVendorInsurance(file))
+            {
+                frm.ShowDialog();
+                dirty = frm.IsDirty();
+                okNotCancel = frm.OK;
+            }
         }
 
         /// <summary>
@@ -120,10 +122,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// <param name="vendor">The vendor ID.</param>
         public void LaunchAPVendorMisc(short taskId, int apmFileNum, string vendor)
         {
-            VendorMiscComplianceForm vendorMiscForm = new VendorMiscComplianceForm();
-            if (vendorMiscForm.InitializeData(taskId, apmFileNum, vendor))
+            using (VendorMiscComplianceForm vendorMiscForm = new VendorMiscComplianceForm())
             {
-                vendorMiscForm.ShowDialog();
+                if (vendorMiscForm.InitializeData(taskId, apmFileNum, vendor))
+                {
+                    vendorMiscForm.ShowDialog();
+                }
             }
         }
     }

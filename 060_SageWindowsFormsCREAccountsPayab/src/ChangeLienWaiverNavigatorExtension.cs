@@ -91,6 +91,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 key = picklistDialog.SelectedItem;
             }
 
+            picklistDialog.Dispose();
             return result;
         }
 

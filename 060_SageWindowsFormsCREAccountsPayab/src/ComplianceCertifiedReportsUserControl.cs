@@ -64,9 +64,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 		Bitmap _attachmentsExistImg;                                            // attachments exist button image
 		/// <summary>
 		/// GetCommitmentDataSource rebuilds _commitmentDS only when the current row's vendor
-		/// differs from this value, compared ignoring case.
+		/// differs from this value, compared ignoring case, or the job differs from the last one.
 		/// </summary>
 		string _lastVendorFilterForCommitmentDS = "";                           // last vendor value used to filter the commitment data source
+		string _lastJobFilterForCommitmentDS = null;                            // last job value used to filter the commitment data source
 		SortableBindingList<ICommitmentComboItem> _commitmentDS;                // the combobox cell (Commitment) data source; set later
 		/// <summary>
 		/// True only while CellMouseDown ends an edit after a row-header click, so that DataError
@@ -455,10 +456,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 		}
 
         /// <summary>
-        /// Returns an empty list when no row is current. Otherwise the current row's vendor text is
-        /// the cache key; an empty string is a valid key. If the key differs, ignoring case, from
-        /// the last one, commitments for the job and that vendor are fetched and kept. For example,
-        /// rows with vendor ABC and then abc share one fetch, while moving to XYZ fetches again.
+        /// Returns an empty list when no row is current. Otherwise the current row's vendor text and
+        /// the job are the cache key; an empty string is a valid vendor. If the vendor differs,
+        /// ignoring case, or the job differs from the last one, commitments for the job and that
+        /// vendor are fetched and kept. For example, rows with vendor ABC and then abc share one
+        /// fetch, while moving to XYZ or to another job fetches again.
         /// </summary>
         private object GetCommitmentDataSource()
         {
@@ -471,10 +473,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 				{
 					vendorFilter = currRow.Cells[CRColumns.Vendor].Value.ToString();
 				}
-				if (!vendorFilter.Equals(_lastVendorFilterForCommitmentDS, StringComparison.CurrentCultureIgnoreCase))
+				if (!vendorFilter.Equals(_lastVendorFilterForCommitmentDS, StringComparison.CurrentCultureIgnoreCase) ||
+					_lastJobFilterForCommitmentDS != ComplianceData.JobFilter)
 				{
 					_commitmentDS = new SortableBindingList<ICommitmentComboItem>(ComplianceData.JCMRepository.GetAllCommitmentComboItemsForJobAndVendor(ComplianceData.JobFilter, vendorFilter));
 					_lastVendorFilterForCommitmentDS = vendorFilter;
+					_lastJobFilterForCommitmentDS = ComplianceData.JobFilter;
 				}
 				ds = _commitmentDS;
 			}
@@ -759,6 +763,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 					// columns are listed unchecked. Columns whose trimmed header is empty are left
 					// out.
 					ContextMenuStrip m = new ContextMenuStrip();
+					m.Closed += (s, args) => BeginInvoke(new MethodInvoker(m.Dispose));
 					ToolStripMenuItem mShowColumns = new ToolStripMenuItem();
 					mShowColumns.Text = "Show Columns";
 
@@ -1628,10 +1633,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 							}
 
 							//and finally draw the gridline since stock paint functions normally don't paint gridlines.
-							SolidBrush gridLine = new SolidBrush(dgv.GridColor);
-							Pen gridLinePen = new Pen(gridLine);						
-							e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-							e.Graphics.DrawLine(gridLinePen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+							using (SolidBrush gridLine = new SolidBrush(dgv.GridColor))
+							using (Pen gridLinePen = new Pen(gridLine))
+							{
+								e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+								e.Graphics.DrawLine(gridLinePen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+							}
 							e.Handled = true;
 						}
 					}

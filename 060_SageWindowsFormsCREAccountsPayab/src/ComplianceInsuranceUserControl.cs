@@ -1795,6 +1795,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         }
                     }
                     popup.Items.Add(showColumns);
+                    popup.Closed += delegate { BeginInvoke(new MethodInvoker(popup.Dispose)); };
                     popup.Show(Cursor.Position);
                 }
             }
@@ -1914,6 +1915,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                     e.Graphics.DrawLine(pen, e.CellBounds.Right - 1, e.CellBounds.Top,
                         e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                    pen.Dispose();
+                    brush.Dispose();
 
                     e.Handled = true;
                 }
@@ -1963,8 +1966,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // Certificates (Commitment)".
                 ExcelExportUtility.Export(dgv, 2, _DocType + " (" + "Commitment)");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                EventLogger.LogException(ex);
 
             }
         }
@@ -3002,6 +3007,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                     e.Graphics.DrawLine(pen, e.CellBounds.Right - 1, e.CellBounds.Top,
                         e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                    pen.Dispose();
+                    brush.Dispose();
 
                     e.Handled = true;
                 }
@@ -3049,8 +3056,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // The export title is _DocType followed by VIColumns.Vendor in parentheses.
                 ExcelExportUtility.Export(dgv, 2, _DocType + " (" + VIColumns.Vendor + ")");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                EventLogger.LogException(ex);
 
             }
         }
@@ -3085,13 +3094,21 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         #region Dispose
         protected override void Dispose(bool disposing)
         {
-            // Releases only the designer container when disposing, then lets the base control
-            // release itself.
+            // Releases the designer container and the attachment bitmaps when disposing, then
+            // lets the base control release itself.
             if (disposing)
             {
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (_attachmentsImg != null)
+                {
+                    _attachmentsImg.Dispose();
+                }
+                if (_attachmentsExistImg != null)
+                {
+                    _attachmentsExistImg.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -136,11 +136,13 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private SortableBindingList<IBankAccountListItem> _bankAccountDS;
         private SortableBindingList<ICreditCardListItem> _creditCardDS;
         /// <summary>
-        /// Vendor whose commitments are in _commitmentDS. GetCommitmentDataSource queries again
-        /// only when the current row's vendor differs, ignoring case, so moving between rows of the
-        /// same vendor reuses one query result.
+        /// Vendor and job whose commitments are in _commitmentDS. GetCommitmentDataSource queries
+        /// again only when the current row's vendor differs, ignoring case, or the job differs, so
+        /// moving between rows of the same vendor reuses one query result.
         /// </summary>
         private string _lastVendorFilterForCommitmentDS = "";
+        private string _lastJobFilterForCommitmentDS = "";
+        private ContextMenuStrip _columnsMenu;
         /// <summary>
         /// Starts as an empty list so it is never null before the first commitment lookup.
         /// </summary>
@@ -896,10 +898,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 if (null != row.Cells[LWColumns.Vendor].Value)
                     currentVendor = row.Cells[LWColumns.Vendor].Value.ToString();
 
-                if (!currentVendor.Equals(_lastVendorFilterForCommitmentDS, StringComparison.CurrentCultureIgnoreCase))
+                if (!currentVendor.Equals(_lastVendorFilterForCommitmentDS, StringComparison.CurrentCultureIgnoreCase)
+                    || _lastJobFilterForCommitmentDS != ComplianceData.JobFilter)
                 {
                     _commitmentDS = new SortableBindingList<ICommitmentComboItem>(ComplianceData.JCMRepository.GetAllCommitmentComboItemsForJobAndVendor(ComplianceData.JobFilter, currentVendor));
                     _lastVendorFilterForCommitmentDS = currentVendor;
+                    _lastJobFilterForCommitmentDS = ComplianceData.JobFilter;
                 }
 
                 result = _commitmentDS;
@@ -2031,7 +2035,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                 if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex == -1)
                 {
+                    if (null != _columnsMenu)
+                        _columnsMenu.Dispose();
                     ContextMenuStrip cms = new System.Windows.Forms.ContextMenuStrip();
+                    _columnsMenu = cms;
                     ToolStripMenuItem dropDownItem = new System.Windows.Forms.ToolStripMenuItem();
                     dropDownItem.Text = "Show Columns";
 
@@ -2103,6 +2110,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                 // start subtransaction
                 XioTransaction xio = new XioTransaction(0, JCMRepository.GetDataFolder());
+                try
+                {
 
                 try
                 {
@@ -2115,8 +2124,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 }
                 catch (Exception ex)
                 {
-                    HandleException(ex);
                     result = true;
+                    HandleException(ex);
                 }
 
                 // The removal is attempted only when unlinking from the invoice succeeded or was
@@ -2146,15 +2155,18 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                     }
                     catch (Exception ex)
                     {
-                        HandleException(ex);
                         result = true;
+                        HandleException(ex);
                     }
                 }
-
+                }
+                finally
+                {
                 if (result) // error occurred
                     xio.Rollback();
                 else
                     xio.Commit();
+                }
             }
             return result;
         }
@@ -2457,8 +2469,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             {             
                 ExcelExportUtility.Export(dgv, 2, _DocType);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                EventLogger.LogException(ex);
             }
         }
 
@@ -2467,6 +2481,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_columnsMenu != null))
+            {
+                _columnsMenu.Dispose();
             }
             base.Dispose(disposing);
         }

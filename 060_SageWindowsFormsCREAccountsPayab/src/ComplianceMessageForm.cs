@@ -555,7 +555,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         }
 
         /// <summary>
-        /// Releases the designer's components container before the base form disposes itself.
+        /// Releases the designer's components container before the base form disposes itself, then
+        /// the extracted icon and its native handle.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -564,6 +565,16 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && (_icon != null))
+            {
+                _icon.Dispose();
+                _icon = null;
+            }
+            if (_hIcon != IntPtr.Zero)
+            {
+                DestroyIcon(_hIcon);
+                _hIcon = IntPtr.Zero;
+            }
         }
 
         /// <summary>

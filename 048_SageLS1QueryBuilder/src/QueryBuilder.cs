@@ -653,7 +653,7 @@ namespace Sage.LS1.QueryBuilder
           }
           else
           {
-            i1 = terms.IndexOf('\'', i1 + 1);
+            i1 = terms.IndexOf('\'', i1);
           }
         }
         else

@@ -47,6 +47,43 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void QuotedTermsWrittenSideBySideAreTwoTerms()
+        {
+            QueryBuilder builder = LogViewerValues();
+            List<string> found = new List<string>();
+            builder.EntityRefreshed += (sender, e) =>
+            {
+                foreach (DataRowView row in e.View)
+                {
+                    found.Add((string)row["Value"]);
+                }
+            };
+
+            foreach (string target in new[] { "\"Task\"\"Summary\"", "'Task''Summary'" })
+            {
+                found.Clear();
+                builder.SearchTarget = target;
+                builder.Search();
+                Assert.StartsWith("Task", Assert.Single(found));
+            }
+        }
+
+        [Fact]
+        public void ASearchTermThatNoSearchableColumnCanHoldFindsNoRows()
+        {
+            QueryBuilder builder = LogViewerValues();
+            builder.ProvideSearchableColumns += (sender, e) => e.Columns.Add("FilterCriteriaTermId");
+            int found = -1;
+            builder.EntityRefreshed += (sender, e) => found = e.View.Count;
+            builder.SearchTarget = "Task";
+
+            DataSet all = builder.Search();
+
+            Assert.Equal(4, all.Tables[0].Rows.Count);
+            Assert.Equal(0, found);
+        }
+
+        [Fact]
         public void AQueryOverTheMaximumRowsReportsTheThreshold()
         {
             QueryBuilder builder = LogViewerValues();
@@ -59,6 +96,20 @@ namespace Enterprise.Tests
 
             Assert.Equal(4, violation.SelectedRows);
             Assert.Equal(3, violation.MaxRows);
+        }
+
+        [Fact]
+        public void AQueryOverTheMaximumRowsReadsNoRows()
+        {
+            QueryBuilder builder = LogViewerValues();
+            builder.EnforceThresholds = true;
+            builder.MaxRows = 3;
+            builder.ThresholdViolated += (sender, e) => { };
+            bool refreshed = false;
+            builder.EntityRefreshed += (sender, e) => refreshed = true;
+
+            Assert.Null(builder.ExecuteQuery());
+            Assert.False(refreshed);
         }
 
         [Fact]

@@ -169,6 +169,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnEnabledRoleGrantsItsActivityThoughTheUsersOtherRoleWithItIsDisabled()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole("Site clerks", SecurityServicesStore.JobCentral);
+            SecurityServicesStore.NewRole("Yard clerks", SecurityServicesStore.JobCentral);
+            SecurityServicesStore.NewUser("yard-clerk", "S1te!clerk", false, "Site clerks", "Yard clerks");
+            // each of the two roles disabled in turn, so that the disabled one is also the one read first
+            foreach (string disabled in new[] { "Site clerks", "Yard clerks" })
+            {
+                SecurityServicesStore.SignInAsAdmin();
+                foreach (string role in new[] { "Site clerks", "Yard clerks" })
+                {
+                    RoleServices roles = new RoleServices();
+                    roles.SessionInfo = SecurityServicesStore.Session;
+                    roles.GetRoleByName(role);
+                    roles.CachedRole.Disabled = role == disabled;
+                    roles.SaveRole();
+                }
+                bool signedIn;
+                SecurityServicesStore.SignIn("yard-clerk", "S1te!clerk", out signedIn);
+                Assert.True(signedIn);
+                Assert.True(SecurityServices.AccessAllowed(SecurityServicesStore.JobCentral));
+            }
+        }
+
+        [Fact]
         public void UserWithoutTheActivityMayNotAddUsers()
         {
             SecurityServicesStore.SignInAsAdmin();

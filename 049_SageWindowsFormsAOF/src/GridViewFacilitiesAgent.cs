@@ -429,6 +429,7 @@ namespace Sage.Windows.Forms.AOF
 				_selectionTimer.Dispose();
 				DisposeContextMenus();
 			}
+			base.Dispose(disposing);
 		}
 
 		private void DisposeContextMenus()

@@ -190,8 +190,7 @@ namespace Sage.Windows.Forms.AOF
             if (!_updateOnKeyChanges)
                 return;
             _theRow = e.Row;
-            // This posts to the application scope, unlike the dataset scope used elsewhere.
-            workingSet.MessageBoard(WorkingSetScope.Application).PostMessage(new MessageTypeDescriptor("ReinitializeGrid").Xml,
+            workingSet.MessageBoard(WorkingSetScope.Dataset).PostMessage(new MessageTypeDescriptor("ReinitializeGrid").Xml,
                 _theRow, null);
 
         }

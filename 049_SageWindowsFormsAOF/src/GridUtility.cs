@@ -669,7 +669,8 @@ namespace Sage.Windows.Forms.AOF
             var cm = (CurrencyManager) grid.BindingContext[grid.DataSource, grid.DataMember];
             if ((cm != null) && (cm.Count > 0))
             {
-                foreach (var gridindex in selectedRowIndexes)
+                // The add-new row (past the list's end) has no item and is left out.
+                foreach (var gridindex in selectedRowIndexes.Where(index => index <= cm.Count))
                 {
                     // Grid row i is list item i - 1 because of the header row. IndexOf then gives
                     // the row's position in the table. For example, grid row 1 in a sorted view
@@ -703,7 +704,8 @@ namespace Sage.Windows.Forms.AOF
             // With an empty data source the result is an empty list, not null.
             if ((cm != null) && (cm.Count > 0))
             {
-                foreach (var gridindex in selectedRowIndexes)
+                // The add-new row (past the list's end) has no item and is left out.
+                foreach (var gridindex in selectedRowIndexes.Where(index => index <= cm.Count))
                 {
                     // Grid index to list index is off by one because row 0 is the header.
                     selectedRows.Add(((DataRowView) cm.List[gridindex - 1]).Row);

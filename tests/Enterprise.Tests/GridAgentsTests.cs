@@ -107,6 +107,21 @@ namespace Enterprise.Tests
                 form.Select(GridRangeInfo.Cells(1, 2, 3, 2));
                 form.Send("FillDown");
                 Assert.Equal(new object[] { 1, 1, 1 }, form.Column("Amount"));
+
+                // Fill down is enabled for the amount only: the jobs stay.
+                form.Select(GridRangeInfo.Cells(1, 1, 3, 1));
+                form.Send("FillDown");
+                Assert.Equal(new object[] { "A", "B", "A" }, form.Column("Job"));
+            }
+        }
+
+        [Fact]
+        public void SelectedRowsOfTheWholeTableAreTheDataRows()
+        {
+            using (GridForm form = new GridForm())
+            {
+                form.Select(GridRangeInfo.Table());
+                Assert.Equal(form.Table.Rows.Cast<DataRow>(), GridUtility.GetSelectedDataRowCollection(form.Grid));
             }
         }
 

@@ -570,6 +570,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
                     ErrorTrace.WriteLine(this, Strings.Trace_SecurityException, form.File, ex.Message);
                 }
             }
+
+            form.Dispose();
         }
 
         /// <summary>

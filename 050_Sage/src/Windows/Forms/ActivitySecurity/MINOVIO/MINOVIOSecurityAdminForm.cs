@@ -180,8 +180,10 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 			Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			try
 			{
-				FileSecurityForm fileSecurity = new FileSecurityForm();
-				fileSecurity.ShowDialog(_owner);
+				using (FileSecurityForm fileSecurity = new FileSecurityForm())
+				{
+					fileSecurity.ShowDialog(_owner);
+				}
 			}
 			catch (Exception exception)
 			{

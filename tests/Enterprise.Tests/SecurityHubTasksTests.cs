@@ -151,6 +151,54 @@ namespace Enterprise.Tests
             Assert.True(category.CategoryActivitiesRelations.AssociationExistsById(activity.CachedActivity.ActivityId));
         }
 
+        [Fact]
+        public void AnUpgradeTaskKeepsTheActivityThatItsTaskAlreadyHasUnderAnotherName()
+        {
+            // an earlier release made the task's activity under another name
+            ActivityServices activity = new ActivityServices();
+            activity.SessionInfo = SecurityServicesStore.Session;
+            activity.GetActivityByTask(7999, "ZZ");
+            if (activity.CachedActivity == null)
+            {
+                activity.NewActivity();
+                activity.CachedActivity.ActivityName = "Transfer Entries";
+                activity.CachedActivity.DisplayName = "Transfer Entries";
+                activity.CachedActivity.Description = "ZZ > Transfer Entries";
+                activity.CachedActivity.AlternateActivityId = "ZZ7999";
+                activity.SaveActivity();
+            }
+            ActivityCategoryServices category = new ActivityCategoryServices();
+            category.SessionInfo = SecurityServicesStore.Session;
+            if (string.IsNullOrEmpty(ActivityCategoryClass.GetIdFromName(category.EntityService, "Upgrade Test Application")))
+            {
+                NewCategory("Upgrade Test Tools", NewCategory("Upgrade Test Application", null));
+                SecurityServices.ForceCacheRefresh();
+            }
+
+            // the task as the hub's upgrade dialogs make and run it
+            Type type = typeof(Sage.Windows.Forms.ActivitySecurity.MINOVIO.TaskActivityDMC).Assembly.GetType("Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal.SecurableTask");
+            object task = Activator.CreateInstance(type, true);
+            Dictionary<string, object> values = new Dictionary<string, object> { { "UpgradeTaskId", 0 }, { "ApplicationAbbreviation", "ZZ" },
+                { "NewTaskID", "7999" }, { "NewActivityName", "Move Entries" }, { "NewActivityDisplayName", "Move Entries" },
+                { "NewActivityDescription", "ZZ > Move Entries" }, { "ApplicationActivityCategoryName", "Upgrade Test Application" },
+                { "NewActivityCategoryName", "Upgrade Test Move Entries" }, { "NewActivityCategoryDisplayName", "Move Entries" },
+                { "NewActivityCategoryDescription", "Upgrade Test Move Entries" }, { "NewActivityCategoryRelativeOrdering", (short)1 },
+                { "ParentActivityCategoryName", "Upgrade Test Tools" } };
+            foreach (KeyValuePair<string, object> value in values)
+            {
+                type.GetProperty(value.Key).SetValue(task, value.Value);
+            }
+            bool failed = false;
+            type.GetEvent("FailureOccurred").AddEventHandler(task, new EventHandler<EventArgs>(delegate { failed = true; }));
+            type.GetMethod("SecureIt").Invoke(task, null);
+
+            Assert.False(failed);
+            activity.GetActivityByTask(7999, "ZZ");
+            Assert.NotNull(activity.CachedActivity);
+            Assert.Equal("Transfer Entries", activity.CachedActivity.ActivityName);
+            Assert.True(activity.ActivityRolesRelations.AssociationExistsByName(Administrator));
+        }
+
         // The error rows the update wrote in the log since it started.
         private static string Failures(DateTime started)
         {

@@ -271,6 +271,21 @@ namespace Enterprise.Tests
             Assert.Equal(subcontract, fix.GetType().GetProperty("NewValue").GetValue(fix));
         }
 
+        // The export's validation data finds a standard category whose code holds an apostrophe.
+        [Fact]
+        public void TheValidationDataFindsACategoryWithAnApostrophe()
+        {
+            string category = CompanyData.Key("O'");
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", category, "SCDESC", "Owner's");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            Assembly estimating = Assembly.LoadFrom(Suite.Bin("Sage.EstimatingIntegration.dll"));
+            Type accessorType = estimating.GetType("Sage.EstimatingIntegration.ValidationDataAccessor");
+            object accessor = Activator.CreateInstance(accessorType, Activator.CreateInstance(estimating.GetType("Sage.EstimatingIntegration.EstimatingPJAuditLog")));
+            Assert.True((bool)accessorType.GetMethod("LoadJCTables").Invoke(accessor, new object[] { Job, "Library", Enum.ToObject(estimating.GetType("Sage.EstimatingIntegration.CostAccount"), 1) }));
+
+            Assert.True((bool)accessorType.GetMethod("StdCategoryExists").Invoke(accessor, new object[] { category }));
+        }
+
         [Fact]
         public void TheListsHoldTheCompanysJobsCostCodesAndCategories()
         {

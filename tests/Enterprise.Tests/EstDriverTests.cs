@@ -80,6 +80,10 @@ namespace Enterprise.Tests
                 cursor.Clear();
                 cursor["CODE"] = "Z";
                 Assert.False(cursor.Search(SearchCriteria.ExactMatch));
+                Assert.False(cursor.GetEQ());
+                cursor["CODE"] = "B";
+                Assert.True(cursor.GetEQ());
+                Assert.Equal(1.5, cursor["AMOUNT"]);
                 cursor["CODE"] = "A";
                 Assert.Throws<ConstraintException>(() => cursor.Insert());
             }

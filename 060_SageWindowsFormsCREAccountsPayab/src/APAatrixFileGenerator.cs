@@ -86,7 +86,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private static RMGMap CreateRMGRecord_GrossToAttorney(double amount)
         {
             RMGMap map = new RMGMap();
-            map.SetData(eRMG.Field12, amount.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            map.SetData(eRMG.Field12, amount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return map;
         }
@@ -102,7 +102,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private static RMGMap CreateRMGRecord_Rent(double amount)
         {
             RMGMap map = new RMGMap();
-            map.SetData(eRMG.Field1, amount.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            map.SetData(eRMG.Field1, amount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return map;
         }
@@ -118,7 +118,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private static RNGMap CreateRNGRecord_NonEmpComp(double amount)
         {
             RNGMap map = new RNGMap();
-            map.SetData(eRNG.Field1, amount.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            map.SetData(eRNG.Field1, amount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return map;
         }
@@ -134,7 +134,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private static RIGMap CreateRIGRecord(double amount)
         {
             RIGMap map = new RIGMap();
-            map.SetData(eRIG.Field1, amount.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            map.SetData(eRIG.Field1, amount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return map;
         }

@@ -1663,10 +1663,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 		{
 			DataGridView dgv = dataGridViewCertifiedReport;
 			try {
-				// Exceptions from the export are caught here and not shown.
 				ExcelExportUtility.Export(dgv, 2, _DocType);
 			}
-			catch (Exception) {
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+				Sage.Diagnostics.EventLogger.LogException(ex);
 			}
 		}
 		#endregion

@@ -555,8 +555,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // parentheses.
                 ExcelExportUtility.Export(dataGridView, 5, _DocType + " (" + JMColumns.Vendor + ")");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                EventLogger.LogException(ex);
             }
         }
         #endregion
@@ -1847,8 +1849,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // The title is the document type followed by "(Job)".
                 ExcelExportUtility.Export(dataGridView, 4, _DocType + " (Job)");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                EventLogger.LogException(ex);
             }
         }
         #endregion

@@ -2427,6 +2427,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         }
                     }
                     popup.Items.Add(showColumns);
+                    popup.Closed += delegate { BeginInvoke(new MethodInvoker(popup.Dispose)); };
                     popup.Show(Cursor.Position);
                 }
             }

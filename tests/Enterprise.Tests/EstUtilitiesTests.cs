@@ -125,5 +125,46 @@ namespace Enterprise.Tests
             Assert.Contains(problem, text);
             Assert.Contains(resolution, text);
         }
+
+        // A text report of several pages: each row is printed once, the row that fills a page included.
+        [Fact]
+        public void ATextReportOfSeveralPagesPrintsEachRowOnce()
+        {
+            string token = Guid.NewGuid().ToString("N").Substring(0, 8);
+            StringCollection body = new StringCollection();
+            for (int i = 1; i <= 150; i++)
+            {
+                body.Add("Row " + i.ToString("000") + " of " + token);
+            }
+            TextReportDocument report = new TextReportDocument();
+            report.SetBodyByText(body);
+
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            report.Print("Text_Report", PrintMode.Print);
+
+            // CUPS writes the job's PDF a moment later; the PDF printer may also hold other jobs'.
+            string text = null;
+            for (int i = 0; i < 60 && text == null; i++, Thread.Sleep(500))
+            {
+                foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Except(before) : new string[0])
+                {
+                    Thread.Sleep(1000);
+                    ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -");
+                    info.UseShellExecute = false;
+                    info.RedirectStandardOutput = true;
+                    string pdfText = Process.Start(info).StandardOutput.ReadToEnd();
+                    if (pdfText.Contains(token))
+                    {
+                        text = pdfText;
+                    }
+                }
+            }
+            Assert.NotNull(text);
+            for (int i = 1; i <= 150; i++)
+            {
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "Row " + i.ToString("000") + " of " + token).Cast<object>());
+            }
+        }
     }
 }

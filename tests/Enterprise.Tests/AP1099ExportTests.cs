@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,6 +85,48 @@ namespace Enterprise.Tests
             Assert.True(recipient > 2);
             Assert.Equal("T50|7900", lines[recipient + 1]);
             Assert.DoesNotContain(lines, l => l.Contains("|" + notCanadian + "|"));
+        }
+
+        // On a machine whose locale writes a decimal comma, the amount keeps the point that the file's format reads.
+        [Fact]
+        public void TheT5018AmountIsWrittenWithADecimalPointOnACommaLocale()
+        {
+            string folder = NewCompany();
+            string paid = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", paid, "VNAME", "Maple Drywall", "VTYPE", (short)1, "VCANFMT", true);
+            double payment = new Random().Next(100000, 900000);
+            ModuleAgentsTests.PutIn("APM_MASTER_DIST_PAYMENT", "PDVND", paid, "PDPMTID", payment, "PDPTYPE", (short)2, "PDAMTPD", 8000d, "PDDSCT", 99.5d);
+            ModuleAgentsTests.PutIn("APM_MASTER_CHECK", "CPMTID", payment, "CDATE", new DateTime(2025, 6, 30));
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                foreach (DataRow vendor in bridge.ExecuteScan("APM_MASTER_VENDOR", string.Empty, new Hashtable(), new Hashtable(), null, null).Rows)
+                {
+                    if (vendor["VCANFMT"] is DBNull)
+                    {
+                        int count;
+                        bridge.ExecuteNonQuery("APM_MASTER_VENDOR", "VENDOR = __param0", new Hashtable { { "__param0", vendor["VENDOR"] } },
+                            new Hashtable { { "VCANFMT", false } }, QueryType.Update, out count);
+                    }
+                }
+            }
+
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-CA");
+            List<string> messages;
+            try
+            {
+                messages = Export(AatrixCountryCode.Canada, "123456789");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Empty(messages);
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "Aatrix", "AP", "T5018_RECIPIENT_COPY", "123456789", "AP.auf"));
+            int recipient = Array.FindIndex(lines, l => l.StartsWith("RCP|") && l.Contains("|" + paid + "|"));
+            Assert.True(recipient > 2);
+            Assert.Equal("T50|7900.5", lines[recipient + 1]);
         }
 
         /// <summary>A company folder of the session with AP installed, its fiscal year ending 12/31/2025.</summary>

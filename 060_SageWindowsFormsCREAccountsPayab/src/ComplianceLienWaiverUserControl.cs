@@ -2444,6 +2444,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                     // Draw right border
                     e.Graphics.DrawLine(gridLinePen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                    gridLinePen.Dispose();
+                    gridBrush.Dispose();
 
                     e.Handled = true;
                 }

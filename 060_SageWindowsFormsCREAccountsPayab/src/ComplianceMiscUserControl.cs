@@ -1228,6 +1228,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         tsmi.DropDownItems.Add(newTsmi);
                     }
                     cms.Items.Add(tsmi);
+                    cms.Closed += delegate { BeginInvoke(new MethodInvoker(cms.Dispose)); };
                     // The menu opens at the mouse pointer; each item calls
                     // hideShowColumnsForJobMisc_click when chosen.
                     cms.Show(Cursor.Position);
@@ -1598,6 +1599,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                     // painting is turned off for this cell.
                     e.Graphics.DrawLine(gridPen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
                     e.Graphics.DrawLine(gridPen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                    gridPen.Dispose();
+                    solidBrush.Dispose();
 
                     // Marking the paint as handled stops the grid from painting the cell over this
                     // drawing.

@@ -159,8 +159,8 @@ namespace Sage.Windows.Forms.AOF
 
             foreach (FilterRow fr in FilterRows)
             {
-                fr.Validate(firstLine);
-                firstLine = false;
+                if (fr.Validate(firstLine))
+                    firstLine = false;
             }
         }    
     }

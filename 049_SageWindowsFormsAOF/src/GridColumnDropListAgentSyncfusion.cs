@@ -52,6 +52,11 @@ namespace Sage.Windows.Forms.AOF
       /// The data table that will be assigned to the grid to populate the drop list
       /// </summary>
       private DataTable _entityInformation;
+      /// <summary>
+      /// The list last narrowed for a row by the button click, and that row
+      /// </summary>
+      private DataTable _filteredInformation;
+      private int _filteredRowIndex = -1;
 
       /// <summary>
       /// Registers interest in the CellButtonClicked and PrepareViewStyleInfo events
@@ -135,10 +140,11 @@ namespace Sage.Windows.Forms.AOF
                      info.Rows.Add(row.ItemArray);
                   }
                }
-               // This replaces the shared column style's source, so the filtered list stays in
-               // effect until PrepareViewStyleInfo next draws a cell of this column and restores
-               // the full table.
+               // This replaces the shared column style's source; PrepareViewStyleInfo restores the
+               // full table there and keeps the filtered list on this row's cell.
                column.StyleInfo.DataSource = info;
+               _filteredInformation = info;
+               _filteredRowIndex = e.RowIndex;
             }
          }
       }
@@ -178,6 +184,10 @@ namespace Sage.Windows.Forms.AOF
             // Restores the unfiltered table; the button click handler narrows it again for the row
             // being edited.
             column.StyleInfo.DataSource = _entityInformation;
+            if (e.RowIndex == _filteredRowIndex && _filteredInformation != null)
+            {
+               e.Style.DataSource = _filteredInformation;
+            }
          }
       }
 

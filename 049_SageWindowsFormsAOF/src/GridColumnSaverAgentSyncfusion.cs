@@ -300,18 +300,21 @@ namespace Sage.Windows.Forms.AOF
 				GridReference.Model.Cols.FreezeRange(1, state.FrozenCount);
 			}
 
-			if (state.SortColumn > 0)
+			// SortColumn is one-based and points into the saved column list, so the grid column is
+			// found by that saved column's name.
+			int sortColumn = state.SortColumn > 0 ? GridReference.DataBoundGridModel.NameToColIndex(state.Columns[state.SortColumn - 1].DataName) : -1;
+			if (sortColumn > 0)
 			{
-				GridReference.SortColumn(state.SortColumn);
+				GridReference.SortColumn(sortColumn);
 				// Calling SortColumn a second time on the same column gives descending order, so
 				// one call means ascending and two mean descending. The direction is then put back
 				// into the header Tag, where StoreStyles looks for it.
 				if (state.SortDirection == ListSortDirection.Descending)
 				{
-					GridReference.SortColumn(state.SortColumn);
+					GridReference.SortColumn(sortColumn);
 				}
 
-				GridReference[0, state.SortColumn].Tag = state.SortDirection;
+				GridReference[0, sortColumn].Tag = state.SortDirection;
 			}
 
 			// A height of 0 or less means none was stored, so the grid's own header height is

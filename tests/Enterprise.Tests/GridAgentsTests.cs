@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Sage.AOF;
@@ -123,6 +125,44 @@ namespace Enterprise.Tests
                 form.Select(GridRangeInfo.Table());
                 Assert.Equal(form.Table.Rows.Cast<DataRow>(), GridUtility.GetSelectedDataRowCollection(form.Grid));
             }
+        }
+
+        [Fact]
+        public void UndoOfTheFirstSortShowsTheRowsUnsortedAgain()
+        {
+            using (GridForm form = new GridForm())
+            {
+                form.Table.Rows[0]["Job"] = "Z";
+                form.Table.AcceptChanges();
+                // A double click on the Job header sorts the rows; the undo agent records the sort.
+                Rectangle header = form.Grid.GetCellDisplayRectangle(0, -1, true);
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Grid,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 2, header.X + header.Width / 2, header.Y + header.Height / 2, 0) });
+                Application.DoEvents();
+                Assert.Equal("B", form.Grid.Rows[0].Cells[0].Value);
+
+                form.Send("GridUndo");
+                Assert.Equal("Z", form.Grid.Rows[0].Cells[0].Value);
+            }
+        }
+
+        [Fact]
+        public void FilterLeavesOutAnIncompleteFirstRow()
+        {
+            Filter filter = new Filter("Jobs");
+            ((FilterRow)filter.FilterRows[0]).ColumnName = "Job";
+            FilterRow second = (FilterRow)filter.FilterRows[1];
+            second.AndOr = "AND";
+            second.ColumnName = "Job";
+            second.Test = "=";
+            second.Value = "B";
+            DataTable table = new DataTable("Jobs");
+            table.Columns.Add("Job", typeof(string));
+            table.Rows.Add("A");
+            table.Rows.Add("B");
+            // The filter control applies a filter to the grid's table this way.
+            table.DefaultView.RowFilter = filter.GetSelectionCriteria();
+            Assert.Equal(new object[] { "B" }, table.DefaultView.Cast<DataRowView>().Select(r => r["Job"]).ToArray());
         }
 
         [Fact]

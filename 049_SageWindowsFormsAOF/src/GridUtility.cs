@@ -1232,10 +1232,10 @@ namespace Sage.Windows.Forms.AOF
 
             var thisSelection = GridSelectionState.Nothing;
 
-            // These are deferred queries, so each Count() or Any() below enumerates SelectedCells
-            // again.
-            var selectedRows = selections.Select(cell => cell.RowInfo.Index).Distinct();
-            var selectedColumns = selections.Select(cell => cell.ColumnInfo.Index).Distinct();
+            // The distinct rows and columns are listed once, so the counts below do not enumerate
+            // SelectedCells again.
+            var selectedRows = selections.Select(cell => cell.RowInfo.Index).Distinct().ToList();
+            var selectedColumns = selections.Select(cell => cell.ColumnInfo.Index).Distinct().ToList();
             // Whole rows are selected when every column of each selected row is selected, and
             // whole columns likewise.
             var wholeRows = (selectedColumns.Count() == grid.Columns.Count) && (selections.Count == selectedRows.Count() * grid.Columns.Count);

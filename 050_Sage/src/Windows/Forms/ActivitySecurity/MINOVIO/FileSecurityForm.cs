@@ -288,10 +288,18 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         /// </summary>
         private DataFolder GetDataFolder()
         {
+            DataRowView selectedCompany = this.companyToolStripComboBox.SelectedItem as DataRowView;
+            return GetDataFolder(selectedCompany.Row);
+        }
+
+        /// <summary>
+        /// Opens the data folder of the given company row in the same way.
+        /// </summary>
+        private DataFolder GetDataFolder(DataRow company)
+        {
             ISession session = SessionHelper.RetrieveSession();
             CRESession creSession = session as CRESession;
-            DataRowView selectedCompany = this.companyToolStripComboBox.SelectedItem as DataRowView;
-            string dataFolderPath = selectedCompany.Row[COMPANY_DATA_FOLDER].ToString();
+            string dataFolderPath = company[COMPANY_DATA_FOLDER].ToString();
             DataFolder folder = new DataFolder(dataFolderPath, CursorMode.Read, creSession.UserName, creSession.Password, true);
             return folder;
         }
@@ -434,13 +442,12 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
         private void okButton_Click(object sender, EventArgs e)
         {
             bool displayedError = false;
-            CRESession creSession = SessionHelper.RetrieveSession() as CRESession;
             foreach (KeyValuePair<string, DataTable> securableFiles in _securableFiles)
             {
                 // The folder and file object are built from the company that owns this table and
                 // reused for every modified row in it.
                 DataRow companyRow = GetCompanyRow(securableFiles.Key);
-                DataFolder folder = new DataFolder(companyRow[COMPANY_DATA_FOLDER].ToString(), CursorMode.Read, creSession.UserName, creSession.Password, true);
+                DataFolder folder = GetDataFolder(companyRow);
                 XioDataFile dataFile = new XioDataFile(folder);
                 DataTable table = securableFiles.Value;
                 foreach (DataRow row in table.Rows)

@@ -113,59 +113,59 @@ namespace Sage.ELNETIA.Business.JC.Desktop
                                 IDbConnection dbconn = new tsDbConnection();
                                 try
                                 {
-                                dbconn.ConnectionString = string.Format("provider=Accounting Data;dbq={0};uid={1};pwd={2};do_compatibility_check=true;", DataFolder, UserID, Password);
-                                dbconn.Open();
+                                    dbconn.ConnectionString = string.Format("provider=Accounting Data;dbq={0};uid={1};pwd={2};do_compatibility_check=true;", DataFolder, UserID, Password);
+                                    dbconn.Open();
                                     
-                                // if there is at least one pending CO on a stand-alone commitment turn policy off; this is to
-                                //  cover the use case where user is currently using pending stand-alone CO's arising from
-                                //  individual/private commitments at the time CCO's are turned on/off - it's important to
-                                //  continue to use the data tables until all the pending COs are processed
-                                tsDbCommand cmd1 = (tsDbCommand)dbconn.CreateCommand();
-                                cmd1.CommandType = System.Data.CommandType.Text;
-                                // Any job with JCOMETH false keeps the policy on; the commitment
-                                // change order table is only queried when no such job exists.
-                                cmd1.CommandText = "select JOB,JCOMETH from JCM_MASTER_JOB where JCOMETH=false";
+                                    // if there is at least one pending CO on a stand-alone commitment turn policy off; this is to
+                                    //  cover the use case where user is currently using pending stand-alone CO's arising from
+                                    //  individual/private commitments at the time CCO's are turned on/off - it's important to
+                                    //  continue to use the data tables until all the pending COs are processed
+                                    tsDbCommand cmd1 = (tsDbCommand)dbconn.CreateCommand();
+                                    cmd1.CommandType = System.Data.CommandType.Text;
+                                    // Any job with JCOMETH false keeps the policy on; the commitment
+                                    // change order table is only queried when no such job exists.
+                                    cmd1.CommandText = "select JOB,JCOMETH from JCM_MASTER_JOB where JCOMETH=false";
                                     
-                                int rowsAffected;
-                                DataSet masterCODS = (DataSet)cmd1.Execute(out rowsAffected);
-                                // A result set with no table of that name is treated like a job
-                                // row being found, so the policy stays on.
-                                if(masterCODS.Tables.Contains("JCM_MASTER_JOB"))
-                                {
-                                    DataTable codata = masterCODS.Tables["JCM_MASTER_JOB"];
-                                    if(codata.Rows.Count == 0)
+                                    int rowsAffected;
+                                    DataSet masterCODS = (DataSet)cmd1.Execute(out rowsAffected);
+                                    // A result set with no table of that name is treated like a job
+                                    // row being found, so the policy stays on.
+                                    if(masterCODS.Tables.Contains("JCM_MASTER_JOB"))
                                     {
-                                        // check for at least one pending co on a stand-alone commitment 
-                                        //  using new commitment CO's; turn policy off if pending stand-alone 
-                                        //  CO's exist
-                                        tsDbCommand cmd2 = (tsDbCommand)dbconn.CreateCommand();
-                                        cmd2.CommandType = System.Data.CommandType.Text;
-                                        cmd2.CommandText = "select USUB from JCM_MASTER_COMMITMENT_CO";
-                                            
-                                        int rowsAffected2;
-                                        DataSet masterCCODS = (DataSet)cmd2.Execute(out rowsAffected2);
-                                        if(masterCCODS.Tables.Contains("JCM_MASTER_COMMITMENT_CO"))
+                                        DataTable codata = masterCODS.Tables["JCM_MASTER_JOB"];
+                                        if(codata.Rows.Count == 0)
                                         {
-                                            DataTable ccodata = masterCCODS.Tables["JCM_MASTER_COMMITMENT_CO"];
-                                            // The policy turns off only when no job has JCOMETH
-                                            // false and the commitment change order table is
-                                            // empty.
-                                            if(ccodata.Rows.Count == 0)
+                                            // check for at least one pending co on a stand-alone commitment 
+                                            //  using new commitment CO's; turn policy off if pending stand-alone 
+                                            //  CO's exist
+                                            tsDbCommand cmd2 = (tsDbCommand)dbconn.CreateCommand();
+                                            cmd2.CommandType = System.Data.CommandType.Text;
+                                            cmd2.CommandText = "select USUB from JCM_MASTER_COMMITMENT_CO";
+                                            
+                                            int rowsAffected2;
+                                            DataSet masterCCODS = (DataSet)cmd2.Execute(out rowsAffected2);
+                                            if(masterCCODS.Tables.Contains("JCM_MASTER_COMMITMENT_CO"))
                                             {
-                                                policy = false;
+                                                DataTable ccodata = masterCCODS.Tables["JCM_MASTER_COMMITMENT_CO"];
+                                                // The policy turns off only when no job has JCOMETH
+                                                // false and the commitment change order table is
+                                                // empty.
+                                                if(ccodata.Rows.Count == 0)
+                                                {
+                                                    policy = false;
+                                                }
+                                                ccodata.Dispose();
                                             }
-                                            ccodata.Dispose();
+                                            cmd2.Dispose();
                                         }
-                                        cmd2.Dispose();
+                                        codata.Dispose();
                                     }
-                                    codata.Dispose();
-                                }
-                                masterCODS.Dispose();
+                                    masterCODS.Dispose();
                                 }
                                 finally
                                 {
-                                dbconn.Close();
-                                dbconn.Dispose();
+                                    dbconn.Close();
+                                    dbconn.Dispose();
                                 }
                             }
                             else

@@ -1113,135 +1113,135 @@ namespace Sage.Business.CRE.AccountsPayable
             bool openedMyOwnAPM = (apm_file_num == 0);
             try
             {
-            JCMasterRepository jcmRepository = GetJCMRepository(ref jcm_file_num);
+                JCMasterRepository jcmRepository = GetJCMRepository(ref jcm_file_num);
 
-            short vendorType = GetAPMRepository(ref apm_file_num).GetVendorType(vendor);
+                short vendorType = GetAPMRepository(ref apm_file_num).GetVendorType(vendor);
 
-            bool doJobMasterCompliance = false;
-            IJobCompliance jobCompliance = jcmRepository.GetJobCompliance(job);
-            if (jobCompliance != null)
-            {
-                switch (vendorType)
+                bool doJobMasterCompliance = false;
+                IJobCompliance jobCompliance = jcmRepository.GetJobCompliance(job);
+                if (jobCompliance != null)
                 {
-                    case (short)VendorType.Subcontractor:
-                        doJobMasterCompliance = jobCompliance.ReqSbcntrctrMstrApprvl;
-                        break;
-                    case (short)VendorType.Supplier:
-                        doJobMasterCompliance = jobCompliance.ReqSupplierMastrApprvl;
-                        break;
-                    case (short)VendorType.Other:
-                        doJobMasterCompliance = jobCompliance.ReqOtherMasterApproval;
-                        break;
-                    case (short)VendorType.Equipment:
-                        doJobMasterCompliance = jobCompliance.ReqEqpSupplrMstrApprv;
-                        break;
-                }
-            }
-
-            if (doJobMasterCompliance && ShouldDoFinalCompliance(appAbbr, taskID) 
-                && !string.IsNullOrEmpty(commitment) && !string.IsNullOrEmpty(job))
-            {
-                ICommitment comRec = jcmRepository.GetCommitmentDetail(commitment);
-                bool commitmentMasterCompliance = comRec.MasterComplianceApproval;
-                bool thresholdCloseHit = commitmentMasterCompliance | forceCheck;
-                if (!thresholdCloseHit)
-                {
-                    double transactionTotal = 0;
-                    // to make sure the transaction total is correct in some cases, close files no longer used.
-                    // this check is only valid if there is a Commitment, so we only need to do 
-                    // this check if there is a Commitment.
-                    if (jct_file_num != 0)
+                    switch (vendorType)
                     {
-                        JCTransactionRepository jctRepository = GetJCTRepository(jct_file_num);
-                        transactionTotal = jctRepository.GetTransactionsTotalForCommitment(commitment);
+                        case (short)VendorType.Subcontractor:
+                            doJobMasterCompliance = jobCompliance.ReqSbcntrctrMstrApprvl;
+                            break;
+                        case (short)VendorType.Supplier:
+                            doJobMasterCompliance = jobCompliance.ReqSupplierMastrApprvl;
+                            break;
+                        case (short)VendorType.Other:
+                            doJobMasterCompliance = jobCompliance.ReqOtherMasterApproval;
+                            break;
+                        case (short)VendorType.Equipment:
+                            doJobMasterCompliance = jobCompliance.ReqEqpSupplrMstrApprv;
+                            break;
                     }
-
-                    thresholdCloseHit = ((recentlyPaidAmount / 100.0) + comRec.AmountPaid + transactionTotal >=
-                        (1.00 - (jobCompliance.MasterCmplncTolerance / 100.0)) * comRec.RevisedAmount);
                 }
 
-                if (thresholdCloseHit)
+                if (doJobMasterCompliance && ShouldDoFinalCompliance(appAbbr, taskID) 
+                    && !string.IsNullOrEmpty(commitment) && !string.IsNullOrEmpty(job))
                 {
-                    if (messages != null)
+                    ICommitment comRec = jcmRepository.GetCommitmentDetail(commitment);
+                    bool commitmentMasterCompliance = comRec.MasterComplianceApproval;
+                    bool thresholdCloseHit = commitmentMasterCompliance | forceCheck;
+                    if (!thresholdCloseHit)
                     {
-                        messages.SetMessageContext(vendor, commitment, job);
-                    }
-
-                    if (!commitmentMasterCompliance && !forceCheck)
-                    {
-                        // 12.10 -- Need to pass Invoice#
-                        // Bug 112587 (AOEXTERNALURL4-10283): Changed the constants for Subcontactor, Supplier
-                        // and Equipment Supplier to Vendor
-                        BuildAndAddMessage(ComplianceMessageType.CommitmentMasterMissing, "",
-                            vendor, "", invoice, job, commitment, ref messages, StringTable.COMM_MASTER_COMPLIANCE);
-                        passed = false;
-                    }
-
-                    if (passed)
-                    {
-                        IEnumerable<IJobMisc> miscItems =
-                                jcmRepository.GetAllJobMiscByJobVendor(job, vendor);
-                        foreach (IJobMisc jobMiscRequired in miscItems)
+                        double transactionTotal = 0;
+                        // to make sure the transaction total is correct in some cases, close files no longer used.
+                        // this check is only valid if there is a Commitment, so we only need to do 
+                        // this check if there is a Commitment.
+                        if (jct_file_num != 0)
                         {
-                            if (jobMiscRequired.RequiredForFinalCompliance
-                                && !jobMiscRequired.Received)
+                            JCTransactionRepository jctRepository = GetJCTRepository(jct_file_num);
+                            transactionTotal = jctRepository.GetTransactionsTotalForCommitment(commitment);
+                        }
+
+                        thresholdCloseHit = ((recentlyPaidAmount / 100.0) + comRec.AmountPaid + transactionTotal >=
+                            (1.00 - (jobCompliance.MasterCmplncTolerance / 100.0)) * comRec.RevisedAmount);
+                    }
+
+                    if (thresholdCloseHit)
+                    {
+                        if (messages != null)
+                        {
+                            messages.SetMessageContext(vendor, commitment, job);
+                        }
+
+                        if (!commitmentMasterCompliance && !forceCheck)
+                        {
+                            // 12.10 -- Need to pass Invoice#
+                            // Bug 112587 (AOEXTERNALURL4-10283): Changed the constants for Subcontactor, Supplier
+                            // and Equipment Supplier to Vendor
+                            BuildAndAddMessage(ComplianceMessageType.CommitmentMasterMissing, "",
+                                vendor, "", invoice, job, commitment, ref messages, StringTable.COMM_MASTER_COMPLIANCE);
+                            passed = false;
+                        }
+
+                        if (passed)
+                        {
+                            IEnumerable<IJobMisc> miscItems =
+                                    jcmRepository.GetAllJobMiscByJobVendor(job, vendor);
+                            foreach (IJobMisc jobMiscRequired in miscItems)
                             {
-                                if (!isAPPayment || !jobMiscRequired.Override)
+                                if (jobMiscRequired.RequiredForFinalCompliance
+                                    && !jobMiscRequired.Received)
                                 {
-                                    passed = false;
-                                }
+                                    if (!isAPPayment || !jobMiscRequired.Override)
+                                    {
+                                        passed = false;
+                                    }
 
-                                // something missing, we are done in this method just need to track error message.
-                                if (messages == null)
-                                {
-                                    break;
-                                }
+                                    // something missing, we are done in this method just need to track error message.
+                                    if (messages == null)
+                                    {
+                                        break;
+                                    }
 
-                                var description = new StringBuilder(jobMiscRequired.ComplianceType);
+                                    var description = new StringBuilder(jobMiscRequired.ComplianceType);
 
-                                description.Append("{");
-                                description.Append(jobMiscRequired.JobMiscComplianceId);
-                                description.Append("}");
-                                if (!String.IsNullOrEmpty(jobMiscRequired.Description))
-                                {
-                                    description.Append(" (");
-                                    description.Append(jobMiscRequired.Description.Replace('[', '<').Replace('<', '('));
-                                    description.Append(")");
-                                }
-                                else if (!String.IsNullOrEmpty(jobMiscRequired.CertificateNumber))
-                                {
-                                    description.Append(" (");
-                                    description.Append(jobMiscRequired.CertificateNumber);
-                                    description.Append(")");
-                                }
+                                    description.Append("{");
+                                    description.Append(jobMiscRequired.JobMiscComplianceId);
+                                    description.Append("}");
+                                    if (!String.IsNullOrEmpty(jobMiscRequired.Description))
+                                    {
+                                        description.Append(" (");
+                                        description.Append(jobMiscRequired.Description.Replace('[', '<').Replace('<', '('));
+                                        description.Append(")");
+                                    }
+                                    else if (!String.IsNullOrEmpty(jobMiscRequired.CertificateNumber))
+                                    {
+                                        description.Append(" (");
+                                        description.Append(jobMiscRequired.CertificateNumber);
+                                        description.Append(")");
+                                    }
 
-                                // 2012.10 - - add invoice # for the screen
-                                BuildAndAddMessage(ComplianceMessageType.JobMiscMissing,
-                                    description.ToString(), jobMiscRequired.Vendor, "", invoice, job, commitment,
-                                        ref messages, StringTable.JOB_MISC_MASTER_COMPLIANCE);
+                                    // 2012.10 - - add invoice # for the screen
+                                    BuildAndAddMessage(ComplianceMessageType.JobMiscMissing,
+                                        description.ToString(), jobMiscRequired.Vendor, "", invoice, job, commitment,
+                                            ref messages, StringTable.JOB_MISC_MASTER_COMPLIANCE);
+                                }
                             }
                         }
                     }
                 }
-            }
 
-            if (_enableCaching)
-            {
-                _JobCommitmentMasterComplianceCache[key] = passed;
-            }
+                if (_enableCaching)
+                {
+                    _JobCommitmentMasterComplianceCache[key] = passed;
+                }
             }
             finally
             {
-            if (openedMyOwnAPM && apm_file_num != 0)
-            {
-                RemoveAPMRepositoryAndCloseFile(apm_file_num);
-                apm_file_num = 0;
-            }
-            if (openedMyOwnJCM && jcm_file_num != 0)
-            {
-                RemoveJCMRepositoryAndCloseFile(jcm_file_num);
-                jcm_file_num = 0;
-            }
+                if (openedMyOwnAPM && apm_file_num != 0)
+                {
+                    RemoveAPMRepositoryAndCloseFile(apm_file_num);
+                    apm_file_num = 0;
+                }
+                if (openedMyOwnJCM && jcm_file_num != 0)
+                {
+                    RemoveJCMRepositoryAndCloseFile(jcm_file_num);
+                    jcm_file_num = 0;
+                }
             }
             return passed;
         }

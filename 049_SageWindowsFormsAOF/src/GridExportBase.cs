@@ -230,37 +230,37 @@ namespace Sage.Windows.Forms.AOF
         {
             using (var dialog = new System.Windows.Forms.SaveFileDialog())
             {
-            dialog.AddExtension = true;
-            dialog.CheckPathExists = true;
-            dialog.DefaultExt = sExt;
-            dialog.InitialDirectory = this.ExportInformation.ExportFolder;
-            dialog.Filter = sFilter;
+                dialog.AddExtension = true;
+                dialog.CheckPathExists = true;
+                dialog.DefaultExt = sExt;
+                dialog.InitialDirectory = this.ExportInformation.ExportFolder;
+                dialog.Filter = sFilter;
 
-            // Local time is used, so the suggested name reflects the user's clock; with no prefix
-            // set, the name starts with an empty segment.
-            DateTime today = System.DateTime.Now;
-            string fileName = string.Format(
-            CultureInfo.InvariantCulture,
-            Properties.Resources.ExportFileNameFormat,
-            ExportFileNamePrefix, today.Year, today.Month, today.Day, today.Hour, today.Minute, dialog.DefaultExt);
+                // Local time is used, so the suggested name reflects the user's clock; with no prefix
+                // set, the name starts with an empty segment.
+                DateTime today = System.DateTime.Now;
+                string fileName = string.Format(
+                CultureInfo.InvariantCulture,
+                Properties.Resources.ExportFileNameFormat,
+                ExportFileNamePrefix, today.Year, today.Month, today.Day, today.Hour, today.Minute, dialog.DefaultExt);
 
-            dialog.FileName = fileName;
-            dialog.OverwritePrompt = true;
-            // RestoreDirectory keeps the process working directory unchanged after the user
-            // browses elsewhere.
-            dialog.RestoreDirectory = true;
-            dialog.ValidateNames = true;
-            if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
-            {
-                // Remembers the chosen folder so the next dialog and the stored settings start
-                // there.
-                this.ExportInformation.ExportFolder = SystemPath.GetDirectoryName(dialog.FileName);
-                return dialog.FileName;
-            }
+                dialog.FileName = fileName;
+                dialog.OverwritePrompt = true;
+                // RestoreDirectory keeps the process working directory unchanged after the user
+                // browses elsewhere.
+                dialog.RestoreDirectory = true;
+                dialog.ValidateNames = true;
+                if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
+                {
+                    // Remembers the chosen folder so the next dialog and the stored settings start
+                    // there.
+                    this.ExportInformation.ExportFolder = SystemPath.GetDirectoryName(dialog.FileName);
+                    return dialog.FileName;
+                }
 
-            // An empty string means the user cancelled; callers check for it and stop without
-            // exporting.
-            return string.Empty;
+                // An empty string means the user cancelled; callers check for it and stop without
+                // exporting.
+                return string.Empty;
             }
         }
 

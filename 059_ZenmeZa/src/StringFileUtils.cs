@@ -171,44 +171,44 @@ namespace ZenmeZa
             using (SaveFileDialog save = new SaveFileDialog())
             {
             
-            //Configure
-            save.Filter = Strings.TextFileFilter;
-            // The filter and default name come from resources, so they follow the Strings culture.
-            save.FileName = Strings.DefaultReportFilename;
+                //Configure
+                save.Filter = Strings.TextFileFilter;
+                // The filter and default name come from resources, so they follow the Strings culture.
+                save.FileName = Strings.DefaultReportFilename;
 
-			if (save.ShowDialog() != DialogResult.OK)
-			{
-				return false;
-			}
-
-			// get the dir of the file
-			string directory = PathUtils.GetDirectoryName( save.FileName );
-
-			// check for virtualization if vista
-			if ( WindowsVersionHelper.IsWindowsVista() )
-			{
-				// is the document on our list of bad paths?
-				if( PathUtils.PathCanPotentiallyBeVirtualized( directory ) )
+				if (save.ShowDialog() != DialogResult.OK)
 				{
-					// Exactly one of the two folder tests runs, chosen by IsWindowsVista. The flag
-					// passed here selects the matching message text.
-					showSaveFailureMsg(true, save.FileName);
 					return false;
 				}
-			}
 
-			// otherwise we need to check to see if we have saved here before if non-vista (because we aren't granted write access to these paths otherwise)
-			else if (!PathUtils.IsValidNonVistaUACPath(directory))
-			{
-				showSaveFailureMsg(false, save.FileName);
-				return false;
-			}
+				// get the dir of the file
+				string directory = PathUtils.GetDirectoryName( save.FileName );
 
-			// if we got here, we are OK
-			filename = save.FileName;
-            // filename is set only after both the dialog and the folder test pass, so a true
-            // return always comes with a name.
-            return true;
+				// check for virtualization if vista
+				if ( WindowsVersionHelper.IsWindowsVista() )
+				{
+					// is the document on our list of bad paths?
+					if( PathUtils.PathCanPotentiallyBeVirtualized( directory ) )
+					{
+						// Exactly one of the two folder tests runs, chosen by IsWindowsVista. The flag
+						// passed here selects the matching message text.
+						showSaveFailureMsg(true, save.FileName);
+						return false;
+					}
+				}
+
+				// otherwise we need to check to see if we have saved here before if non-vista (because we aren't granted write access to these paths otherwise)
+				else if (!PathUtils.IsValidNonVistaUACPath(directory))
+				{
+					showSaveFailureMsg(false, save.FileName);
+					return false;
+				}
+
+				// if we got here, we are OK
+				filename = save.FileName;
+                // filename is set only after both the dialog and the folder test pass, so a true
+                // return always comes with a name.
+                return true;
             }
         }
 

@@ -81,18 +81,18 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                 try
                 {
-                System.Windows.Forms.DialogResult dlgResult = form.ShowDialog();
-                if (dlgResult == System.Windows.Forms.DialogResult.OK)
-                {
-                    if (form.RunHistory)
+                    System.Windows.Forms.DialogResult dlgResult = form.ShowDialog();
+                    if (dlgResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        LaunchHistoryMode(form, (country != AatrixCountryCode.US));
+                        if (form.RunHistory)
+                        {
+                            LaunchHistoryMode(form, (country != AatrixCountryCode.US));
+                        }
+                        else
+                        {
+                            LaunchAatrix(form, qm, (country != AatrixCountryCode.US));
+                        }
                     }
-                    else
-                    {
-                        LaunchAatrix(form, qm, (country != AatrixCountryCode.US));
-                    }
-                }
                 }
                 finally
                 {

@@ -2112,60 +2112,59 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 XioTransaction xio = new XioTransaction(0, JCMRepository.GetDataFolder());
                 try
                 {
-
-                try
-                {
-                    if (!string.IsNullOrEmpty(invNumber)
-                        && !string.IsNullOrEmpty(vendorId)
-                        && lienWaiverId > 0)
-                    {
-                        APMRepository.RemoveLienWaiverIdFromInvoice(invNumber, vendorId, lienWaiverId);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    result = true;
-                    HandleException(ex);
-                }
-
-                // The removal is attempted only when unlinking from the invoice succeeded or was
-                // skipped.
-                if (!result)
-                {
                     try
                     {
-                        JCMRepository.Remove(lw);
-                    }
-                    catch (DataConflictWithObjectException dex)
-                    {
-                        ComplianceData.DisplayErrorMessage(string.Format(Sage.Windows.Forms.CRE.AccountsPayable.Resources.Resource.IDS_CONCURRENCY_ERROR, "lien waiver"));
-
-                        // get the current instance
-                        LienWaiverCompliance dbLW = dex.Data as LienWaiverCompliance;
-                        // A conflict on removal copies the stored record into the row when one
-                        // came back; either way the delete counts as failed and the transaction is
-                        // rolled back.
-                        dataGridViewLienWaiver.CancelEdit();    // force the update event to throw the row away
-                        if (null != dbLW)
+                        if (!string.IsNullOrEmpty(invNumber)
+                            && !string.IsNullOrEmpty(vendorId)
+                            && lienWaiverId > 0)
                         {
-                            // update the underlying bound item in the datagridview
-                            lw.CopyData(dbLW);
+                            APMRepository.RemoveLienWaiverIdFromInvoice(invNumber, vendorId, lienWaiverId);
                         }
-                        result = true;
                     }
                     catch (Exception ex)
                     {
                         result = true;
                         HandleException(ex);
                     }
-                }
+
+                    // The removal is attempted only when unlinking from the invoice succeeded or was
+                    // skipped.
+                    if (!result)
+                    {
+                        try
+                        {
+                            JCMRepository.Remove(lw);
+                        }
+                        catch (DataConflictWithObjectException dex)
+                        {
+                            ComplianceData.DisplayErrorMessage(string.Format(Sage.Windows.Forms.CRE.AccountsPayable.Resources.Resource.IDS_CONCURRENCY_ERROR, "lien waiver"));
+
+                            // get the current instance
+                            LienWaiverCompliance dbLW = dex.Data as LienWaiverCompliance;
+                            // A conflict on removal copies the stored record into the row when one
+                            // came back; either way the delete counts as failed and the transaction is
+                            // rolled back.
+                            dataGridViewLienWaiver.CancelEdit();    // force the update event to throw the row away
+                            if (null != dbLW)
+                            {
+                                // update the underlying bound item in the datagridview
+                                lw.CopyData(dbLW);
+                            }
+                            result = true;
+                        }
+                        catch (Exception ex)
+                        {
+                            result = true;
+                            HandleException(ex);
+                        }
+                    }
                 }
                 finally
                 {
-                if (result) // error occurred
-                    xio.Rollback();
-                else
-                    xio.Commit();
+                    if (result) // error occurred
+                        xio.Rollback();
+                    else
+                        xio.Commit();
                 }
             }
             return result;

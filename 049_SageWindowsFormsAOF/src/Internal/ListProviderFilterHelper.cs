@@ -54,82 +54,82 @@ namespace Sage.Windows.Forms.AOF.Internal
 			try
 			{
 
-			// Look at all the public properties of the list provider to see
-			// if any of them have a FilterProperty attribute on them.
-			//
+				// Look at all the public properties of the list provider to see
+				// if any of them have a FilterProperty attribute on them.
+				//
 			
-			// Using the MetaData info would potentially catch properties that may not have actual properties
-			// on the list provider, so we're going at this via good old reflection.  Everyone likes reflection, right?
-			foreach (PropertyInfo info in listProvider.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-			{
-				// Inherited attributes count too. A property with zero or several FilterProperty
-				// attributes is skipped.
-				object[] foundAttributes = info.GetCustomAttributes(typeof(FilterPropertyAttribute), true);
-				
-				if (foundAttributes.Length == 1)
+				// Using the MetaData info would potentially catch properties that may not have actual properties
+				// on the list provider, so we're going at this via good old reflection.  Everyone likes reflection, right?
+				foreach (PropertyInfo info in listProvider.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
 				{
-					FilterPropertyAttribute filterProp = foundAttributes[0] as FilterPropertyAttribute;
-					// With no subscriber, nothing gets wired, but the helper is still recorded at
-					// the end of the method.
-					if (ListProviderFilterInit != null)
+					// Inherited attributes count too. A property with zero or several FilterProperty
+					// attributes is skipped.
+					object[] foundAttributes = info.GetCustomAttributes(typeof(FilterPropertyAttribute), true);
+				
+					if (foundAttributes.Length == 1)
 					{
-						ListProviderFilterInitArgs args = new ListProviderFilterInitArgs(helper.Control, 
-							helper.Field, 
-							filterProp.FilterPropertyName, 
-							listProviderCorrCode);
-						
-						this.ListProviderFilterInit.Invoke(this, args);
-
-						if (args.FilterProvider != null)
+						FilterPropertyAttribute filterProp = foundAttributes[0] as FilterPropertyAttribute;
+						// With no subscriber, nothing gets wired, but the helper is still recorded at
+						// the end of the method.
+						if (ListProviderFilterInit != null)
 						{
-							// We can now use the property name and the filter provider to
-							// make sure we set our list provider's the first time.
-							// This hopefully woulda resulted in a call already to GetProperty()
-							//
-							args.FilterProvider.PropertyChanged += 
-								 new EventHandler<FilterPropertyChangedEventArgs>(FilterProvider_PropertyChanged);
+							ListProviderFilterInitArgs args = new ListProviderFilterInitArgs(helper.Control, 
+								helper.Field, 
+								filterProp.FilterPropertyName, 
+								listProviderCorrCode);
+						
+							this.ListProviderFilterInit.Invoke(this, args);
 
-							// The per-provider table is reused when the filter provider is already
-							// known, so providers set up earlier keep receiving its changes.
-							Hashtable infosForListProv = null;
-							if (_propertyInfosForFilterProviders.Contains(args.FilterProvider))
+							if (args.FilterProvider != null)
 							{
-								infosForListProv = _propertyInfosForFilterProviders[args.FilterProvider] as Hashtable;
+								// We can now use the property name and the filter provider to
+								// make sure we set our list provider's the first time.
+								// This hopefully woulda resulted in a call already to GetProperty()
+								//
+								args.FilterProvider.PropertyChanged += 
+									 new EventHandler<FilterPropertyChangedEventArgs>(FilterProvider_PropertyChanged);
 
-							}
-							else
-							{
-								infosForListProv = new Hashtable();
-							}
+								// The per-provider table is reused when the filter provider is already
+								// known, so providers set up earlier keep receiving its changes.
+								Hashtable infosForListProv = null;
+								if (_propertyInfosForFilterProviders.Contains(args.FilterProvider))
+								{
+									infosForListProv = _propertyInfosForFilterProviders[args.FilterProvider] as Hashtable;
 
-							// Hashtable.Add throws if the same list provider is set up twice
-							// against the same filter provider.
-							infosForListProv.Add(listProvider, info);
-							_propertyInfosForFilterProviders[args.FilterProvider] = infosForListProv;
+								}
+								else
+								{
+									infosForListProv = new Hashtable();
+								}
 
-							// Sweet.. TIED IN! we can now just call PropertyChanged, and the ListProviders will take care of themselves.
-							//
-							if (args.FilterProvider.GetProperty(null) != null)
-							{
-								// A null filter value leaves the property at whatever the list
-								// provider already holds.
-								info.SetValue(listProvider, args.FilterProvider.GetProperty(null), null);
-							}
+								// Hashtable.Add throws if the same list provider is set up twice
+								// against the same filter provider.
+								infosForListProv.Add(listProvider, info);
+								_propertyInfosForFilterProviders[args.FilterProvider] = infosForListProv;
+
+								// Sweet.. TIED IN! we can now just call PropertyChanged, and the ListProviders will take care of themselves.
+								//
+								if (args.FilterProvider.GetProperty(null) != null)
+								{
+									// A null filter value leaves the property at whatever the list
+									// provider already holds.
+									info.SetValue(listProvider, args.FilterProvider.GetProperty(null), null);
+								}
 							
 	
+							}
 						}
-					}
 						
+					}
 				}
-			}
 			
 			}
 			finally
 			{
-			if (initObj != null)
-			{
-				initObj.EndInit();
-			}
+				if (initObj != null)
+				{
+					initObj.EndInit();
+				}
 			}
 			// This also throws on a duplicate list provider. That happens after EndInit, so the
 			// init bracket is already closed.

@@ -81,6 +81,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         {
             InitializeComponent();
             InitializeIcon();
+            this.Disposed += new EventHandler(ComplianceMgmtForm_Disposed);
         }
 
         /// <summary>
@@ -274,6 +275,15 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void ComplianceMgmtForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Cleanup();
+        }
+
+        private void ComplianceMgmtForm_Disposed(object sender, EventArgs e)
+        {
+            if (_hIcon != IntPtr.Zero)
+            {
+                DestroyIcon(_hIcon);
+                _hIcon = IntPtr.Zero;
+            }
         }
 
         private void Cleanup()

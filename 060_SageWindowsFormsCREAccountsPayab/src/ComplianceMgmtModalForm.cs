@@ -274,7 +274,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             if (hIcon[0] != IntPtr.Zero)
             {
                 _hIcon = hIcon[0];
-                _icon = Icon.FromHandle(_hIcon);
+                _icon = (Icon)Icon.FromHandle(_hIcon).Clone();
+                DestroyIcon(_hIcon);
             }
         }
 

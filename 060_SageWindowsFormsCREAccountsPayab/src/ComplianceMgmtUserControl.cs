@@ -594,8 +594,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// <summary>
         /// Needs either commitments permission. On first use it loads the assembly from the shared
         /// path and creates the form by type name, then calls its launch method by name with the
-        /// job filter, vendor filter and ApplAbbr. Any exception ends the attempt without a message
-        /// of its own.
+        /// job filter, vendor filter and ApplAbbr. Any exception drops the cached form, so the
+        /// generic message is shown and the next attempt creates a new one.
         /// </summary>
         private void _LaunchSecondaryVendors()
         {
@@ -629,11 +629,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             }
             catch (Exception)
             {
+                _objForSecondaryVendorLaunch = null;
             }
 
             // The generic message appears only when no form instance exists and the permission
-            // check passed. If the instance exists but the method is missing or the call throws,
-            // nothing is shown.
+            // check passed. If the instance exists but the method is missing, nothing is shown.
             if ((_objForSecondaryVendorLaunch == null) && (securityFailed == false))
             {
                 DisplayErrorMessage("Not able to open Secondary Vendors.  Either Job Cost is not installed or there was a problem loading the dll.");

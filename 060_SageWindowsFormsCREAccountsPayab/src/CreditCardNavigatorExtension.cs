@@ -123,16 +123,17 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         public DialogResult LookupComboSortBtnClicked()
         {
-            CreditCardSort frm = new CreditCardSort(_ps.Data.SortOrder);
-
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (CreditCardSort frm = new CreditCardSort(_ps.Data.SortOrder))
             {
-                CreditCardSort.CCSort selection = frm.SortSelection;
-                _ps.Data.SortOrder = selection;
-                _ps.Save();
-            }
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    CreditCardSort.CCSort selection = frm.SortSelection;
+                    _ps.Data.SortOrder = selection;
+                    _ps.Save();
+                }
 
-            return frm.DialogResult;
+                return frm.DialogResult;
+            }
         }
 
         /// <summary>

@@ -125,6 +125,14 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 if (IsCustomSort())
                 {
                     DataGridViewColumn column = dgvView.Columns[_storedCustomSortColumn];
+                    foreach (DataGridViewColumn gridColumn in dgvView.Columns)
+                    {
+                        if (_storedCustomSortColumn.Equals(gridColumn.DataPropertyName))
+                        {
+                            column = gridColumn;
+                            break;
+                        }
+                    }
                     System.ComponentModel.ListSortDirection sortDirection =
                         _storedCustomSortOrder == System.Windows.Forms.SortOrder.Ascending ?
                         ListSortDirection.Ascending : ListSortDirection.Descending;

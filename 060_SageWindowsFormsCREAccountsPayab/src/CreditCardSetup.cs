@@ -369,6 +369,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             }
             catch (System.InvalidOperationException ioEx)
             {
+              dataRowView.Row.RejectChanges();
               DisplayErrorMessage(ioEx.Message);
               return returnValue;
             }

@@ -52,7 +52,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 for (int col = 0; col < dgv.ColumnCount; ++col)
                 {
                     string colHeaderText = dgv.Columns[col].HeaderText;
-                    colHeaderText.Trim();
+                    colHeaderText = colHeaderText.Trim();
                     if (string.Compare(colHeaderText, " ") == 0)
                     {
                         colHeaderText = "";
@@ -82,7 +82,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                     for (int col = 0; col < dgvRow.Cells.Count; ++col)
                     {
                         string colText = dgvRow.Cells[col].FormattedValue.ToString();
-                        colText.Trim();
+                        colText = colText.Trim();
                         if ((0 == col )&& (-1 == keyOffset))
                         {
                             continue;

@@ -158,7 +158,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             double.TryParse(row[LWConstants.PaymentId].ToString(), out paymentId);
             PaymentId = paymentId;
             short ltype = LWConstants.Type_Partial;
-            short.TryParse(row[LWConstants.Type].ToString(), out ltype);
+            if (!short.TryParse(row[LWConstants.Type].ToString(), out ltype))
+                ltype = LWConstants.Type_Partial;
             Type = ltype;
             Printed = (bool)row[LWConstants.Printed];
         }

@@ -157,7 +157,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         void FilterGrid()
         {
             string filter = string.Empty;
-            if (!string.IsNullOrEmpty(comboBoxExt1Job.SelectedValue.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(comboBoxExt1Job.SelectedValue)))
             {
                 filter = string.Format("{0}='{1}'",LWConstants.Job,comboBoxExt1Job.SelectedValue.ToString().Replace("'", "''"));
             }

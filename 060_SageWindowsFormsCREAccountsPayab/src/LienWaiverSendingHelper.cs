@@ -88,7 +88,18 @@ class LienWaiverSendingHelper
         foreach ( var file in m_pdfFilesToCleanup )
         {
             if ( File.Exists(file) )
-                File.Delete(file);
+            {
+                try
+                {
+                    File.Delete(file);
+                }
+                catch ( IOException )
+                {
+                }
+                catch ( UnauthorizedAccessException )
+                {
+                }
+            }
         }
     }
 
@@ -135,7 +146,7 @@ class LienWaiverSendingHelper
 
         // The name is vendor, underscore, waiver ID, underscore, local timestamp, then ".PDF";
         // "F0" writes the ID with no decimal places, so 42 gives "42".
-        var fileNameStr = lienWaiver.PrimaryVendor + "_" +
+        var fileNameStr = string.Join("_", (lienWaiver.PrimaryVendor + "_").Split(Path.GetInvalidFileNameChars())) +
                           lienWaiver.LienWaiverId.ToString("F0") + "_";
 
         // FFF writes milliseconds with trailing zeros dropped, so the name length varies; the
@@ -209,8 +220,8 @@ class LienWaiverSendingHelper
                                                                 strReportFilename, listLienWaivers,
                                                                 out olistPDFFilenames);
 
-        // Set on the current process so the child started below inherits it; it stays set after
-        // the call and is overwritten by the next export.
+        // Set on the current process so the child started below inherits it; it is cleared
+        // right after the start, whether or not the start succeeds.
         Environment.SetEnvironmentVariable("ReportConsoleContext",
                                               strCommandContextInformation);
 
@@ -225,7 +236,15 @@ class LienWaiverSendingHelper
         objProcess.StartInfo.RedirectStandardOutput = true;
         objProcess.StartInfo.RedirectStandardError = true;
 
-        objProcess.Start();
+        try
+        {
+            objProcess.Start();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("ReportConsoleContext", null);
+        }
+        objProcess.BeginErrorReadLine();
         // Reading standard output to the end before WaitForExit avoids a block when the child
         // fills the output pipe; the read returns when the console closes the stream.
         var strOutput = objProcess.StandardOutput.ReadToEnd();  // wait here

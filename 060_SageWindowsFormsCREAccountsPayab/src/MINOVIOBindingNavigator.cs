@@ -383,6 +383,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 if (_bindingSource.Position == _bindingSource.Count - 1)
                 {
                     MessageBox.Show("At end", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return; // stop here
                 }
 
                 bool cancel = false;
@@ -686,7 +687,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 }
                 itemKey += drv[displayMemeber].ToString();
                 if (seperator == LookupSeperators.Parens
-                    && !string.IsNullOrEmpty(pending))
+                    && !string.IsNullOrEmpty(pending) && itemKey.Length > pending.Length)
                 {
                     // Closes the bracket opened by the Parens separator for this member.
                     itemKey += ")";
@@ -810,7 +811,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                             // Searches the value-member column for the returned value. Finding the
                             // current row makes no move.
                             int index = _bindingSource.Find(_navigatorExtension.LookupValueMember(), valueToFind);
-                            if (index != _bindingSource.Position)
+                            if (index >= 0 && index != _bindingSource.Position)
                             {
                                 // As with the lookup combo, the target's key is kept and found
                                 // again after EndEdit and the handler have run, so the move still

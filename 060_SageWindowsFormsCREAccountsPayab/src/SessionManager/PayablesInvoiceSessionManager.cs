@@ -86,7 +86,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
                 else
                 {
                     Control control = Control.FromHandle(_parentWindowHandle);
-                    result = _sessionDialog.ShowDialog(control);
+                    IWin32Window owner = (control != null) ? (IWin32Window)control : new ParentWindowWrapper(_parentWindowHandle);
+                    result = _sessionDialog.ShowDialog(owner);
                 }
 
                 if (result.Equals(DialogResult.OK))
@@ -152,6 +153,21 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
             }
 
             return _sessionDialog.GetOtherSelectedSessionsRow(j);
+        }
+
+        private sealed class ParentWindowWrapper : IWin32Window
+        {
+            private readonly IntPtr _handle;
+
+            public ParentWindowWrapper(IntPtr handle)
+            {
+                _handle = handle;
+            }
+
+            public IntPtr Handle
+            {
+                get { return _handle; }
+            }
         }
     }
 }

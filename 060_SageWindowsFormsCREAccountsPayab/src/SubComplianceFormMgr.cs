@@ -18,6 +18,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
     {
         private Thread _thread;
         private SynchronizationContext mainContext;
+        private readonly AutoResetEvent _showEvent = new AutoResetEvent(false);
         SubComplianceComUtility _subComplianceComUtility = new SubComplianceComUtilityClass();
 
         /// <summary>
@@ -105,6 +106,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         modalForm.ShowDialog();
                     }
                 }
+                modalForm.Dispose();
             }
             if (cmmFileNum != 0)
             {
@@ -164,7 +166,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 else
                 {
                     // Wake up the existing "Sub Compliance" thread and show the window.
-                    _thread.Resume();
+                    _showEvent.Set();
                 }
             }
         }
@@ -186,7 +188,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 }
                 HtmlHelpWrapper.CloseAllOpenHtmlHelpFiles(IntPtr.Zero);
                 // Put ourself to sleep when the form is closed.
-                Thread.CurrentThread.Suspend();
+                _showEvent.WaitOne();
             }
         }
 
@@ -263,6 +265,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         public void EndTask()
         {
+            // A launch made while the window was open does not show it again once it closes.
+            _showEvent.Reset();
             if (_subComplianceComUtility != null)
             {
                 ((ITaskComUtility)_subComplianceComUtility).EndTask();

@@ -456,6 +456,11 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (_hIcon != IntPtr.Zero)
+            {
+                DestroyIcon(_hIcon);
+                _hIcon = IntPtr.Zero;
+            }
         }
 
         /// <summary>

@@ -239,10 +239,12 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
                 }
                 Process process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createDesigns);
                 process.WaitForExit();
+                process.Dispose();
 
                 // Run the statement builder again to create prefix groups. Task 99538
                 process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createPrefixGroups);
                 process.WaitForExit();
+                process.Dispose();
             }
             catch
             {

@@ -799,7 +799,16 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
             if (null != gldivisions)
             {
-                if (0 == gldivisions.Rows.Count || 0 == gldivisions.Rows[0]["PBPRFX"].ToString().Length)
+                DataRow firstRow = null;
+                foreach (DataRow row in gldivisions.Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted)
+                    {
+                        firstRow = row;
+                        break;
+                    }
+                }
+                if (null == firstRow || 0 == firstRow["PBPRFX"].ToString().Length)
                 {
 	                if( null != workingSet && workingSet.Contains( "TextService" ) )
 	                {

@@ -116,21 +116,21 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 			{
 				needs = this.SingleCompanyRadioButton.Name;
 			}
-			this.SingleCompanyRadioButton.Checked = (needs == this.SingleCompanyRadioButton.Name);
-			if (this.SingleCompanyRadioButton.Checked)
+			if (needs == this.SingleCompanyRadioButton.Name && this.SingleCompanyRadioButton.Checked)
 			{
 				this.SingleCompanyRadioButton_CheckedChanged(this, null);
 			}
-			this.MultipleProfitCentersRadioButton.Checked = (needs == this.MultipleProfitCentersRadioButton.Name);
-			if (this.MultipleProfitCentersRadioButton.Checked)
+			this.SingleCompanyRadioButton.Checked = (needs == this.SingleCompanyRadioButton.Name);
+			if (needs == this.MultipleProfitCentersRadioButton.Name && this.MultipleProfitCentersRadioButton.Checked)
 			{
 				this.MultipleProfitCentersRadioButton_CheckedChanged(this, null);
 			}
-			this.MultipleCompaniesRadioButton.Checked = (needs == this.MultipleCompaniesRadioButton.Name);
-			if (this.MultipleCompaniesRadioButton.Checked)
+			this.MultipleProfitCentersRadioButton.Checked = (needs == this.MultipleProfitCentersRadioButton.Name);
+			if (needs == this.MultipleCompaniesRadioButton.Name && this.MultipleCompaniesRadioButton.Checked)
 			{
 				this.MultipleCompaniesRadioButton_CheckedChanged(this, null);
 			}
+			this.MultipleCompaniesRadioButton.Checked = (needs == this.MultipleCompaniesRadioButton.Name);
 			this.Enabled = (this.Enabled && !SharedPageHelpers.PrefixAExists(workingSetReferenceAsObject));
 		}
 
@@ -406,7 +406,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 				this.EntitiesPictureBox.Image = this._singleCompanyImage;
 				this.EntitiesPictureBox.Top = this.SingleCompanyRadioButton.Top;
 			}
-			if (this.NeedsChanged != null)
+			if (this.SingleCompanyRadioButton.Checked && this.NeedsChanged != null)
 			{
 				this.NeedsChanged(this, Needs.SingleCompany);
 			}
@@ -419,7 +419,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 				this.EntitiesPictureBox.Image = this._multipleProfitCentersImage;
 				this.EntitiesPictureBox.Top = this.MultipleProfitCentersRadioButton.Top;
 			}
-			if (this.NeedsChanged != null)
+			if (this.MultipleProfitCentersRadioButton.Checked && this.NeedsChanged != null)
 			{
 				this.NeedsChanged(this, Needs.MultipleProfits);
 			}
@@ -432,7 +432,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 				this.EntitiesPictureBox.Image = this._multipleCompaniesImage;
 				this.EntitiesPictureBox.Top = this.MultipleCompaniesRadioButton.Top;
 			}
-			if (this.NeedsChanged != null)
+			if (this.MultipleCompaniesRadioButton.Checked && this.NeedsChanged != null)
 			{
 				this.NeedsChanged(this, Needs.MultipleEntities);
 			}

@@ -988,8 +988,10 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 					System.Environment.CurrentDirectory = aci.Database;
 				}
 
-				System.Diagnostics.Process p = System.Diagnostics.Process.Start(PathRegistrar.ResolveUrl(sAccountingEXEPath), "GLServices");
-				p.WaitForExit();
+				using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(PathRegistrar.ResolveUrl(sAccountingEXEPath), "GLServices"))
+				{
+					p.WaitForExit();
+				}
 			}
 			finally
 			{

@@ -939,7 +939,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
             int justLastSectionLen = _GetSectionLength(sections);
 
             // No group cost codes when only one section
-            if (sections == 0)
+            if (sections < 2)
             {
                 return false;
             }

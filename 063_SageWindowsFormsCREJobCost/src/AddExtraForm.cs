@@ -93,6 +93,8 @@ namespace Sage.Windows.Forms.CRE.JobCost
 
       _extra = extraID;
       _InitializeForm();
+
+      _InitializeHelp();
     }
     #endregion
 

@@ -316,7 +316,12 @@ namespace Sage.Windows.Forms.CRE.JobCost.CommitmentCompliance
                 return;
             }
 
+            int numBefore = _numPreLiensGeneatedThisSession;
             _Generate(job, vendorLevel, secondaryVendorID, amount);
+            if (_numPreLiensGeneatedThisSession == numBefore)
+            {
+                return;
+            }
 
             _InitForEachPreLien();
         }
@@ -443,6 +448,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.CommitmentCompliance
             catch (Exception ex)
             {
                 _HandleException(ex);
+                return;
             }
 
             this._numPreLiensGeneatedThisSession++;

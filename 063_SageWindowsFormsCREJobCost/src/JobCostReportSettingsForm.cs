@@ -236,7 +236,8 @@ namespace Sage.Windows.Forms.CRE.JobCost
 		/// <summary>
 		/// Turns the row's text entry into a full path; empty text yields an empty string. A name
 		/// ending in neither .rpt nor .crs (case-insensitive) gets .rpt appended. A name that
-		/// FilenameIncludesPath treats as bare is joined to the directory of the stored path.
+		/// FilenameIncludesPath treats as bare is joined to the directory of the stored path, when
+		/// one is stored.
 		/// Example: text Invoice with a stored D:\Forms\Old.rpt gives D:\Forms\Invoice.rpt.
 		/// </summary>
 		private string GetNewFullReportFilename(int nReport)
@@ -256,7 +257,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 				strReportFilename += ".rpt";
 			}
 
-			string strFullReportFilename = bFilenameIncludesPath
+			string strFullReportFilename = bFilenameIncludesPath || string.IsNullOrEmpty(FullReportFilenames[nReport])
 				? strReportFilename
 				: Path.Combine(Path.GetDirectoryName(FullReportFilenames[nReport]), strReportFilename);
 
@@ -305,12 +306,14 @@ namespace Sage.Windows.Forms.CRE.JobCost
 			{
 				ProxyReportFactory reportFactory = new Sage.MINOVIO.Core.Reporting.Proxy.ProxyReportFactory();
 				IReport Report = reportFactory.CreateReport();
+				string[] astrNewFullReportFilenames = new string[FullReportFilenames.Count];
 
 				for (int i = 0; i < FullReportFilenames.Count; i++)
 				{
 					if (ReportFilenameChangedList[i])
 					{
 						string strFullReportFilename = GetNewFullReportFilename(i);
+						astrNewFullReportFilenames[i] = strFullReportFilename;
 						string strRptFilenameForCreReport = "";
 						bool bIsCrystalReport = false;
 
@@ -335,14 +338,13 @@ namespace Sage.Windows.Forms.CRE.JobCost
 				}
 
 				// Paths are stored only after every changed row has passed, so a failure leaves
-				// FullReportFilenames as it was. Each name is resolved again because the first
-				// loop kept no result; the stored directories are still unchanged, so both loops
-				// produce the same path.
+				// FullReportFilenames as it was. Each stored path is the one the first loop
+				// resolved and validated.
 				for (int i = 0; ValidationSucceeded && i < FullReportFilenames.Count; i++)
 				{
-					if (ReportFilenameChangedList[i])
+					if (astrNewFullReportFilenames[i] != null)
 					{
-						string strFullReportFilename = GetNewFullReportFilename(i);
+						string strFullReportFilename = astrNewFullReportFilenames[i];
 						FullReportFilenames[i] = strFullReportFilename;
 					}
 				}
@@ -375,7 +377,7 @@ namespace Sage.Windows.Forms.CRE.JobCost
 
 			StatusText = "";
 
-			if (ValidationSucceeded)
+			if (e.Error == null && ValidationSucceeded)
 			{
 				DialogResult = DialogResult.OK;
 				Close();

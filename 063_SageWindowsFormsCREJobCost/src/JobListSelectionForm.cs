@@ -528,6 +528,8 @@ namespace Sage.Windows.Forms.CRE.JobCost
 		private bool ValidJob()
 			{
 			// Obtain JobID:
+			if (_jobListGrid.CurrentCell.RowIndex <= 0)
+				return false;
 			_jobID = _jobListGrid[_jobListGrid.CurrentCell.RowIndex, 1].Text;
 			if (_jobValidator.ValidateAndLock(_jobID))
 				{

@@ -797,8 +797,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
       this._reqEntryExtender = new RequiredControlEntryExtender();
 
       // Make this extender set a required indicator on the user interface for the GL prefix
-      // when the GL interface is active and prefixes are used.
-      if ( (bool)_workingSet.GetValue( "GLInterfaceActive" ) && (bool)_workingSet.GetValue( "UsePrefix" ) )
+      // when GL is installed, the GL interface is active and prefixes are used.
+      if ( (bool)_workingSet.GetValue( "GLInstalled" ) && (bool)_workingSet.GetValue( "GLInterfaceActive" ) && (bool)_workingSet.GetValue( "UsePrefix" ) )
       {
         this._reqEntryExtender.SetRequired( this.GLAccountPrefixComboBoxExt1, true );
         this._reqEntryExtender.SuperTargetControls = (ICollection)_workingSet.GetValue( "SuperTargetControlCollection" );

@@ -393,6 +393,9 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral {
                 defaultRetainagePercentDoubleTextBox.Text = "";
                 _jobDataTable.Rows[0]["JRTNPCT"] = 0.0D;
             }
+            else {
+                DefaultRetainagePanel.Enabled = true;
+            }
         }
 
         private void AdjustDefaultInvoiceFormat() {

@@ -1699,7 +1699,10 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
             double entry = 0;
             if( e.Text.Length > 0 )
             {
-               entry = Convert.ToDouble(e.Text);
+               if( !double.TryParse(e.Text, NumberStyles.Any, NumberFormatInfo.CurrentInfo, out entry) )
+               {
+                  entry = 0;
+               }
             }
 
             if( entry != 0 )

@@ -98,6 +98,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
     private bool _bARMExists;
     private int _GLNumPrefixes;
     private bool _bDataPersistenceSuccessful;
+    private bool _bTransactionsWritten;
 
 
     private DataConnectionClass _goldDataConnection;
@@ -543,7 +544,10 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
       // First write transactions to the database
       if( bSuccess )
+      {
         PersistTransactions();
+        bSuccess = _bTransactionsWritten;
+      }
 
       if( bSuccess )
         _bDataPersistenceSuccessful = true;
@@ -647,7 +651,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
       // Only if job is successfully persisted so far, we will persist contract data
       if( bSuccess )
-        PersistContractData();
+        bSuccess = PersistContractData();
 
       return bSuccess;
     }
@@ -699,6 +703,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
           if( !exceptionHandler.HandleException( e ) )
             throw new Exception( e.Message, e );
+          else
+            bSuccess = false;
         }
       }
 
@@ -924,9 +930,11 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
     private void PersistTransactions()
     {
       // write the transactions
+      _bTransactionsWritten = false;
       try
       {
         WriteTransactions();
+        _bTransactionsWritten = true;
       }
       catch( System.Exception e )
       {
@@ -934,6 +942,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
         if( !exceptionHandler.HandleException( e ) )
           throw new Exception( e.Message, e );
+        else
+          return;
       }
 
       // After transaction is saved, we need to unlock job and contract to allow them to be posted in one batch.

@@ -68,6 +68,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			{
 				_PRResolverAgent.Dispose();
 			}
+			_bDataFilesAlreadyReserved = false;
 		}
 
 		private bool DoCheckAndReserveFiles()
@@ -304,6 +305,11 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 			if (_tableSetResolverSystemPRS != null)
 			{
 				_tableSetResolverSystemPRS.Dispose();
+			}
+
+			if (_dataFileChecker != null)
+			{
+				_dataFileChecker.ReleaseFiles();
 			}
 
 		}

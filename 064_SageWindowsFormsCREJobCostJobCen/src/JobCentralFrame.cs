@@ -614,7 +614,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 				
 				Application.DoEvents();	// We are doing this to get the splash screen to completely disappear.
 
-				DialogResult selectResult = selectDialog.ShowDialog(new Sage.UI.WindowsAPI.Win32Window(_appShell.WindowHandle));
+				DialogResult selectResult = (_appShell != null) ? selectDialog.ShowDialog(new Sage.UI.WindowsAPI.Win32Window(_appShell.WindowHandle)) : selectDialog.ShowDialog();
 				if (selectResult == DialogResult.OK)
 				{
 					_strJobID = selectDialog.JobID;
@@ -667,7 +667,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 				else
 					_bUserWantsToCancel = true;
 
-				focusedControl.Focus();
+				if (focusedControl != null)
+					focusedControl.Focus();
 			}
 
 			return result;

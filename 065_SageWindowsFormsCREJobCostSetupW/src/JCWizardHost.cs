@@ -643,7 +643,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard
 			{
 				completion.SubWizardApplication = "Job Cost";
 				completion.CompletionText = textService.GetText( "//CompletionPage/CompletionText" );
-				completion.IncompletionText = textService.GetText( "//CompletionPage/CompletionText" );
+				completion.IncompletionText = textService.GetText( "//CompletionPage/IncompletionText" );
 				completion.TipControl.Visible = false;
 
 				if( configService != null )

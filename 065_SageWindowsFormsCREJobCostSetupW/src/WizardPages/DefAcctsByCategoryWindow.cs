@@ -223,7 +223,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			// 
 			this._defAcctByCategGridShowHideColumnAgent.ControlColumns = "DefAcctsByCategControlColumns";
 			this._defAcctByCategGridShowHideColumnAgent.InstanceName = "_defAcctByCategGridShowHideColumnAgent";
-			this._defAcctByCategGridShowHideColumnAgent.RequiredColumns = "DefAcctsByCategoryRequiredColumns";
+			this._defAcctByCategGridShowHideColumnAgent.RequiredColumns = "DefAcctsByCategRequiredColumns";
 			// 
 			// _defAcctByCategGridCutCopyPasteAgent
 			// 

@@ -178,7 +178,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			// 
 			this._defAcctByCCGridShowHideColumnAgent.ControlColumns = "DefAcctsByCCControlColumns";
 			this._defAcctByCCGridShowHideColumnAgent.InstanceName = "_defAcctByCCGridShowHideColumnAgent";
-			this._defAcctByCCGridShowHideColumnAgent.RequiredColumns = "DefAcctsByCategoryRequiredColumns";
+			this._defAcctByCCGridShowHideColumnAgent.RequiredColumns = "DefAcctsByCCRequiredColumns";
 			// 
 			// _defAcctByCCGridCutCopyPasteAgent
 			// 

@@ -101,7 +101,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			}
 
 			_defAcctByCCFormattingAgent.DataSetWorkingSetName = JCServiceConstants.DataSetName;
-			this._defAcctByCCFormattingAgent.DataTableWorkingSetName = JCServiceConstants.StandardCategoryTableName;
+			this._defAcctByCCFormattingAgent.DataTableWorkingSetName = JCServiceConstants.StandardCostCodeTableName;
 			this._defAcctByCCFormattingAgent.Activate( ws );
 
 			_defAcctByCCGridAgentOrganizer.workingSet = ws;

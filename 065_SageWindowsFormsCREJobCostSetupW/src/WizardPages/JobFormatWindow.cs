@@ -386,6 +386,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                return true;
             }
             return false;
         }

@@ -68,6 +68,9 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 		// Variables for JobCentral custom control
         JobCentralTask _jobCentralTask = null;
 
+		// Provider whose registry change events this page listens to
+		private IActiveTaskRegistryProvider _registryProvider = null;
+
 		#endregion
 
 
@@ -97,6 +100,12 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 
                 if (_jobSetupGridAgentOrganizer != null)
                     _jobSetupGridAgentOrganizer.Dispose();
+
+                if (_registryProvider != null)
+                {
+                    _registryProvider.ActiveTaskRegistry.RegistryChanged -= new ActiveTaskRegistryChangedHandler(ActiveTaskRegistry_RegistryChanged);
+                    _registryProvider = null;
+                }
             }
 			base.Dispose( disposing );
 		}
@@ -401,6 +410,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 				{
 					IActiveTaskRegistryProvider provider = (IActiveTaskRegistryProvider)appShell;
 					provider.ActiveTaskRegistry.RegistryChanged += new ActiveTaskRegistryChangedHandler(ActiveTaskRegistry_RegistryChanged);
+					_registryProvider = provider;
 				}
 			}
 
@@ -419,7 +429,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 				return;
 
 			DataTable dt = (DataTable)_existingJobsGrid.DataSource;
-			if (dt.Rows.Count == 0)
+			if (dt == null || dt.Rows.Count == 0)
 				_editJobButton.Enabled = false;
 			else
 				_editJobButton.Enabled = true;

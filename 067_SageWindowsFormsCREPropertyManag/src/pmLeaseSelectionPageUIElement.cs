@@ -52,9 +52,13 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
         private bool _bAlreadyActivatedSelectionGridComponent = false;
         /// <summary>
         /// Written by GetLeaseTable and bound to the grid by _InitializeSelectLeasesPage; null or
-        /// empty means the page shows the no-leases message.
+        /// empty means the page shows the no-leases message, or the error of a failed read.
         /// </summary>
         private System.Data.DataTable _leaseTableForUI;
+        /// <summary>
+        /// Message of the last failed read, or null when the last read succeeded.
+        /// </summary>
+        private string _leaseTableReadError;
         /// <summary>
         /// Thread manager for the current read; a new one replaces and disposes the old one on each
         /// refresh.
@@ -156,17 +160,14 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
                 }
 
                 //This only happens the first time we activate
-                if (_leaseTableForUI != null)
-                {
-                    _leaseSelectionDataBoundGrid.DataSource = _leaseTableForUI;
-                }
+                _leaseSelectionDataBoundGrid.DataSource = _leaseTableForUI;
 
                  // With no rows, the grid and select links keep the hidden state that
                  // OnElementActivate gave them, so only the labels tell the user there is nothing
                  // to archive.
                  if (_leaseTableForUI == null || _leaseTableForUI.Rows.Count == 0)
                 {
-                    _leaseSelectionInstructionslabel.Text = _pmStringResource.GetPMString("PM_ArchiveLeases_LEASE_SELECTION_PAGE_NO_LEASES");
+                    _leaseSelectionInstructionslabel.Text = _leaseTableReadError ?? _pmStringResource.GetPMString("PM_ArchiveLeases_LEASE_SELECTION_PAGE_NO_LEASES");
                     _leaseSelectionTiplabel.Text = String.Empty;
                 }
                 else
@@ -211,6 +212,7 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
                         _pmMoveDataCriteria = (pmArchiveLeaseMoveDataCriteria)(WorkingSetReference().GetValue("IMoveData"));
                     }
                     _leaseTableForUI = _pmMoveDataCriteria.LeaseTableForArchiveLeases;
+                    _leaseTableReadError = null;
                 
                     // PerfTimer reports the elapsed read time to the verbose trace only.
                     VerboseTrace.WriteLine(this, "It took {0} seconds to read the leases.", timer.TotalTime);
@@ -218,9 +220,11 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
             }
             catch (Exception exception)
             {
-                // On failure _leaseTableForUI keeps its previous value, which may be null and then
-                // leads to the no-leases message.
+                // On failure _leaseTableForUI is cleared and the error message is kept, so the page
+                // shows the failure instead of rows.
                 ErrorTrace.WriteLine(this, exception.Message);
+                _leaseTableForUI = null;
+                _leaseTableReadError = exception.Message;
             }
             finally
             {

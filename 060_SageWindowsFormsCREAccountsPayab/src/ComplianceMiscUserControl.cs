@@ -543,7 +543,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void dataGridViewVendorMisc_SelectionChanged(object sender, EventArgs e)
         {
             ComplianceData.RefreshButtonReceiveText(buttonVendorReceive, dataGridViewVendorMisc, VMColumns.Received);
-            ComplianceData.UpdateSelectedCount(dataGridViewVendorMisc.SelectedRows.Count);
+            if (ComplianceData.UpdateSelectedCount != null)
+            {
+                ComplianceData.UpdateSelectedCount(dataGridViewVendorMisc.SelectedRows.Count);
+            }
         }
 
         private void buttonExportVendorsToExcel_Click(object sender, EventArgs e)
@@ -1841,7 +1844,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void dataGridViewJobMisc_SelectionChanged(object sender, EventArgs e)
         {
             ComplianceData.RefreshButtonReceiveText(buttonReceive, dataGridViewJobMisc, JMColumns.Received);
-            ComplianceData.UpdateSelectedCount(dataGridViewJobMisc.SelectedRows.Count);
+            if (ComplianceData.UpdateSelectedCount != null)
+            {
+                ComplianceData.UpdateSelectedCount(dataGridViewJobMisc.SelectedRows.Count);
+            }
         }
 
         private void buttonExportJobsToExcel_Click(object sender, EventArgs e)

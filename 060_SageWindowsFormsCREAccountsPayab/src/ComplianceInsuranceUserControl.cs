@@ -1954,7 +1954,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         {
             //receive/unreceive button
             ComplianceData.RefreshButtonReceiveText(buttonCommitmentReceive, dataGridViewCommitmentInsurance, "Received");
-            ComplianceData.UpdateSelectedCount(dataGridViewCommitmentInsurance.SelectedRows.Count);
+            if (ComplianceData.UpdateSelectedCount != null)
+            {
+                ComplianceData.UpdateSelectedCount(dataGridViewCommitmentInsurance.SelectedRows.Count);
+            }
         }
 
         private void buttonExportCommitmentInsuranceToExcel_Click(object sender, EventArgs e)
@@ -3046,7 +3049,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void dataGridViewVendorInsurance_SelectionChanged(object sender, EventArgs e)
         {
             // Only the host's selection count is updated, since this tab has no receive button.
-            ComplianceData.UpdateSelectedCount(dataGridViewVendorInsurance.SelectedRows.Count);
+            if (ComplianceData.UpdateSelectedCount != null)
+            {
+                ComplianceData.UpdateSelectedCount(dataGridViewVendorInsurance.SelectedRows.Count);
+            }
         }
 
         private void buttonExportVendorInsuranceToExcel_Click(object sender, EventArgs e)

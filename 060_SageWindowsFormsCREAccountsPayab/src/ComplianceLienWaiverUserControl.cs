@@ -2457,7 +2457,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void dataGridViewLienWaiver_SelectionChanged(object sender, EventArgs e)
         {
             ComplianceData.RefreshButtonReceiveText(buttonReceive, dataGridViewLienWaiver, LWColumns.Received);
-            ComplianceData.UpdateSelectedCount(dataGridViewLienWaiver.SelectedRows.Count);
+            if (ComplianceData.UpdateSelectedCount != null)
+            {
+                ComplianceData.UpdateSelectedCount(dataGridViewLienWaiver.SelectedRows.Count);
+            }
         }
 
         /// <summary>

@@ -61,6 +61,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SubcontractorComplianceLaunchedAgainWhileOpenStaysOneWindowAndOpensAgainOnceClosed()
+        {
+            APWinFormLauncher launcher = new APWinFormLauncher();
+            launcher.LaunchAPSubCompliance((short)TaskID.APID_PRINT_CHECKS, "AP");
+            ComplianceMgmtForm window = ShownOnItsThread();
+            launcher.LaunchAPSubCompliance((short)TaskID.APID_PRINT_CHECKS, "AP");
+            window.Invoke(new MethodInvoker(window.Close));
+            System.Threading.Thread.Sleep(2000);
+            Assert.DoesNotContain(Application.OpenForms.OfType<ComplianceMgmtForm>().ToArray(), f => f.Visible);
+
+            launcher.LaunchAPSubCompliance((short)TaskID.APID_PRINT_CHECKS, "AP");
+            window = ShownOnItsThread();
+            window.Invoke(new MethodInvoker(window.Close));
+        }
+
+        /// <summary>The modeless compliance window once its own thread shows it.</summary>
+        private static ComplianceMgmtForm ShownOnItsThread()
+        {
+            ComplianceMgmtForm window = null;
+            for (int i = 0; i < 100 && window == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                window = Application.OpenForms.OfType<ComplianceMgmtForm>().ToArray().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
+            }
+            Assert.NotNull(window);
+            return window;
+        }
+
+        [Fact]
         public void AnEftPaymentIsFoundByItsBankAndReference()
         {
             string reference = CompanyData.Key("EFT");

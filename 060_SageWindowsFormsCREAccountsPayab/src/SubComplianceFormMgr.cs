@@ -135,6 +135,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             ComplianceMgmtForm complianceMgmtForm = new ComplianceMgmtForm();
 
             mainContext = SynchronizationContext.Current;
+            complianceMgmtForm.Dispose();
             if (mainContext == null)
             {
                 MessageBox.Show("Unable to launch dialog, there is not a current synchronization context object.");
@@ -186,6 +187,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 {
                     Application.Run(complianceMgmtForm);
                 }
+                complianceMgmtForm.Dispose();
                 HtmlHelpWrapper.CloseAllOpenHtmlHelpFiles(IntPtr.Zero);
                 // Put ourself to sleep when the form is closed.
                 _showEvent.WaitOne();

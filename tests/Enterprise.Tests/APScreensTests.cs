@@ -174,6 +174,41 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CreditCardSetupNextOnTheLastCardOnlySaysItIsAtTheEnd()
+        {
+            // The issuer sorts after the other tests' issuers, so its card is the last one.
+            string issuer = CompanyData.Key("Z");
+            string card = CompanyData.Key("4111");
+            DateTime today = DateTime.Today;
+            PutIn("APM_MASTER_CREDIT_CARD", "CCID", Id, "CCCARD", card, "CCVNDR", issuer, "CCNAME", "Fuel card",
+                "CCISSD", today, "CCDSTMP", today, "CCTSTMP", today);
+            List<string> shown = new List<string>();
+
+            using (CreditCardSetup window = new CreditCardSetup())
+            {
+                double lastId;
+                ToolStrip navigator = ShowCreditCardSetup(window, issuer, out lastId).Owner;
+                navigator.Items["MoveToLastToolStripButton"].PerformClick();
+                Application.DoEvents();
+                TextBox name = SecurityScreensTests.All(window).OfType<TextBox>().Single(t => t.Name == "nameTextBox");
+                Assert.Equal("Fuel card", name.Text);
+                window.ActiveControl = name;
+                name.Text = "Diesel card";
+                name.Modified = true;
+                WhenShown<Form>(message =>
+                {
+                    shown.Add(MessageText(message));
+                    message.Close();
+                }, () => navigator.Items["MoveNextToolStripButton"].PerformClick());
+                // Neither saved nor moved: the card is left as the previous button leaves the first one.
+                Assert.Equal("Fuel card", Value("APM_MASTER_CREDIT_CARD", "CCNAME", "CCCARD", card));
+                Assert.Equal("Diesel card", name.Text);
+            }
+
+            Assert.Equal("At end", Assert.Single(shown));
+        }
+
+        [Fact]
         public void MessagesSummaryShowsTheEnginesMessagesAndReturnsTheButtonPressed()
         {
             ComplianceMessages messages = new ComplianceMessages();

@@ -944,7 +944,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
                 default:
 					//Check if empty and can only change period if period is SEg_A period.
 	                CompanyIdentifierMaskedEditBox.Enabled
-		                = (0 == e.Row.Table.Rows.Count)
+		                = (0 == e.Row.Table.Select().Length)
 		                ? (!SharedPageHelpers.PrefixAExists((WorkingSet)WorkingSetReferenceAsObject))
 		                : false;
 					break;

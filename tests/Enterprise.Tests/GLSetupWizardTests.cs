@@ -118,6 +118,70 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void DeletingTheSavedDivisionAndGoingOnAsksForADivision()
+        {
+            string folder = Suite.TempFolder();
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"GL\" /></DataFolderConfiguration>");
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                foreach (string table in new[] { "GLM_MASTER_FISCAL_CONTROLS", "GLM_MASTER_ACCOUNT_PREFIX_A", "GLM_MASTER_ACCOUNT_PREFIX_AB", "GLM_MASTER_BASE_ACCOUNT", "GLM_MASTER_ACCOUNT" })
+                {
+                    bridge.ExecuteNonQuery(table, "", null, null, QueryType.Delete, out count);
+                }
+                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 1", null, null, QueryType.Delete, out count);
+                for (short section = 1; section <= 3; section++)
+                {
+                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "", null, new Hashtable { { "FCODE", (short)1 }, { "FSECT", section }, { "FLEN", (short)(section == 3 ? 4 : 2) } }, QueryType.Insert, out count);
+                }
+            }
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            WorkingSet host = new WorkingSet();
+            host.SetValue("AccountingConnection", CRESessionFactory.GetCRESession().CompanyDataFolderConnection);
+
+            using (Form window = SetupWizards.CreateWindow("GLSETUP", host))
+            {
+                window.Show();
+                Application.DoEvents();
+                Next(window, 2);
+                SecurityScreensTests.All(window).Single(c => c.Name == "AccountPrefixMaskedEditBox").Text = "01-01";
+                Next(window, 2);
+                Control divisionsPage = Page(window, "CompanyDivisionsWindow");
+                SecurityScreensTests.All(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Text = "01";
+                DataGridView grid = SecurityScreensTests.All(divisionsPage).OfType<GridDataBoundGrid>().Single();
+                Type(grid, 0, "PBPRFX", "01-01");
+                Type(grid, 0, "PBDESC", "Main");
+                Button next = SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Next >");
+                next.Focus();
+                next.PerformClick();
+                Application.DoEvents();
+                Assert.False(divisionsPage.Visible);
+                // back on the page, the saved division is deleted, then Next
+                SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "< Back").PerformClick();
+                Application.DoEvents();
+                Data(divisionsPage, "GLData").Tables["GLDivisions"].Rows[0].Delete();
+                List<string> messages = new List<string>();
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                        {
+                            messages.Add(string.Join("/", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t))));
+                            box.Close();
+                        }
+                    };
+                    user.Start();
+                    Next(window, 1);
+                }
+                Assert.Contains("Enter at least one division.", Assert.Single(messages));
+                Assert.True(divisionsPage.Visible);
+            }
+        }
+
         private static void Next(Form window, int times)
         {
             for (int i = 0; i < times; i++)

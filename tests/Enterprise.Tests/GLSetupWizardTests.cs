@@ -161,6 +161,7 @@ namespace Enterprise.Tests
                 SecurityScreensTests.All(window).OfType<Button>().Single(b => b.Text.Replace("&", "") == "< Back").PerformClick();
                 Application.DoEvents();
                 Data(divisionsPage, "GLData").Tables["GLDivisions"].Rows[0].Delete();
+                Assert.True(SecurityScreensTests.All(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Enabled);
                 List<string> messages = new List<string>();
                 using (Timer user = new Timer { Interval = 200 })
                 {

@@ -86,6 +86,36 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void AReportNamedInARowThatHadNoneIsTakenAsNamed()
+        {
+            string folder = Suite.TempFolder(), current = Environment.CurrentDirectory;
+            File.WriteAllText(Path.Combine(folder, "CostCode.rpt"), string.Empty);
+            IJobCostReportSettingsForm settings = new JobCostReportSettingsFormFactory().CreateForm();
+            settings.NumberReports = 1;
+            Form form = (Form)settings;
+            WhenShown(form, delegate
+            {
+                Find<TextBox>(form, "textboxReportFilename1").Text = "CostCode";
+                Find<Button>(form, "buttonOK").PerformClick();
+            });
+
+            // with no path stored before, the bare name is looked for in the current folder
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                using (form)
+                {
+                    Assert.True(settings.Show());
+                    Assert.Equal("CostCode.rpt", settings.GetFullReportFilename(0));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+        }
+
         /// <summary>Plays the user's part once the modal dialog is shown.</summary>
         private static void WhenShown(Form form, MethodInvoker user)
         {

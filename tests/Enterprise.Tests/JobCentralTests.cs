@@ -156,6 +156,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ACostCodeAddedUnderAOneSectionFormatIsSavedWithTheJob()
+        {
+            // the company's cost code format: one section of 8, longer than the code typed
+            int count;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", string.Empty, new Hashtable(),
+                    new Hashtable { { "FCODE", (short)18 }, { "FSECT", (short)1 }, { "FLEN", (short)8 } }, QueryType.Insert, out count);
+            }
+            try
+            {
+                ACostCodeAddedInTheJobStructureIsSavedWithTheJob();
+            }
+            finally
+            {
+                using (DataBridge bridge = new DataBridge(Folder))
+                {
+                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 18", null, null, QueryType.Delete, out count);
+                }
+            }
+        }
+
+        [Fact]
         public void FinishAfterACostEstimateWarnsThatItsPostingIsRefusedAndLeavesItsTransactionEntered()
         {
             EntityStore.Service();

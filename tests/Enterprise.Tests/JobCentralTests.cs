@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -216,6 +217,44 @@ namespace Enterprise.Tests
             {
                 DataRow entered = bridge.ExecuteScan("JCT_NEW_TRANSACTION", "TJOB = __paramJob", new Hashtable { { "__paramJob", Job } }, null, null, null).Rows.Cast<DataRow>().Single();
                 Assert.Equal(1500.0, entered["TAMOUNT"]);
+            }
+        }
+
+        /// <summary>Cost Estimate: an amount pasted with its currency symbol into a cost code's Amount is taken, and the row's
+        /// amount is no longer calculated.</summary>
+        [Fact]
+        public void AnAmountPastedWithItsCurrencySymbolIsTakenAndNoLongerCalculated()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 }, { "PTLUNIT", false }, { "PTMUNIT", false }, { "PTSUNIT", false }, { "PTEUNIT", false },
+                    { "PTBUNIT", false }, { "PTOUNIT", false } }, QueryType.Update, out count);
+            }
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Kiosk", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", "01-100", "PDESC", "Footings", "PCTYPE", (short)1);
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, Job, null))
+            using (Form host = new Form())
+            {
+                WorkingSet ws = frame.WorkingSet;
+                DataManager data = new DataManager(ws) { JobID = Job };
+                Assert.True(data.LoadData());
+                ws.SetValue("EntryMode", data.Mode);
+                CostEstimateWindow page = new CostEstimateWindow(ws);
+                host.Controls.Add(page);
+                page.OnOneTimePreActivate();
+                host.Show();
+                var grid = (Syncfusion.Windows.Forms.Grid.GridDataBoundGrid)page.Controls.Find("_costEstimateGrid", true).Single();
+                Assert.True(grid.Model.TextDataExchange.PasteTextRowCol(1, grid.NameToColIndex("Amount"), NumberFormatInfo.CurrentInfo.CurrencySymbol + "250.00"));
+                DataRow row = ((DataSet)ws.GetValue(JCServiceConstants.DataSetName)).Tables["CostEstimateTable"].Rows[0];
+                Assert.Equal(new object[] { 250.0, false }, new[] { row["Amount"], row["Autocalculate"] });
             }
         }
 

@@ -258,6 +258,44 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Billing Information of a new job while billing is not installed: progress billing picked, then quick
+        /// billing again, the default retainage can be entered again.</summary>
+        [Fact]
+        public void QuickBillingPickedAgainOnANewJobLetsTheDefaultRetainageBeEntered()
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                bridge.CreateFile("MASTER.ARM", "ARM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 } }, QueryType.Update, out count);
+            }
+            File.WriteAllText(Path.Combine(Folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"AR\"/>"
+                + "<Application Abbreviation=\"CN\"/><Application Abbreviation=\"JC\"/></DataFolderConfiguration>");
+#pragma warning disable 618
+            AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
+#pragma warning restore 618
+            using (JobCentralFrame frame = new JobCentralFrame(null, company, null, FormBorderStyle.Sizable, false, null, null))
+            using (Form host = new Form())
+            {
+                WorkingSet ws = frame.WorkingSet;
+                ws.SetValue("ARUsingTaxes", false);
+                ws.SetValue("EntryMode", DataManager.EntryMode.AddNewJob);
+                Assert.True(new DataManager(ws) { Mode = DataManager.EntryMode.AddNewJob }.LoadData());
+                BillingInformationWindow page = new BillingInformationWindow(ws);
+                host.Controls.Add(page);
+                page.OnOneTimeInitialization();
+                page.OnOneTimePreActivate();
+                host.Show();
+                ((RadioButton)page.Controls.Find("ProgressBillRadioButton", true).Single()).PerformClick();
+                ((RadioButton)page.Controls.Find("QuickBillRadioButton", true).Single()).PerformClick();
+                Assert.True(page.Controls.Find("DefaultRetainagePanel", true).Single().Enabled);
+            }
+        }
+
         [Fact]
         public void TheShellsFrameClosesWithItsContentWindow()
         {

@@ -11,6 +11,7 @@ using Sage.Business.CRE;
 using Sage.Data.CRE;
 using Sage.ELNETIA.JobCost.Public;
 using Sage.Windows.Forms.CRE.SetupCentral;
+using Sage.Windows.Forms.CRE.SetupCentral.WizardPages;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -68,6 +69,9 @@ namespace Enterprise.Tests
                     {
                         Click(window, "Next");
                     }
+                    // the last page, before Finish, says that the setup is not done yet
+                    Label completion = SecurityScreensTests.All(window).OfType<SetupSubWizardCompletionPage>().Single().Controls.OfType<Label>().Single();
+                    Assert.Equal("Click Finish to complete the Job Cost setup.", completion.Text);
                     Click(window, "Finish");
                 }
 

@@ -87,14 +87,13 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         }
 
         /// <summary>
-        /// Job, Vendor and Commitment call ToString on SelectedValue, so they rely on
-        /// InitializeControls having set each combo to at least an empty string.
+        /// Job, Vendor and Commitment give an empty string for a combo that the user has cleared.
         /// </summary>
-        private string Vendor { get { return VendorComboBoxExt1.SelectedValue.ToString(); }}
+        private string Vendor { get { return Convert.ToString(VendorComboBoxExt1.SelectedValue); }}
 
-        private string Job {get { return comboBoxExt1Job.SelectedValue.ToString(); }}
+        private string Job {get { return Convert.ToString(comboBoxExt1Job.SelectedValue); }}
         
-        private string Commitment { get { return CommitmentComboBoxExt1.SelectedValue.ToString(); }}
+        private string Commitment { get { return Convert.ToString(CommitmentComboBoxExt1.SelectedValue); }}
         
         /// <summary>
         /// Parses the selected value's text as a short, so a selected value of "3" gives 3.
@@ -112,7 +111,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
         private string BankAccount
         {
-            get { return BankAccountComboBoxExt1.SelectedValue.ToString(); }
+            get { return Convert.ToString(BankAccountComboBoxExt1.SelectedValue); }
         }
 
         /// <summary>
@@ -364,7 +363,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         private void RefreshVendorFeedback()
         {
 
-            string vendorId = VendorComboBoxExt1.SelectedValue.ToString();
+            string vendorId = Convert.ToString(VendorComboBoxExt1.SelectedValue);
 
             DataRow[] vendorRows = null;
 

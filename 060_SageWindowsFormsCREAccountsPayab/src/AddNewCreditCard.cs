@@ -46,7 +46,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         
         public string CreditCardVendor
         {
-            get { return VendorComboBoxExt1.SelectedValue.ToString(); }
+            get { return Convert.ToString(VendorComboBoxExt1.SelectedValue); }
         }
         public string CreditCard
         {

@@ -67,5 +67,51 @@ namespace Enterprise.Tests
                 Assert.Equal(3000d, Assert.Single(rows.Rows.Cast<DataRow>())["LAMT"]);
             }
         }
+
+        [Fact]
+        public void FindListsTheWaiversOfTheVendorChosenWhileNoJobIsChosen()
+        {
+            string folder = Suite.TempFolder();
+            foreach (string file in new[] { "MASTER.APM", "CURRENT.APL" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
+                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /></DataFolderConfiguration>");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            string[] vendors = { CompanyData.Key("V"), CompanyData.Key("V") };
+            double id = new Random().Next(100000, 900000);
+            foreach (string vendor in vendors)
+            {
+                ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
+                ModuleAgentsTests.PutIn("APL_CURRENT_LIEN_WAIVER", "LWID", id++, "LVENDOR", vendor, "LJOB", "J100", "LCNTRCT", "C100",
+                    "LPTYPE", (short)2, "LBANK", "B100", "LCHECK", 1001u, "LAMT", 2500d, "LTYPE", (short)1, "LPRNTD", true,
+                    "LDTISSD", new DateTime(2024, 3, 15), "LRTNDT", DBNull.Value, "LDSTMP", new DateTime(2024, 3, 15), "LTSTMP", new DateTime(2024, 3, 15, 10, 0, 0));
+            }
+            string[] listed = null;
+
+            new APCreditCardManagementUtility().LaunchAPChangeLienWaivers();
+            Form window = Application.OpenForms.OfType<ChangeLienWaiver>().Single();
+            try
+            {
+                Application.DoEvents();
+                ToolStripItem find = SecurityScreensTests.All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                    .First(i => i.Name == "FindToolStripButton");
+                APScreensTests.WhenShown<LienWaiverPicklistForm>(dialog =>
+                {
+                    SecurityScreensTests.All(dialog).OfType<ComboBox>().Single(c => c.Name == "VendorComboBoxExt1").SelectedValue = vendors[1];
+                    listed = SecurityScreensTests.All(dialog).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells[LWConstants.Vendor].Value.ToString()).ToArray();
+                    dialog.Close();
+                }, () => find.PerformClick());
+                window.Close();
+            }
+            finally
+            {
+                window.Dispose();
+            }
+
+            Assert.Equal(new[] { vendors[1] }, listed);
+        }
     }
 }

@@ -94,5 +94,72 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "1 Conditional Final Lien Waiver to print", "1 Conditional Partial Lien Waiver to print" }, toPrint.OrderBy(t => t));
             Assert.True(printDone);
         }
+
+        [Fact]
+        public void SendingTheSelectedLienWaiversLeavesNoSessionContextInTheEnvironment()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SecurityServicesStore).TypeHandle);
+            string folder = Suite.TempFolder();
+            foreach (string file in new[] { "MASTER.APM", "MASTER.ABM", "MASTER.JCM", "MASTER.CMM" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
+                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            string vendor = CompanyData.Key("V");
+            string job = CompanyData.Key("J");
+            string commitment = CompanyData.Key("C");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", commitment, "VENDOR", vendor);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", commitment, "JOB", job);
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("APM_MASTER_AP_COMPLIANCE_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
+            }
+            ModuleAgentsTests.PutIn("APM_MASTER_AP_COMPLIANCE_SETTINGS", "CONDITIONALFINALFORMAT", "LWCondFinal.rpt",
+                "CONDITIONALPARTIALFORMAT", "LWCondPartial.rpt", "UNCONDITIONALFINALFORMAT", "LWFinal.rpt", "UNCONDITIONALPARTIALFORMAT", "LWPartial.rpt");
+            ModuleAgentsTests.PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", (double)new Random().Next(100000, 900000), "PRIMARYVENDOR", vendor,
+                "VENDORLEVEL", (short)1, "JOB", job, "COMMITMENT", commitment, "INVOICE", "I-1", "LIENWAIVERTYPE", (short)1, "LIENWAIVERAMOUNT", 500d);
+            string clerk = CompanyData.Key("sender");
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole("Compliance " + clerk, SecurityServicesStore.Compliance);
+            SecurityServicesStore.NewUser(clerk, "S3nder!pass", false, "Compliance " + clerk);
+            bool signedIn;
+            SecurityServicesStore.SignIn(clerk, "S3nder!pass", out signedIn);
+            Assert.True(signedIn);
+            Exception sendFailure = null;
+
+            using (ComplianceMgmtModalForm window = new ComplianceMgmtModalForm())
+            {
+                Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, job, vendor, new SubComplianceFormMgr()));
+                window.Show();
+                Application.DoEvents();
+                DataGridView lienWaivers = SecurityScreensTests.All(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
+                lienWaivers.Rows[0].Selected = true;
+                APScreensTests.WhenShown<ComplianceLienWaiverPrintingSendingModalForm>(dialog =>
+                {
+                    try
+                    {
+                        APScreensTests.Button(dialog, "Send...").PerformClick();
+                    }
+                    catch (Exception e)
+                    {
+                        sendFailure = e;
+                    }
+                    finally
+                    {
+                        dialog.Hide();
+                    }
+                }, () => APScreensTests.Button(lienWaivers.Parent, "Send to Vendor...").PerformClick());
+                window.Close();
+            }
+
+            // the report console that writes the waivers' PDF files is not installed here: the send ends in its start's error
+            Assert.IsType<System.ComponentModel.Win32Exception>(sendFailure);
+            Assert.Null(Environment.GetEnvironmentVariable("ReportConsoleContext"));
+        }
     }
 }

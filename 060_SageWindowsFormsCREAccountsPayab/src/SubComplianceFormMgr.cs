@@ -18,6 +18,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
     {
         private Thread _thread;
         private SynchronizationContext mainContext;
+        private readonly AutoResetEvent _showEvent = new AutoResetEvent(false);
         SubComplianceComUtility _subComplianceComUtility = new SubComplianceComUtilityClass();
 
         /// <summary>
@@ -105,6 +106,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         modalForm.ShowDialog();
                     }
                 }
+                modalForm.Dispose();
             }
             if (cmmFileNum != 0)
             {
@@ -133,6 +135,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             ComplianceMgmtForm complianceMgmtForm = new ComplianceMgmtForm();
 
             mainContext = SynchronizationContext.Current;
+            complianceMgmtForm.Dispose();
             if (mainContext == null)
             {
                 MessageBox.Show("Unable to launch dialog, there is not a current synchronization context object.");
@@ -164,7 +167,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 else
                 {
                     // Wake up the existing "Sub Compliance" thread and show the window.
-                    _thread.Resume();
+                    _showEvent.Set();
                 }
             }
         }
@@ -184,9 +187,10 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 {
                     Application.Run(complianceMgmtForm);
                 }
+                complianceMgmtForm.Dispose();
                 HtmlHelpWrapper.CloseAllOpenHtmlHelpFiles(IntPtr.Zero);
                 // Put ourself to sleep when the form is closed.
-                Thread.CurrentThread.Suspend();
+                _showEvent.WaitOne();
             }
         }
 
@@ -263,6 +267,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         /// </summary>
         public void EndTask()
         {
+            // A launch made while the window was open does not show it again once it closes.
+            _showEvent.Reset();
             if (_subComplianceComUtility != null)
             {
                 ((ITaskComUtility)_subComplianceComUtility).EndTask();

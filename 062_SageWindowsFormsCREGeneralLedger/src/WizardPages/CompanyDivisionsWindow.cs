@@ -799,7 +799,16 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
             if (null != gldivisions)
             {
-                if (0 == gldivisions.Rows.Count || 0 == gldivisions.Rows[0]["PBPRFX"].ToString().Length)
+                DataRow firstRow = null;
+                foreach (DataRow row in gldivisions.Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted)
+                    {
+                        firstRow = row;
+                        break;
+                    }
+                }
+                if (null == firstRow || 0 == firstRow["PBPRFX"].ToString().Length)
                 {
 	                if( null != workingSet && workingSet.Contains( "TextService" ) )
 	                {
@@ -935,7 +944,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
                 default:
 					//Check if empty and can only change period if period is SEg_A period.
 	                CompanyIdentifierMaskedEditBox.Enabled
-		                = (0 == e.Row.Table.Rows.Count)
+		                = (0 == e.Row.Table.Select().Length)
 		                ? (!SharedPageHelpers.PrefixAExists((WorkingSet)WorkingSetReferenceAsObject))
 		                : false;
 					break;

@@ -98,7 +98,6 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
     private bool _bARMExists;
     private int _GLNumPrefixes;
     private bool _bDataPersistenceSuccessful;
-    private bool _bTransactionsWritten;
 
 
     private DataConnectionClass _goldDataConnection;
@@ -544,10 +543,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
 
       // First write transactions to the database
       if( bSuccess )
-      {
-        PersistTransactions();
-        bSuccess = _bTransactionsWritten;
-      }
+        bSuccess = PersistTransactions();
 
       if( bSuccess )
         _bDataPersistenceSuccessful = true;
@@ -927,14 +923,12 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
       batchTable.Clear();
     }
 
-    private void PersistTransactions()
+    private bool PersistTransactions()
     {
       // write the transactions
-      _bTransactionsWritten = false;
       try
       {
         WriteTransactions();
-        _bTransactionsWritten = true;
       }
       catch( System.Exception e )
       {
@@ -943,7 +937,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
         if( !exceptionHandler.HandleException( e ) )
           throw new Exception( e.Message, e );
         else
-          return;
+          return false;
       }
 
       // After transaction is saved, we need to unlock job and contract to allow them to be posted in one batch.
@@ -976,6 +970,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
           "Job Central",
           MessageBoxButtons.OK, MessageBoxIcon.Warning );
       }
+      return true;
     }
 
     /// <summary>

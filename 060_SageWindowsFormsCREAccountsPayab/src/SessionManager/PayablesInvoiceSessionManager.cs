@@ -86,7 +86,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
                 else
                 {
                     Control control = Control.FromHandle(_parentWindowHandle);
-                    IWin32Window owner = (control != null) ? (IWin32Window)control : new ParentWindowWrapper(_parentWindowHandle);
+                    IWin32Window owner = (control != null) ? (IWin32Window)control : new Sage.UI.WindowsAPI.Win32Window(_parentWindowHandle);
                     result = _sessionDialog.ShowDialog(owner);
                 }
 
@@ -153,21 +153,6 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
             }
 
             return _sessionDialog.GetOtherSelectedSessionsRow(j);
-        }
-
-        private sealed class ParentWindowWrapper : IWin32Window
-        {
-            private readonly IntPtr _handle;
-
-            public ParentWindowWrapper(IntPtr handle)
-            {
-                _handle = handle;
-            }
-
-            public IntPtr Handle
-            {
-                get { return _handle; }
-            }
         }
     }
 }

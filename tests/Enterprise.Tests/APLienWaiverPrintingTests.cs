@@ -23,44 +23,9 @@ namespace Enterprise.Tests
         [Fact]
         public void PrintingTheSelectedLienWaiversCountsThemByTypeAndEndsWithThePrintDone()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SecurityServicesStore).TypeHandle);
-            string folder = Suite.TempFolder();
-            foreach (string file in new[] { "MASTER.APM", "MASTER.JCM", "MASTER.CMM" })
-            {
-                File.WriteAllText(Path.Combine(folder, file), string.Empty);
-            }
-            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
-                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
-            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
-            string vendor = CompanyData.Key("V");
-            string job = CompanyData.Key("J");
-            string commitment = CompanyData.Key("C");
-            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", commitment, "VENDOR", vendor);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", commitment, "JOB", job);
-            // the company's report designs of the waivers (its one compliance settings record)
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                bridge.ExecuteNonQuery("APM_MASTER_AP_COMPLIANCE_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
-            }
-            ModuleAgentsTests.PutIn("APM_MASTER_AP_COMPLIANCE_SETTINGS", "CONDITIONALFINALFORMAT", "LWCondFinal.rpt",
-                "CONDITIONALPARTIALFORMAT", "LWCondPartial.rpt", "UNCONDITIONALFINALFORMAT", "LWFinal.rpt", "UNCONDITIONALPARTIALFORMAT", "LWPartial.rpt");
-            double id = new Random().Next(100000, 900000);
+            string vendor;
             // a conditional final and a conditional partial waiver
-            foreach (short type in new short[] { 1, 3 })
-            {
-                ModuleAgentsTests.PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", id + type, "PRIMARYVENDOR", vendor, "VENDORLEVEL", (short)1,
-                    "JOB", job, "COMMITMENT", commitment, "INVOICE", "I-" + type, "LIENWAIVERTYPE", type, "LIENWAIVERAMOUNT", 500d);
-            }
-            string clerk = CompanyData.Key("clerk");
-            SecurityServicesStore.SignInAsAdmin();
-            SecurityServicesStore.NewRole("Compliance " + clerk, SecurityServicesStore.Compliance);
-            SecurityServicesStore.NewUser(clerk, "Cl3rk!pass", false, "Compliance " + clerk);
-            bool signedIn;
-            SecurityServicesStore.SignIn(clerk, "Cl3rk!pass", out signedIn);
-            Assert.True(signedIn);
+            string job = NewCompanyWithWaivers(out vendor, 1, 3);
             List<string> toPrint = null;
             bool printDone = false;
 
@@ -98,38 +63,8 @@ namespace Enterprise.Tests
         [Fact]
         public void SendingTheSelectedLienWaiversLeavesNoSessionContextInTheEnvironment()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SecurityServicesStore).TypeHandle);
-            string folder = Suite.TempFolder();
-            foreach (string file in new[] { "MASTER.APM", "MASTER.ABM", "MASTER.JCM", "MASTER.CMM" })
-            {
-                File.WriteAllText(Path.Combine(folder, file), string.Empty);
-            }
-            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
-                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
-            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
-            string vendor = CompanyData.Key("V");
-            string job = CompanyData.Key("J");
-            string commitment = CompanyData.Key("C");
-            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", commitment, "VENDOR", vendor);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", commitment, "JOB", job);
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                bridge.ExecuteNonQuery("APM_MASTER_AP_COMPLIANCE_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
-            }
-            ModuleAgentsTests.PutIn("APM_MASTER_AP_COMPLIANCE_SETTINGS", "CONDITIONALFINALFORMAT", "LWCondFinal.rpt",
-                "CONDITIONALPARTIALFORMAT", "LWCondPartial.rpt", "UNCONDITIONALFINALFORMAT", "LWFinal.rpt", "UNCONDITIONALPARTIALFORMAT", "LWPartial.rpt");
-            ModuleAgentsTests.PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", (double)new Random().Next(100000, 900000), "PRIMARYVENDOR", vendor,
-                "VENDORLEVEL", (short)1, "JOB", job, "COMMITMENT", commitment, "INVOICE", "I-1", "LIENWAIVERTYPE", (short)1, "LIENWAIVERAMOUNT", 500d);
-            string clerk = CompanyData.Key("sender");
-            SecurityServicesStore.SignInAsAdmin();
-            SecurityServicesStore.NewRole("Compliance " + clerk, SecurityServicesStore.Compliance);
-            SecurityServicesStore.NewUser(clerk, "S3nder!pass", false, "Compliance " + clerk);
-            bool signedIn;
-            SecurityServicesStore.SignIn(clerk, "S3nder!pass", out signedIn);
-            Assert.True(signedIn);
+            string vendor;
+            string job = NewCompanyWithWaivers(out vendor, 1);
             Exception sendFailure = null;
 
             using (ComplianceMgmtModalForm window = new ComplianceMgmtModalForm())
@@ -160,6 +95,52 @@ namespace Enterprise.Tests
             // the report console that writes the waivers' PDF files is not installed here: the send ends in its start's error
             Assert.IsType<System.ComponentModel.Win32Exception>(sendFailure);
             Assert.Null(Environment.GetEnvironmentVariable("ReportConsoleContext"));
+        }
+
+        /// <summary>
+        /// Makes the session's company one with AP and JC: a vendor's commitment on a job, the company's report designs of the
+        /// waivers and a waiver of the vendor's of each type given; signs a new user of the compliance role in. Returns the job.
+        /// </summary>
+        private static string NewCompanyWithWaivers(out string vendor, params short[] types)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SecurityServicesStore).TypeHandle);
+            string folder = Suite.TempFolder();
+            foreach (string file in new[] { "MASTER.APM", "MASTER.ABM", "MASTER.JCM", "MASTER.CMM" })
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"),
+                "<DataFolderConfiguration><Application Abbreviation=\"AP\" /><Application Abbreviation=\"JC\" /></DataFolderConfiguration>");
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            vendor = CompanyData.Key("V");
+            string job = CompanyData.Key("J");
+            string commitment = CompanyData.Key("C");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", vendor, "VNAME", "Late Concrete", "VTYPE", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", job, "JDESC", "Tower", "JSTATUS", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_DETAIL", "COMMITMENT", commitment, "VENDOR", vendor);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COMMITMENT_ITEM", "COMMITMENT", commitment, "JOB", job);
+            // the company's report designs of the waivers (its one compliance settings record)
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                bridge.ExecuteNonQuery("APM_MASTER_AP_COMPLIANCE_SETTINGS", string.Empty, new Hashtable(), new Hashtable(), QueryType.Delete, out count);
+            }
+            ModuleAgentsTests.PutIn("APM_MASTER_AP_COMPLIANCE_SETTINGS", "CONDITIONALFINALFORMAT", "LWCondFinal.rpt",
+                "CONDITIONALPARTIALFORMAT", "LWCondPartial.rpt", "UNCONDITIONALFINALFORMAT", "LWFinal.rpt", "UNCONDITIONALPARTIALFORMAT", "LWPartial.rpt");
+            double id = new Random().Next(100000, 900000);
+            foreach (short type in types)
+            {
+                ModuleAgentsTests.PutIn("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "LIENWAIVERID", id + type, "PRIMARYVENDOR", vendor, "VENDORLEVEL", (short)1,
+                    "JOB", job, "COMMITMENT", commitment, "INVOICE", "I-" + type, "LIENWAIVERTYPE", type, "LIENWAIVERAMOUNT", 500d);
+            }
+            string clerk = CompanyData.Key("clerk");
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewRole("Compliance " + clerk, SecurityServicesStore.Compliance);
+            SecurityServicesStore.NewUser(clerk, "Cl3rk!pass", false, "Compliance " + clerk);
+            bool signedIn;
+            SecurityServicesStore.SignIn(clerk, "Cl3rk!pass", out signedIn);
+            Assert.True(signedIn);
+            return job;
         }
     }
 }

@@ -21,25 +21,9 @@ namespace Enterprise.Tests
         [Fact]
         public void WizardWithCompanyFiscalDatesAndAChartOfAccountsCreatesTheGLFilesOnFinish()
         {
-            // a company with GL only, accounts of company, division and base account (2-2-4), no GL records yet
-            string folder = Suite.TempFolder();
-            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"GL\" /></DataFolderConfiguration>");
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                foreach (string table in new[] { "GLM_MASTER_FISCAL_CONTROLS", "GLM_MASTER_ACCOUNT_PREFIX_A", "GLM_MASTER_ACCOUNT_PREFIX_AB", "GLM_MASTER_BASE_ACCOUNT", "GLM_MASTER_ACCOUNT" })
-                {
-                    bridge.ExecuteNonQuery(table, "", null, null, QueryType.Delete, out count);
-                }
-                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 1", null, null, QueryType.Delete, out count);
-                for (short section = 1; section <= 3; section++)
-                {
-                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "", null, new Hashtable { { "FCODE", (short)1 }, { "FSECT", section }, { "FLEN", (short)(section == 3 ? 4 : 2) } }, QueryType.Insert, out count);
-                }
-            }
+            string folder = NewCompany();
             // the desktop GL and statement programs (stand-ins) of the suite's accounting folder
             Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING", Suite.Bin(Path.Combine("config", "accounting")));
-            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
             WorkingSet host = new WorkingSet();
             host.SetValue("AccountingConnection", CRESessionFactory.GetCRESession().CompanyDataFolderConnection);
 
@@ -53,20 +37,8 @@ namespace Enterprise.Tests
                 // companies and divisions: no division is refused with the wizard's message, then one is entered
                 Control divisionsPage = Page(window, "CompanyDivisionsWindow");
                 List<string> messages = new List<string>();
-                using (Timer user = new Timer { Interval = 200 })
+                using (MessageReader(messages))
                 {
-                    // the message box on top is read and closed, as a user would
-                    user.Tick += delegate
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm");
-                        if (box != null)
-                        {
-                            messages.Add(string.Join("/", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t))));
-                            box.Close();
-                        }
-                    };
-                    user.Start();
                     Next(window, 1);
                     Assert.Contains("Enter at least one division.", Assert.Single(messages));
                     Assert.True(divisionsPage.Visible);
@@ -121,22 +93,7 @@ namespace Enterprise.Tests
         [Fact]
         public void DeletingTheSavedDivisionAndGoingOnAsksForADivision()
         {
-            string folder = Suite.TempFolder();
-            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"GL\" /></DataFolderConfiguration>");
-            using (DataBridge bridge = CompanyData.Open())
-            {
-                int count;
-                foreach (string table in new[] { "GLM_MASTER_FISCAL_CONTROLS", "GLM_MASTER_ACCOUNT_PREFIX_A", "GLM_MASTER_ACCOUNT_PREFIX_AB", "GLM_MASTER_BASE_ACCOUNT", "GLM_MASTER_ACCOUNT" })
-                {
-                    bridge.ExecuteNonQuery(table, "", null, null, QueryType.Delete, out count);
-                }
-                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 1", null, null, QueryType.Delete, out count);
-                for (short section = 1; section <= 3; section++)
-                {
-                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "", null, new Hashtable { { "FCODE", (short)1 }, { "FSECT", section }, { "FLEN", (short)(section == 3 ? 4 : 2) } }, QueryType.Insert, out count);
-                }
-            }
-            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            NewCompany();
             WorkingSet host = new WorkingSet();
             host.SetValue("AccountingConnection", CRESessionFactory.GetCRESession().CompanyDataFolderConnection);
 
@@ -163,24 +120,55 @@ namespace Enterprise.Tests
                 Data(divisionsPage, "GLData").Tables["GLDivisions"].Rows[0].Delete();
                 Assert.True(SecurityScreensTests.All(window).Single(c => c.Name == "CompanyIdentifierMaskedEditBox").Enabled);
                 List<string> messages = new List<string>();
-                using (Timer user = new Timer { Interval = 200 })
+                using (MessageReader(messages))
                 {
-                    user.Tick += delegate
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm");
-                        if (box != null)
-                        {
-                            messages.Add(string.Join("/", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t))));
-                            box.Close();
-                        }
-                    };
-                    user.Start();
                     Next(window, 1);
                 }
                 Assert.Contains("Enter at least one division.", Assert.Single(messages));
                 Assert.True(divisionsPage.Visible);
             }
+        }
+
+        /// <summary>Makes the session's company one with GL only, accounts of company, division and base account (2-2-4), and
+        /// no GL records yet; returns its folder.</summary>
+        private static string NewCompany()
+        {
+            string folder = Suite.TempFolder();
+            File.WriteAllText(Path.Combine(folder, "DataFolderConfiguration.xml"), "<DataFolderConfiguration><Application Abbreviation=\"GL\" /></DataFolderConfiguration>");
+            using (DataBridge bridge = CompanyData.Open())
+            {
+                int count;
+                foreach (string table in new[] { "GLM_MASTER_FISCAL_CONTROLS", "GLM_MASTER_ACCOUNT_PREFIX_A", "GLM_MASTER_ACCOUNT_PREFIX_AB", "GLM_MASTER_BASE_ACCOUNT", "GLM_MASTER_ACCOUNT" })
+                {
+                    bridge.ExecuteNonQuery(table, "", null, null, QueryType.Delete, out count);
+                }
+                bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "FCODE = 1", null, null, QueryType.Delete, out count);
+                for (short section = 1; section <= 3; section++)
+                {
+                    bridge.ExecuteNonQuery("CTL_TS_FORMAT_SECTION", "", null, new Hashtable { { "FCODE", (short)1 }, { "FSECT", section }, { "FLEN", (short)(section == 3 ? 4 : 2) } }, QueryType.Insert, out count);
+                }
+            }
+            CRESessionFactory.GetCRESession().CompanyDataFolder = folder;
+            return folder;
+        }
+
+        /// <summary>A started timer that reads the message box on top and closes it, as a user would, adding its texts to
+        /// <paramref name="messages"/>.</summary>
+        private static Timer MessageReader(List<string> messages)
+        {
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    messages.Add(string.Join("/", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t))));
+                    box.Close();
+                }
+            };
+            user.Start();
+            return user;
         }
 
         private static void Next(Form window, int times)

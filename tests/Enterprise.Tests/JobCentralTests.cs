@@ -182,18 +182,7 @@ namespace Enterprise.Tests
         [Fact]
         public void FinishAfterACostEstimateWarnsThatItsPostingIsRefusedAndLeavesItsTransactionEntered()
         {
-            EntityStore.Service();
-            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
-            using (DataBridge bridge = new DataBridge(Folder))
-            {
-                bridge.CreateFile("MASTER.JCM", "JCM", 0);
-                int count;
-                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
-                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 }, { "PTLUNIT", false }, { "PTMUNIT", false }, { "PTSUNIT", false }, { "PTEUNIT", false },
-                    { "PTBUNIT", false }, { "PTOUNIT", false } }, QueryType.Update, out count);
-            }
-            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Depot", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", "01-100", "PDESC", "Footings", "PCTYPE", (short)1);
+            PutInAJobWithACostCode("Depot");
 #pragma warning disable 618
             AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
 #pragma warning restore 618
@@ -225,18 +214,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AnAmountPastedWithItsCurrencySymbolIsTakenAndNoLongerCalculated()
         {
-            EntityStore.Service();
-            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
-            using (DataBridge bridge = new DataBridge(Folder))
-            {
-                bridge.CreateFile("MASTER.JCM", "JCM", 0);
-                int count;
-                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
-                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 }, { "PTLUNIT", false }, { "PTMUNIT", false }, { "PTSUNIT", false }, { "PTEUNIT", false },
-                    { "PTBUNIT", false }, { "PTOUNIT", false } }, QueryType.Update, out count);
-            }
-            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", "Kiosk", "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
-            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", "01-100", "PDESC", "Footings", "PCTYPE", (short)1);
+            PutInAJobWithACostCode("Kiosk");
 #pragma warning disable 618
             AccountingConnectionInfo company = new AccountingConnectionInfo(Folder, "first", "");
 #pragma warning restore 618
@@ -540,6 +518,24 @@ namespace Enterprise.Tests
                 saved = bridge.ExecuteScan("CNC_ACTIVE_CONTRACT", "CCC = __paramC", named, new Hashtable(), null, null).Rows.Cast<DataRow>().Single();
                 return bridge.ExecuteScan("CNC_ACTIVE_CONTRACT_ITEM", "IIC = __paramC", named, new Hashtable(), null, null);
             }
+        }
+
+        /// <summary>The session's company with JC, whose cost controls track no units, and the job (described as given) with cost
+        /// code 01-100.</summary>
+        private void PutInAJobWithACostCode(string description)
+        {
+            EntityStore.Service();
+            CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
+            using (DataBridge bridge = new DataBridge(Folder))
+            {
+                bridge.CreateFile("MASTER.JCM", "JCM", 0);
+                int count;
+                bridge.ExecuteNonQuery("JCM_MASTER_JC_COST_CONTROLS", string.Empty, new Hashtable(), new Hashtable { { "PTRACKX", (short)0 }, { "CCATUSG", (short)0 },
+                    { "PBLEVEL", (short)1 }, { "CGLRETM", (short)1 }, { "PTLUNIT", false }, { "PTMUNIT", false }, { "PTSUNIT", false }, { "PTEUNIT", false },
+                    { "PTBUNIT", false }, { "PTOUNIT", false } }, QueryType.Update, out count);
+            }
+            ModuleAgentsTests.PutIn("JCM_MASTER_JOB", "JOB", Job, "JDESC", description, "JSTATUS", (short)2, "JBMETH", (short)2, "JBLEVEL", (short)1);
+            ModuleAgentsTests.PutIn("JCM_MASTER_COST_CODE", "PJOB", Job, "PHASE", "01-100", "PDESC", "Footings", "PCTYPE", (short)1);
         }
 
         private DataSet Read(EntityService service)

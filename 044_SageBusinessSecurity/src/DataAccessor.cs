@@ -45,6 +45,13 @@ namespace Sage.Business.Security
 		}
 
 
+		// True when the role of a user's role link (a SecurityRole_SecurityUser row) is enabled in
+		// the cached Security Data.
+		static private bool _RoleEnabled(DataRow userRole)
+		{
+			return _security.SecurityRole.Select("SRRLID='" + userRole["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0;
+		}
+
 		// This routine returns True if the specified user has access allowed to
 		// any of the Security Activities linked to Security Roles through the alternate
 		// Activity Id prefix.  Args must match the format of the begining of the
@@ -115,7 +122,7 @@ namespace Sage.Business.Security
 								string strFilterRoleAct = "SRSAAID='" + drowAct["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 								roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-								if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
+								if (roleact != null && roleact.Length > 0 && _RoleEnabled(row))
 									break;
 							}
 						}
@@ -207,7 +214,7 @@ namespace Sage.Business.Security
 							string strFilterRoleAct = "SRSAAID='" + drowaAct[0]["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 							roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-							if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
+							if (roleact != null && roleact.Length > 0 && _RoleEnabled(row))
 								break;
 						}
 					}
@@ -294,7 +301,7 @@ namespace Sage.Business.Security
 							string strFilterRoleAct = "SRSAAID='" + drowaAct[0]["SAACTID"].ToString() + "' AND SRSARID='" + row["SRSURID"].ToString() + "'";  
 							roleact = _security.SecurityRole_SecurityActivity.Select(strFilterRoleAct);
 
-							if (roleact != null && roleact.Length > 0 && _security.SecurityRole.Select("SRRLID='" + row["SRSURID"].ToString() + "' AND SRDSBL='False'").Length > 0)
+							if (roleact != null && roleact.Length > 0 && _RoleEnabled(row))
 								break;
 						}
 					}

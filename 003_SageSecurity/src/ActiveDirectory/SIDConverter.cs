@@ -24,7 +24,7 @@ namespace Sage.Security.ActiveDirectory
 			IntPtr Sid = IntPtr.Zero;
 			uint cbSid = 0;
 			uint cchReferencedDomainName = 0;
-			SidAccount sidName = (SidAccount)1;
+			SidAccount sidName = SidAccount.User;
 			StringBuilder strReferencedDomainName = new StringBuilder();
 			int err = 0;
 			string sSidString = "";
@@ -66,7 +66,7 @@ namespace Sage.Security.ActiveDirectory
 			IntPtr Account_Sid = IntPtr.Zero;
 			int refSid = 0;
 			uint refName = 0;
-			SidAccount sidName = (SidAccount)1;
+			SidAccount sidName = SidAccount.User;
 			StringBuilder sRefName = new StringBuilder();
 			int err = 0;
 			StringBuilder Account_Name = new StringBuilder();

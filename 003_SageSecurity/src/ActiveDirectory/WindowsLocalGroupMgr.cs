@@ -105,8 +105,7 @@ namespace Sage.Security.ActiveDirectory
         {
             // The read-only collection wraps the live list instead of copying it, so members added
             // later show through it.
-            ReadOnlyCollection<string> result = new ReadOnlyCollection<string>(this.m_memberNames);
-            return result;
+            return new ReadOnlyCollection<string>(this.m_memberNames);
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace Sage.Security
             _domainName = DomainName;
             _userName = UserName;
             _password = Password;
-            _tokenHandle = new IntPtr(0);
+            _tokenHandle = IntPtr.Zero;
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace Sage.EstDataAccessor
 		private QYMDbAccessor		m_qymDbAccessor = null;
 
 		/// <summary>
-		/// Step 1: Flag that indicates if the DataAccessor object is valid.
+		/// Flag that indicates if the DataAccessor object is valid.
 		/// </summary>
 		private bool m_isAccessorValid = false;
 
@@ -99,7 +99,7 @@ namespace Sage.EstDataAccessor
 		#region Manipulations
 
 		/// <summary>
-		/// Step 2:	Open the file where the DataAccessor object will point to.
+		/// Open the file where the DataAccessor object will point to.
 		///			Once Open() is called successfully, no more call to Open() is
 		///			permitted.  The accessor must be closed first.
 		/// </summary>

@@ -1739,7 +1739,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // errors raised while that edit is committed.
                 if (e.Button == MouseButtons.Left && e.ColumnIndex == -1)
                 {
-                    //this use to not be in this condition b4 change request Rev 5.11.1 Issue 70
+                    //this use to not be in this condition
                     dgv.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
                     _commitmentInsRowHeaderClick = true;
                     dgv.EndEdit();
@@ -1747,7 +1747,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 }
                 else
                 {
-                    //this use to not be an else if b4 change request Rev 5.11.1 Issue 70 but needed a way to get the
+                    //this use to not be an else if but needed a way to get the
                     //datagrid back to beginedit allowedness when the user sorts the grid; this is the path that
                     //takes care of this
                     dgv.EditMode = DataGridViewEditMode.EditOnEnter;
@@ -2386,7 +2386,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 }
                 else
                 {
-                    //this use to not be an else if b4 change request Rev 5.11.1 Issue 70 but needed a way to get the
+                    //this use to not be an else if but needed a way to get the
                     //datagrid back to beginedit allowedness when the user sorts the grid; this is the path that
                     //takes care of this
                     dgv.EditMode = DataGridViewEditMode.EditOnEnter;

@@ -1312,7 +1312,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 								dgv.CancelEdit();
 							}
 
-							//bug 134857 - Fix applied to avoid negative index values.
+							//Fix applied to avoid negative index values.
 							if (row.Index >= 0)
 							{
 								if (row == dgv.CurrentRow && dgv.SelectedRows.Count > 1)

@@ -17,7 +17,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
         private bool _bInitialized;
         private bool _bSingleInvoice;
         private SessionManagerDlg _sessionDialog;
-        private bool _bProcessSessionSuccessful; // VSTS#398079 - Setting to false so that error during mapping process does not reset initialization.
+        private bool _bProcessSessionSuccessful; // Setting to false so that error during mapping process does not reset initialization.
         private IntPtr _parentWindowHandle;
 
         public PayablesInvoiceSessionManager()
@@ -66,7 +66,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
 
         public bool ProcessSession()
         {
-            // VSTS#398079 - Checking if SessionDialog is initialized..
+            // Checking if SessionDialog is initialized..
             if (!_bInitialized)
             {
                 return false;
@@ -104,7 +104,6 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable.SessionManager
             }
         }
 
-        // VSTS#393792 - Refactor Process Session Screen in CMIxRE
         public string GetSelectedSession()
         {
             if (!_bInitialized || !_bProcessSessionSuccessful)

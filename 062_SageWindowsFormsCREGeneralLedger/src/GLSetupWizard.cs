@@ -84,7 +84,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             set { }
         }
 
-        // task 62469
         private const String _sPrefixSectionsCountOutputParameterName = "PrefixSectionCount";
 
         private const String _sPrefixSectionsCountRetrievalCommand = "GL_Entity_Commands:GetPrefixSectionCount";
@@ -100,7 +99,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             ((WorkingSetV1)workingSet).SetValue("ConfigurationService", configSvc);
             TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 
-            // 62752:SCR 43536: Execute and return cannot be called twice. So, changing the proxy to exccute the command and return both at the same time.
+            // Execute and return cannot be called twice. So, changing the proxy to exccute the command and return both at the same time.
             string[] outputParmNames = new String[1];
 
             //Check the preconditions
@@ -191,7 +190,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             {
                 WaitProgress.ShowDialog(new WorkerDelegate(CreateDatabase), "Please wait while your database is created", ApartmentState.STA);
 
-                // task 82578
                 WaitProgress.ShowDialog(new WorkerDelegate(CreateDesigns), "Please wait while your financial statements are created");
             }
             //
@@ -203,7 +201,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
 
         private void CreateDatabase(object sender, WorkerEventArgs args)
         {
-            // task 61942
             FileCreationService fileCreationService = new FileCreationService(
                 SharedStaticHelpers.GetAccountingConnection(this.WorkingSet));
 
@@ -214,7 +211,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
                 ConfigurationService configSvc = new ConfigurationService();
                 TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 
-                // task 67432
                 MessageBox.Show(
                     configTextService.GetText("//ErrorsAndWarnings//Warnings//FileCreationWarning"),
                     "General Ledger Setup", System.Windows.Forms.MessageBoxButtons.OK,
@@ -222,7 +218,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             }
         }
 
-        // task 82578
         private void CreateDesigns(object sender, WorkerEventArgs args)
         {
             const string statementBuilderPath = @"tsPath://Accounting/FS.exe";
@@ -241,14 +236,13 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
                 process.WaitForExit();
                 process.Dispose();
 
-                // Run the statement builder again to create prefix groups. Task 99538
+                // Run the statement builder again to create prefix groups.
                 process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createPrefixGroups);
                 process.WaitForExit();
                 process.Dispose();
             }
             catch
             {
-                // task 113796 
                 ConfigurationService configSvc = new ConfigurationService();
                 TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 

@@ -465,25 +465,25 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 		private bool UpdateConfiguration()
 		{
 			string sFinancialReportingNeeds = "";
-			bool flag = false;
-			bool flag2 = false;
+			bool bSingleCompany = false;
+			bool bSingleEntity = false;
 			if (this.SingleCompanyRadioButton.Checked)
 			{
 				sFinancialReportingNeeds = this.SingleCompanyRadioButton.Name;
-				flag = true;
-				flag2 = true;
+				bSingleCompany = true;
+				bSingleEntity = true;
 			}
 			else if (this.MultipleProfitCentersRadioButton.Checked)
 			{
 				sFinancialReportingNeeds = this.MultipleProfitCentersRadioButton.Name;
-				flag = false;
-				flag2 = true;
+				bSingleCompany = false;
+				bSingleEntity = true;
 			}
 			else if (this.MultipleCompaniesRadioButton.Checked)
 			{
 				sFinancialReportingNeeds = this.MultipleCompaniesRadioButton.Name;
-				flag = false;
-				flag2 = false;
+				bSingleCompany = false;
+				bSingleEntity = false;
 			}
 			WorkingSet workingSet = (WorkingSet)this.WorkingSetReferenceAsObject;
 			if (!sFinancialReportingNeeds.Equals(SharedPageHelpers.FinancialReportingNeeds(workingSet)) && !this.VerifyDivisionDeletion())
@@ -491,7 +491,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 				this.InitializePage();
 				return false;
 			}
-			SharedPageHelpers.SetFinancialReportingNeeds((WorkingSet)this.WorkingSetReferenceAsObject, sFinancialReportingNeeds, flag, flag2);
+			SharedPageHelpers.SetFinancialReportingNeeds((WorkingSet)this.WorkingSetReferenceAsObject, sFinancialReportingNeeds, bSingleCompany, bSingleEntity);
 			return true;
 		}
 

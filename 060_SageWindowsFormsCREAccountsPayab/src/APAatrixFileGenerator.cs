@@ -233,14 +233,14 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
             PYRMap pyrMap = new PYRMap();
 
-            bool flag = false;
+            bool useCompanyAddress = false;
             // the address should come from the company info
             if (String.IsNullOrEmpty(fiscalEntity))
             {
-                flag = true;
+                useCompanyAddress = true;
             }
 
-            if (flag)
+            if (useCompanyAddress)
             {
                 // get the communication info
                 DataTable communicationTable = qm.GetCompanyInformation();

@@ -244,24 +244,24 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             {
                 // get the communication info
                 DataTable communicationTable = qm.GetCompanyInformation();
-                pyrMap.SetData(ePYR.Field2, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPNAME"));
-                pyrMap.SetData(ePYR.Field8, ((DataRow)communicationTable.Rows[0]).Field<string>("ADDR1"));
-                pyrMap.SetData(ePYR.Field9, ((DataRow)communicationTable.Rows[0]).Field<string>("ADDR2"));
-                pyrMap.SetData(ePYR.Field10, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPCITY"));
-                pyrMap.SetData(ePYR.Field13, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPPHN"));
-                pyrMap.SetData(ePYR.Field18, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPFAX"));
-                pyrMap.SetData(ePYR.Field17, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPEML"));
+                pyrMap.SetData(ePYR.Field2, communicationTable.Rows[0].Field<string>("CMPNAME"));
+                pyrMap.SetData(ePYR.Field8, communicationTable.Rows[0].Field<string>("ADDR1"));
+                pyrMap.SetData(ePYR.Field9, communicationTable.Rows[0].Field<string>("ADDR2"));
+                pyrMap.SetData(ePYR.Field10, communicationTable.Rows[0].Field<string>("CMPCITY"));
+                pyrMap.SetData(ePYR.Field13, communicationTable.Rows[0].Field<string>("CMPPHN"));
+                pyrMap.SetData(ePYR.Field18, communicationTable.Rows[0].Field<string>("CMPFAX"));
+                pyrMap.SetData(ePYR.Field17, communicationTable.Rows[0].Field<string>("CMPEML"));
 
                 // put the state and zip in the right order
                 if ((foreignEntity && !canadaForm) || (!foreignEntity && canadaForm))
                 {
-                    pyrMap.SetData(ePYR.Field19, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPSTAT"));
-                    pyrMap.SetData(ePYR.Field20, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPZIP"));
+                    pyrMap.SetData(ePYR.Field19, communicationTable.Rows[0].Field<string>("CMPSTAT"));
+                    pyrMap.SetData(ePYR.Field20, communicationTable.Rows[0].Field<string>("CMPZIP"));
                 }
                 else
                 {
-                    pyrMap.SetData(ePYR.Field11, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPSTAT"));
-                    pyrMap.SetData(ePYR.Field12, ((DataRow)communicationTable.Rows[0]).Field<string>("CMPZIP"));
+                    pyrMap.SetData(ePYR.Field11, communicationTable.Rows[0].Field<string>("CMPSTAT"));
+                    pyrMap.SetData(ePYR.Field12, communicationTable.Rows[0].Field<string>("CMPZIP"));
                 }
             }
             else

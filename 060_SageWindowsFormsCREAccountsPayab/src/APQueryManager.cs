@@ -349,7 +349,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 				{
 					foreach (DataRow r in allAccountsTable.Rows)
 					{
-						prefix = (string)r.Field<string>("PAPRFX");
+						prefix = r.Field<string>("PAPRFX");
 						string fiscalEntity = "";
 						int level = -99;
 						GetFiscalEntityFromPrefix(prefix, out fiscalEntity, out level);
@@ -374,7 +374,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 				{
 					foreach (DataRow r in allAccountsTable.Rows)
 					{
-						prefix = (string)r.Field<string>("PBPRFX");
+						prefix = r.Field<string>("PBPRFX");
 						string fiscalEntity = "";
 						int level = -99;
 						GetFiscalEntityFromPrefix(prefix, out fiscalEntity, out level);
@@ -399,7 +399,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 				{
 					foreach (DataRow r in allAccountsTable.Rows)
 					{
-						prefix = (string)r.Field<string>("PCPRFX");
+						prefix = r.Field<string>("PCPRFX");
 						string fiscalEntity = "";
 						int level = -99;
 						GetFiscalEntityFromPrefix(prefix, out fiscalEntity, out level);

@@ -780,7 +780,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 // this column "Attachments" instead.
                 attachmentsButtonColumn.HeaderText = " ";
                 attachmentsButtonColumn.Name = JMColumns.AttachmentsBtn;
-                attachmentsButtonColumn.Width = (int)(30);
+                attachmentsButtonColumn.Width = 30;
                 attachmentsButtonColumn.DataPropertyName = "Attachments";
                 // The cell content is drawn by CellPainting, which paints an icon over the cell
                 // and marks the paint as handled.

@@ -91,7 +91,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             int j = 0;
             foreach (System.Data.DataRow dr in drArray)
             {
-                deletedRowArray[j++] = (double)((System.Data.DataRow)dr)[CCConstants.CreditCardId, System.Data.DataRowVersion.Original];
+                deletedRowArray[j++] = (double)dr[CCConstants.CreditCardId, System.Data.DataRowVersion.Original];
             }
 
             // Update

@@ -79,7 +79,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                     try
                     {
-                        formattedJobNum = Format(((Syncfusion.Windows.Forms.Tools.ComboDropDown)(Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)combobox).TextBox.Text);
+                        formattedJobNum = Format(((Syncfusion.Windows.Forms.Tools.ComboDropDown)combobox).TextBox.Text);
                     }
                     catch (DataException)
                     {
@@ -93,13 +93,13 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 
                     if (base.FindExactValueMember(formattedJobNum) == true)
                     {
-                        ((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)combobox).SelectedValue = (object)formattedJobNum;
+                        combobox.SelectedValue = (object)formattedJobNum;
                     }
                     else if (_allowEntriesNotInList == true)
                     {
-                        if (formattedJobNum != ((Syncfusion.Windows.Forms.Tools.ComboDropDown)(Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)combobox).TextBox.Text)
+                        if (formattedJobNum != ((Syncfusion.Windows.Forms.Tools.ComboDropDown)combobox).TextBox.Text)
                         {
-                            ((Syncfusion.Windows.Forms.Tools.ComboDropDown)(Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)combobox).TextBox.Text = formattedJobNum;
+                            ((Syncfusion.Windows.Forms.Tools.ComboDropDown)combobox).TextBox.Text = formattedJobNum;
                         }
                     }
                     else
@@ -114,7 +114,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                         }
                         else
                         {
-                            ((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)combobox).SelectedValue = (object)formattedJobNum;
+                            combobox.SelectedValue = (object)formattedJobNum;
                         }
                     }
                 }

@@ -332,7 +332,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 				if (_sDescription == null ||
 					_sDescription.Length == 0)
 				{
-					Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)((object)this.WorkingSetReferenceAsObject));
+					Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)this.WorkingSetReferenceAsObject);
 					if (oWorkingSet != null && oWorkingSet.Contains("TextService"))
 					{
 						TextService oTextService = ((TextService)oWorkingSet.GetValue("TextService"));
@@ -503,7 +503,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 
 			oRequiredEntry.SetHostControl(this);
 			
-			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)((object)this.WorkingSetReferenceAsObject));
+			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)this.WorkingSetReferenceAsObject);
 		
 			if (oWorkingSet != null && oWorkingSet.Contains("SuperTargetCollection"))
 			{
@@ -521,7 +521,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 		private void PreparePage()
 		{
 			//Get the textservice working set object
-			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)((object)this.WorkingSetReferenceAsObject));
+			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)this.WorkingSetReferenceAsObject);
 			if (oWorkingSet != null && oWorkingSet.Contains("TextService"))
 			{
 				TextService oTextService = ((TextService)oWorkingSet.GetValue("TextService"));
@@ -547,7 +547,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard.WizardPages
 		private void BindControls()
 		{
 			//Setup our Primary working set, for use with our Agents.
-			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)((object)this.WorkingSetReferenceAsObject));
+			Sage.AOF.WorkingSet oWorkingSet = ((Sage.AOF.WorkingSet)this.WorkingSetReferenceAsObject);
 			if ( oWorkingSet == null
 				|| SharedPageHelpers.GLMExists(oWorkingSet) == false )
 			{

@@ -250,12 +250,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
         IntPtr pMsg = args.LParam;
         MSG m = (MSG)Marshal.PtrToStructure(pMsg, typeof(MSG));
         // If the message type is WM_KEYDOWN and the wParam is Enter Key and the message is meant for this form
-        if (m.message == 256U && m.wParam.ToInt32() == 13 && 
+        if (m.message == (uint)MessageValue.WM_KEYDOWN && m.wParam.ToInt32() == (int)Keys.Enter && 
             //or the message is for any control on this form.
             ( m.hwnd.ToInt32() == Handle.ToInt32() || IsWindowHandleAChildControl(Controls, m.hwnd.ToInt32()) ) )
         {
           // Write a TAB (9) into the message instead
-          Marshal.WriteInt32(pMsg, Marshal.OffsetOf(typeof(MSG), "wParam").ToInt32(), 9);
+          Marshal.WriteInt32(pMsg, Marshal.OffsetOf(typeof(MSG), "wParam").ToInt32(), (int)Keys.Tab);
         }   
       }
 

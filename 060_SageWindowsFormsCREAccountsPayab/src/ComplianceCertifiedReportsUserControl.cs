@@ -1025,7 +1025,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 					// Level 1 (Primary) sets the secondary vendor to 0 and locks it, and any other
 					// level unlocks it. The cell value must be a boxed short for the unboxing
 					// cast.
-					if (((short)value).Equals((short)1))
+					if (((short)value).Equals((short)VendorLevelItems.Primary))
 					{
 						dgv.Rows[e.RowIndex].Cells[CRColumns.SecondaryVendor].Value = 0;
 						dgv.Rows[e.RowIndex].Cells[CRColumns.SecondaryVendor].ReadOnly = true;
@@ -1122,7 +1122,7 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
                 bool secondaryVendorReadOnly = true;
                 if (value != null)
                 {
-                    if (!((short)value).Equals((short)1))
+                    if (!((short)value).Equals((short)VendorLevelItems.Primary))
                         secondaryVendorReadOnly = false;
                 }
                 dgv.Rows[e.RowIndex].Cells[CRColumns.SecondaryVendor].ReadOnly = secondaryVendorReadOnly;

@@ -24,7 +24,6 @@ using Sage.Data.AOF;
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
 {
     using Environment = System.Environment;
-    using CREPervasiveConnectionInfo = Sage.Data.CRE.AccountingConnectionInfo;
 
     [System.CLSCompliant(false)]
     public class GLSetupWizard:
@@ -84,7 +83,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             set { }
         }
 
-        // task 62469
         private const String _sPrefixSectionsCountOutputParameterName = "PrefixSectionCount";
 
         private const String _sPrefixSectionsCountRetrievalCommand = "GL_Entity_Commands:GetPrefixSectionCount";
@@ -100,7 +98,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             ((WorkingSetV1)workingSet).SetValue("ConfigurationService", configSvc);
             TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 
-            // 62752:SCR 43536: Execute and return cannot be called twice. So, changing the proxy to exccute the command and return both at the same time.
+            // Execute and return cannot be called twice. So, changing the proxy to exccute the command and return both at the same time.
             string[] outputParmNames = new String[1];
 
             //Check the preconditions
@@ -191,7 +189,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             {
                 WaitProgress.ShowDialog(new WorkerDelegate(CreateDatabase), "Please wait while your database is created", ApartmentState.STA);
 
-                // task 82578
                 WaitProgress.ShowDialog(new WorkerDelegate(CreateDesigns), "Please wait while your financial statements are created");
             }
             //
@@ -203,7 +200,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
 
         private void CreateDatabase(object sender, WorkerEventArgs args)
         {
-            // task 61942
             FileCreationService fileCreationService = new FileCreationService(
                 SharedStaticHelpers.GetAccountingConnection(this.WorkingSet));
 
@@ -214,7 +210,6 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
                 ConfigurationService configSvc = new ConfigurationService();
                 TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 
-                // task 67432
                 MessageBox.Show(
                     configTextService.GetText("//ErrorsAndWarnings//Warnings//FileCreationWarning"),
                     "General Ledger Setup", System.Windows.Forms.MessageBoxButtons.OK,
@@ -222,33 +217,31 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             }
         }
 
-        // task 82578
         private void CreateDesigns(object sender, WorkerEventArgs args)
         {
             const string statementBuilderPath = @"tsPath://Accounting/FS.exe";
             const string createDesigns = "CreateDesigns";
             const string createPrefixGroups = "CreatePrefixGroups";
             string oldCurrentDirectory = Environment.CurrentDirectory;
-            AccountingConnectionInfo accountingInfo = (AccountingConnectionInfo)CurrentConnectionInfo.GetAccountingInfo();
+            AccountingConnectionInfo accountingInfo = CurrentConnectionInfo.GetAccountingInfo();
 
             try
             {
-                if (accountingInfo != null && ((CREPervasiveConnectionInfo)accountingInfo).Database.Length > 0)
+                if (accountingInfo != null && accountingInfo.Database.Length > 0)
                 {
-                    Environment.CurrentDirectory = ((CREPervasiveConnectionInfo)accountingInfo).Database;
+                    Environment.CurrentDirectory = accountingInfo.Database;
                 }
                 Process process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createDesigns);
                 process.WaitForExit();
                 process.Dispose();
 
-                // Run the statement builder again to create prefix groups. Task 99538
+                // Run the statement builder again to create prefix groups.
                 process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createPrefixGroups);
                 process.WaitForExit();
                 process.Dispose();
             }
             catch
             {
-                // task 113796 
                 ConfigurationService configSvc = new ConfigurationService();
                 TextService configTextService = new TextService(configSvc.GetConfigFilePath(this.WizardID));
 

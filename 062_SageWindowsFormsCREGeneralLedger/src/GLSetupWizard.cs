@@ -24,6 +24,7 @@ using Sage.Data.AOF;
 namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
 {
     using Environment = System.Environment;
+    using CREPervasiveConnectionInfo = Sage.Data.CRE.AccountingConnectionInfo;
 
     [System.CLSCompliant(false)]
     public class GLSetupWizard:
@@ -223,13 +224,13 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger.SetupWizard
             const string createDesigns = "CreateDesigns";
             const string createPrefixGroups = "CreatePrefixGroups";
             string oldCurrentDirectory = Environment.CurrentDirectory;
-            AccountingConnectionInfo accountingInfo = CurrentConnectionInfo.GetAccountingInfo();
+            AccountingConnectionInfo accountingInfo = (AccountingConnectionInfo)CurrentConnectionInfo.GetAccountingInfo();
 
             try
             {
-                if (accountingInfo != null && accountingInfo.Database.Length > 0)
+                if (accountingInfo != null && ((CREPervasiveConnectionInfo)accountingInfo).Database.Length > 0)
                 {
-                    Environment.CurrentDirectory = accountingInfo.Database;
+                    Environment.CurrentDirectory = ((CREPervasiveConnectionInfo)accountingInfo).Database;
                 }
                 Process process = Process.Start(PathRegistrar.ResolveUrl(statementBuilderPath), createDesigns);
                 process.WaitForExit();

@@ -161,14 +161,14 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             {
                 String minStr = this.IDC_AATRIX_MIN_AMOUNT.Text;
                 minStr = minStr.Replace("$", "");
-                double a;
+                double minAmount;
 
-                if (double.TryParse(minStr, out a))
+                if (double.TryParse(minStr, out minAmount))
                 {
-                    if (a < 0.0)
-                        a = 0.0;
+                    if (minAmount < 0.0)
+                        minAmount = 0.0;
 
-                    return a;
+                    return minAmount;
                 }
                 else
                     return 0.0;
@@ -211,8 +211,8 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             Dictionary<string, string> feinHistory = Setup.GetFedIDHistoryList("PM", "1099-INT", false);
             if (feinHistory.Count >= 1)
             {
-                foreach (System.Collections.Generic.KeyValuePair<string, string> kp1 in feinHistory)
-                    historyFedIDComboBox.Items.Add(kp1.Key);
+                foreach (System.Collections.Generic.KeyValuePair<string, string> fedIdEntry in feinHistory)
+                    historyFedIDComboBox.Items.Add(fedIdEntry.Key);
                 m_bHistoryExists = true;
                 historyFedIDComboBox.SelectedIndex = 0;
             }
@@ -294,7 +294,7 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             {
                 foreach (DataRow dr in m_pmProperties.Rows)
                 {
-                    string prop1 = dr.Field<string>("PROP");
+                    string prop = dr.Field<string>("PROP");
                     Application.DoEvents();
 
                     if (m_pi.CancelReport)
@@ -303,17 +303,17 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
                         throw new Sage.MINOVIO.AatrixIntegration.AatrixErrorException(Setup.TaskTitle + " was cancelled.");
                     }
 
-                    m_pi.RefreshProgress(++parsed, prop1);
+                    m_pi.RefreshProgress(++parsed, prop);
 
-                    m_feinValues[prop1] = m_feinValues[""];
-                    m_forentValues[prop1] = m_forentValues[""];
+                    m_feinValues[prop] = m_feinValues[""];
+                    m_forentValues[prop] = m_forentValues[""];
                 }
             }
             else
             {
                 foreach (DataRow dr in m_pmProperties.Rows)
                 {
-                    string prop2 = dr.Field<string>("PROP");
+                    string prop = dr.Field<string>("PROP");
                     Application.DoEvents();
 
                     if (m_pi.CancelReport)
@@ -322,7 +322,7 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
                         throw new Sage.MINOVIO.AatrixIntegration.AatrixErrorException(Setup.TaskTitle + " was cancelled.");
                     }
 
-                    m_pi.RefreshProgress(++parsed, prop2);
+                    m_pi.RefreshProgress(++parsed, prop);
 
                     string tableName;
                     DataRow drControlTable;
@@ -332,13 +332,13 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
 
                     if (drControlTable != null)
                     {
-                        m_forentValues[prop2] = drControlTable.Field<bool>(tableName + "FOREN");
-                        m_feinValues[prop2] = Setup.RemoveBadChars(drControlTable.Field<string>(tableName + "FEDID"), (bool)m_forentValues[prop2]);
+                        m_forentValues[prop] = drControlTable.Field<bool>(tableName + "FOREN");
+                        m_feinValues[prop] = Setup.RemoveBadChars(drControlTable.Field<string>(tableName + "FEDID"), (bool)m_forentValues[prop]);
                     }
                     else
                     {
-                        m_feinValues[prop2] = m_feinValues[""];
-                        m_forentValues[prop2] = m_forentValues[""];
+                        m_feinValues[prop] = m_feinValues[""];
+                        m_forentValues[prop] = m_forentValues[""];
                     }
                 }
             }
@@ -417,9 +417,9 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             int PPerEndYr = GetPeriodEndForProperty(props[0]).Year;
             string fiscalEntity = GetFiscalEntityForProperty(props[0]);
 
-            foreach (string prop3 in props)
+            foreach (string prop in props)
             {
-                if (PPerEndYr != GetPeriodEndForProperty(prop3).Year)
+                if (PPerEndYr != GetPeriodEndForProperty(prop).Year)
                 {
                     System.Windows.Forms.MessageBox.Show(qm.Formatter.ReplaceDescriptions(
                         Strings.IDS_PROPS_DIFFER_DATES),
@@ -433,7 +433,7 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
                         Setup.TaskTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                if (fiscalEntity != GetFiscalEntityForProperty(prop3))
+                if (fiscalEntity != GetFiscalEntityForProperty(prop))
                 {
                     System.Windows.Forms.MessageBox.Show(qm.Formatter.ReplaceDescriptions(
                         Strings.IDS_PROPS_DIFFER_FE),
@@ -546,14 +546,14 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             string minStr = IDC_AATRIX_MIN_AMOUNT.Text;
             string sCurrency = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol[0].ToString();
             minStr = minStr.Replace(sCurrency, "");
-            double a;
+            double minAmount;
 
-            if (!double.TryParse(minStr, out a))
-                a = 0.0;
-            else if (a < 0.0)
-                a = 0.0;
+            if (!double.TryParse(minStr, out minAmount))
+                minAmount = 0.0;
+            else if (minAmount < 0.0)
+                minAmount = 0.0;
 
-            IDC_AATRIX_MIN_AMOUNT.Text = a.ToString("0.00",
+            IDC_AATRIX_MIN_AMOUNT.Text = minAmount.ToString("0.00",
                 System.Globalization.CultureInfo.CurrentCulture);
         }
 
@@ -768,28 +768,28 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
         {
             if (e.KeyChar == ' ')
             {
-                bool b = false;
-                bool y = true;
+                bool firstSelectedRowSeen = false;
+                bool selectValue = true;
 
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
                     if (dataGridView1.Rows[i].Selected)
                     {
-                        if (!b)
+                        if (!firstSelectedRowSeen)
                         {
                             if (dataGridView1.Rows[i].Cells[SELECT.Name].Value == null)
                             {
-                                y = true;//first 'null' value will become 'true'
+                                selectValue = true;//first 'null' value will become 'true'
                             }
                             else
                             {
-                                y = !((bool)dataGridView1.Rows[i].Cells[SELECT.Name].Value);//first non-null value inverts
+                                selectValue = !((bool)dataGridView1.Rows[i].Cells[SELECT.Name].Value);//first non-null value inverts
                             }
 
-                            b = true;
+                            firstSelectedRowSeen = true;
                         }
 
-                        dataGridView1.Rows[i].Cells[SELECT.Name].Value = y;
+                        dataGridView1.Rows[i].Cells[SELECT.Name].Value = selectValue;
 
                     }
                 }
@@ -804,14 +804,14 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             {
                 if (dataGridView1.Rows[e.RowIndex].Selected)
                 {
-                    bool y;
+                    bool selectValue;
 
-                    y = !((bool)dataGridView1.Rows[e.RowIndex].Cells[SELECT.Name].Value);//invert from present value
+                    selectValue = !((bool)dataGridView1.Rows[e.RowIndex].Cells[SELECT.Name].Value);//invert from present value
 
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
                         if (dataGridView1.Rows[i].Selected && i != e.RowIndex)
-                            dataGridView1.Rows[i].Cells[SELECT.Name].Value = y;
+                            dataGridView1.Rows[i].Cells[SELECT.Name].Value = selectValue;
                     }
                 }
             }
@@ -822,10 +822,10 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement
             int year;
             if (Int32.TryParse(IDC_AATRIX_YEAR.Text, out year))
             {
-                int x = this.IDC_AATRIX_YEAR.Items.IndexOf(year.ToString());
-                if (x >= 0)
+                int yearIndex = this.IDC_AATRIX_YEAR.Items.IndexOf(year.ToString());
+                if (yearIndex >= 0)
                 {
-                    IDC_AATRIX_YEAR.SelectedIndex = x;
+                    IDC_AATRIX_YEAR.SelectedIndex = yearIndex;
                 }
                 else
                     IDC_AATRIX_YEAR.SelectedIndex = 0;

@@ -861,7 +861,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral
       // ***********************************************
 
       // Attach the Data Table to the AgentControlExtender
-      this._agentControlExtender.UseDataTable( (DataTable)_jobDataTable );
+      this._agentControlExtender.UseDataTable( _jobDataTable );
 
       // Initialize the ControlInitializationAgent
       // Place a collection of controls and the AgentControlExtender in the WorkingSet.

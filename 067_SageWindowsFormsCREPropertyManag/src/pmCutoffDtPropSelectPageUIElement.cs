@@ -623,7 +623,7 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases {
 
                         // Clears the grid first so that only the saved rows end up selected.
                         GridUtility.UnselectAllRows(_propertySelectionDataBoundGrid);
-                        GridUtility.SelectMultipleRows(_propertySelectionDataBoundGrid, (List<int>) _savedSelectedRows);
+                        GridUtility.SelectMultipleRows(_propertySelectionDataBoundGrid, _savedSelectedRows);
 
                         refreshDependentData = false ;
                         return false;

@@ -47,13 +47,13 @@ namespace Enterprise.Tests
         {
             using (DataBridge bridge = CompanyData.Open())
             {
-                string p = AddRates(bridge);
-                Assert.Equal(new[] { "2", "3" }, Taxes(bridge, " TAX LIKE '" + p + "%'   AND   TRATE > 2 "));
-                Assert.Equal(new[] { "1" }, Taxes(bridge, " TAX LIKE \"" + p + "%\" AND TNOCOST = TRUE "));
-                Assert.Equal(new[] { "2" }, Taxes(bridge, " TAX LIKE '" + p + "%' AND TDESC = 'Beta''s' "));
-                Assert.Equal(new[] { "1", "3" }, Taxes(bridge, " TAX LIKE '" + p + "%' AND TDESC <> __paramDesc AND TRATE <= 3.5 AND TRATE >= 1 ",
+                string prefix = AddRates(bridge);
+                Assert.Equal(new[] { "2", "3" }, Taxes(bridge, " TAX LIKE '" + prefix + "%'   AND   TRATE > 2 "));
+                Assert.Equal(new[] { "1" }, Taxes(bridge, " TAX LIKE \"" + prefix + "%\" AND TNOCOST = TRUE "));
+                Assert.Equal(new[] { "2" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' AND TDESC = 'Beta''s' "));
+                Assert.Equal(new[] { "1", "3" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' AND TDESC <> __paramDesc AND TRATE <= 3.5 AND TRATE >= 1 ",
                     new Hashtable { { "__paramDesc", "Beta's" } }));
-                Assert.Equal(new[] { "3" }, Taxes(bridge, " TXM_MASTER_TAX_RATE.TAX = __paramTax ", new Hashtable { { "__paramTax", p + "3" } }));
+                Assert.Equal(new[] { "3" }, Taxes(bridge, " TXM_MASTER_TAX_RATE.TAX = __paramTax ", new Hashtable { { "__paramTax", prefix + "3" } }));
             }
         }
 
@@ -62,11 +62,11 @@ namespace Enterprise.Tests
         {
             using (DataBridge bridge = CompanyData.Open())
             {
-                string p = AddRates(bridge);
-                Hashtable parameters = new Hashtable { { "__paramA", p + "1" }, { "__paramB", p + "2" } };
+                string prefix = AddRates(bridge);
+                Hashtable parameters = new Hashtable { { "__paramA", prefix + "1" }, { "__paramB", prefix + "2" } };
                 Assert.Equal(new[] { "1" }, Taxes(bridge, " TAX = __paramA OR TAX = __paramB AND TRATE > 3 ", parameters));
                 Assert.Equal(new[] { "2" }, Taxes(bridge, " ( TAX = __paramA OR TAX = __paramB ) AND TRATE > 2 ", parameters));
-                Assert.Equal(new[] { "3" }, Taxes(bridge, " TAX LIKE '" + p + "%' TRATE>3 "));
+                Assert.Equal(new[] { "3" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' TRATE>3 "));
             }
         }
 
@@ -75,9 +75,9 @@ namespace Enterprise.Tests
         {
             using (DataBridge bridge = CompanyData.Open())
             {
-                string p = AddRates(bridge);
-                Assert.Equal(new[] { "2" }, Taxes(bridge, " _RNF_ = 1,1   AND   TAX LIKE '" + p + "%' "));
-                Assert.Equal(new[] { "3", "2" }, Taxes(bridge, " TAX LIKE '" + p + "%' AND _RNF_ = 0,2 ", null, "TAX DESC"));
+                string prefix = AddRates(bridge);
+                Assert.Equal(new[] { "2" }, Taxes(bridge, " _RNF_ = 1,1   AND   TAX LIKE '" + prefix + "%' "));
+                Assert.Equal(new[] { "3", "2" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' AND _RNF_ = 0,2 ", null, "TAX DESC"));
                 DataTable schema = bridge.ExecuteScan("TXM_MASTER_TAX_RATE", " _RNF_ = -1,-1 ", new Hashtable(), new Hashtable(), RateFields, new Hashtable());
                 Assert.Equal(0, schema.Rows.Count);
                 Assert.Equal(typeof(double), schema.Columns["TRATE"].DataType);
@@ -90,10 +90,10 @@ namespace Enterprise.Tests
         {
             using (DataBridge bridge = CompanyData.Open())
             {
-                string p = AddRates(bridge);
+                string prefix = AddRates(bridge);
                 Hashtable parameters = new Hashtable { { "__paramVendor", DBNull.Value } };
-                Assert.Equal(new[] { "3" }, Taxes(bridge, " TAX LIKE '" + p + "%' AND TVND = __paramVendor ", parameters));
-                Assert.Equal(new[] { "1", "2" }, Taxes(bridge, " TAX LIKE '" + p + "%' AND TVND <> __paramVendor ", parameters));
+                Assert.Equal(new[] { "3" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' AND TVND = __paramVendor ", parameters));
+                Assert.Equal(new[] { "1", "2" }, Taxes(bridge, " TAX LIKE '" + prefix + "%' AND TVND <> __paramVendor ", parameters));
             }
         }
 

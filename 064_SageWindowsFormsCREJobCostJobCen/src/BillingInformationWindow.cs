@@ -447,7 +447,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral {
                 _dataTableValidationManager.EnableRowChangingValidation = true;
                 _dataTableValidationManager.EnableColumnChangingValidation = true;
             }
-                // If job is Edit Job and contract assigned to job for R8 (No Auto-Prefill)
+                // If job is Edit Job and contract assigned to job (No Auto-Prefill)
             else if(entryMode == DataManager.EntryMode.EditJob && _contractDataTable.Rows[0]["CCC"].ToString() != "") {
                 ContractIDPanel.Enabled = true;
                 ContractTextBox.Enabled = false;
@@ -1272,9 +1272,7 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral {
         private const string QUICK_BILL_RADIO_TEXT_TAG = "//QuickBill//LineItem";
         private const string PROGRESS_BILL_RADIO_TEXT_OVERLINE_TAG = "//ProgressBilling//Overline";
         private const string PROGRESS_BILL_RADIO_TEXT_TAG = "//ProgressBilling//LineItem";
-        // R7
         private const string DEFAULT_RETAINAGE_PERCENT_INFO_TIP = "//DidYaKnow//DefaultRetainagePercentInfo";
-        // R8
         private const string DEFAULT_INVOICE_FORMAT_INFO_TIP = "//DidYaKnow//DefaultInvoiceFormatInfo";
 
 

@@ -245,11 +245,11 @@ namespace Sage.Windows.Forms.CRE.PropertyManagement.ArchiveLeases
                 {
                     _leaseSelectionGridComponent.Activate(new Sage.AOF.TaskSession());
                 }
-                catch (Exception _temp)
+                catch (Exception exception)
                 {
                     // The inner exception message is appended when there is one, so the box shows
                     // both levels of the failure.
-                    MessageBox.Show("Exception:\n" + _temp.Message + "\n\n" + (_temp.InnerException != null ? _temp.InnerException.Message : String.Empty));
+                    MessageBox.Show("Exception:\n" + exception.Message + "\n\n" + (exception.InnerException != null ? exception.InnerException.Message : String.Empty));
                 }
 
                 _bAlreadyActivatedSelectionGridComponent = true;

@@ -675,8 +675,8 @@ namespace Sage.Windows.Forms.CRE.JobCost.JobCentral {
                 }
             }
             catch(Exception e) {
-                StandardExceptionHandler s = new StandardExceptionHandler("Job Central");
-                if(!s.HandleException(e)) {
+                StandardExceptionHandler exceptionHandler = new StandardExceptionHandler("Job Central");
+                if(!exceptionHandler.HandleException(e)) {
                     throw new Exception(e.Message, e);
                 }
                 else {

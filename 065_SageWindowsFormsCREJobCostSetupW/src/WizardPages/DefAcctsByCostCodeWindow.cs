@@ -115,27 +115,27 @@ namespace Sage.Windows.Forms.CRE.JobCost.SetupWizard.WizardPages
 			// Setup Style filters used by the Grid Formatting Agent
 			ArrayList sfs = new ArrayList();
 			
-			StyleFilter styleFilter1 = new StyleFilter();
-			styleFilter1.Criteria = "[SPGPHAS] == true";
-			styleFilter1.Style.Font.Bold = true;
-			sfs.Add( styleFilter1 );
+			StyleFilter phaseBoldFilter = new StyleFilter();
+			phaseBoldFilter.Criteria = "[SPGPHAS] == true";
+			phaseBoldFilter.Style.Font.Bold = true;
+			sfs.Add( phaseBoldFilter );
 
-			StyleFilter styleFilter2 = new StyleFilter();
-			styleFilter2.Criteria = "[SPGPHAS] == true";
-			styleFilter2.Style.ReadOnly = true;
-			styleFilter2.Style.BackColor = this._ROColor;
-			styleFilter2.ColumnSet.Add( "SPCACCA" );
+			StyleFilter phaseAccountReadOnlyFilter = new StyleFilter();
+			phaseAccountReadOnlyFilter.Criteria = "[SPGPHAS] == true";
+			phaseAccountReadOnlyFilter.Style.ReadOnly = true;
+			phaseAccountReadOnlyFilter.Style.BackColor = this._ROColor;
+			phaseAccountReadOnlyFilter.ColumnSet.Add( "SPCACCA" );
 			
-			sfs.Add( styleFilter2 );
+			sfs.Add( phaseAccountReadOnlyFilter );
 
-			StyleFilter styleFilter3 = new StyleFilter();
-			styleFilter3.Criteria = "true";
-			styleFilter3.Style.ReadOnly = true;
-			styleFilter3.Style.BackColor = this._ROColor;
-			styleFilter3.ColumnSet.Add( "SPHASE" );
-			styleFilter3.ColumnSet.Add( "SPDESC" );
+			StyleFilter costCodeReadOnlyFilter = new StyleFilter();
+			costCodeReadOnlyFilter.Criteria = "true";
+			costCodeReadOnlyFilter.Style.ReadOnly = true;
+			costCodeReadOnlyFilter.Style.BackColor = this._ROColor;
+			costCodeReadOnlyFilter.ColumnSet.Add( "SPHASE" );
+			costCodeReadOnlyFilter.ColumnSet.Add( "SPDESC" );
 			
-			sfs.Add( styleFilter3 );
+			sfs.Add( costCodeReadOnlyFilter );
 
 
 			ws.AddValue( "DefAcctsByCCStyleCriteria", sfs );

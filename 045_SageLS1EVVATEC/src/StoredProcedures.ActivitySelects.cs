@@ -60,7 +60,7 @@ namespace Sage.LS1.EVVATEC
 		recordsaffected = 0;
 		System.Data.DataTable aResultTable = null;
      
-		aResultTable = (DataTable) dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITYCATEGORY,QXM_MASTER_ACTIVITY_TO_CATEGORY,QXM_MASTER_SECURITYACTIVITY"," (   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACLNUM >= __paramLeftNum   AND   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACCI   AND   QXM_MASTER_SECURITYACTIVITY.SAACTID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACAI   AND   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACRNUM <= __paramRightNum   ) ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
+		aResultTable = dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITYCATEGORY,QXM_MASTER_ACTIVITY_TO_CATEGORY,QXM_MASTER_SECURITYACTIVITY"," (   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACLNUM >= __paramLeftNum   AND   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACCI   AND   QXM_MASTER_SECURITYACTIVITY.SAACTID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACAI   AND   QXM_MASTER_SECURITYACTIVITYCATEGORY.SACRNUM <= __paramRightNum   ) ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
      
 		ds.Tables.Add(aResultTable);     
 		if(aResultTable!=null)
@@ -124,7 +124,7 @@ namespace Sage.LS1.EVVATEC
 		recordsaffected = 0;
 		System.Data.DataTable aResultTable = null;
      
-		aResultTable = (DataTable) dbconnection.ExecuteScan("QXM_MASTER_ACTIVITY_TO_CATEGORY,QXM_MASTER_SECURITYACTIVITY"," QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACCI = __paramSecurityActivityCategoryId   AND   QXM_MASTER_SECURITYACTIVITY.SAACTID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACAI ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
+		aResultTable = dbconnection.ExecuteScan("QXM_MASTER_ACTIVITY_TO_CATEGORY,QXM_MASTER_SECURITYACTIVITY"," QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACCI = __paramSecurityActivityCategoryId   AND   QXM_MASTER_SECURITYACTIVITY.SAACTID = QXM_MASTER_ACTIVITY_TO_CATEGORY.SASACAI ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
      
 		ds.Tables.Add(aResultTable);     
 		if(aResultTable!=null)
@@ -173,7 +173,7 @@ namespace Sage.LS1.EVVATEC
 		recordsaffected = 0;
 		System.Data.DataTable aResultTable = null;
      
-		aResultTable = (DataTable) dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAALTAI = __paramAlternateActivityId ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
+		aResultTable = dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAALTAI = __paramAlternateActivityId ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
      
 		ds.Tables.Add(aResultTable);     
 		if(aResultTable!=null)
@@ -222,7 +222,7 @@ namespace Sage.LS1.EVVATEC
 		recordsaffected = 0;
 		System.Data.DataTable aResultTable = null;
      
-		aResultTable = (DataTable) dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAACTID = __paramSecurityActivityId ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
+		aResultTable = dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAACTID = __paramSecurityActivityId ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
      
 		ds.Tables.Add(aResultTable);     
 		if(aResultTable!=null)
@@ -271,7 +271,7 @@ namespace Sage.LS1.EVVATEC
 		recordsaffected = 0;
 		System.Data.DataTable aResultTable = null;
      
-		aResultTable = (DataTable) dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAACTNM = __paramSecurityActivityName ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
+		aResultTable = dbconnection.ExecuteScan("QXM_MASTER_SECURITYACTIVITY"," SAACTNM = __paramSecurityActivityName ", inputParameters, outputParameters, columnList, percentSubstitutes, LockAction.None, "");
      
 		ds.Tables.Add(aResultTable);     
 		if(aResultTable!=null)

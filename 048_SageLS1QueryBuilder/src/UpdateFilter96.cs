@@ -16,15 +16,15 @@ namespace Sage.LS1.QueryBuilder
       Hashtable entityOperationParameters = new Hashtable();
       entityOperationParameters["@Name"] = "LogViewer";
 
-      DataSet result1 = entityService.GetEntity("FilterCriteriaTermValue", "FilterCriteriaTermValue__SelectByFilterReferenceName", entityOperationParameters);
+      DataSet filterValues = entityService.GetEntity("FilterCriteriaTermValue", "FilterCriteriaTermValue__SelectByFilterReferenceName", entityOperationParameters);
       
-      if (result1 != null)
+      if (filterValues != null)
       {
-        DataTable result2 = result1.Tables[0];
+        DataTable valueTable = filterValues.Tables[0];
 
-        if (result2 != null)
+        if (valueTable != null)
         {
-          foreach (DataRow dr in result2.Rows)
+          foreach (DataRow dr in valueTable.Rows)
           {
             switch ((string)dr["Value"])
             {
@@ -43,7 +43,7 @@ namespace Sage.LS1.QueryBuilder
             }
           }
         }
-        entityService.UpdateEntity(result1);
+        entityService.UpdateEntity(filterValues);
       }
     }
   }

@@ -207,26 +207,26 @@ namespace Sage.Logging.UI
         {
             GridCellImageAgentSyncfusion imageAgent = new GridCellImageAgentSyncfusion();
 
-            GridCellImageInfo test1 = new GridCellImageInfo();
-            GridCellImageInfo test2 = new GridCellImageInfo();
+            GridCellImageInfo hasDetailsImage = new GridCellImageInfo();
+            GridCellImageInfo noDetailsImage = new GridCellImageInfo();
 
-            imageAgent.GridCellImageInformationCollection.Add(test1);
-            imageAgent.GridCellImageInformationCollection.Add(test2);
+            imageAgent.GridCellImageInformationCollection.Add(hasDetailsImage);
+            imageAgent.GridCellImageInformationCollection.Add(noDetailsImage);
 
             imageAgent.InstanceName = LogViewerDMC.Constants.GridCellImageAgentInstanceNameHasDetails;
 
-            test1.CellImage = Images.log_details;
-            test1.CellValue = true.ToString();
-            test1.ColumnName = Constants.LogTable.Details;
-            test1.ImageTransparency = Color.Black;
-            test1.ShowOnColumnHeader = false;
-            test1.ShowText = false;
+            hasDetailsImage.CellImage = Images.log_details;
+            hasDetailsImage.CellValue = true.ToString();
+            hasDetailsImage.ColumnName = Constants.LogTable.Details;
+            hasDetailsImage.ImageTransparency = Color.Black;
+            hasDetailsImage.ShowOnColumnHeader = false;
+            hasDetailsImage.ShowText = false;
 
-            test2.CellImage = null;
-            test2.CellValue = false.ToString();
-            test2.ColumnName = Constants.LogTable.Details;
-            test2.ShowOnColumnHeader = false;
-            test2.ShowText = false;
+            noDetailsImage.CellImage = null;
+            noDetailsImage.CellValue = false.ToString();
+            noDetailsImage.ColumnName = Constants.LogTable.Details;
+            noDetailsImage.ShowOnColumnHeader = false;
+            noDetailsImage.ShowText = false;
 
             return imageAgent;
         }

@@ -83,18 +83,18 @@ namespace Sage.DataMgmtSqlServer.Installation.InstallEnterprise.States
 
                 string caption = EnterpriseInstallationMsg.InvalidRemoteServerCaption;
 
-                DialogResult result1 = StateConfigObj.Notify.PostSafeMessageBox(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult chooseAnotherAnswer = StateConfigObj.Notify.PostSafeMessageBox(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                if (result1 == DialogResult.No)
+                if (chooseAnotherAnswer == DialogResult.No)
                 {
                     break;
                 }
 
                 string selection;
 
-                DialogResult result2 = m_enterpriseInstallationObj.InstallationGui.ShowRemoteServerDlg(out selection);
+                DialogResult serverDialogResult = m_enterpriseInstallationObj.InstallationGui.ShowRemoteServerDlg(out selection);
 
-                if (result2 != DialogResult.OK)
+                if (serverDialogResult != DialogResult.OK)
                 {
                     break;
                 }

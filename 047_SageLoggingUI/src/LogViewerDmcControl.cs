@@ -497,10 +497,9 @@ namespace Sage.Logging.UI
                         // The run is recorded as a General, Informational entry whose message says
                         // whether rows were also deleted.
                         LogEntry entry = new LogEntry();
-                        string str = "Archive Logs";
                         entry.LogType = LogType.General;
                         entry.Severity = LogSeverity.Informational;
-                        entry.Task = str;
+                        entry.Task = "Archive Logs";
                         entry.Message = msg;
                         entry.Details = detail;
                         entry.Create();

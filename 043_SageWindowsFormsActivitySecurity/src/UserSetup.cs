@@ -61,7 +61,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
 				// DialogResult.None instead of an exception.
 				if (!ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler, Strings.UserSetup, new ReportError(TaskMessageBox.ReportError)))
 				{
-					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, (object)Strings.UserSetup, ex.Message));
+					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, Strings.UserSetup, ex.Message));
 
 					// This will cause the whole task to be shutdown - rethrow to preserve stack trace
                     throw;
@@ -103,7 +103,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
 			{
 				if (!ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler, Strings.UserSetup, new ReportError(TaskMessageBox.ReportError)))
 				{
-					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, (object)Strings.UserSetup, ex.Message));
+					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, Strings.UserSetup, ex.Message));
 
 					// This will cause the whole task to be shutdown - rethrow to preserve stack trace
 					throw;
@@ -165,7 +165,7 @@ namespace Sage.Windows.Forms.ActivitySecurity
 			{
 				if (!ReportErrorExceptionHandler.HandleException(ex, Constants.DataAccessExceptionHandler, Strings.UserSetup, new ReportError(TaskMessageBox.ReportError)))
 				{
-					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, (object)Strings.UserSetup, ex.Message));
+					ErrorTrace.WriteLine(null, String.Format(CultureInfo.CurrentCulture, Strings.Trace_CannotLaunchDialog, Strings.UserSetup, ex.Message));
 
 					// This will cause the whole task to be shutdown - rethrow to preserve stack trace
                     throw;

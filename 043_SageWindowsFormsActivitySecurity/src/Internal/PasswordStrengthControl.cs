@@ -185,32 +185,32 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
             PasswordStrength passwordStrength = PasswordStrength.Custom;
             if(!passwordPolicy.CustomPasswordPolicy)
             {
-                // These literals repeat the STRONG_, MEDIUM_ and WEAK_ constants, so a preset
-                // change must be made in both places; Medium and Weak differ only in complexity.
-                if(passwordPolicy.PasswordMinimumLength == 8
-                    && passwordPolicy.PasswordComplexityEnforced == true
-                    && passwordPolicy.PasswordMaximumDuration == 90
-                    && passwordPolicy.PasswordWarningDuration == 10
-                    && passwordPolicy.PasswordHistoryCount == 3
-                    && passwordPolicy.PasswordMinimumDuration == 10)
+                // The presets are the STRONG_, MEDIUM_ and WEAK_ constants; Medium and Weak differ
+                // only in complexity.
+                if(passwordPolicy.PasswordMinimumLength == STRONG_PSW_MIN_LENGTH
+                    && passwordPolicy.PasswordComplexityEnforced == STRONG_PSW_COMPLEXITY_ENABLED
+                    && passwordPolicy.PasswordMaximumDuration == STRONG_PSW_MAX_DURATION
+                    && passwordPolicy.PasswordWarningDuration == STRONG_PSW_WARNING_DURATION
+                    && passwordPolicy.PasswordHistoryCount == STRONG_PSW_HISTORY_COUNT
+                    && passwordPolicy.PasswordMinimumDuration == STRONG_PSW_MIN_DURATION)
                 {
                     passwordStrength = PasswordStrength.Strong;
                 }
-                else if (passwordPolicy.PasswordMinimumLength == 6
-                    && passwordPolicy.PasswordComplexityEnforced == true
-                    && passwordPolicy.PasswordMaximumDuration == 0
-                    && passwordPolicy.PasswordWarningDuration == 0
-                    && passwordPolicy.PasswordHistoryCount == 0
-                    && passwordPolicy.PasswordMinimumDuration == 0)
+                else if (passwordPolicy.PasswordMinimumLength == MEDIUM_PSW_MIN_LENGTH
+                    && passwordPolicy.PasswordComplexityEnforced == MEDIUM_PSW_COMPLEXITY_ENABLED
+                    && passwordPolicy.PasswordMaximumDuration == MEDIUM_PSW_MAX_DURATION
+                    && passwordPolicy.PasswordWarningDuration == MEDIUM_PSW_WARNING_DURATION
+                    && passwordPolicy.PasswordHistoryCount == MEDIUM_PSW_HISTORY_COUNT
+                    && passwordPolicy.PasswordMinimumDuration == MEDIUM_PSW_MIN_DURATION)
                 {
                     passwordStrength = PasswordStrength.Medium;
                 }
-                else if (passwordPolicy.PasswordMinimumLength == 6
-                    && passwordPolicy.PasswordComplexityEnforced == false
-                    && passwordPolicy.PasswordMaximumDuration == 0
-                    && passwordPolicy.PasswordWarningDuration == 0
-                    && passwordPolicy.PasswordHistoryCount == 0
-                    && passwordPolicy.PasswordMinimumDuration == 0)
+                else if (passwordPolicy.PasswordMinimumLength == WEAK_PSW_MIN_LENGTH
+                    && passwordPolicy.PasswordComplexityEnforced == WEAK_PSW_COMPLEXITY_ENABLED
+                    && passwordPolicy.PasswordMaximumDuration == WEAK_PSW_MAX_DURATION
+                    && passwordPolicy.PasswordWarningDuration == WEAK_PSW_WARNING_DURATION
+                    && passwordPolicy.PasswordHistoryCount == WEAK_PSW_HISTORY_COUNT
+                    && passwordPolicy.PasswordMinimumDuration == WEAK_PSW_MIN_DURATION)
                 {
                     passwordStrength = PasswordStrength.Weak;
                 }

@@ -516,7 +516,7 @@ namespace Sage.Business.CRE.AccountsPayable
         /// This last parameter should have in it a description of the error where the
         /// user can see it e.g. 'Missing Lien Waiver'.</param>
         /// <param name="invoice">
-        /// support to pass the Invoice number to the ComplianceEngine - Bug 111127 (AOEXTERNALURL4-3063)</param>
+        /// support to pass the Invoice number to the ComplianceEngine</param>
         /// <returns>True the vendor/job/commitment passes the compliance requirements, false otherwise</returns>
         public bool ValidateJobAndCommitment_message(string vendor, string commitment, string job,
                 DateTime invoiceDate, double lastLienWaiverIDToCheck, string appAbbr,
@@ -726,7 +726,7 @@ namespace Sage.Business.CRE.AccountsPayable
                         }
 
                         // second, check all non-final cert reports against the final dates.
-                        // Bug 112571 AOEXTERNALURL4-10635 : Change the Cut Off Date to the Invoice Date.
+                        // Change the Cut Off Date to the Invoice Date.
                         DateTime currentDate = Today();
                         IAPComplianceSettings profile = apmRepository.GetAPComplianceSettings();
                         if (profile.CRComplianceCutoffDate == 2 && invoiceDate.Year > 1950)  //Check whether invoice date is a valid one or not 
@@ -1089,7 +1089,7 @@ namespace Sage.Business.CRE.AccountsPayable
         /// everytime no matter what iuvnoice is in system (hence the True value sent in that case).
         /// </param>
         /// <param name="invoice">
-        /// support to pass the Invoice number to the ComplianceEngine - Bug 111127 (AOEXTERNALURL4-3063)</param>
+        /// support to pass the Invoice number to the ComplianceEngine</param>
         /// <returns>True the all compliance passed, false otherwise</returns>
         public bool ValidateMasterCompliance_message(string vendor, string commitment,
                 string job, double recentlyPaidAmount, string appAbbr, TaskIdentity.TaskID taskID,
@@ -1170,7 +1170,7 @@ namespace Sage.Business.CRE.AccountsPayable
                         if (!commitmentMasterCompliance && !forceCheck)
                         {
                             // 12.10 -- Need to pass Invoice#
-                            // Bug 112587 (AOEXTERNALURL4-10283): Changed the constants for Subcontactor, Supplier
+                            // Changed the constants for Subcontactor, Supplier
                             // and Equipment Supplier to Vendor
                             BuildAndAddMessage(ComplianceMessageType.CommitmentMasterMissing, "",
                                 vendor, "", invoice, job, commitment, ref messages, StringTable.COMM_MASTER_COMPLIANCE);

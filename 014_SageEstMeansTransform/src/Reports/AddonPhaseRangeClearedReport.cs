@@ -84,7 +84,7 @@ namespace Sage.EstMeansTransform.Reports
             string warningText = StringTableMgr.GetStringResource(ReportResourceString.AddonPhaseRangeRemovalWarningText);
             // Wraps to the 80-character page width; if wrapping returns null, the warning is
             // written as one line instead.
-            string[] wordWrappedWarningText = WordWrapper.WordWrapArray(warningText, (int)ReportDefs.MaxPageWidth);
+            string[] wordWrappedWarningText = WordWrapper.WordWrapArray(warningText, ReportDefs.MaxPageWidth);
             if (wordWrappedWarningText != null)
             {
                 foreach (string warningTextLine in wordWrappedWarningText)

@@ -122,34 +122,34 @@ namespace Sage.Business.CRE.Contracts
 
             if (amountUpdated)
             {
-                double val = (double)_dtContractDerived.Rows[0]["COCN"];
-                double val2 = (double)_dtContractDerived.Rows[0]["CRCN"];
+                double originalContractAmount = (double)_dtContractDerived.Rows[0]["COCN"];
+                double revisedContractAmount = (double)_dtContractDerived.Rows[0]["CRCN"];
 
                 double proposed = Convert.ToDouble(e.ProposedValue);
                 double current = (double)e.Row[e.Column];
 
                 if (proposed != current)
                 {
-                    val += (proposed - current);
-                    val2 += (proposed - current);
+                    originalContractAmount += (proposed - current);
+                    revisedContractAmount += (proposed - current);
 
-                    _dtContractDerived.Rows[0]["COCN"] = val;
-                    _dtContractDerived.Rows[0]["CRCN"] = val2;
+                    _dtContractDerived.Rows[0]["COCN"] = originalContractAmount;
+                    _dtContractDerived.Rows[0]["CRCN"] = revisedContractAmount;
                 }
             }
         }
 
         void dtContractItem_RowDeleting(object sender, DataRowChangeEventArgs e)
         {
-            double val = (double)_dtContractDerived.Rows[0]["COCN"];
-            double val2 = (double)_dtContractDerived.Rows[0]["CRCN"];
-            double val3 = (double)e.Row["IIOCNT"];
+            double originalContractAmount = (double)_dtContractDerived.Rows[0]["COCN"];
+            double revisedContractAmount = (double)_dtContractDerived.Rows[0]["CRCN"];
+            double itemAmount = (double)e.Row["IIOCNT"];
 
-            val -= val3;
-            val2 -= val3;
+            originalContractAmount -= itemAmount;
+            revisedContractAmount -= itemAmount;
 
-            _dtContractDerived.Rows[0]["COCN"] = val;
-            _dtContractDerived.Rows[0]["CRCN"] = val2;
+            _dtContractDerived.Rows[0]["COCN"] = originalContractAmount;
+            _dtContractDerived.Rows[0]["CRCN"] = revisedContractAmount;
 
             foreach (DataRow drContractItemDerived in _dtContractItemDerived.Rows)
             {

@@ -292,8 +292,8 @@ namespace Sage.Business.AOF
 
             for (var i = 0; i < kindaOKList.Length; i++)
             {
-                var kindaOKList1 = kindaOKList[i];
-                if (kindaOKList1.IndexOf(section[0]) >= 0)
+                var kindaOKGroup = kindaOKList[i];
+                if (kindaOKGroup.IndexOf(section[0]) >= 0)
                 {
                     separator = kindaOKReplacements[i];
                     break;

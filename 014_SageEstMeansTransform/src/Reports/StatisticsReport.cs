@@ -22,21 +22,21 @@ namespace Sage.EstMeansTransform.Reports
         // then the pre 2004 Item
         public int Compare(object x, object y)
         {
-            NonMeanRecordPair x1 = x as NonMeanRecordPair;
-            NonMeanRecordPair y1 = y as NonMeanRecordPair;
+            NonMeanRecordPair pairX = x as NonMeanRecordPair;
+            NonMeanRecordPair pairY = y as NonMeanRecordPair;
 
             // Same reference, then we are done.
-            if (object.ReferenceEquals(x1, y1))
+            if (object.ReferenceEquals(pairX, pairY))
                 return (0);
 
-            if ((x1 == null) && (y1 != null))
+            if ((pairX == null) && (pairY != null))
                 return (-1);
 
-            if ((x1 != null) && (y1 == null))
+            if ((pairX != null) && (pairY == null))
                 return (1);
 
-            Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow itemRowX = x1.OldRecord as Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow;
-            Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow itemRowY = y1.OldRecord as Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow;
+            Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow itemRowX = pairX.OldRecord as Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow;
+            Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow itemRowY = pairY.OldRecord as Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow;
 
             
             // If both old rows are null the code falls through and dereferences them.

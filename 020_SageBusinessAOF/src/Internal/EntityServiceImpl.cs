@@ -1162,11 +1162,11 @@ namespace Sage.Business.AOF.Internal
                     {
 
                         // split back into the aliasedColName and originalColName
-                        string[] aliasArray1 = aliasArray[i].Split(new string[] { "->" }, StringSplitOptions.RemoveEmptyEntries);
-                        if (aliasArray1.Length == 2)
+                        string[] aliasPair = aliasArray[i].Split(new string[] { "->" }, StringSplitOptions.RemoveEmptyEntries);
+                        if (aliasPair.Length == 2)
                         {
-                            string aliasedColumnName = aliasArray1[1];
-                            string originalColumnName = aliasArray1[0];
+                            string aliasedColumnName = aliasPair[1];
+                            string originalColumnName = aliasPair[0];
                             // dictionary stores aliasedCol->originalCol
                             aliases.Add(aliasedColumnName, originalColumnName);
                         }

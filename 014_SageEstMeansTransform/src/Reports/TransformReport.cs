@@ -202,13 +202,10 @@ namespace Sage.EstMeansTransform.Reports
                 if (message != null)
                 {
                     // Wrap the line...
-                    String message2 =
+                    m_streamWriter.WriteLine(
                         WordWrapper.WordWrap(
                             message,
-                            maxLineWidth);
-
-                    m_streamWriter.WriteLine(
-                        message2);
+                            maxLineWidth));
                 }
                 else
                 {

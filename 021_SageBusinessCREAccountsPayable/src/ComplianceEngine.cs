@@ -1367,7 +1367,7 @@ namespace Sage.Business.CRE.AccountsPayable
         #endregion
 
         #region --- Private Operations ---
-        private void BuildAndAddMessage(ComplianceMessageType messageType, string someString,
+        private void BuildAndAddMessage(ComplianceMessageType messageType, string messageDetail,
             string vendor, string secondaryVendor, string invoice, string job, string commitment, ref IComplianceMessages messages, string stringTableMessage)
         {
             if (messages != null)
@@ -1386,7 +1386,7 @@ namespace Sage.Business.CRE.AccountsPayable
                 }
                 string secondaryVendorTag = "";
                 string secondaryVendorPart = "";
-                string secondaryVendorPart2 = "";
+                string vendorPart = "";
                 if (!String.IsNullOrEmpty(secondaryVendor))
                 {
                     secondaryVendorTag = "Secondary ";
@@ -1396,12 +1396,12 @@ namespace Sage.Business.CRE.AccountsPayable
                     }
                     else
                     {
-                        secondaryVendorPart2 = secondaryVendor;
+                        vendorPart = secondaryVendor;
                     }
                 }
                 else
                 {
-                    secondaryVendorPart2 = vendor;
+                    vendorPart = vendor;
                 }
 
                 if (messages.IsKeyFirstInMessage())
@@ -1414,11 +1414,11 @@ namespace Sage.Business.CRE.AccountsPayable
                 }
                 else
                 {
-                    postfix = String.Format(" for {0}Vendor {1} on Job {2}{3}", secondaryVendorTag, secondaryVendorPart2, job, commitmentPart);
+                    postfix = String.Format(" for {0}Vendor {1} on Job {2}{3}", secondaryVendorTag, vendorPart, job, commitmentPart);
                 }
                 // replace the custom descriptions now as inside accounting they aren't available.
                 messages.AddMessage(messageType,
-                    RepTermCodeWrapper.ReplaceCustomDescriptions(string.Format(stringTableMessage, prefix, someString, postfix)));
+                    RepTermCodeWrapper.ReplaceCustomDescriptions(string.Format(stringTableMessage, prefix, messageDetail, postfix)));
             }
         }
 

@@ -95,14 +95,13 @@ namespace Sage.EstMeansTransform.Transform.DestinationDbSteps
                 // row for the destination, modifying that row as appropriate
                 // for the schema differences between the Item table in the
                 // source and destination databases.
-                Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow tempRequest =
+                request =
                     transformedItemTable.LoadDataRow(
                     originalItemRequest.ItemArray, false) as
                     Sage.EstBusinessObjects.Pei.PeiItemDataTable.ItemRow;
                 // LoadDataRow with fAcceptChanges false leaves the change pending. If the primary
                 // key matches an existing row, that row is updated rather than a new one added.
                 // The as-cast gives null when the returned row is not an ItemRow.
-                request = tempRequest;
                 if (request == null)
                 {
                     dispatchItemErrorMessage(originalItemRequest.Phase,

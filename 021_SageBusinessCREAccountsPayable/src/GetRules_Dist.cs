@@ -62,7 +62,7 @@ namespace Sage.Business.CRE.AccountsPayable
                         string strGLAccountPrefix = "";
                         try
                         {
-                            //EME-5657: Need prefix value returned for most odd situations. Possibility of strGLAccountCustomized token mismatch exception was not resolved. 
+                            //Need prefix value returned for most odd situations. Possibility of strGLAccountCustomized token mismatch exception was not resolved. 
                             strGLAccountPrefix = moFormattingService.FormatText(Entities.GeneralLedger.AccountTable.RawTableName,
                                 Entities.GeneralLedger.AccountTable.Fields.Account, strGLAccountCustomized,
                                 Entities.GeneralLedger.AccountTable.AccountConstants.FullPrefix);

@@ -23,7 +23,6 @@ namespace Sage.Business.CRE.AccountsPayable
 			table.ColumnChanging += new DataColumnChangeEventHandler(this.Table_ColumnChanging);
 		}
 
-		// EME 9585
 		private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
 		{
 		}

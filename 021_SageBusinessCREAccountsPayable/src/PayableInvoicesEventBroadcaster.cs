@@ -26,9 +26,7 @@ namespace Sage.Business.CRE.AccountsPayable
         private const String PayableInvoiceCreatedMessageID = "PayableInvoiceCreated";
         private const String PayableInvoiceChangedMessageID = "PayableInvoiceChanged";
         private const String PayableInvoiceDeletedMessageID = "PayableInvoiceDeleted";
-        //++ EME-3120
         private const String PayableInvoiceCanceledMessageID = "PayableInvoiceCanceled";
-        //--
 
         private const String ServiceHostError = "If Document Management is installed at your company, changes in Document Management may not have been saved properly.";
 
@@ -153,12 +151,10 @@ namespace Sage.Business.CRE.AccountsPayable
             _PostMessage(PayableInvoiceDeletedMessageID, eventType, vendor, invoiceID);
         }
 
-        //++ EME-3120
         public void InvoiceCanceled(string eventType)
         {
             _PostMessage(PayableInvoiceCanceledMessageID, eventType);
         }
-        //--
 
         public void WarningEncountered(out bool warning)
         {

@@ -267,8 +267,8 @@ namespace Sage.EstMeansTransform
         /// </summary>
         public void ProgressTest()
         {
-            ProgressDlg progressDlg1 = new ProgressDlg(new StopProcessObj());
-            ThreadedFormInvoker.Show(progressDlg1);
+            ProgressDlg progressDlg = new ProgressDlg(new StopProcessObj());
+            ThreadedFormInvoker.Show(progressDlg);
 
 
             ThreadedProgressInvoker.ResetProgress();

@@ -115,7 +115,6 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 			// form_SavingRole can veto saving the security administrator role.
 			e.SavingRole += new System.EventHandler<RoleCancelEventHandlerArgs>(form_SavingRole);
 		
-			//MINOVIO-49560
 			e.SetSystemRoleActivityDescription(SecurityConstants.SecurityAdministratorRole, Strings.SecurityAdministratorActivityDescription);
 			e.SetSystemRoleActivityDescription(SecurityConstants.ApplicationAdministratorRole, Strings.ApplicationAdministratorActivityDescription);
 
@@ -136,7 +135,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 			extender.AllowEveryoneAccess = false;
 			extender.ListHeaderText = Strings.Tasks;
 
-			//MINOVIO-49518 - All activities in Scenarios are classified as Tasks.
+			//All activities in Scenarios are classified as Tasks.
 			string id = Sage.Business.Security.ActivityCategoryClass.GetIdFromName(EntityServiceFactory.Create(SessionHelper.RetrieveSession()), SecurityConstants.TaskActivityCategory);
 			extender.ParentCategoryId = id;
 
@@ -238,8 +237,7 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
 		/// <param name="e"></param>
 		private static void form_RemovingUserRoleRelationship(object sender, RoleCancelEventHandlerArgs e)
 		{
-			/* RF-09832, SECURITY ADMIN REFACTORING (old numbering)
-			 * Preventing removal of a user-role relation based on
+			/* Preventing removal of a user-role relation based on
 			 * number of remaining SecAdmins rather than based on
 			 * the role being "cononically" deletable.
 			 */
@@ -292,7 +290,6 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO.Internal
         /// <summary>
         /// Prevents removal of all SecAdmins
         /// 
-        /// RF-09832, SECURITY ADMIN REFACTORING (old numbering)
         /// Preventing removal of a user-role relation based on
         /// number of remaining SecAdmins rather than based on
         /// the role being "cononically" deletable.

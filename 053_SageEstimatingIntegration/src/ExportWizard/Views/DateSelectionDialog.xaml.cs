@@ -41,7 +41,7 @@ namespace Sage.EstimatingIntegration.ExportWizard.Views
 
         private void OnCalendarSelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            //FB20859: due to the calendar's internal logic part of it may remain visible wth no mouse pointers on it, so a hack was created to make the calendar disappear after mouse click, beacuse mouse must be re-captured to continue functionality
+            //Due to the calendar's internal logic part of it may remain visible wth no mouse pointers on it, so a hack was created to make the calendar disappear after mouse click, beacuse mouse must be re-captured to continue functionality
             this.CaptureMouse();
             this.ReleaseMouseCapture();
         }

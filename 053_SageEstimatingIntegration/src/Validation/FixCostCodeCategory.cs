@@ -112,14 +112,14 @@ namespace Sage.EstimatingIntegration.Validation
         private void FixCostCodeCategory_Load(object sender, EventArgs e)
         {
             this.textBoxInvalid.Text = this.m_oldValue;
-            string str1;
+            string descriptionCode;
             if (this.m_dlgType == DialogType.CostCode)
             {
-                str1 = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
             }
             else
             {
-                str1 = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
                 // Only categories get the Validating handler, so cost codes keep whatever casing
                 // the user typed.
                 this.textBoxValid.Validating += new CancelEventHandler(this.TextBoxValidValidating);
@@ -128,26 +128,26 @@ namespace Sage.EstimatingIntegration.Validation
             // that value is used as the new item's code.
             if (string.IsNullOrEmpty(this.m_oldValue) || this.m_dlgType == DialogType.Category)
                 this.AddItemLinkLabel.Hide();
-            // The same template is formatted twice with different second arguments: str4 ("I")
-            // supplies the title, description and lowercased link texts, and str5 ("LF") labels
+            // The same template is formatted twice with different second arguments: itemName ("I")
+            // supplies the title, description and lowercased link texts, and itemLabel ("LF") labels
             // the read-only bad value.
-            string str2 = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string nameToken = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str1,
+        (object) descriptionCode,
         (object) "I"
             });
-            string str3 = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string labelToken = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str1,
+        (object) descriptionCode,
         (object) "LF"
             });
             FormattingService formattingService = new FormattingService();
-            string str4 = formattingService.ReplaceDescriptions(str2);
-            string str5 = formattingService.ReplaceDescriptions(str3);
-            this.Text = this.Text + str4;
+            string itemName = formattingService.ReplaceDescriptions(nameToken);
+            string itemLabel = formattingService.ReplaceDescriptions(labelToken);
+            this.Text = this.Text + itemName;
             // Lowercased with the current culture so the name can sit mid-sentence in the other
             // captions.
-            string lower = str4.ToLower(CultureInfo.CurrentCulture);
+            string lower = itemName.ToLower(CultureInfo.CurrentCulture);
             // The "missing" wording is used for an empty bad value and the "invalid" wording for
             // anything else.
             if (string.IsNullOrEmpty(this.m_oldValue))
@@ -160,7 +160,7 @@ namespace Sage.EstimatingIntegration.Validation
                 {
           (object) lower
                 }));
-            this.labelInvalidControl.Text = str5 + ":";
+            this.labelInvalidControl.Text = itemLabel + ":";
             // The check box's designer text is itself a format string that expects the lowercased
             // name as {0}.
             this.checkBoxApplyAll.Text = string.Format((IFormatProvider)CultureInfo.CurrentCulture, this.checkBoxApplyAll.Text, new object[1]

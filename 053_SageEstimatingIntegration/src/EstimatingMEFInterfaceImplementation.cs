@@ -1628,18 +1628,18 @@ namespace Sage.EstimatingIntegration
 				{
 					string selectStatement = string.Format(CultureInfo.CurrentCulture, Resources.JobUpdateSelect, EscapeSqlValue(info.FormattedCode));
 					DataTable dataTable = MINOVIODataAccessor.GetDataTable(selectStatement);
-					DataRow dataSet = dataTable.NewRow();
+					DataRow jobRow = dataTable.NewRow();
 
-					dataSet["JOB"] = estimate.JobIdentifier;
-					dataSet["JDESC"] = estimate.JobDescription;
-					dataSet["JADDR1"] = estimate.Address;
-					dataSet["JCITY"] = estimate.City;
-					dataSet["JSTATE"] = estimate.State;
-					dataSet["JZIP"] = estimate.PostalCode;
-					dataSet["JSIZE"] = estimate.JobSize;
-					dataSet["JUDESC"] = estimate.JobSizeUnits;
+					jobRow["JOB"] = estimate.JobIdentifier;
+					jobRow["JDESC"] = estimate.JobDescription;
+					jobRow["JADDR1"] = estimate.Address;
+					jobRow["JCITY"] = estimate.City;
+					jobRow["JSTATE"] = estimate.State;
+					jobRow["JZIP"] = estimate.PostalCode;
+					jobRow["JSIZE"] = estimate.JobSize;
+					jobRow["JUDESC"] = estimate.JobSizeUnits;
 
-					dataTable.Rows.Add(dataSet);
+					dataTable.Rows.Add(jobRow);
 					MINOVIODataAccessor.UpdateFromDataTable(selectStatement, dataTable);
 				}
 				catch (ConstraintException ex)

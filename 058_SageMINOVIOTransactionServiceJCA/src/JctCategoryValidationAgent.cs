@@ -34,17 +34,17 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 			Int16 transactionType = Convert.ToInt16(e.Row["TRANTYP"]);
 			switch (transactionType)
 			{
-				case 4:
+				case JctConstants.TransactionTypes.EstimatedProductionUnits:
 					_CategoryNotAllowedCheckWarning(e, jcInfo);
 					break;
-				case 17:
+				case JctConstants.TransactionTypes.ProductionUnitsInPlace:
 					_CategoryNotAllowedCheckWarning(e, jcInfo);
 					break;
-				case 22:
-				case 23:
+				case JctConstants.TransactionTypes.MiscWorksheet5:
+				case JctConstants.TransactionTypes.MiscWorksheet6:
 					_CategoryNotAllowedCheckWarning(e, jcInfo);
 					break;
-				case 24:
+				case JctConstants.TransactionTypes.ScheduledValue:
 					_CategoryNotAllowedCheckWarning(e, jcInfo);
 					break;
 				default:

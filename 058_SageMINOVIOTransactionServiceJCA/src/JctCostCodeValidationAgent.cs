@@ -37,15 +37,15 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
             Int16 transactionType = Convert.ToInt16(e.Row["TRANTYP"]);
             switch (transactionType)
             {
-                case 18:
-                case 19:
-                case 20:
-                case 21:
-                case 22:
-                case 23:
+                case JctConstants.TransactionTypes.MiscWorksheet1:
+                case JctConstants.TransactionTypes.MiscWorksheet2:
+                case JctConstants.TransactionTypes.MiscWorksheet3:
+                case JctConstants.TransactionTypes.MiscWorksheet4:
+                case JctConstants.TransactionTypes.MiscWorksheet5:
+                case JctConstants.TransactionTypes.MiscWorksheet6:
                     _MiscWorksheetCheck(e, transactionType);
                     break;
-                case 24:
+                case JctConstants.TransactionTypes.ScheduledValue:
                     _ScheduledValueCheck(e, jcInfo);
                     break;
                 default:
@@ -90,7 +90,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
                 _miscCostCodeLevel[5] = Convert.ToInt16(theRow["FPAMT6L"]);
             }
 
-            _CheckAndSetCostCodeLevel(e, _miscCostCodeLevel[tranType - 18]);
+            _CheckAndSetCostCodeLevel(e, _miscCostCodeLevel[tranType - JctConstants.TransactionTypes.MiscWorksheet1]);
         }
 
         private void _CheckAndSetCostCodeLevel(DataColumnChangeEventArgs e, int costCodeLevel)

@@ -35,7 +35,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 			// The following Actions need to check the job status.
 			Int16 jobStatus = Convert.ToInt16(jcInfo["JSTATUS"]);
 
-			if (3 == jobStatus)
+			if (JcmConstants.Job.Status.JobStatus_Closed == jobStatus)
 			{
 				FormattingService fs = new FormattingService();
 				string message = fs.ReplaceDescriptions(stringTable.CLOSED_JOB_WARNING);
@@ -53,7 +53,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 				}
 			}
 			Int16 transactionType = Convert.ToInt16(e.Row["TRANTYP"]);
-			if (transactionType == 24)
+			if (transactionType == JctConstants.TransactionTypes.ScheduledValue)
 			{
 				_ScheduledValueCheck(jcInfo);
 			}

@@ -41,29 +41,29 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 			int transType = Convert.ToInt16(e.Row["TRANTYP"].ToString());
 			switch (transType)
 			{
-				case 1:
-				case 2:
-				case 3:
+				case JctConstants.TransactionTypes.OriginalEstimate:
+				case JctConstants.TransactionTypes.PendingEstimateChange:
+				case JctConstants.TransactionTypes.ApprovedEstimateChange:
 					_VerifyEstimateColumns(e);
 					break;
-				case 24:
+				case JctConstants.TransactionTypes.ScheduledValue:
 					_VerifyScheduleValueColumns(e);
 					break;
-				case 16:
+				case JctConstants.TransactionTypes.PercentComplete:
 					_VerifyPercentCompleteColumns(e);
 					break;
-				case 4:
+				case JctConstants.TransactionTypes.EstimatedProductionUnits:
 					_VerifyEstimatedProductionUnitColumns(e);
 					break;
-				case 17:
+				case JctConstants.TransactionTypes.ProductionUnitsInPlace:
 					_VerifyProductUnitsColumns(e);
 					break;
-				case 18:
-				case 19:
-				case 20:
-				case 21:
-				case 22:
-				case 23:
+				case JctConstants.TransactionTypes.MiscWorksheet1:
+				case JctConstants.TransactionTypes.MiscWorksheet2:
+				case JctConstants.TransactionTypes.MiscWorksheet3:
+				case JctConstants.TransactionTypes.MiscWorksheet4:
+				case JctConstants.TransactionTypes.MiscWorksheet5:
+				case JctConstants.TransactionTypes.MiscWorksheet6:
 					_VerifyMiscWorksheetColumns(e, transType);
 					break;
 				default:
@@ -137,9 +137,9 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 		{
 			DataRow dr = e.Row;
 			_RequireStringColumn(dr, "TJOB");
-			if (tranType == 21
-				|| tranType == 22
-				|| tranType == 23)
+			if (tranType == JctConstants.TransactionTypes.MiscWorksheet4
+				|| tranType == JctConstants.TransactionTypes.MiscWorksheet5
+				|| tranType == JctConstants.TransactionTypes.MiscWorksheet6)
 			{
 				_RequireStringColumn(dr, "TPHASE");
 			}

@@ -43,24 +43,24 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 					int transType = Convert.ToInt16(e.Row["TRANTYP"]);
 					switch (transType)
 					{
-						case 24:
+						case JctConstants.TransactionTypes.ScheduledValue:
 							_WarnOnTwoColumns(e, "TUNITS", "TUNTCST");
 							break;
-						case 16:
+						case JctConstants.TransactionTypes.PercentComplete:
 							_WarnOnTwoColumns(e, "TUNITS", "TUNTCST");
 							break;
-						case 4:
+						case JctConstants.TransactionTypes.EstimatedProductionUnits:
 							_WarnOnTwoColumns(e, "TUNTCST", "TAMOUNT");
 							break;
-						case 17:
+						case JctConstants.TransactionTypes.ProductionUnitsInPlace:
 							_WarnOnTwoColumns(e, "TUNTCST", "TAMOUNT");
 							break;
-						case 18:
-						case 19:
-						case 20:
-						case 21:
-						case 22:
-						case 23:
+						case JctConstants.TransactionTypes.MiscWorksheet1:
+						case JctConstants.TransactionTypes.MiscWorksheet2:
+						case JctConstants.TransactionTypes.MiscWorksheet3:
+						case JctConstants.TransactionTypes.MiscWorksheet4:
+						case JctConstants.TransactionTypes.MiscWorksheet5:
+						case JctConstants.TransactionTypes.MiscWorksheet6:
 							_WarnOnTwoColumns(e, "TUNTCST", "TUNITS");
 							break;
 						default:

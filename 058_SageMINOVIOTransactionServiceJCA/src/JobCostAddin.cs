@@ -209,7 +209,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
                     if (dr["TRANDAT"].ToString().Length == 0) dr["TRANDAT"] = DateTime.Today;
 
                     // if this is an activity record, set date to be the same
-                    if (Convert.ToInt16(dr["TRANTYP"]) == 17)
+                    if (Convert.ToInt16(dr["TRANTYP"]) == JctConstants.TransactionTypes.ProductionUnitsInPlace)
                         dr["TACTDAT"] = dr["TRANDAT"];
 
                     //update our cumulative total 

@@ -32,7 +32,7 @@ namespace Sage.MINOVIO.TransactionServiceJCAddin
 			if( "TAMOUNT" == e.Column.ColumnName && e.ProposedValue != DBNull.Value )
 			{
 				int tranType = Convert.ToInt16( e.Row[ "TRANTYP" ] );
-				if( 16 == tranType ) // only relates to Percent Complete
+				if( JctConstants.TransactionTypes.PercentComplete == tranType ) // only relates to Percent Complete
 				{	
 					int percent = Convert.ToInt16( e.ProposedValue );
 					if( percent < 0 || percent > 999 )  // allowed up to 999 %. must be positive

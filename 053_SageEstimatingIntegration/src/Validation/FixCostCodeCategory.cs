@@ -227,14 +227,14 @@ namespace Sage.EstimatingIntegration.Validation
         {
             AddNewCostCodeCategoryViewModel categoryViewModel = new AddNewCostCodeCategoryViewModel();
             categoryViewModel.Code = this.textBoxInvalid.Text;
-            string str;
+            string descriptionCode;
             if (this.m_dlgType == DialogType.CostCode)
-                str = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
             else
-                str = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
             categoryViewModel.Label = new FormattingService().ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str,
+        (object) descriptionCode,
         (object) "I"
             }));
             categoryViewModel.AddDialogType = this.m_dlgType;

@@ -141,11 +141,11 @@ namespace Sage.EstPervasiveDriver.Cursor
 			{
 				return true;
 			}
-			else if (status == 10 || status == 9)
+			else if (status == (short)TsioStatus.AtEnd || status == (short)TsioStatus.AtStart)
 			{
 				return false;
 			}
-			else if (status == 11)
+			else if (status == (short)TsioStatus.InvalidKey)
 			{
 				string message = String.Format("Duplicate key value for key number {0}.", dupKey);
 				if (shouldThrowException)
@@ -281,7 +281,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 									(short)this.Index,
 									(short)this.LockOption);
 				this.handleStatus(status, true, "GetPrevious");
-				if (status == 10)
+				if (status == (short)TsioStatus.AtEnd)
 				{
 					m_currentPosition = CursorPosition.End;
 					return false;
@@ -296,7 +296,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 					(short)this.Index,
 					(short)this.LockOption);
 				this.handleStatus(status, true, "GetPrevious");
-				if (status == 9)
+				if (status == (short)TsioStatus.AtStart)
 				{
 					m_currentPosition = CursorPosition.Beginning;
 					return false;
@@ -344,7 +344,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 									(short)this.Index,
 									(short)this.LockOption);
 					this.handleStatus(status, true, "GetNext");
-					if (status == 9)
+					if (status == (short)TsioStatus.AtStart)
 					{
 						m_currentPosition = CursorPosition.Beginning;
 						return false;
@@ -366,7 +366,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 									(short)this.Index,
 									(short)this.LockOption);
 				this.handleStatus(status, true, "GetNext");
-				if (status == 10)
+				if (status == (short)TsioStatus.AtEnd)
 				{
 					m_currentPosition = CursorPosition.End;
 					return false;
@@ -406,7 +406,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 					m_record.RecordNumber,
 					(short)this.Index,
 					(short)this.LockOption);
-				if (status == 11)
+				if (status == (short)TsioStatus.InvalidKey)
 				{
 					return false;
 				}
@@ -435,7 +435,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 					(short)this.Index,
 					(short)this.LockOption);
 				this.handleStatus(status, true, "GetGT");
-				if (status == 10)
+				if (status == (short)TsioStatus.AtEnd)
 				{
 					m_currentPosition = CursorPosition.End;
 					return false;
@@ -472,7 +472,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 					(short)this.Index,
 					(short)this.LockOption);
 				this.handleStatus(status, true, "GetGE");
-				if (status == 10)
+				if (status == (short)TsioStatus.AtEnd)
 				{
 					m_currentPosition = CursorPosition.End;
 					return false;
@@ -514,7 +514,7 @@ namespace Sage.EstPervasiveDriver.Cursor
                                     (short)this.LockOption);
                 handleStatus(status, true, "GetCurrent");
 
-                if (status == 10)
+                if (status == (short)TsioStatus.AtEnd)
                 {
                     m_currentPosition = CursorPosition.End;
                     return false;
@@ -530,7 +530,7 @@ namespace Sage.EstPervasiveDriver.Cursor
                                     (short)this.LockOption);
                 handleStatus(status, true, "GetCurrent");
 
-                if (status == 9)
+                if (status == (short)TsioStatus.AtStart)
                 {
                     m_currentPosition = CursorPosition.Beginning;
                     return false;
@@ -583,7 +583,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 										m_record.RecordNumber,
 										(short)this.Index,
 										(short)this.LockOption);
-                if (status == 11)
+                if (status == (short)TsioStatus.InvalidKey)
                 {
                     return false;
                 }
@@ -598,7 +598,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 									(short)this.LockOption);
                 handleStatus(status, true, "Search");
 
-                if (status == 10)
+                if (status == (short)TsioStatus.AtEnd)
                 {
                     m_currentPosition = CursorPosition.End;
                     return false;
@@ -612,7 +612,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 					(short)this.LockOption);
                 handleStatus(status, true, "Search");
 
-                if (status == 10)
+                if (status == (short)TsioStatus.AtEnd)
                 {
                     m_currentPosition = CursorPosition.End;
                     return false;

@@ -55,7 +55,7 @@ namespace Sage.EstPervasiveDriver
 							ret.Columns.Add(col);
 						}
 
-						var val = propInfo.GetValue(m_table.Record.Fields[j], null) as object;
+						var val = propInfo.GetValue(m_table.Record.Fields[j], null);
 						// A null property value leaves the cell as DBNull instead of an empty
 						// string.
 						if (val != null)

@@ -346,7 +346,7 @@ namespace Sage.EstPervasiveDriver.PInvoke
 				x_value_def valueDef = new x_value_def();
 				for (int i = 0; i < pkCols.Length; i++)
 				{
-					DataColumn col = pkCols[i] as DataColumn;
+					DataColumn col = pkCols[i];
 
 					//Convert Object To Number def
 					ObjectToValueDef(record.Fields[col.Ordinal], dr[col.Ordinal, drVersion], ref valueDef);

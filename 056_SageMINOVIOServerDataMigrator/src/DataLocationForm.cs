@@ -469,17 +469,17 @@ namespace Sage.MINOVIO.ServerDataMigrator
 			CheckIfDataFoldersSelected();
 
 			// The Yes/No prompt appears at most once, and only if a selected row has not had its
-			// attachment paths retrieved yet. If all have, iResult stays Yes and no prompt
+			// attachment paths retrieved yet. If all have, readPathsAnswer stays Yes and no prompt
 			// appears.
 			bool instructionShown = false;
-			DialogResult iResult  = DialogResult.Yes;
+			DialogResult readPathsAnswer  = DialogResult.Yes;
 			foreach (DataRow dr in _dataFolders.Rows)
 			{
 				if ((dr[_dataFolders.Columns["SelectColumn"]].ToString() == "True") &&
 					(dr[_dataFolders.Columns["AttachmentPathsRetrieved"]].ToString() == "False") &&
 					(!instructionShown))
 				{
-					iResult = MessageBox.Show(StringsCustomerFacing.WarningMessage_ReadingAttachmentPaths,
+					readPathsAnswer = MessageBox.Show(StringsCustomerFacing.WarningMessage_ReadingAttachmentPaths,
 															StringsCustomerFacing.Message_SubTitle_ReadingAttachments,
 															MessageBoxButtons.YesNo,
 															MessageBoxIcon.Question,
@@ -491,10 +491,10 @@ namespace Sage.MINOVIO.ServerDataMigrator
 			// Repaints the area the message box covered before PopulateAttachmentPathList runs.
 			Refresh();
 			
-			DialogResult iResult2 = DialogResult.OK;
+			DialogResult attachmentPathsResult = DialogResult.OK;
 			// Short-circuit order matters: paths are gathered only after Yes, and a false return
 			// from PopulateAttachmentPathList is treated as Cancel.
-			if (((iResult == DialogResult.Yes) &&
+			if (((readPathsAnswer == DialogResult.Yes) &&
 				MigrateFiles.PopulateAttachmentPathList(
 				_dataFolders,
 				_attachmentPathList
@@ -502,7 +502,7 @@ namespace Sage.MINOVIO.ServerDataMigrator
 			{	
 				if (_attachmentPathList.Rows.Count == 0)
 				{
-					iResult2 = DialogResult.Cancel;
+					attachmentPathsResult = DialogResult.Cancel;
 					if (showMessageWhenNoAttachments)
 					{
 						MessageBox.Show(StringsCustomerFacing.Message_NoAttachments, StringsCustomerFacing.MessageBoxTitle);
@@ -513,9 +513,9 @@ namespace Sage.MINOVIO.ServerDataMigrator
 					// Marks the paths that cannot be migrated before the dialog shows them.
 					ParseAttachmentPathListForInvalidPaths();
 					AttachmentPathListForm attachmentPathListForm = new AttachmentPathListForm(_attachmentPathList);
-					iResult2 = attachmentPathListForm.ShowDialog();
+					attachmentPathsResult = attachmentPathListForm.ShowDialog();
 
-					if (iResult2 == DialogResult.OK)
+					if (attachmentPathsResult == DialogResult.OK)
 					{
 						_attachmentPathList.Clear();
 						_attachmentPathList = attachmentPathListForm.AttachmentPathList.Copy();
@@ -525,9 +525,9 @@ namespace Sage.MINOVIO.ServerDataMigrator
 			}
 			else
 			{
-				iResult2 = DialogResult.Cancel;
+				attachmentPathsResult = DialogResult.Cancel;
 			}
-			return iResult2;
+			return attachmentPathsResult;
 		}
 
 		private void ParseAttachmentPathListForInvalidPaths()

@@ -150,9 +150,9 @@ namespace Sage.Windows.Forms.ActivitySecurity.MINOVIO
 			{
 				// Record security works from the company's data folder, read from the session
 				// viewed as a CRESession.
-				CRESession _cres1 = SessionHelper.RetrieveSession() as CRESession;
+				CRESession creSession = SessionHelper.RetrieveSession() as CRESession;
 				// The native routine receives that folder path as its connection argument.
-				display_rls_window(_cres1.CompanyDataFolder);
+				display_rls_window(creSession.CompanyDataFolder);
 			}
 			catch (Exception exception)
 			{

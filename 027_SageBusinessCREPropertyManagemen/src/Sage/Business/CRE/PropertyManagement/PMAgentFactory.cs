@@ -21,15 +21,15 @@ namespace Sage.Business.CRE.PropertyManagement
 		/// <param name="agentId">The string representing the name of the agent requested.</param>
 		public IAgent GetAgent(string agentId)
 		{
-			CompositeAgent a = new CompositeAgent();
-			a.InstanceName = agentId;
+			CompositeAgent agent = new CompositeAgent();
+			agent.InstanceName = agentId;
 			if(agentId == "CreatePMS")
 			{
-				a.AddAgent(NewNonQueryCommandAgent("CreatePMS"));
+				agent.AddAgent(NewNonQueryCommandAgent("CreatePMS"));
 			}
-			if (a.SubAgents.Count == 0)
-				a = null;
-			return a;
+			if (agent.SubAgents.Count == 0)
+				agent = null;
+			return agent;
 		}
 
 		/// <summary>
@@ -40,13 +40,13 @@ namespace Sage.Business.CRE.PropertyManagement
 		/// <returns></returns>
 		static private IAgent NewGetDataAgent(string command, string tableName)
 		{
-			GetDataAgent a = new GetDataAgent();
-			a.InstanceName = command;
-			a.CommandGroup = "CRE_PM_DbCommands";
-			a.Command = command;
-			a.ParentDataSetName = "PMData";
-			a.ResultingTableName = tableName;
-			return a;
+			GetDataAgent agent = new GetDataAgent();
+			agent.InstanceName = command;
+			agent.CommandGroup = "CRE_PM_DbCommands";
+			agent.Command = command;
+			agent.ParentDataSetName = "PMData";
+			agent.ResultingTableName = tableName;
+			return agent;
 		}
 
 		/// <summary>
@@ -57,13 +57,13 @@ namespace Sage.Business.CRE.PropertyManagement
 		/// <returns></returns>
 		static private IAgent NewUpdateDataAgent(string command, string tableName)
 		{
-			UpdateFromDataTableAgent a = new UpdateFromDataTableAgent();
-			a.InstanceName = command;
-			a.CommandGroup = "CRE_PM_DbCommands";
-			a.Command = command;
-			a.DataSetName = "PMData";
-			a.DataTableName = tableName;
-			return a;
+			UpdateFromDataTableAgent agent = new UpdateFromDataTableAgent();
+			agent.InstanceName = command;
+			agent.CommandGroup = "CRE_PM_DbCommands";
+			agent.Command = command;
+			agent.DataSetName = "PMData";
+			agent.DataTableName = tableName;
+			return agent;
 		}
 
 		/// <summary>
@@ -73,11 +73,11 @@ namespace Sage.Business.CRE.PropertyManagement
 		/// <returns></returns>
 		static private IAgent NewNonQueryCommandAgent(string command)
 		{
-			ExecuteNonQueryCommandAgent a = new ExecuteNonQueryCommandAgent();
-			a.InstanceName = command;
-			a.CommandGroup = "CRE_PM_DbCommands";
-			a.Command = command;
-			return a;
+			ExecuteNonQueryCommandAgent agent = new ExecuteNonQueryCommandAgent();
+			agent.InstanceName = command;
+			agent.CommandGroup = "CRE_PM_DbCommands";
+			agent.Command = command;
+			return agent;
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 	{
 		private Sage.Messaging.IMessageBoard _messageBoard=null;		
 		private FRLauncherHelper myDRhelper=null ;
-		private Thread t=null;
+		private Thread frThread=null;
 
 		public void LaunchFieldReports()
 		{
@@ -21,17 +21,17 @@ namespace Sage.ELNETIA.FieldReportsForms
 		myDRhelper=new FRLauncherHelper();
 	myDRhelper._messagebrd=_messageBoard;
  
-			if(t==null)
+			if(frThread==null)
 			{
-				t=new Thread(new ThreadStart(myDRhelper.ShowFR));
+				frThread=new Thread(new ThreadStart(myDRhelper.ShowFR));
 				//Required because this will contain a form that is thread affine with this aparance
-				t.ApartmentState=ApartmentState.STA;
+				frThread.ApartmentState=ApartmentState.STA;
 
-				t.Start();
+				frThread.Start();
 			}
-			else if((t.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested))!=0)
+			else if((frThread.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested))!=0)
 			{
-			t.Resume();
+			frThread.Resume();
 			}
 		
 		}
@@ -39,11 +39,11 @@ namespace Sage.ELNETIA.FieldReportsForms
 		public void LaunchModal()
 		{
 		
-	FRList f=new FRList();
+	FRList frList=new FRList();
 
-	if(f.CheckFiles())
-				f.ShowDialog();
-	f.Dispose();
+	if(frList.CheckFiles())
+				frList.ShowDialog();
+	frList.Dispose();
 
 
 		

@@ -18,8 +18,7 @@ namespace Sage.ELNETIA.FieldReportsForms
 		}
 		protected override bool OnCanClose()
 		{
-			bool retVal = _myFR.CanClose();
-			return retVal;
+			return _myFR.CanClose();
 		}
 		
 	}

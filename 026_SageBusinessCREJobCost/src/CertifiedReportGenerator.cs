@@ -11,6 +11,7 @@
 using Sage.CRE300.Accounting;
 using Sage.CRE300.Accounting.Domain;
 using Sage.CRE300.Accounting.Service;
+using Sage.CRE300.AccountingCore.Entities;
 using Sage.Data.CRE;
 using System;
 using System.Collections.Generic;
@@ -183,16 +184,16 @@ namespace Sage.Business.CRE.JobCost
 
                     switch (vendorType)
                     {
-                        case 1: // Subcontractor
+                        case (short)VendorType.Subcontractor: // Subcontractor
                             reqCC = js.ReqSubcntrctrCrtfdRpts;
                             break;
-                        case 2: // Supplier
+                        case (short)VendorType.Supplier: // Supplier
                             reqCC = js.ReqSupplierCertifdRpts;
                             break;
-                        case 3: // Other
+                        case (short)VendorType.Other: // Other
                             reqCC = js.ReqOtherCertifiedRpts;
                             break;
-                        case 5: // Construction equipment supplier
+                        case (short)VendorType.Equipment: // Construction equipment supplier
                             reqCC = js.ReqEqpSupplrCrtfdRpts;
                             break;
                         default:

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Sage.Data.CRE;
 using Sage.CRE300.Accounting;
+using Sage.CRE300.AccountingCore.Entities;
 using System.Collections.Generic;
 using Sage.Business.CRE.AccountsPayable;
 using TaskID = Sage.Business.CRE.AccountsPayable.TaskIdentity.TaskID;
@@ -264,19 +265,19 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					isMinimumAmountMetForCommitment = jobDetails.UseSbcntrctrCommLWAmn;
 					distAmount = jobDetails.MinSbcntrctrCommLWAmn;
 					break;
-				case 2:
+				case (short)VendorType.Supplier:
 					isMinimumAmountMetForCommitment = jobDetails.UseSupplrCommtmnLWAmn;
 					distAmount = jobDetails.MinSupplrCommtmnLWAmn;
 					break;
-				case 3:
+				case (short)VendorType.Other:
 					isMinimumAmountMetForCommitment = jobDetails.UseOthrCommtmntLWAmnt;
 					distAmount = jobDetails.MinOthrCommtmntLWAmnt;
 					break;
-				case 5:
+				case (short)VendorType.Equipment:
 					isMinimumAmountMetForCommitment = jobDetails.UseEqpSupplrComLWAmn;
 					distAmount = jobDetails.MinEqpSupplrComLWAmn;
 					break;
@@ -300,13 +301,13 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 		{
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					return jobDetails.ProduceSubcntrctrLnWvr;
-				case 2:
+				case (short)VendorType.Supplier:
 					return jobDetails.ProduceSupplierLienWvr;
-				case 3:
+				case (short)VendorType.Other:
 					return jobDetails.ProduceOtherLienWaiver;
-				case 5:
+				case (short)VendorType.Equipment:
 					return jobDetails.ProduceEqpSupplrLnWvr;
 				default:
 					break;
@@ -818,19 +819,19 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					isMinimumAmountMetForVendorType = jobDetails.UseSbcntrctrCommLWAmn;
 					amount = jobDetails.MinSubcontractorLWAmnt;
 					break;
-				case 2:
+				case (short)VendorType.Supplier:
 					isMinimumAmountMetForVendorType = jobDetails.UseSupplrCommtmnLWAmn;
 					amount = jobDetails.MinSupplierLWAmount;
 					break;
-				case 3:
+				case (short)VendorType.Other:
 					isMinimumAmountMetForVendorType = jobDetails.UseOthrCommtmntLWAmnt;
 					amount = jobDetails.MinOtherLWAmount;
 					break;
-				case 5:
+				case (short)VendorType.Equipment:
 					isMinimumAmountMetForVendorType = jobDetails.UseEqpSupplrComLWAmn;
 					amount = jobDetails.MinEquipSupplrLWAmunt;
 					break;

@@ -290,7 +290,7 @@ namespace Sage.Business.CRE.JobCost
                 }
                 // Stamps today even when nothing was created, so a later run on the same day exits
                 // at the same-day test.
-                jcmr.UpdateLastCertifiedReportGenDate(commitment, (DateTime)newLastGen);
+                jcmr.UpdateLastCertifiedReportGenDate(commitment, newLastGen);
                 if (trans != null)
                 {
                     trans.Commit();

@@ -604,7 +604,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 					// have not been received, and update the invoice amount on the ones that remain.
 					if(!finalLienWaiverCreated && 
                        !_IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-                                                        (short)bucket.Value.VendorType, bucket.Key.Commitment) &&
+                                                        bucket.Value.VendorType, bucket.Key.Commitment) &&
 							bucket.Value.NewLienWaiverID > 0.000
 							)
 					{
@@ -615,7 +615,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 							if (!existingLW.Voided)
 							{
 								if (!_IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-																	(short)bucket.Value.VendorType, bucket.Key.Commitment)
+																	bucket.Value.VendorType, bucket.Key.Commitment)
 									&& !existingLW.Received)
 								{
 									// void the lien waiver if the invoice no longer meets the minimum dollar amounts
@@ -655,7 +655,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
                     if (!finalLienWaiverCreated && 
                         _IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-                                                        (short)bucket.Value.VendorType, bucket.Key.Commitment))
+                                                        bucket.Value.VendorType, bucket.Key.Commitment))
                     {
 						double amountBeforeFinalLWCheck = (double)bucket.Value.WaiverAmount / 100.0;
 						if (bucket.Value.MarkAsFinal)
@@ -1689,7 +1689,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 		{
 			CRE300.Accounting.Domain.ILienWaiverCompliance lien = jcmRepository.GetLienWaiver(lienWaiverID);
 			
-			double invoiceAmountInDollars = (double)newInvoiceAmount / 100.0;
+			double invoiceAmountInDollars = newInvoiceAmount / 100.0;
 			if (lien != null && !lien.Voided)
 			{
 				if (Math.Abs(lien.InvoiceAmount - invoiceAmountInDollars) > .005)

@@ -56,26 +56,26 @@ namespace Sage.Business.CRE.JobCost
 			ArgumentValidator.ValidateNonEmptyString(BatchTableName, "BatchTableName", this.GetType().Name);			
 
 			DataTable tmpTable = null;
-			DataTable tmpTable2 = null;
-			DataTable tmpTable3 = null;
+			DataTable sourceTable = null;
+			DataTable batchTable = null;
 
 
 			if (DataSetName.Length > 0)
 			{
 				DataSet ds = (DataSet)workingSet.GetValue(DataSetName);
 				tmpTable = ds.Tables[DataTableName];
-				tmpTable2 = ds.Tables[SourceDataTableName];
-				tmpTable3 = ds.Tables[BatchTableName];
+				sourceTable = ds.Tables[SourceDataTableName];
+				batchTable = ds.Tables[BatchTableName];
 			}
 			else
 			{
 				tmpTable = (DataTable)workingSet.GetValue(DataTableName);
-				tmpTable2 = (DataTable)workingSet.GetValue(SourceDataTableName);
-				tmpTable3 = (DataTable)workingSet.GetValue(BatchTableName);
+				sourceTable = (DataTable)workingSet.GetValue(SourceDataTableName);
+				batchTable = (DataTable)workingSet.GetValue(BatchTableName);
 			}
 
 
-			if (tmpTable2 == null)
+			if (sourceTable == null)
 			{
 				return;
 			}
@@ -87,7 +87,7 @@ namespace Sage.Business.CRE.JobCost
             uint run = 0;
             uint seq = 1;
 
-            foreach (DataRow aRow in tmpTable2.Rows)
+            foreach (DataRow aRow in sourceTable.Rows)
             {
                 if (aRow["Amount"].GetType() != typeof(System.DBNull) && (double)aRow["Amount"] != 0.0)
                 {

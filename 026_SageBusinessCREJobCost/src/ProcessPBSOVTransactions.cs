@@ -76,19 +76,19 @@ namespace Sage.Business.CRE.JobCost
 			ArgumentValidator.ValidateNonEmptyString(BatchTableName, "BatchTableName", this.GetType().Name);			
 
 			DataTable tmpTable = null;
-			DataTable tmpTable2 = null;
+			DataTable batchTable = null;
 
             // JCT Table.
 			if (DataSetName.Length > 0)
 			{
 				DataSet ds = (DataSet)workingSet.GetValue(DataSetName);
 				tmpTable = ds.Tables[DataTableName];
-				tmpTable2 = ds.Tables[BatchTableName];
+				batchTable = ds.Tables[BatchTableName];
 			}
 			else
 			{
                 tmpTable = (DataTable) workingSet.GetValue(DataTableName);
-                tmpTable2 = (DataTable)workingSet.GetValue(BatchTableName);
+                batchTable = (DataTable)workingSet.GetValue(BatchTableName);
 			}
 
             // CN Items

@@ -55,24 +55,24 @@ namespace Sage.Business.CRE.JobCost
 			ArgumentValidator.ValidateNonEmptyString(BatchTableName, "BatchTableName", this.GetType().Name);			
 
 			DataTable tmpTable = null;
-			DataTable tmpTable2 = null;
-			DataTable tmpTable3 = null;
+			DataTable sourceTable = null;
+			DataTable batchTable = null;
 
 			if (DataSetName.Length > 0)
 			{
 				DataSet ds = (DataSet)workingSet.GetValue(DataSetName);
 				tmpTable = ds.Tables[DataTableName];
-				tmpTable2 = ds.Tables[SourceDataTableName];
-				tmpTable3 = ds.Tables[BatchTableName];
+				sourceTable = ds.Tables[SourceDataTableName];
+				batchTable = ds.Tables[BatchTableName];
 			}
 			else
 			{
                 tmpTable = (DataTable) workingSet.GetValue(DataTableName);
-				tmpTable2 = (DataTable)workingSet.GetValue(SourceDataTableName);
-                tmpTable3 = (DataTable)workingSet.GetValue(BatchTableName);
+				sourceTable = (DataTable)workingSet.GetValue(SourceDataTableName);
+                batchTable = (DataTable)workingSet.GetValue(BatchTableName);
 			}
 
-			if (tmpTable2 == null || tmpTable2.Rows.Count == 0)
+			if (sourceTable == null || sourceTable.Rows.Count == 0)
 			{
 				return;
 			}
@@ -80,13 +80,13 @@ namespace Sage.Business.CRE.JobCost
 			double cnt = 0.0;
 			double prevCnt = 0.0;
 
-			if (tmpTable2.Rows[0]["NewContractAmount"].GetType() != typeof(System.DBNull) && (double)tmpTable2.Rows[0]["NewContractAmount"] != 0.0)
+			if (sourceTable.Rows[0]["NewContractAmount"].GetType() != typeof(System.DBNull) && (double)sourceTable.Rows[0]["NewContractAmount"] != 0.0)
 			{
-				cnt = (double)tmpTable2.Rows[0]["NewContractAmount"];
+				cnt = (double)sourceTable.Rows[0]["NewContractAmount"];
 			}
-			if (tmpTable2.Rows[0]["JOCNT"].GetType() != typeof(System.DBNull) && (double)tmpTable2.Rows[0]["JOCNT"] != 0.0)
+			if (sourceTable.Rows[0]["JOCNT"].GetType() != typeof(System.DBNull) && (double)sourceTable.Rows[0]["JOCNT"] != 0.0)
 			{
-				prevCnt = (double)tmpTable2.Rows[0]["JOCNT"];
+				prevCnt = (double)sourceTable.Rows[0]["JOCNT"];
 			}
 
 			//The amount is the same no sense in making a JCT
@@ -110,7 +110,7 @@ namespace Sage.Business.CRE.JobCost
 
 			DataRow newRow = tmpTable.NewRow();
 
-			string job = tmpTable2.Rows[0]["Job"].ToString();
+			string job = sourceTable.Rows[0]["Job"].ToString();
 
 			newRow["TJOB"] = job;
 

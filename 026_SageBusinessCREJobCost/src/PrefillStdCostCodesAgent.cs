@@ -56,23 +56,23 @@ namespace Sage.Business.CRE.JobCost
 				newTable.Rows.Clear();
 			}
 			
-			DataView dataView1 = null;
+			DataView stdCostCodesView = null;
             if (DataViewName.Length > 0 && workingSet.Contains(DataViewName))
 			{
-				dataView1 = (DataView)workingSet.GetValue(DataViewName);
+				stdCostCodesView = (DataView)workingSet.GetValue(DataViewName);
 			}
 			
-			if ( dataView1 != null)
+			if ( stdCostCodesView != null)
 			{
-				for (int x= 0; x <dataView1.Count; x++)
+				for (int x= 0; x <stdCostCodesView.Count; x++)
 				{
 					// Copy Standard Cost Codes.
 					DataRow newRow = newTable.NewRow();
 					newRow.BeginEdit();
 					
 					// Mandantory fields.
-					newRow["SPHASE"] = dataView1[x]["SPHASE"];
-					string desc = dataView1[x]["SPDESC"].ToString();
+					newRow["SPHASE"] = stdCostCodesView[x]["SPHASE"];
+					string desc = stdCostCodesView[x]["SPDESC"].ToString();
 
 					// Make sure desc does not exceed 30 chars.
 					if(desc.Length > 30)
@@ -80,22 +80,22 @@ namespace Sage.Business.CRE.JobCost
 
 					newRow["SPDESC"] = desc;
 					
-					if (dataView1[x]["SPGPHAS"].ToString() == "true")
+					if (stdCostCodesView[x]["SPGPHAS"].ToString() == "true")
 						newRow["SPGPHAS"] = true;
-					if (dataView1[x]["SPUDESC"].ToString().Length > 0 )
-						newRow["SPUDESC"] = dataView1[x]["SPUDESC"];
-					if (dataView1[x]["SPCAT1"].ToString().Length > 0)
-						newRow["SPCAT1"] = dataView1[x]["SPCAT1"];
-					if (dataView1[x]["SPCAT2"].ToString().Length > 0)
-						newRow["SPCAT2"] = dataView1[x]["SPCAT2"];
-					if (dataView1[x]["SPCAT3"].ToString().Length > 0)
-						newRow["SPCAT3"] = dataView1[x]["SPCAT3"];
-					if (dataView1[x]["SPCAT4"].ToString().Length > 0)
-						newRow["SPCAT4"] = dataView1[x]["SPCAT4"];
-					if (dataView1[x]["SPCAT5"].ToString().Length > 0 )
-						newRow["SPCAT5"] = dataView1[x]["SPCAT5"];
-					if (dataView1[x]["SPCAT6"].ToString().Length > 0)
-						newRow["SPCAT6"] = dataView1[x]["SPCAT6"];
+					if (stdCostCodesView[x]["SPUDESC"].ToString().Length > 0 )
+						newRow["SPUDESC"] = stdCostCodesView[x]["SPUDESC"];
+					if (stdCostCodesView[x]["SPCAT1"].ToString().Length > 0)
+						newRow["SPCAT1"] = stdCostCodesView[x]["SPCAT1"];
+					if (stdCostCodesView[x]["SPCAT2"].ToString().Length > 0)
+						newRow["SPCAT2"] = stdCostCodesView[x]["SPCAT2"];
+					if (stdCostCodesView[x]["SPCAT3"].ToString().Length > 0)
+						newRow["SPCAT3"] = stdCostCodesView[x]["SPCAT3"];
+					if (stdCostCodesView[x]["SPCAT4"].ToString().Length > 0)
+						newRow["SPCAT4"] = stdCostCodesView[x]["SPCAT4"];
+					if (stdCostCodesView[x]["SPCAT5"].ToString().Length > 0 )
+						newRow["SPCAT5"] = stdCostCodesView[x]["SPCAT5"];
+					if (stdCostCodesView[x]["SPCAT6"].ToString().Length > 0)
+						newRow["SPCAT6"] = stdCostCodesView[x]["SPCAT6"];
 					
 					
 					newRow.EndEdit();

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Sage.Data.CRE;
 using Sage.CRE300.Accounting;
+using Sage.CRE300.AccountingCore.Entities;
 using System.Collections.Generic;
 using Sage.Business.CRE.AccountsPayable;
 using TaskID = Sage.Business.CRE.AccountsPayable.TaskIdentity.TaskID;
@@ -264,19 +265,19 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					isMinimumAmountMetForCommitment = jobDetails.UseSbcntrctrCommLWAmn;
 					distAmount = jobDetails.MinSbcntrctrCommLWAmn;
 					break;
-				case 2:
+				case (short)VendorType.Supplier:
 					isMinimumAmountMetForCommitment = jobDetails.UseSupplrCommtmnLWAmn;
 					distAmount = jobDetails.MinSupplrCommtmnLWAmn;
 					break;
-				case 3:
+				case (short)VendorType.Other:
 					isMinimumAmountMetForCommitment = jobDetails.UseOthrCommtmntLWAmnt;
 					distAmount = jobDetails.MinOthrCommtmntLWAmnt;
 					break;
-				case 5:
+				case (short)VendorType.Equipment:
 					isMinimumAmountMetForCommitment = jobDetails.UseEqpSupplrComLWAmn;
 					distAmount = jobDetails.MinEqpSupplrComLWAmn;
 					break;
@@ -300,13 +301,13 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 		{
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					return jobDetails.ProduceSubcntrctrLnWvr;
-				case 2:
+				case (short)VendorType.Supplier:
 					return jobDetails.ProduceSupplierLienWvr;
-				case 3:
+				case (short)VendorType.Other:
 					return jobDetails.ProduceOtherLienWaiver;
-				case 5:
+				case (short)VendorType.Equipment:
 					return jobDetails.ProduceEqpSupplrLnWvr;
 				default:
 					break;
@@ -603,7 +604,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 					// have not been received, and update the invoice amount on the ones that remain.
 					if(!finalLienWaiverCreated && 
                        !_IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-                                                        (short)bucket.Value.VendorType, bucket.Key.Commitment) &&
+                                                        bucket.Value.VendorType, bucket.Key.Commitment) &&
 							bucket.Value.NewLienWaiverID > 0.000
 							)
 					{
@@ -614,7 +615,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 							if (!existingLW.Voided)
 							{
 								if (!_IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-																	(short)bucket.Value.VendorType, bucket.Key.Commitment)
+																	bucket.Value.VendorType, bucket.Key.Commitment)
 									&& !existingLW.Received)
 								{
 									// void the lien waiver if the invoice no longer meets the minimum dollar amounts
@@ -654,7 +655,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
                     if (!finalLienWaiverCreated && 
                         _IsMinimumLienWaiverAmountMet(bucket.Value.WaiverAmount, jcmRepository.GetJobCompliance(bucket.Key.Job),
-                                                        (short)bucket.Value.VendorType, bucket.Key.Commitment))
+                                                        bucket.Value.VendorType, bucket.Key.Commitment))
                     {
 						double amountBeforeFinalLWCheck = (double)bucket.Value.WaiverAmount / 100.0;
 						if (bucket.Value.MarkAsFinal)
@@ -818,19 +819,19 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 
 			switch (vendorType)
 			{
-				case 1:
+				case (short)VendorType.Subcontractor:
 					isMinimumAmountMetForVendorType = jobDetails.UseSbcntrctrCommLWAmn;
 					amount = jobDetails.MinSubcontractorLWAmnt;
 					break;
-				case 2:
+				case (short)VendorType.Supplier:
 					isMinimumAmountMetForVendorType = jobDetails.UseSupplrCommtmnLWAmn;
 					amount = jobDetails.MinSupplierLWAmount;
 					break;
-				case 3:
+				case (short)VendorType.Other:
 					isMinimumAmountMetForVendorType = jobDetails.UseOthrCommtmntLWAmnt;
 					amount = jobDetails.MinOtherLWAmount;
 					break;
-				case 5:
+				case (short)VendorType.Equipment:
 					isMinimumAmountMetForVendorType = jobDetails.UseEqpSupplrComLWAmn;
 					amount = jobDetails.MinEquipSupplrLWAmunt;
 					break;
@@ -1688,7 +1689,7 @@ namespace Sage.Business.CRE.JobCost.LienWaiverGeneration
 		{
 			CRE300.Accounting.Domain.ILienWaiverCompliance lien = jcmRepository.GetLienWaiver(lienWaiverID);
 			
-			double invoiceAmountInDollars = (double)newInvoiceAmount / 100.0;
+			double invoiceAmountInDollars = newInvoiceAmount / 100.0;
 			if (lien != null && !lien.Voided)
 			{
 				if (Math.Abs(lien.InvoiceAmount - invoiceAmountInDollars) > .005)

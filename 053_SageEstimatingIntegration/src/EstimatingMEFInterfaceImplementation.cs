@@ -1384,17 +1384,17 @@ namespace Sage.EstimatingIntegration
 							transaction = batch.Transactions.Tables["JctTransactions"].NewRow();
 
 							transaction["TRANTYP"] = 1;
-							transaction["TJOB"] = (object)estimate.JobIdentifier;
+							transaction["TJOB"] = estimate.JobIdentifier;
 
 							if (detail.SortLevelValue == null)
 								transaction["TEXTRA"] = string.Empty;
 							else
 								transaction["TEXTRA"] = detail.SortLevelValue;
 
-							transaction["TPHASE"] = (object)detail.CostCode;
-							transaction["TCAT"] = (object)detail.CategoryValue;
-							transaction["TUNITS"] = (object)detail.Unit;
-							transaction["TAMOUNT"] = (object)detail.Amount;
+							transaction["TPHASE"] = detail.CostCode;
+							transaction["TCAT"] = detail.CategoryValue;
+							transaction["TUNITS"] = detail.Unit;
+							transaction["TAMOUNT"] = detail.Amount;
 
 							if (exportOption != null)
 								transaction["TRANDAT"] = exportOption.TransactionDate;
@@ -1427,9 +1427,9 @@ namespace Sage.EstimatingIntegration
 						{
 							transaction = batch.Transactions.Tables["JctTransactions"].NewRow();
 							transaction["TRANTYP"] = 4;
-							transaction["TJOB"] = (object)estimate.JobIdentifier;
-							transaction["TPHASE"] = (object)detail.CostCode;
-							transaction["TUNITS"] = (object)detail.ProductionUnit;
+							transaction["TJOB"] = estimate.JobIdentifier;
+							transaction["TPHASE"] = detail.CostCode;
+							transaction["TUNITS"] = detail.ProductionUnit;
 
 							if (exportOption != null)
 								transaction["TRANDAT"] = exportOption.TransactionDate;

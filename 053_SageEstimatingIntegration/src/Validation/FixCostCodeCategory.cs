@@ -131,15 +131,15 @@ namespace Sage.EstimatingIntegration.Validation
             // The same template is formatted twice with different second arguments: itemName ("I")
             // supplies the title, description and lowercased link texts, and itemLabel ("LF") labels
             // the read-only bad value.
-            string nameToken = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string nameToken = string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) descriptionCode,
-        (object) "I"
+        descriptionCode,
+        "I"
             });
-            string labelToken = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string labelToken = string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) descriptionCode,
-        (object) "LF"
+        descriptionCode,
+        "LF"
             });
             FormattingService formattingService = new FormattingService();
             string itemName = formattingService.ReplaceDescriptions(nameToken);
@@ -151,21 +151,21 @@ namespace Sage.EstimatingIntegration.Validation
             // The "missing" wording is used for an empty bad value and the "invalid" wording for
             // anything else.
             if (string.IsNullOrEmpty(this.m_oldValue))
-                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescriptionMissing, new object[1]
+                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescriptionMissing, new object[1]
                 {
-          (object) lower
+          lower
                 }));
             else
-                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescription, new object[1]
+                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescription, new object[1]
                 {
-          (object) lower
+          lower
                 }));
             this.labelInvalidControl.Text = itemLabel + ":";
             // The check box's designer text is itself a format string that expects the lowercased
             // name as {0}.
-            this.checkBoxApplyAll.Text = string.Format((IFormatProvider)CultureInfo.CurrentCulture, this.checkBoxApplyAll.Text, new object[1]
+            this.checkBoxApplyAll.Text = string.Format(CultureInfo.CurrentCulture, this.checkBoxApplyAll.Text, new object[1]
             {
-        (object) lower
+        lower
             });
             this.PickItemLinkLabel.Text += lower;
             this.AddItemLinkLabel.Text += lower;
@@ -176,18 +176,18 @@ namespace Sage.EstimatingIntegration.Validation
             {
                 ItemValidationInfo validationInfo = this.m_validationInfo as ItemValidationInfo;
                 DataRow row = this.dataSet.Tables[0].NewRow();
-                row["Phase"] = (object)validationInfo.JobCostPhase;
-                row["Item"] = (object)validationInfo.JobCostCategory;
-                row["Description"] = (object)validationInfo.Item.Description;
+                row["Phase"] = validationInfo.JobCostPhase;
+                row["Item"] = validationInfo.JobCostCategory;
+                row["Description"] = validationInfo.Item.Description;
                 this.dataSet.Tables[0].Rows.Add(row);
             }
             else if (this.m_validationInfo is ProductionUnitItemValidationInfo)
             {
                 ProductionUnitItemValidationInfo validationInfo = this.m_validationInfo as ProductionUnitItemValidationInfo;
                 DataRow row = this.dataSet.Tables[0].NewRow();
-                row["Phase"] = (object)validationInfo.JobCostPhase;
-                row["Item"] = (object)validationInfo.JobCostCategory;
-                row["Description"] = (object)validationInfo.Item.Description;
+                row["Phase"] = validationInfo.JobCostPhase;
+                row["Item"] = validationInfo.JobCostCategory;
+                row["Description"] = validationInfo.Item.Description;
                 this.dataSet.Tables[0].Rows.Add(row);
             }
             // Ensures the single row does not appear highlighted when the dialog opens.
@@ -211,7 +211,7 @@ namespace Sage.EstimatingIntegration.Validation
         {
             using (CostCodeCategoryListDlg categoryListDlg = new CostCodeCategoryListDlg(this.m_dlgType, this.m_dataAccessor, this.m_validationInfo))
             {
-                if (categoryListDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                if (categoryListDlg.ShowDialog(this) != DialogResult.OK)
                     return;
                 // This only fills the box; the user must still press OK to commit the choice.
                 this.textBoxValid.Text = categoryListDlg.GetSelectedItem();
@@ -232,15 +232,15 @@ namespace Sage.EstimatingIntegration.Validation
                 descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
             else
                 descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
-            categoryViewModel.Label = new FormattingService().ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            categoryViewModel.Label = new FormattingService().ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) descriptionCode,
-        (object) "I"
+        descriptionCode,
+        "I"
             }));
             categoryViewModel.AddDialogType = this.m_dlgType;
             using (AddNewCostCodeCategory addDlg = new AddNewCostCodeCategory(categoryViewModel))
             {
-                if (addDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                if (addDlg.ShowDialog(this) != DialogResult.OK)
                     return;
             }
             if (this.m_dlgType == DialogType.CostCode)

@@ -82,13 +82,13 @@ namespace Sage.EstimatingIntegration.Validation
             if (this.textBox.Text.Length == 0)
             {
                 this.errorProvider.Clear();
-                this.errorProvider.SetError((Control)this.textBox, Resources.FixExtraRequired);
+                this.errorProvider.SetError(this.textBox, Resources.FixExtraRequired);
                 e.Cancel = true;
             }
             else if (this.textBox.Text.Length > 10)
             {
                 this.errorProvider.Clear();
-                this.errorProvider.SetError((Control)this.textBox, Resources.FixExtraLength);
+                this.errorProvider.SetError(this.textBox, Resources.FixExtraLength);
                 e.Cancel = true;
             }
             else

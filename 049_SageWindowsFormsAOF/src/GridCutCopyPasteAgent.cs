@@ -237,7 +237,7 @@ namespace Sage.Windows.Forms.AOF
 		{
 			// Handle Paste for ComboBox. We have to Check DynamicallyPopulate for ChoiceList. 
 			// We populate the missing ChoiceList while Pasting the contents from the ClipBoard
-			// only for non-readOnly properties. We throw Exception if the matching item is not found. Fixed for defect #244448
+			// only for non-readOnly properties. We throw Exception if the matching item is not found.
 			if (IsPasting && e.Style.CellType == "ComboBox" && e.Style.ExclusiveChoiceList && e.Text.Length > 0)
 			{
 				if (e.Style.ChoiceList == null || e.Style.ChoiceList.Count == 0)

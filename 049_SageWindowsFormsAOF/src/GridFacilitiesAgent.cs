@@ -522,7 +522,7 @@ namespace Sage.Windows.Forms.AOF
       }
       else if (_fillLastColumn && extraCapacityColumn != lastVisibleColumn)
       {
-        //Defect 17570: get the needed columns the consolidated way
+        //get the needed columns the consolidated way
 
         int currentWidth = this.GridReference.Model.ColWidths[extraCapacityColumn];
         int left = this.GridReference.LeftColIndex;
@@ -568,7 +568,7 @@ namespace Sage.Windows.Forms.AOF
       }
       else if (_fillLastColumn && e.Index == extraCapacityColumn && extraCapacityColumn != lastVisibleColumn)
       {
-        //Defect 17570: get the needed columns the consolidated way
+        //get the needed columns the consolidated way
 
         int currentWidth = this.GridReference.Model.ColWidths[extraCapacityColumn];
         int left = this.GridReference.LeftColIndex;

@@ -271,7 +271,7 @@ namespace Sage.Windows.Forms.AOF
         {
             if (this.MappedControl(mappingName, tableName))
             {
-                IDataField field = (IDataField) this.GetDataField(tableName, mappingName);
+                IDataField field = this.GetDataField(tableName, mappingName);
                 // The guard is created for every mapped control. Its flag is true only when a
                 // field was found and that field has AlphaCapitals set.
                 ControlTextGuard ctg = new ControlTextGuard(c, (field != null && field.AlphaCapitals));

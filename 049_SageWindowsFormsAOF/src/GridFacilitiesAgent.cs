@@ -338,7 +338,7 @@ namespace Sage.Windows.Forms.AOF
         }
         else
         {
-          ContextMenu menu = (ContextMenu)dict[state];
+          ContextMenu menu = dict[state];
 
           if (menu != null)
           {

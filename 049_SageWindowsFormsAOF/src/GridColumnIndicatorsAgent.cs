@@ -338,15 +338,15 @@ namespace Sage.Windows.Forms.AOF
 						}
 
 
-						foreach(int a in hTable.Keys)
+						foreach(int start in hTable.Keys)
 						{
-							int b = (int)hTable[a];
+							int end = (int)hTable[start];
 							
-							if( cIndex == a || cIndex == b)
+							if( cIndex == start || cIndex == end)
 							{
 								// this is now the
 								// boundary for column indicator
-								Rectangle cellRect  = GridReference.GetCellRenderer(0, a ).GetCellClientRectangle(0, a, GridReference.Model.ColStyles[a], true);
+								Rectangle cellRect  = GridReference.GetCellRenderer(0, start ).GetCellClientRectangle(0, start, GridReference.Model.ColStyles[start], true);
 								
 								
 								Rectangle hotSpot = new Rectangle(cellRect.Right-5,0, 10, GridReference.Height);
@@ -354,7 +354,7 @@ namespace Sage.Windows.Forms.AOF
 								bool found = false;
 								string tipString = "» Hidden Columns:«\n";
 								
-								for(int x = a+1; x < b; x++)
+								for(int x = start+1; x < end; x++)
 								{
 									// it isn't a control column!
 									if(!GridUtility.IsInCollection(this.GridReference, x, this._controlColumns))

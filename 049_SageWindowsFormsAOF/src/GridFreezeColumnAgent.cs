@@ -156,10 +156,10 @@ namespace Sage.Windows.Forms.AOF
 				}
                 else if (gss == GridSelectionState.MultipleColumns)
                 {
-                    List<int> tmp = GridUtility.GetSelectedColumns(this.GridReference);                    
+                    List<int> columns = GridUtility.GetSelectedColumns(this.GridReference);                    
 
-                    int tmp2 = (int)tmp[tmp.Count - 1];
-                    GridReference.Model.SelectedRanges.Add(GridRangeInfo.Cols(1, tmp2));
+                    int rightmostColumn = (int)columns[columns.Count - 1];
+                    GridReference.Model.SelectedRanges.Add(GridRangeInfo.Cols(1, rightmostColumn));
                 }
 
                 GridReference.Model.Cols.FreezeSelection();

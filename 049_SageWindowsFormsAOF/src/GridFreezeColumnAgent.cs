@@ -158,7 +158,7 @@ namespace Sage.Windows.Forms.AOF
                 {
                     List<int> columns = GridUtility.GetSelectedColumns(this.GridReference);                    
 
-                    int rightmostColumn = (int)columns[columns.Count - 1];
+                    int rightmostColumn = columns[columns.Count - 1];
                     GridReference.Model.SelectedRanges.Add(GridRangeInfo.Cols(1, rightmostColumn));
                 }
 

@@ -72,10 +72,10 @@ namespace Sage.Business.Security {
 			rsRoleUsers.RelationsTableChildNameColumnIdentifier = UserClass.RetrieveSageUserParameter;
 			rsRoleUsers.RelationsTableChildDescriptionColumnIdentifier = UserClass.UserDescriptionColumnName;
 
-			RoleActivityRelationClass rurc2 = new RoleActivityRelationClass();
-			rurc2.SetEntityService(EntityService);
-			dtCachedRoleActivities = rurc2.GetAssociations(sRoleId);
-			rsRoleActivities = new RelationsServices(rurc2, sRoleId, CachedRoleActivities);
+			RoleActivityRelationClass rarc = new RoleActivityRelationClass();
+			rarc.SetEntityService(EntityService);
+			dtCachedRoleActivities = rarc.GetAssociations(sRoleId);
+			rsRoleActivities = new RelationsServices(rarc, sRoleId, CachedRoleActivities);
 			rsRoleActivities.ChildDescriptionDecoder = new ActivityDecoder(EntityService);
 			rsRoleActivities.CachedChildLookup = null;
 			rsRoleActivities.ChildIdentifierColumn = ActivityClass.ActivityIdentifier;
@@ -83,10 +83,10 @@ namespace Sage.Business.Security {
 			rsRoleActivities.RelationsTableChildNameColumnIdentifier = ActivityClass.ActivityColumnName;
 			rsRoleActivities.RelationsTableChildDescriptionColumnIdentifier = ActivityClass.ActivityDescription;
 
-			RoleCategoryRelationClass rurc3 = new RoleCategoryRelationClass();
-			rurc3.SetEntityService(EntityService);
-			dtCachedRoleActivityCategories = rurc3.GetAssociations(sRoleId);
-			rsRoleActivityCategories = new RelationsServices(rurc3, sRoleId, CachedRoleActivityCategories);
+			RoleCategoryRelationClass rcrc = new RoleCategoryRelationClass();
+			rcrc.SetEntityService(EntityService);
+			dtCachedRoleActivityCategories = rcrc.GetAssociations(sRoleId);
+			rsRoleActivityCategories = new RelationsServices(rcrc, sRoleId, CachedRoleActivityCategories);
 			rsRoleActivityCategories.ChildDescriptionDecoder = new ActivityCategoryDecoder(EntityService);
 			rsRoleActivityCategories.CachedChildLookup = null;
 			rsRoleActivityCategories.ChildIdentifierColumn = ActivityCategoryClass.ActivityCategoryIdentifier;
@@ -95,7 +95,7 @@ namespace Sage.Business.Security {
 			rsRoleActivityCategories.RelationsTableChildDescriptionColumnIdentifier = ActivityCategoryClass.ActivityCategoryDescription;
 			// The category relation keeps a link to the activity relations, so the activity
 			// services must be built before this line.
-			rurc3.RoleActivitiesAssociations = rsRoleActivities;
+			rcrc.RoleActivitiesAssociations = rsRoleActivities;
 		}
 
 		private void AssociationModificationsAllowed() {
@@ -110,13 +110,13 @@ namespace Sage.Business.Security {
 			rurc.SetEntityService(EntityService);
 			rurc.AddAssociations(sRoleId, CachedRoleUsers);
 
-			RoleActivityRelationClass rurc2 = new RoleActivityRelationClass();
-			rurc2.SetEntityService(EntityService);
-			rurc2.AddAssociations(sRoleId, CachedRoleActivities);
+			RoleActivityRelationClass rarc = new RoleActivityRelationClass();
+			rarc.SetEntityService(EntityService);
+			rarc.AddAssociations(sRoleId, CachedRoleActivities);
 
-			RoleCategoryRelationClass rurc3 = new RoleCategoryRelationClass();
-			rurc3.SetEntityService(EntityService);
-			rurc3.AddAssociations(sRoleId, CachedRoleActivityCategories);
+			RoleCategoryRelationClass rcrc = new RoleCategoryRelationClass();
+			rcrc.SetEntityService(EntityService);
+			rcrc.AddAssociations(sRoleId, CachedRoleActivityCategories);
 		}
 
 		private void DeleteAssociatedRelations(string sRoleId) {
@@ -124,13 +124,13 @@ namespace Sage.Business.Security {
 			rurc.SetEntityService(EntityService);
 			rurc.RemoveAssociations(sRoleId, CachedRoleUsers);
 
-			RoleActivityRelationClass rurc2 = new RoleActivityRelationClass();
-			rurc2.SetEntityService(EntityService);
-			rurc2.RemoveAssociations(sRoleId, CachedRoleActivities);
+			RoleActivityRelationClass rarc = new RoleActivityRelationClass();
+			rarc.SetEntityService(EntityService);
+			rarc.RemoveAssociations(sRoleId, CachedRoleActivities);
 
-			RoleCategoryRelationClass rurc3 = new RoleCategoryRelationClass();
-			rurc3.SetEntityService(EntityService);
-			rurc3.RemoveAssociations(sRoleId, CachedRoleActivityCategories);
+			RoleCategoryRelationClass rcrc = new RoleCategoryRelationClass();
+			rcrc.SetEntityService(EntityService);
+			rcrc.RemoveAssociations(sRoleId, CachedRoleActivityCategories);
 
 			// Reloads the now-emptied relation caches so the relation services match the store
 			// after removal.
@@ -495,15 +495,15 @@ namespace Sage.Business.Security {
 				}
 			}
 
-			RoleCategoryRelationClass rarc2 = new RoleCategoryRelationClass();
-			rarc2.SetEntityService(EntityService);
-			DataTable dtActivityCategories = rarc2.GetAssociations(sSourceRoleId);
-			rarc2.RoleActivitiesAssociations = RoleActivitiesRelations;//this must be set before adding associations
+			RoleCategoryRelationClass rcrc = new RoleCategoryRelationClass();
+			rcrc.SetEntityService(EntityService);
+			DataTable dtActivityCategories = rcrc.GetAssociations(sSourceRoleId);
+			rcrc.RoleActivitiesAssociations = RoleActivitiesRelations;//this must be set before adding associations
 			if(dtActivityCategories != null) {
 				// Runs after the activities are copied, because category associations refer to the
 				// role's activity relations.
 				foreach(DataRow drActivityCategory in dtActivityCategories.Rows) {
-					((RelationsServices)RoleActivityCategoriesRelations).AddAssociationWithNameById(drActivityCategory[rarc2.ChildColumnName()].ToString(), drActivityCategory["SACDNAM"].ToString());
+					((RelationsServices)RoleActivityCategoriesRelations).AddAssociationWithNameById(drActivityCategory[rcrc.ChildColumnName()].ToString(), drActivityCategory["SACDNAM"].ToString());
 				}
 			}
 		}

@@ -187,11 +187,11 @@ namespace Sage.Business.Security
         //if there is no role activity line and relations service being infered, create a role activity command and do it using a round trip
         if (iRS == null && iRI == null)
         {
-          RoleActivityRelationClass War = new RoleActivityRelationClass();
-          War.SetEntityService(this.EntityService());
-          if (!War.AssociationExists(sRoleId, sActivityId))
+          RoleActivityRelationClass rarc = new RoleActivityRelationClass();
+          rarc.SetEntityService(this.EntityService());
+          if (!rarc.AssociationExists(sRoleId, sActivityId))
           {
-            War.AddAssociation(sRoleId, sActivityId);
+            rarc.AddAssociation(sRoleId, sActivityId);
           }
         }
       }

@@ -627,10 +627,10 @@ namespace Sage.Business.Security
 		/// <param name="sLimitation1">limitation1 value to set</param>
 		public void SetLimitation1(string sRoleId, string sActivityId, string sLimitation1)
 		{
-			ActivityRoleRelationClass rrcActivityRoleRelation = new ActivityRoleRelationClass();
+			ActivityRoleRelationClass arrcActivityRoleRelation = new ActivityRoleRelationClass();
 			// The value is written only to the cached role-activity row in memory, and only if
 			// that row exists; it is persisted with SaveActivityCategory.
-			SetActivityRoleColumnValue(sRoleId, sActivityId, rrcActivityRoleRelation.LimitationValue1ColumnName(), sLimitation1);
+			SetActivityRoleColumnValue(sRoleId, sActivityId, arrcActivityRoleRelation.LimitationValue1ColumnName(), sLimitation1);
 		}
 
 		/// <summary>
@@ -641,8 +641,8 @@ namespace Sage.Business.Security
 		///<returns>the limitation1 value for the given role and activity</returns>
 		public string GetLimitation1(string sRoleId, string sActivityId)
 		{
-			ActivityRoleRelationClass rrcActivityRoleRelation = new ActivityRoleRelationClass();
-			return GetActivityRoleColumnValue(sRoleId, sActivityId, rrcActivityRoleRelation.LimitationValue1ColumnName());
+			ActivityRoleRelationClass arrcActivityRoleRelation = new ActivityRoleRelationClass();
+			return GetActivityRoleColumnValue(sRoleId, sActivityId, arrcActivityRoleRelation.LimitationValue1ColumnName());
 		}
 
 		/// <summary>
@@ -653,8 +653,8 @@ namespace Sage.Business.Security
 		/// <param name="sLimitation2">limitation2 value to set</param>
 		public void SetLimitation2(string sRoleId, string sActivityId, string sLimitation2)
 		{
-			ActivityRoleRelationClass rrcActivityRoleRelation = new ActivityRoleRelationClass();
-			SetActivityRoleColumnValue(sRoleId, sActivityId, rrcActivityRoleRelation.LimitationValue2ColumnName(), sLimitation2);
+			ActivityRoleRelationClass arrcActivityRoleRelation = new ActivityRoleRelationClass();
+			SetActivityRoleColumnValue(sRoleId, sActivityId, arrcActivityRoleRelation.LimitationValue2ColumnName(), sLimitation2);
 		}
 
 		/// <summary>
@@ -665,8 +665,8 @@ namespace Sage.Business.Security
 		/// <returns>the limitation2 value for the given role and activity</returns>
 		public string GetLimitation2(string sRoleId, string sActivityId)
 		{
-			ActivityRoleRelationClass rrcActivityRoleRelation = new ActivityRoleRelationClass();
-			return GetActivityRoleColumnValue(sRoleId, sActivityId, rrcActivityRoleRelation.LimitationValue2ColumnName());
+			ActivityRoleRelationClass arrcActivityRoleRelation = new ActivityRoleRelationClass();
+			return GetActivityRoleColumnValue(sRoleId, sActivityId, arrcActivityRoleRelation.LimitationValue2ColumnName());
 		}
 		/// <summary>
 		/// This function recursively searches down a category structure determine 
@@ -806,15 +806,15 @@ namespace Sage.Business.Security
 			dtCachedRoleActivities = rarcRoleActivity.GetCategoryAssociations(sActivityCategoryId);
 
 			// Set up for Roles tab
-			CategoryRoleRelationClass carcCategoryRoleRelation = new CategoryRoleRelationClass();
-			carcCategoryRoleRelation.SetEntityService(EntityService);
+			CategoryRoleRelationClass crrcCategoryRoleRelation = new CategoryRoleRelationClass();
+			crrcCategoryRoleRelation.SetEntityService(EntityService);
 			// The category-role table comes from a shared cache that spans all categories, not
 			// only this one, while the role-activity rows are loaded for this category alone.
 			dtCachedActivityCategoryRoles = ActivityCategoryRolesCache.GetCachedCategoryRoleRelationships(EntityService);
-			carcCategoryRoleRelation.RoleActivitiesInteractions = rarcRoleActivity;
-			carcCategoryRoleRelation.RoleActivitiesDataTable = dtCachedRoleActivities;
+			crrcCategoryRoleRelation.RoleActivitiesInteractions = rarcRoleActivity;
+			crrcCategoryRoleRelation.RoleActivitiesDataTable = dtCachedRoleActivities;
 
-			rsActivityCategoryRoles = new RelationsServices(carcCategoryRoleRelation, sActivityCategoryId, CachedCategoryRoles);
+			rsActivityCategoryRoles = new RelationsServices(crrcCategoryRoleRelation, sActivityCategoryId, CachedCategoryRoles);
 			rsActivityCategoryRoles.ChildDescriptionDecoder = new RoleDecoder(EntityService);
 			// A null child lookup makes each relation service resolve names through its decoder
 			// rather than through a cached table.
@@ -849,9 +849,9 @@ namespace Sage.Business.Security
 			rarcRoleActivity.AddAssociations("", dtCachedRoleActivities);
 			
 			// Save the parent-to-role-activity relations
-			CategoryRoleRelationClass carcCategoryRoleRelation = new CategoryRoleRelationClass();
-			carcCategoryRoleRelation.SetEntityService(EntityService);
-			carcCategoryRoleRelation.AddAssociations(sActivityCategoryId, CachedCategoryRoles);
+			CategoryRoleRelationClass crrcCategoryRoleRelation = new CategoryRoleRelationClass();
+			crrcCategoryRoleRelation.SetEntityService(EntityService);
+			crrcCategoryRoleRelation.AddAssociations(sActivityCategoryId, CachedCategoryRoles);
 
 			// Save the activity-to-category relations
 			CategoryActivityRelationClass carcCategoryActivityRelation = new CategoryActivityRelationClass();
@@ -866,9 +866,9 @@ namespace Sage.Business.Security
 		private void DeleteAssociatedRelations(string sActivityCategoryId)
 		{
 			// Delete the parent-to-role-child relations
-			CategoryRoleRelationClass carcCategoryRoleRelation = new CategoryRoleRelationClass();
-			carcCategoryRoleRelation.SetEntityService(EntityService);
-			carcCategoryRoleRelation.RemoveAssociations(sActivityCategoryId, CachedCategoryRoles);
+			CategoryRoleRelationClass crrcCategoryRoleRelation = new CategoryRoleRelationClass();
+			crrcCategoryRoleRelation.SetEntityService(EntityService);
+			crrcCategoryRoleRelation.RemoveAssociations(sActivityCategoryId, CachedCategoryRoles);
 
 			// Delete the activity parent relations
 			CategoryActivityRelationClass carcCategoryActivityRelation = new CategoryActivityRelationClass();

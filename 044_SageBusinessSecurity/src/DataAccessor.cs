@@ -367,44 +367,44 @@ namespace Sage.Business.Security
 				if (row != null)
 				{	
 					strFilter = string.Format("SRSAAID='{0}'", row.SAACTID);
-					DataRow[] rows2 = _security.SecurityRole_SecurityActivity.Select(strFilter);
-					if (rows2 != null)
+					DataRow[] roleActivityRows = _security.SecurityRole_SecurityActivity.Select(strFilter);
+					if (roleActivityRows != null)
 					{							
-						foreach (DataRow row2 in rows2)
+						foreach (DataRow roleActivityRow in roleActivityRows)
 						{
-							SecurityDataSet.SecurityRole_SecurityActivityRow row3 = row2 as SecurityDataSet.SecurityRole_SecurityActivityRow;
-							if (row3 != null)
+							SecurityDataSet.SecurityRole_SecurityActivityRow roleActivity = roleActivityRow as SecurityDataSet.SecurityRole_SecurityActivityRow;
+							if (roleActivity != null)
 							{							
 								strFilter = string.Format("SRRLID='{0}' AND SRDSBL='false'",
-									row3.SRSARID);
-								DataRow[] rows3 = _security.SecurityRole.Select(strFilter);
+									roleActivity.SRSARID);
+								DataRow[] roleRows = _security.SecurityRole.Select(strFilter);
 								// Disabled roles, and role IDs that match more than one role row,
 								// contribute no users.
-								if (rows3 != null && 1 == rows3.Length)
+								if (roleRows != null && 1 == roleRows.Length)
 								{								
-									SecurityDataSet.SecurityRoleRow row4 = rows3[0] as SecurityDataSet.SecurityRoleRow;
+									SecurityDataSet.SecurityRoleRow roleRow = roleRows[0] as SecurityDataSet.SecurityRoleRow;
 									strFilter = string.Format("SRSURID='{0}'",
-										row4.SRRLID);
-									DataRow[] rows4 = _security.SecurityRole_SecurityUser.Select(strFilter);
-									foreach (DataRow row5 in rows4)
+										roleRow.SRRLID);
+									DataRow[] roleUserRows = _security.SecurityRole_SecurityUser.Select(strFilter);
+									foreach (DataRow roleUserRow in roleUserRows)
 									{
-										SecurityDataSet.SecurityRole_SecurityUserRow row6 = row5 as SecurityDataSet.SecurityRole_SecurityUserRow;
+										SecurityDataSet.SecurityRole_SecurityUserRow roleUser = roleUserRow as SecurityDataSet.SecurityRole_SecurityUserRow;
 									
-										strFilter = string.Format("SUUSRID='{0}' AND SUDSBL='false'", row6.SRSUUID);
+										strFilter = string.Format("SUUSRID='{0}' AND SUDSBL='false'", roleUser.SRSUUID);
 
 										// Disabled users are skipped here.
-										DataRow[] rows6 = _security.SecurityUser.Select(strFilter);
+										DataRow[] userRows = _security.SecurityUser.Select(strFilter);
 										
-										foreach (DataRow row8 in rows6)
+										foreach (DataRow userRow in userRows)
 										{
 											// The same user-ID filter is reused against the result
 											// table so a user reached through several roles is
 											// imported once. For example, if user 7 holds roles A
 											// and B that both grant the activity, only one row for
 											// user 7 is kept.
-											DataRow[] rows9 = table.Select(strFilter);
-											if (rows9.Length == 0)
-												table.ImportRow(row8);
+											DataRow[] importedUserRows = table.Select(strFilter);
+											if (importedUserRows.Length == 0)
+												table.ImportRow(userRow);
 										}
 									}
 								}

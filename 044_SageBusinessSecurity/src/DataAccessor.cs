@@ -471,7 +471,7 @@ namespace Sage.Business.Security
 							// Is this activity associated with this user?
 							if (roleact != null)
 							{
-								foreach (DataRow row1 in roleact)
+								foreach (DataRow roleActivityRow in roleact)
 								{
                                     string strFilter4 = "SRRLID='" + roleact[0]["SRSARID"].ToString() + "' AND SRDSBL='False'";  
 									DataRow[] drowa4 = _security.SecurityRole.Select(strFilter4);
@@ -492,8 +492,8 @@ namespace Sage.Business.Security
 										// that link's two limitation values. Two roles granting
 										// the same activity give two rows.
 										DataRow newrow = ds.Tables[0].NewRow();
-										newrow["LimitationValue1"] = row1["SRSALV1"];
-										newrow["LimitationValue2"] = row1["SRSALV2"];
+										newrow["LimitationValue1"] = roleActivityRow["SRSALV1"];
+										newrow["LimitationValue2"] = roleActivityRow["SRSALV2"];
 										ds.Tables[0].Rows.Add(newrow);
 									}
 								}

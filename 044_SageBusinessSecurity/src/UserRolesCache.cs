@@ -383,7 +383,7 @@ namespace Sage.Business.Security
         {
             // This will test the Singleton class to see if it
             // has previously initialized the property values
-            PasswordAuthenticationPolicyAttributes I = this.PasswordPolicies;
+            PasswordAuthenticationPolicyAttributes passwordPolicies = this.PasswordPolicies;
         }
 
         #endregion

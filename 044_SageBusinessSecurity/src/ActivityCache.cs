@@ -73,23 +73,22 @@ namespace Sage.Business.Security
 				foreach (DataRow dr in dtAllActivityCategoryAssociations.Rows)
 				{
 
-					// Parent column holds the activity id and child column the category id, so sCat
-					// holds the activity id and sAct the category id.
-					string sCat = dr[acrc.ParentColumnName()].ToString();
-					string sAct = dr[acrc.ChildColumnName()].ToString();
+					// Parent column holds the activity id and child column the category id.
+					string sAct = dr[acrc.ParentColumnName()].ToString();
+					string sCat = dr[acrc.ChildColumnName()].ToString();
 
 					// Rows missing either end are skipped, so no list ever holds an empty id.
-					if (!string.IsNullOrEmpty(sAct) && !string.IsNullOrEmpty(sCat))
+					if (!string.IsNullOrEmpty(sCat) && !string.IsNullOrEmpty(sAct))
 					{
 						// Keyed by category id, each list holds activity ids, and the other table
 						// is the reverse. Duplicate association rows add duplicate list entries.
-						if (!htActivitiesByCategories.Contains(sAct))
-							htActivitiesByCategories[sAct] = new ArrayList();
-						if (!htCategoriesByActivities.Contains(sCat))
-							htCategoriesByActivities[sCat] = new ArrayList();
+						if (!htActivitiesByCategories.Contains(sCat))
+							htActivitiesByCategories[sCat] = new ArrayList();
+						if (!htCategoriesByActivities.Contains(sAct))
+							htCategoriesByActivities[sAct] = new ArrayList();
 
-						((ArrayList)htActivitiesByCategories[sAct]).Add(sCat);
-						((ArrayList)htCategoriesByActivities[sCat]).Add(sAct);
+						((ArrayList)htActivitiesByCategories[sCat]).Add(sAct);
+						((ArrayList)htCategoriesByActivities[sAct]).Add(sCat);
 					}
 				}
 			}

@@ -30,10 +30,10 @@ namespace Sage.Windows.Forms.AOF.Internal
 
             // Unsigned fields get a floor of 0 on both double and integer boxes.
             if (tmpControl is DoubleTextBox && (! field.NumericSigned))
-                ((DoubleTextBox)((object)tmpControl)).MinValue = 0;
+                ((DoubleTextBox)tmpControl).MinValue = 0;
 
             if (tmpControl is IntegerTextBox && (! field.NumericSigned))
-                ((IntegerTextBox)((object)tmpControl)).MinValue = 0;
+                ((IntegerTextBox)tmpControl).MinValue = 0;
 
             tmpControl.MaxLength = field.FieldLength;
             // With PrintZero an empty value shows "0", otherwise it stays blank.

@@ -867,7 +867,7 @@ namespace Sage.Business.Security
 		/// The cast throws if oObjectToMatch is not a string, and the cell cast throws if it holds
 		/// DBNull.
 		/// </summary>
-		private static bool StringMatchRowComparator1(DataRow drCurrent, DataRow drPrevRow, object oObjectToMatch)
+		private static bool StringMatchRowComparator2(DataRow drCurrent, DataRow drPrevRow, object oObjectToMatch)
 		{ 
 			string sStringToMatch = (string)oObjectToMatch;
 			if (sStringToMatch == null || drCurrent == null)
@@ -997,11 +997,10 @@ namespace Sage.Business.Security
 				return false;
 			}
 			bool bNoLimitationsFound = false;
-			DataRow drResults = ActivityLimitation(sActivityName, StringMatchRowComparator1, sStringToMatch, out bNoLimitationsFound);
-			// The match is case-insensitive and uses LimitationValue2, even though the comparator
-			// is named ...1. The result is checked again because an unmatched table still yields
-			// its first row.
-			return (bNoLimitationsFound && drResults != null && StringMatchRowComparator1(drResults, null, sStringToMatch));
+			DataRow drResults = ActivityLimitation(sActivityName, StringMatchRowComparator2, sStringToMatch, out bNoLimitationsFound);
+			// The match is case-insensitive and uses LimitationValue2. The result is checked again
+			// because an unmatched table still yields its first row.
+			return (bNoLimitationsFound && drResults != null && StringMatchRowComparator2(drResults, null, sStringToMatch));
 		}
 
 	}	// public class SecurityServices

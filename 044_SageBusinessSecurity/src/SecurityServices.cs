@@ -960,12 +960,12 @@ namespace Sage.Business.Security
 			{
 				return false;
 			}
-			bool bNoLimitationsFound = false;
-			DataRow drResults = ActivityLimitation(sActivityName, ObjectMatchRowComparator1, oObjectToMatch, out bNoLimitationsFound);
+			bool bLimitationsFound = false;
+			DataRow drResults = ActivityLimitation(sActivityName, ObjectMatchRowComparator1, oObjectToMatch, out bLimitationsFound);
 			// ActivityLimitation returns the first row even when no row matches, so the comparator
 			// has to run again on the result before the match counts. With match comparators, the
 			// last matching row is the one returned.
-			return (bNoLimitationsFound && drResults != null && ObjectMatchRowComparator1(drResults, null, oObjectToMatch));
+			return (bLimitationsFound && drResults != null && ObjectMatchRowComparator1(drResults, null, oObjectToMatch));
 		}
 
 		public static bool ObjectMatchActivityLimitation2(string sActivityName, object oObjectToMatch)
@@ -978,12 +978,12 @@ namespace Sage.Business.Security
 			{
 				return false;
 			}
-			bool bNoLimitationsFound = false;
-			DataRow drResults = ActivityLimitation(sActivityName, ObjectMatchRowComparator2, oObjectToMatch, out bNoLimitationsFound);
+			bool bLimitationsFound = false;
+			DataRow drResults = ActivityLimitation(sActivityName, ObjectMatchRowComparator2, oObjectToMatch, out bLimitationsFound);
 			// The result is checked again for the same reason as in
 			// ObjectMatchActivityLimitation1: a table with no matching row still yields its first
 			// row.
-			return (bNoLimitationsFound && drResults != null && ObjectMatchRowComparator2(drResults, null, oObjectToMatch));
+			return (bLimitationsFound && drResults != null && ObjectMatchRowComparator2(drResults, null, oObjectToMatch));
 		}
 
 		public static bool StringMatchActivityLimitation2(string sActivityName, string sStringToMatch)
@@ -996,11 +996,11 @@ namespace Sage.Business.Security
 			{
 				return false;
 			}
-			bool bNoLimitationsFound = false;
-			DataRow drResults = ActivityLimitation(sActivityName, StringMatchRowComparator2, sStringToMatch, out bNoLimitationsFound);
+			bool bLimitationsFound = false;
+			DataRow drResults = ActivityLimitation(sActivityName, StringMatchRowComparator2, sStringToMatch, out bLimitationsFound);
 			// The match is case-insensitive and uses LimitationValue2. The result is checked again
 			// because an unmatched table still yields its first row.
-			return (bNoLimitationsFound && drResults != null && StringMatchRowComparator2(drResults, null, sStringToMatch));
+			return (bLimitationsFound && drResults != null && StringMatchRowComparator2(drResults, null, sStringToMatch));
 		}
 
 	}	// public class SecurityServices

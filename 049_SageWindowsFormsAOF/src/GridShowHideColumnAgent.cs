@@ -413,10 +413,10 @@ namespace Sage.Windows.Forms.AOF
                     // header resolve to the same index.
                     int columnIndex = GridUtility.GetColumnIndex(GridReference, header);
                     // A checked entry means the column is visible; the stored value is a hide
-                    // flag, so true here hides the column despite the name isShowing.
-                    bool isShowing = !dialog.CheckedList.Contains(header);
+                    // flag.
+                    bool isHidden = !dialog.CheckedList.Contains(header);
 
-                    bColumnList[columnIndex] = isShowing;
+                    bColumnList[columnIndex] = isHidden;
                 }
                 GridReference.Model.HideCols.SetRange(0, GridReference.Model.ColCount + 1, bColumnList, false);
                 RefreshGrid();

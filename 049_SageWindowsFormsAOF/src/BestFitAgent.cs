@@ -111,7 +111,7 @@ namespace Sage.Windows.Forms.AOF
 			{
 				case  BestFitEventType.KeyPressed:
 				{
-					_bestFitAdapter_KeyPress (sender, (KeyPressEventArgs) args.KeyPressArgs);
+					_bestFitAdapter_KeyPress (sender, args.KeyPressArgs);
 					break;
 				}
 				case BestFitEventType.TestString:

@@ -192,13 +192,13 @@ namespace Sage.Windows.Forms.AOF
             {
                 // The first item resets every column, while the other two share OnSelectedReset,
                 // which works on whatever columns are currently selected.
-                MenuItem menuItem1 = new MenuItem(Properties.Resources.RestAllColumnWidths, new EventHandler(OnAllReset));
-                MenuItem menuItem2 = new MenuItem(Properties.Resources.ResetWidthForMultipleColumns, new EventHandler(OnSelectedReset));
-                MenuItem menuItem3 = new MenuItem(Properties.Resources.ResetWidthForSingleColumn, new EventHandler(OnSelectedReset));
+                MenuItem resetAllMenu = new MenuItem(Properties.Resources.RestAllColumnWidths, new EventHandler(OnAllReset));
+                MenuItem resetMultipleMenu = new MenuItem(Properties.Resources.ResetWidthForMultipleColumns, new EventHandler(OnSelectedReset));
+                MenuItem resetSingleMenu = new MenuItem(Properties.Resources.ResetWidthForSingleColumn, new EventHandler(OnSelectedReset));
 
-                _gridFacilities.AddToMenu(GridSelectionState.All, menuItem1, true);
-                _gridFacilities.AddToMenu(GridSelectionState.OneColumn, menuItem3, false);
-                _gridFacilities.AddToMenu(GridSelectionState.MultipleColumns, menuItem2, false);
+                _gridFacilities.AddToMenu(GridSelectionState.All, resetAllMenu, true);
+                _gridFacilities.AddToMenu(GridSelectionState.OneColumn, resetSingleMenu, false);
+                _gridFacilities.AddToMenu(GridSelectionState.MultipleColumns, resetMultipleMenu, false);
             }
         }
 

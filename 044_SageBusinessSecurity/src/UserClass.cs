@@ -448,10 +448,10 @@ namespace Sage.Business.Security
 			catch (Exception) {bModified = true;}
 			drUser[defLinkedWindowsUser] = sLinkedWindowsUser;
 
-            string sLinkedLinkedDatabaseUser = (!String.IsNullOrEmpty(LinkedDatabaseUser)) ? LinkedDatabaseUser.ToLower() : LinkedDatabaseUser;
-            try { bModified = bModified || (String)drUser[defLinkedDatabaseUser] != sLinkedLinkedDatabaseUser; }
+            string sLinkedDatabaseUser = (!String.IsNullOrEmpty(LinkedDatabaseUser)) ? LinkedDatabaseUser.ToLower() : LinkedDatabaseUser;
+            try { bModified = bModified || (String)drUser[defLinkedDatabaseUser] != sLinkedDatabaseUser; }
 			catch (Exception) {bModified = true;}
-			drUser[defLinkedDatabaseUser] = sLinkedLinkedDatabaseUser;
+			drUser[defLinkedDatabaseUser] = sLinkedDatabaseUser;
             
             try { bModified = bModified || (String)drUser[defUserGUID] != UserGUID; }
 			catch (Exception) {bModified = true;}

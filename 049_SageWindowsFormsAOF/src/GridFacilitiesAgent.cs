@@ -57,7 +57,6 @@ namespace Sage.Windows.Forms.AOF
 
     GridRangeInfoList _list = new GridRangeInfoList();
 
-    //2009.1.19: bug 42004 case 94598
     private int _lastVisibleColumn = -1;
     private int _extraCapacityColumn = -1;
     #endregion
@@ -169,14 +168,12 @@ namespace Sage.Windows.Forms.AOF
       }
     }
 
-    //2009.1.19: bug 42004 case 94598
     private void Model_ColsHidden(object sender, GridRowColHiddenEventArgs e)
     {
       _lastVisibleColumn = -1;
       _extraCapacityColumn = -1;
     }
 
-    //2009.1.19: bug 42004 case 94598
     private void Binder_GridBoundColumnsChanged(object sender, EventArgs e)
     {
       _lastVisibleColumn = -1;
@@ -342,7 +339,7 @@ namespace Sage.Windows.Forms.AOF
 
           if (menu != null)
           {
-            //10.2: item is usable in one context menu only but we want to add it to more than one context menu
+            //item is usable in one context menu only but we want to add it to more than one context menu
             //-> if we did NOT clone the item then at least one context menu items will be lost
             //(i.e. the item that we wanted to add in the first place)
             MenuItem clonedItem = item.CloneMenu();
@@ -460,7 +457,6 @@ namespace Sage.Windows.Forms.AOF
 
     #region Event Hooks
 
-    //2007.12.13 - bug 38109
     //View matrix options disables changing column width
     //The values of required columns [required values in grid declaration XML: can't be removed] and of control columns
     //must be checked for new grid layouts when the grid is loaded
@@ -488,7 +484,7 @@ namespace Sage.Windows.Forms.AOF
       if (e.From == 0 && e.Values[e.From] < 20)
         e.Values[e.From] = 20;
 
-      // bug 42004-1-2010.02.17: /1/ case 82918&87258: Resize on last column causes whole grid to expland
+      // Resize on last column causes whole grid to expland
       if (e.From == this._lastVisibleColumn && e.Values[0] < 45)
         e.Values[0] = 45;
     }
@@ -509,7 +505,7 @@ namespace Sage.Windows.Forms.AOF
         int width = (colCount <= 0 ? 0 : this.GridReference.Model.ColWidths.GetTotal(this.GridReference.LeftColIndex, colCount - (colCount - (lastVisibleColumn - 1))));
 
         this.GridReference.Model.ColWidths[extraCapacityColumn] = this.GridReference.ClientRectangle.Width - width
-                                                                // bug 38933&45081-2009.11.20 &-2010.02.08: Grid doesn't fit to table
+                                                                // Grid doesn't fit to table
                                                                 // Bug: Delta above 0 doesn't stretch last column width.
                                                                 + this.GridReference.DefaultColWidth / 2;
 
@@ -767,7 +763,6 @@ namespace Sage.Windows.Forms.AOF
       if (e.KeyCode == Keys.Delete &&
           this.GridReference.CurrentCell.Renderer != null)
       {
-        // bug 42029 - /2/ case 98112-2010.02.17
         // before: SetValue in GridCurrencyCellRenderer throws an exception if there's nothing or '' is in the cell and hitting
         // the delete-key, because it failes to parse the empty string
         // now: skip deleting currency value if editor is active
@@ -778,7 +773,7 @@ namespace Sage.Windows.Forms.AOF
           return;
         }
 
-        // bug 42521-2010.03.08: checkboxes: pressing delete keeps previous state instead of setting it to "false"
+        // checkboxes: pressing delete keeps previous state instead of setting it to "false"
         if (this.GridReference.CurrentCell.Renderer is GridCheckBoxCellRenderer)
         {
           e.Handled = true;
@@ -1010,8 +1005,7 @@ namespace Sage.Windows.Forms.AOF
       }
     } //end method
 
-    //bug 42004-1-2010.02.17: /1/ case 82918&87258: Resize on last column causes whole grid to expland
-    //2009.1.19: bug 42004 case 94598
+    //Resize on last column causes whole grid to expland
     private void GetExtraCapacityAndLastVisibleColumns(out int extraCapacityColumn, out int lastVisibleColumn)
     {
         // Both cached indexes are reset to -1 whenever columns are hidden or the bound columns
@@ -1123,14 +1117,12 @@ namespace Sage.Windows.Forms.AOF
       this.GridReference.HorizontalScroll += new ScrollEventHandler(this.grid_HorizontalScroll);
 
 
-      //2007.12.13 - bug 38109
       //View matrix options disable changing column width
       //The values of required columns [required values in grid declaration XML: can't be removed] and of control columns
       //must be checked for new grid layouts when the grid is loaded
       this.GridReference.Model.ColsHiding += new GridRowColHidingEventHandler(Model_ColsHiding);
       this.GridReference.Model.RowsHiding += new GridRowColHidingEventHandler(Model_RowsHiding);
 
-      //2009.1.19: bug 42004 case 94598
       this.GridReference.Model.ColsHidden += new GridRowColHiddenEventHandler(this.Model_ColsHidden);
       this.GridReference.Binder.GridBoundColumnsChanged += new EventHandler(this.Binder_GridBoundColumnsChanged);
 

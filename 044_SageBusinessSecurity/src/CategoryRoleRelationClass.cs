@@ -205,7 +205,7 @@ namespace Sage.Business.Security
     /// <summary>
     /// Returns true only when the category has no direct activities.
     /// </summary>
-    protected bool CategoryHasNoDirectActivities(string sCategoryId)
+    protected bool CategoryHasDirectActivities(string sCategoryId)
     {
       ArrayList lstDirectActivitites = ActivityCache.GetActivitiesForCategories(this.EntityService(), sCategoryId);
       return lstDirectActivitites.Count == 0;
@@ -221,7 +221,7 @@ namespace Sage.Business.Security
       string sActivityParentCategoryId = ActivityCategoryClass.GetParentIdentifier(this.EntityService(), sActivityCategoryId);
       if (!string.IsNullOrEmpty(sActivityParentCategoryId))
       {
-        if (!CategoryHasNoDirectActivities(sActivityParentCategoryId))
+        if (!CategoryHasDirectActivities(sActivityParentCategoryId))
         {
           //remove the parent rule
           if (dtAssociations == null)

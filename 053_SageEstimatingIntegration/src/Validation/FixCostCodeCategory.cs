@@ -112,14 +112,14 @@ namespace Sage.EstimatingIntegration.Validation
         private void FixCostCodeCategory_Load(object sender, EventArgs e)
         {
             this.textBoxInvalid.Text = this.m_oldValue;
-            string str1;
+            string descriptionCode;
             if (this.m_dlgType == DialogType.CostCode)
             {
-                str1 = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
             }
             else
             {
-                str1 = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
                 // Only categories get the Validating handler, so cost codes keep whatever casing
                 // the user typed.
                 this.textBoxValid.Validating += new CancelEventHandler(this.TextBoxValidValidating);
@@ -128,44 +128,44 @@ namespace Sage.EstimatingIntegration.Validation
             // that value is used as the new item's code.
             if (string.IsNullOrEmpty(this.m_oldValue) || this.m_dlgType == DialogType.Category)
                 this.AddItemLinkLabel.Hide();
-            // The same template is formatted twice with different second arguments: str4 ("I")
-            // supplies the title, description and lowercased link texts, and str5 ("LF") labels
+            // The same template is formatted twice with different second arguments: itemName ("I")
+            // supplies the title, description and lowercased link texts, and itemLabel ("LF") labels
             // the read-only bad value.
-            string str2 = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string nameToken = string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str1,
-        (object) "I"
+        descriptionCode,
+        "I"
             });
-            string str3 = string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+            string labelToken = string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str1,
-        (object) "LF"
+        descriptionCode,
+        "LF"
             });
             FormattingService formattingService = new FormattingService();
-            string str4 = formattingService.ReplaceDescriptions(str2);
-            string str5 = formattingService.ReplaceDescriptions(str3);
-            this.Text = this.Text + str4;
+            string itemName = formattingService.ReplaceDescriptions(nameToken);
+            string itemLabel = formattingService.ReplaceDescriptions(labelToken);
+            this.Text = this.Text + itemName;
             // Lowercased with the current culture so the name can sit mid-sentence in the other
             // captions.
-            string lower = str4.ToLower(CultureInfo.CurrentCulture);
+            string lower = itemName.ToLower(CultureInfo.CurrentCulture);
             // The "missing" wording is used for an empty bad value and the "invalid" wording for
             // anything else.
             if (string.IsNullOrEmpty(this.m_oldValue))
-                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescriptionMissing, new object[1]
+                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescriptionMissing, new object[1]
                 {
-          (object) lower
+          lower
                 }));
             else
-                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescription, new object[1]
+                this.labelDescription.Text = formattingService.ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCDescription, new object[1]
                 {
-          (object) lower
+          lower
                 }));
-            this.labelInvalidControl.Text = str5 + ":";
+            this.labelInvalidControl.Text = itemLabel + ":";
             // The check box's designer text is itself a format string that expects the lowercased
             // name as {0}.
-            this.checkBoxApplyAll.Text = string.Format((IFormatProvider)CultureInfo.CurrentCulture, this.checkBoxApplyAll.Text, new object[1]
+            this.checkBoxApplyAll.Text = string.Format(CultureInfo.CurrentCulture, this.checkBoxApplyAll.Text, new object[1]
             {
-        (object) lower
+        lower
             });
             this.PickItemLinkLabel.Text += lower;
             this.AddItemLinkLabel.Text += lower;
@@ -176,18 +176,18 @@ namespace Sage.EstimatingIntegration.Validation
             {
                 ItemValidationInfo validationInfo = this.m_validationInfo as ItemValidationInfo;
                 DataRow row = this.dataSet.Tables[0].NewRow();
-                row["Phase"] = (object)validationInfo.JobCostPhase;
-                row["Item"] = (object)validationInfo.JobCostCategory;
-                row["Description"] = (object)validationInfo.Item.Description;
+                row["Phase"] = validationInfo.JobCostPhase;
+                row["Item"] = validationInfo.JobCostCategory;
+                row["Description"] = validationInfo.Item.Description;
                 this.dataSet.Tables[0].Rows.Add(row);
             }
             else if (this.m_validationInfo is ProductionUnitItemValidationInfo)
             {
                 ProductionUnitItemValidationInfo validationInfo = this.m_validationInfo as ProductionUnitItemValidationInfo;
                 DataRow row = this.dataSet.Tables[0].NewRow();
-                row["Phase"] = (object)validationInfo.JobCostPhase;
-                row["Item"] = (object)validationInfo.JobCostCategory;
-                row["Description"] = (object)validationInfo.Item.Description;
+                row["Phase"] = validationInfo.JobCostPhase;
+                row["Item"] = validationInfo.JobCostCategory;
+                row["Description"] = validationInfo.Item.Description;
                 this.dataSet.Tables[0].Rows.Add(row);
             }
             // Ensures the single row does not appear highlighted when the dialog opens.
@@ -211,7 +211,7 @@ namespace Sage.EstimatingIntegration.Validation
         {
             using (CostCodeCategoryListDlg categoryListDlg = new CostCodeCategoryListDlg(this.m_dlgType, this.m_dataAccessor, this.m_validationInfo))
             {
-                if (categoryListDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                if (categoryListDlg.ShowDialog(this) != DialogResult.OK)
                     return;
                 // This only fills the box; the user must still press OK to commit the choice.
                 this.textBoxValid.Text = categoryListDlg.GetSelectedItem();
@@ -227,20 +227,20 @@ namespace Sage.EstimatingIntegration.Validation
         {
             AddNewCostCodeCategoryViewModel categoryViewModel = new AddNewCostCodeCategoryViewModel();
             categoryViewModel.Code = this.textBoxInvalid.Text;
-            string str;
+            string descriptionCode;
             if (this.m_dlgType == DialogType.CostCode)
-                str = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCostCodeCode;
             else
-                str = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
-            categoryViewModel.Label = new FormattingService().ReplaceDescriptions(string.Format((IFormatProvider)CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
+                descriptionCode = Sage.EstimatingIntegration.Properties.Resources.FixCategoryCode;
+            categoryViewModel.Label = new FormattingService().ReplaceDescriptions(string.Format(CultureInfo.CurrentCulture, Sage.EstimatingIntegration.Properties.Resources.FixCCCCustomDescription, new object[2]
             {
-        (object) str,
-        (object) "I"
+        descriptionCode,
+        "I"
             }));
             categoryViewModel.AddDialogType = this.m_dlgType;
             using (AddNewCostCodeCategory addDlg = new AddNewCostCodeCategory(categoryViewModel))
             {
-                if (addDlg.ShowDialog((IWin32Window)this) != DialogResult.OK)
+                if (addDlg.ShowDialog(this) != DialogResult.OK)
                     return;
             }
             if (this.m_dlgType == DialogType.CostCode)

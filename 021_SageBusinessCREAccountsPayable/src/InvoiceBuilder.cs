@@ -190,11 +190,11 @@ namespace Sage.Business.CRE.AccountsPayable
                         {
                             if ((bool)row[CIE.DistributionTable.Fields.Completed])
                             {
-                                distFullyDistributed = false;
+                                distCompletelyNotDistributed = false;
                             }
                             else
                             {
-                                distCompletelyNotDistributed = false;
+                                distFullyDistributed = false;
                             }
                         }
 

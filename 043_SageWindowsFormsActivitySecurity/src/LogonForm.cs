@@ -287,12 +287,12 @@ namespace Sage.Windows.Forms.ActivitySecurity
 
             if (_passwordPolicy.PasswordLockoutDuration == 0)
             {
-              instruction.Append(Strings.LogonErrorAccountIsTemporarilyLocked_Instruction);
+              instruction.Append(Strings.LogonErrorAccountIsLocked_Instruction);
               details.Append(Strings.LogOnErrorContactAnAdministrator_Details);
             }
             else
             {
-              instruction.Append(Strings.LogonErrorAccountIsLocked_Instruction);
+              instruction.Append(Strings.LogonErrorAccountIsTemporarilyLocked_Instruction);
 
               // A lockout duration of 30 formats as 30 with the plural "minutes" word, while a
               // duration of 1 uses the singular word.

@@ -55,6 +55,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void LogOnTellsALockedUserThatOnlyAnAdministratorUnlocksWhenTheLockoutHasNoDuration()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewUser("forgetter", "F0rget!pass", false);
+            bool signedIn;
+            for (int tries = 0; tries < 3; tries++)
+            {
+                SecurityServicesStore.SignIn("forgetter", "wrong", out signedIn);
+            }
+            List<string> locked = new List<string>();
+
+            User(() => LogonHelper.Logon(null), LogOn("forgetter", "F0rget!pass"), Dismiss(locked), Cancel());
+
+            Assert.Contains("Your account is locked.", locked.Single());
+        }
+
+        [Fact]
         public void LogOnWithAnExpiredPasswordMakesTheUserChangeIt()
         {
             SecurityServicesStore.SignInAsAdmin();

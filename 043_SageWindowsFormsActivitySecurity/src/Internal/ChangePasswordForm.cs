@@ -384,17 +384,17 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
 								detailString.Append(string.Format(CultureInfo.CurrentCulture, Strings.LogOnErrorAccountIsLockedDueToMultipleFailures_Details, _userServices.CachedUserClass.LoginFailureCount));
 							}
 
-							// A lockout duration of 0 is shown as a temporary lock with advice to
-							// contact an administrator; any other value describes an automatic
-							// unlock.
+							// A lockout duration of 0 is shown as a lock with advice to contact an
+							// administrator; any other value describes a temporary lock with an
+							// automatic unlock.
 							if (_passwordPolicy.PasswordLockoutDuration == 0)
 							{
-								instructionString.Append(Strings.LogonErrorAccountIsTemporarilyLocked_Instruction);
+								instructionString.Append(Strings.LogonErrorAccountIsLocked_Instruction);
 								detailString.Append(Strings.LogOnErrorContactAnAdministrator_Details);
 							}
 							else
 							{
-								instructionString.Append(Strings.LogonErrorAccountIsLocked_Instruction);
+								instructionString.Append(Strings.LogonErrorAccountIsTemporarilyLocked_Instruction);
 								string minutes = Strings.Minutes;
 								if (_passwordPolicy.PasswordLockoutDuration == 1)
 								{

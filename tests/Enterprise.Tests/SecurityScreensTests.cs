@@ -72,6 +72,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PasswordStrengthWithoutTheCustomOptionKeepsACustomPolicy()
+        {
+            Type type = typeof(LogonHelper).Assembly.GetType("Sage.Windows.Forms.ActivitySecurity.Internal.PasswordStrengthControl");
+            PasswordAuthenticationPolicyAttributes policy = new PasswordAuthenticationPolicyAttributes { CustomPasswordPolicy = true, PasswordMinimumLength = 7 };
+            using (Control strength = (Control)Activator.CreateInstance(type, true))
+            {
+                type.GetProperty("DisplayCustomOption").SetValue(strength, false, null);
+                type.GetMethod("Initialize").Invoke(strength, new object[] { policy });
+                type.GetMethod("SavePasswordSettings").Invoke(strength, null);
+            }
+
+            Assert.True(policy.CustomPasswordPolicy);
+            Assert.Equal(7, policy.PasswordMinimumLength);
+        }
+
+        [Fact]
         public void LogOnWithAnExpiredPasswordMakesTheUserChangeIt()
         {
             SecurityServicesStore.SignInAsAdmin();

@@ -233,7 +233,8 @@ namespace Sage.Windows.Forms.ActivitySecurity.Internal
             switch(passwordStrength)
             {
                 case PasswordStrength.Custom:
-                    trackBar.Value = CUSTOM;
+                    // With the custom option hidden the slider ends at STRONG, so it stays there.
+                    trackBar.Value = Math.Min(CUSTOM, trackBar.Maximum);
                     strengthLabel.Text = Strings.Custom;
                     // The Custom height comes from GetCustomDescription, which sets
                     // _descriptionHeight as a side effect.

@@ -223,8 +223,8 @@ namespace Sage.Windows.Forms.ActivitySecurity
     #region Method private
 
     /// <summary>
-    /// Returns true when the service accepts the credentials, when it reports NoneError, or when an
-    /// expired password is replaced and the new one passes. For example, an expired password leads
+    /// Returns true when the service accepts the credentials, or when an expired password is
+    /// replaced and the new one passes. For example, an expired password leads
     /// to the change dialog, the user sets a new password, and this method calls itself with that
     /// password and returns that result. Every other failure shows a message (or only a trace for
     /// unknown errors) and returns false.
@@ -334,10 +334,9 @@ namespace Sage.Windows.Forms.ActivitySecurity
             break;
 
           case UserServices.UserError.NoError:
-            // The service returned false but reports no error, and this case is treated as
-            // success.
-            result = true;
-            break;
+            // The service returned false but reports no error (a refused Windows logon), so the
+            // user gets the invalid user name or password message and the result stays false.
+            goto case UserServices.UserError.InvalidUserNameOrPassword;
 
           default:
             // Unknown errors are only traced and no message is shown. The result stays false, so

@@ -55,6 +55,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void LogOnTellsALockedUserThatOnlyAnAdministratorUnlocksWhenTheLockoutHasNoDuration()
+        {
+            SecurityServicesStore.SignInAsAdmin();
+            SecurityServicesStore.NewUser("forgetter", "F0rget!pass", false);
+            bool signedIn;
+            for (int tries = 0; tries < 3; tries++)
+            {
+                SecurityServicesStore.SignIn("forgetter", "wrong", out signedIn);
+            }
+            List<string> locked = new List<string>();
+
+            User(() => LogonHelper.Logon(null), LogOn("forgetter", "F0rget!pass"), Dismiss(locked), Cancel());
+
+            Assert.Contains("Your account is locked.", locked.Single());
+        }
+
+        [Fact]
+        public void PasswordStrengthWithoutTheCustomOptionKeepsACustomPolicy()
+        {
+            Type type = typeof(LogonHelper).Assembly.GetType("Sage.Windows.Forms.ActivitySecurity.Internal.PasswordStrengthControl");
+            PasswordAuthenticationPolicyAttributes policy = new PasswordAuthenticationPolicyAttributes { CustomPasswordPolicy = true, PasswordMinimumLength = 7 };
+            using (Control strength = (Control)Activator.CreateInstance(type, true))
+            {
+                type.GetProperty("DisplayCustomOption").SetValue(strength, false, null);
+                type.GetMethod("Initialize").Invoke(strength, new object[] { policy });
+                type.GetMethod("SavePasswordSettings").Invoke(strength, null);
+            }
+
+            Assert.True(policy.CustomPasswordPolicy);
+            Assert.Equal(7, policy.PasswordMinimumLength);
+        }
+
+        [Fact]
         public void LogOnWithAnExpiredPasswordMakesTheUserChangeIt()
         {
             SecurityServicesStore.SignInAsAdmin();

@@ -14,7 +14,7 @@ namespace Sage.Business.Security
 {
 	/// <summary>
 	/// Static caches of activities and their category links, filled on first use from the entity
-	/// service. Nothing here locks, so concurrent first calls can each load and replace the tables.
+	/// service. One thread fills the tables at a time; concurrent first calls wait for it.
 	/// </summary>
 	internal static class ActivityCache
 	{
@@ -25,6 +25,7 @@ namespace Sage.Business.Security
 		private static DataTable dtAllActivityCategoryAssociations = null;
 		private static Hashtable htActivitiesByCategories;
 		private static Hashtable htCategoriesByActivities;
+		private static readonly object oCacheLock = new object();
 
 
 		//
@@ -35,6 +36,7 @@ namespace Sage.Business.Security
 		{
 			// The whole cache keys off this table alone; InvalidateCache nulls it, so the next
 			// lookup rebuilds every hashtable from the database.
+			lock (oCacheLock)
 			if (dtAllActivities == null)
 			{
 				dtAllActivities = ActivityClass.GetActivities(ies);

@@ -25,6 +25,7 @@ namespace Sage.Business.Security
 		internal static Hashtable htCategoryIdByName;
 		internal static Hashtable htAllCategoriesByParentId;
 		internal static Hashtable htAllCategoriesByLeftNum;
+		private static readonly object oCacheLock = new object();
 
 
 		/// <summary>
@@ -50,6 +51,8 @@ namespace Sage.Business.Security
 		//
 		private static void _InitializeCache(IEntityService ies)
 		{
+			// One thread fills the tables at a time; the others wait and then find them filled.
+			lock (oCacheLock)
 			if (dtAllCategories == null)
 			{
 				dtAllCategories = ActivityCategoryClass.GetActivityCategories(ies);

@@ -117,9 +117,7 @@ namespace Sage.EstBusinessObjects {
         /// </summary>
         public string Description {
             get {
-                // The table is filled lazily on first use and kept per instance. Only the five
-                // work categories are loaded, so a Total instance finds no entry and the lookup
-                // throws KeyNotFoundException.
+                // The table is filled lazily on first use and kept per instance.
                 if (m_categoryDesc.Count == 0) loadCatDescriptions();
                 return m_categoryDesc[m_category];
             }
@@ -130,8 +128,7 @@ namespace Sage.EstBusinessObjects {
         /// </summary>
         public string ShortDescription {
             get { 
-                // This is filled lazily per instance like the long descriptions, and it also
-                // covers only the five work categories.
+                // This is filled lazily per instance like the long descriptions.
                 if(m_shortDesc.Count == 0) loadShortDescriptions();
                 return m_shortDesc[m_category]; 
             }
@@ -185,6 +182,7 @@ namespace Sage.EstBusinessObjects {
             m_categoryDesc[Category.Material] = Strings.MaterialDescription;
             m_categoryDesc[Category.Other] = Strings.OtherDescription;
             m_categoryDesc[Category.Subcontract] = Strings.SubCategoryDescription;
+            m_categoryDesc[Category.Total] = Strings.TotalDescription;
         }
 
         /// <summary>
@@ -196,6 +194,7 @@ namespace Sage.EstBusinessObjects {
             m_shortDesc[Category.Material] = Strings.MaterialShortDescription;
             m_shortDesc[Category.Other] = Strings.OtherShortDescription;
             m_shortDesc[Category.Subcontract] = Strings.SubCategoryShortDescription;
+            m_shortDesc[Category.Total] = Strings.TotalShortDescription;
         }
         #endregion
 

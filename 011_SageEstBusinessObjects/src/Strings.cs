@@ -20,10 +20,12 @@ namespace Sage.EstBusinessObjects
 		internal static string MaterialDescription { get { return get("MaterialDescription"); } }
 		internal static string OtherDescription { get { return get("OtherDescription"); } }
 		internal static string SubCategoryDescription { get { return get("SubCategoryDescription"); } }
+		internal static string TotalDescription { get { return get("TotalDescription"); } }
 		internal static string EquipmentShortDescription { get { return get("EquipmentShortDescription"); } }
 		internal static string LaborShortDescription { get { return get("LaborShortDescription"); } }
 		internal static string MaterialShortDescription { get { return get("MaterialShortDescription"); } }
 		internal static string OtherShortDescription { get { return get("OtherShortDescription"); } }
 		internal static string SubCategoryShortDescription { get { return get("SubCategoryShortDescription"); } }
+		internal static string TotalShortDescription { get { return get("TotalShortDescription"); } }
 	}
 }

@@ -165,5 +165,13 @@ namespace Enterprise.Tests
             Assert.Equal("56100000".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("06100000", 0, false, 0));
             Assert.Equal("67000003".PadLeft(20), DataFormatFuncts.CreateMappedMf04Phase("20100000", 3, false, 0));
         }
+
+        [Fact]
+        public void TheTotalCategoryIsDescribed()
+        {
+            CategoryType total = new CategoryType(Category.Total);
+            Assert.Equal("Total", total.Description);
+            Assert.Equal("Tot", total.ShortDescription);
+        }
     }
 }

@@ -5,6 +5,9 @@ using System.Text;
 using Sage.EstBusinessObjects.Pei;
 using Sage.EstBusinessObjects.Pes;
 using Sage.EstDataAccessor;
+using Sage.EstMeansTransform;
+using Sage.EstMeansTransform.Data;
+using Sage.EstMeansTransform.Shared;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -97,6 +100,25 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(refused);
             Assert.Contains("Transform = False", RunComHost(mapping, "SetNotificationOption Never -- SetSourceDatabase \"" + source + "\" -- Transform \"" + refused + "\" false"));
             Assert.False(Directory.Exists(refused));
+        }
+
+        [Fact]
+        public void TheDestinationTablesHoldTheCciDetails()
+        {
+            string folder = EstDataAccessorTests.MakeEstimate(null);
+            using (EstimatingDbAccessor accessor = new EstimatingDbAccessor())
+            {
+                Assert.True(accessor.Open(folder, false));
+                PeiCCIDetailDataTable details = accessor.PeiDbAccessor.BuildPeiCCIDetailDataTable(false);
+                details.AddCCIDetailRow(1, 1);
+                Assert.True(accessor.Update(details));
+
+                MeansBusinessObjs businessObjs = new MeansBusinessObjs();
+                StopProcessObj stop = new StopProcessObj();
+                stop.Reset();
+                Assert.True(DataFiller.FillData(businessObjs, accessor, stop, false));
+                Assert.Equal(1, businessObjs.CciDetailsTable.Count);
+            }
         }
     }
 }

@@ -117,9 +117,9 @@ namespace Sage.EstMeansTransform.Data
             }
 
             StepProgress(shouldStepProgress);
-            SetProgressMsg(DbTableResourceString.GeneralRecordSelect);
-            businessObjs.GeneralTable =
-                dbAccessor.PesDbAccessor.BuildPesGeneralDataTable(true);
+            SetProgressMsg(DbTableResourceString.CciDetailRecordSelect);
+            businessObjs.CciDetailsTable =
+                dbAccessor.PeiDbAccessor.BuildPeiCCIDetailDataTable(true);
             if (stopProcess.TestStop())
             {
                 return false;
@@ -180,7 +180,7 @@ namespace Sage.EstMeansTransform.Data
                     businessObjs.OriginalItemTable,
                     businessObjs.OriginalPhaseTable,
                     businessObjs.WindowsExclusiveTable,
-                    businessObjs.GeneralTable,
+                    businessObjs.CciDetailsTable,
                     businessObjs.WbsTable,
                     businessObjs.AddonTable,
                     businessObjs.ModelLineTable,

@@ -1,7 +1,7 @@
 /*
  * Orders identifier strings so that numbers inside them compare by value and similar punctuation
- * compares alike. Each string is split into alternating runs of letters-and-digits and runs of
- * other characters. Each alphanumeric run is padded with '!' to a width that shrinks by one per
+ * compares alike. Each string is split into runs of letters, runs of digits and runs of other
+ * characters. Each alphanumeric run is padded with '!' to a width that shrinks by one per
  * step, on the left for numbers and on the right for text, and is followed by a normalized
  * separator. The two results are then compared case-insensitively in the current culture. The
  * first step that differs decides, and at most MaxLength steps are taken.
@@ -167,9 +167,9 @@ namespace Sage.Business.AOF
                 // Now pad out the numbers so that when we do a compare the numbers will sort
                 // correctly based on their value
                 var bLeftPadLeft = leftValue.Length > 0 && Char.IsNumber(leftValue[0]);
-                // Example: "t1.2" against "t1.10" ties in the first step on "t1" and ".". In the
-                // second step, at width 11, this gives ten '!' then "2" against nine '!' then
-                // "10". Sections are never cut, so a longer one keeps its full length.
+                // Example: "t1.2" against "t1.10" ties in the first steps on "t", then "1" and
+                // ".". In the third step, at width 10, this gives nine '!' then "2" against eight
+                // '!' then "10". Sections are never cut, so a longer one keeps its full length.
                 leftValue = PadString(leftValue, segmentLength, bLeftPadLeft);
 
                 var bRightPadLeft = rightValue.Length > 0 && Char.IsNumber(rightValue[0]);
@@ -192,9 +192,8 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
-        /// Returns the leading run of characters of the same kind as the first one, alphanumeric or
-        /// not. Letters and digits are one kind, so "ab12.c" yields "ab12". Empty input yields an
-        /// empty string.
+        /// Returns the leading run of characters of the same kind as the first one: letters, digits
+        /// or other characters, so "ab12.c" yields "ab". Empty input yields an empty string.
         /// </summary>
         private static string GetFirstSection(string temp)
         {
@@ -222,8 +221,7 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
-        /// Tells letters apart from digits, unlike the helper below; it is used only for the
-        /// single-letter case.
+        /// Tells letters apart from digits; it is used for the single-letter case.
         /// </summary>
         private static int CharTypeIsLetter(char ch)
         {
@@ -241,10 +239,15 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
-        /// Never returns LETTER, so sections do not split between letters and digits.
+        /// Returns LETTER for a letter, so sections split between letters and digits.
         /// </summary>
         private static int CharTypeIsLetterOrDigit(char ch)
         {
+            if (Char.IsLetter(ch))
+            {
+                return LETTER;
+            }
+
             if (Char.IsLetterOrDigit(ch))
             {
                 return NUMBERORLETTER;

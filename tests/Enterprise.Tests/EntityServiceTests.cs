@@ -101,6 +101,14 @@ namespace Enterprise.Tests
             codes.Sort(new SectionedComparer(6).Compare);
             Assert.Equal(new[] { "1.2", "1.10", "2-3", "2-10", "10-20", "10-100" }, codes);
         }
+
+        [Fact]
+        public void ALetterFollowedByANumberSortsByTheNumber()
+        {
+            List<string> codes = new List<string> { "t12", "t2", "t1" };
+            codes.Sort(new SectionedComparer().Compare);
+            Assert.Equal(new[] { "t1", "t2", "t12" }, codes);
+        }
     }
 
     [Collection("EntityService")]

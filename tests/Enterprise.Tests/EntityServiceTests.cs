@@ -194,6 +194,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ATypedEntitySetWithATableKeyedToItselfIsFilled()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            DataColumn parent = filters.FilterReference.Columns.Add("ParentFilterReferenceId", typeof(int));
+            filters.FilterReference.Constraints.Add(new ForeignKeyConstraint(filters.FilterReference.Columns["FilterReferenceId"], parent));
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, null, LogViewer);
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
+        }
+
+        [Fact]
         public void AListProviderListsItsEntityForTheSessionOfTheTask()
         {
             FilterValueListProvider list = new FilterValueListProvider();

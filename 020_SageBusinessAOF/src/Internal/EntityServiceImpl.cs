@@ -246,14 +246,14 @@ namespace Sage.Business.AOF.Internal
         /// <summary>
         /// Depth-first. Every parent reached through the ForeignKeyConstraint.RelatedTable of this
         /// table's constraints is added before the table itself, and the Contains checks keep each
-        /// table in the list only once.
+        /// table in the list only once. A key from a table to itself is passed over.
         /// </summary>
         private void TopDown(DataTable table, ref List<DataTable> topDown)
         {
             foreach (Constraint constraint in table.Constraints)
             {
                 ForeignKeyConstraint fk = constraint as ForeignKeyConstraint;
-                if (fk != null && !topDown.Contains(fk.RelatedTable))
+                if (fk != null && fk.RelatedTable != table && !topDown.Contains(fk.RelatedTable))
                 {
                     TopDown(fk.RelatedTable, ref topDown);
                 }

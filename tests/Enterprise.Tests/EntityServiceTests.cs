@@ -207,6 +207,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ATypedEntityTableIsFilledThroughItsBuilder()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, new Dictionary<string, string> { { "FilterReference", "FilterReferenceBuilder" } }, LogViewer, new WorkingSet());
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
+            Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
+        }
+
+        [Fact]
         public void AListProviderListsItsEntityForTheSessionOfTheTask()
         {
             FilterValueListProvider list = new FilterValueListProvider();

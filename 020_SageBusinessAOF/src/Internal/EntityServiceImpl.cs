@@ -684,6 +684,7 @@ namespace Sage.Business.AOF.Internal
                         sessionState, readOnly, useLocks);
 
                     this.ApplyPostRetrievalGlobalEntityRules(entity, sessionState, readOnly);
+                    dataTable.Merge(entity.Tables[0]);
                 }
             }
         }

@@ -101,6 +101,14 @@ namespace Enterprise.Tests
             codes.Sort(new SectionedComparer(6).Compare);
             Assert.Equal(new[] { "1.2", "1.10", "2-3", "2-10", "10-20", "10-100" }, codes);
         }
+
+        [Fact]
+        public void ALetterFollowedByANumberSortsByTheNumber()
+        {
+            List<string> codes = new List<string> { "t12", "t2", "t1" };
+            codes.Sort(new SectionedComparer().Compare);
+            Assert.Equal(new[] { "t1", "t2", "t12" }, codes);
+        }
     }
 
     [Collection("EntityService")]
@@ -183,6 +191,31 @@ namespace Enterprise.Tests
             Assert.Equal(4, filters.FilterReference[0].GetChildRows("FilterReference_Filter").Length);
             Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
             Assert.Equal(DataRowState.Unchanged, filters.FilterCriteriaTermValue[0].RowState);
+        }
+
+        [Fact]
+        public void ATypedEntitySetWithATableKeyedToItselfIsFilled()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            DataColumn parent = filters.FilterReference.Columns.Add("ParentFilterReferenceId", typeof(int));
+            filters.FilterReference.Constraints.Add(new ForeignKeyConstraint(filters.FilterReference.Columns["FilterReferenceId"], parent));
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, null, LogViewer);
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
+        }
+
+        [Fact]
+        public void ATypedEntityTableIsFilledThroughItsBuilder()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, new Dictionary<string, string> { { "FilterReference", "FilterReferenceBuilder" } }, LogViewer, new WorkingSet());
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
+            Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
         }
 
         [Fact]

@@ -112,6 +112,7 @@ namespace Sage.DataMgmtSqlServer.Api
                     // perform on total version "database" logic
 
                     BaseSqlConnection appDbConnection = CreateApplicationConnection();
+                    appDbConnection.Database = configRow.Name;
                     if (appDbConnection.Database != null && !serverEngine.ContainsDatabase(appDbConnection.Database))
                     {
                         appDbConnection.Database = null; // nullify, test no longer should connect to this database

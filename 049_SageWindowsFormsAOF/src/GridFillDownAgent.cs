@@ -134,14 +134,14 @@ namespace Sage.Windows.Forms.AOF
 
                     while (range.GetNextCell(ref r, ref c, true))
                     {
-                        // Don't apply to a different LevelIndex
-                        if (level != GridReference.Binder.GetRecordStateAtRowIndex(r).LevelIndex)
-                            continue;
-
                         if( GridReference.Model.RowCount <= r )
                         {
                             continue;
                         }
+
+                        // Don't apply to a different LevelIndex
+                        if (level != GridReference.Binder.GetRecordStateAtRowIndex(r).LevelIndex)
+                            continue;
 
                         GridReference.Model[r, c].Text = value;
                     }

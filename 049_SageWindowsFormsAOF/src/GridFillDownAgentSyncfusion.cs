@@ -134,8 +134,8 @@ namespace Sage.Windows.Forms.AOF
                     // row.
                     while (info.GetNextCell(ref fillDownRow, ref fillDownCol, true))
                     {
-                        if (fillDownLevel == GridReference.Binder.GetRecordStateAtRowIndex(fillDownRow).LevelIndex &&
-                            GridReference.Model.RowCount > fillDownRow)
+                        if (GridReference.Model.RowCount > fillDownRow &&
+                            fillDownLevel == GridReference.Binder.GetRecordStateAtRowIndex(fillDownRow).LevelIndex)
                         {
                             GridReference.Model[fillDownRow, fillDownCol].Text = fillDownValue;
                         }

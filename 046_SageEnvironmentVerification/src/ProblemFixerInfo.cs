@@ -11,6 +11,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 
 using Sage.Environment.Verification.Internal;
 using Sage.Environment.Verification.ObjectModel;
@@ -61,8 +62,10 @@ namespace Sage.Environment.Verification
           foreach (KeyValuePair<string, string> pair in _arguments)
           {
             // Each pair becomes /p:name="value", with the qualified name on the left and the value
-            // wrapped in double quotes.
-            args.Add(string.Format(CultureInfo.InvariantCulture, "/p:{0}=\"{1}\"", pair.Key, pair.Value));
+            // wrapped in double quotes, its quotes and the backslashes before them or at its end
+            // escaped as the command-line parser reads them.
+            args.Add(string.Format(CultureInfo.InvariantCulture, "/p:{0}=\"{1}\"", pair.Key,
+              Regex.Replace(Regex.Replace(pair.Value, @"(\\*)""", @"$1$1\"""), @"(\\+)\z", "$1$1")));
           }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using Sage.Environment.Verification;
 using Sage.Environment.Verification.ObjectModel;
@@ -179,7 +180,8 @@ namespace SageSystemVerifier
         }
 
         /// <summary>
-        /// Takes an argument <c>/p:&lt;name&gt;=&lt;value&gt;</c> (the value may be quoted); false for any other text.
+        /// Takes an argument <c>/p:&lt;name&gt;=&lt;value&gt;</c> (the value may be quoted, its quotes and the backslashes
+        /// before them or at its end escaped as on a command line); false for any other text.
         /// </summary>
         private static bool AddArgument(string arg, Dictionary<string, string> arguments)
         {
@@ -191,7 +193,7 @@ namespace SageSystemVerifier
             string value = arg.Substring(equals + 1);
             if (value.Length > 1 && value.StartsWith("\"") && value.EndsWith("\""))
             {
-                value = value.Substring(1, value.Length - 2);
+                value = Regex.Replace(value.Substring(1, value.Length - 2), @"(\\+)(?=""|\z)", m => new string('\\', m.Length / 2));
             }
             arguments[arg.Substring(3, equals - 3)] = value;
             return true;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using Sage.Environment.Verification;
+using Sage.Environment.Verification.ObjectModel;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -131,6 +133,22 @@ namespace Enterprise.Tests
             Assert.Contains("[Fail] Database server - SQL Server runtime: Runtime server not found summary", output);
             Assert.Contains("Failed to connect to server nosqlserver.invalid\\SOLVINOROFFICE.", output);
             Assert.Contains("How to fix: <a target='_blank' href=\"SqlServerHelp.htm#RemoteServerNotFoundEngineFailure\">", output);
+        }
+
+        [Fact]
+        public void AFixersArgumentsReachItsProcessAsTheCheckGaveThem()
+        {
+            ProblemFixerInfo fixer = new ProblemFixerInfo(typeof(ProblemFixer), ElevationRequirement.Required, AutoFixBehavior.Automatic);
+            fixer.AddArgument("Folder", @"C:\Data\");
+            fixer.AddArgument("Title", "Say \"hi\"");
+            ProcessStartInfo info = new ProcessStartInfo("printf", "\"%s\\n\" " + string.Join(" ", fixer.Arguments));
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (Process process = Process.Start(info))
+            {
+                string prefix = "/p:" + typeof(ProblemFixer).FullName;
+                Assert.Equal(new[] { prefix + @"-Folder=C:\Data\", prefix + "-Title=Say \"hi\"" }, process.StandardOutput.ReadToEnd().TrimEnd().Split('\n'));
+            }
         }
 
         private int Verify(string exe, string arguments, out string output)

@@ -31,8 +31,8 @@ namespace ADODB
         /// Reading State is how a caller can tell whether the recordset is open, for example to
         /// check it before calling Close.
         /// </summary>
-        [DispId(0x416)]
-        int State { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x416)] get; }
+        [DispId(0x41e)]
+        int State { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41e)] get; }
     }
 
     /// <summary>

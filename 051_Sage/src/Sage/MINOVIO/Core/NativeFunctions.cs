@@ -107,6 +107,6 @@ namespace Sage.MINOVIO.Core
         /// runtime may overwrite the thread error before this call.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern long GetLastError();
+        public static extern uint GetLastError();
     }
 }

@@ -432,7 +432,7 @@ namespace Sage.EstPervasiveDriverUtils
 					// Types that set isNullable either wrote their own DEFAULT or take none, so
 					// this generic default is only for the numeric types and avoids a second
 					// DEFAULT clause.
-					if (column.DefaultValue != null && !isNullable)
+					if (column.DefaultValue != DBNull.Value && !isNullable)
 					{
 						script.Append(string.Format(" DEFAULT (({0}))", column.DefaultValue));
 					}

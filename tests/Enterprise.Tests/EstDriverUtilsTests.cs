@@ -91,6 +91,7 @@ namespace Enterprise.Tests
             string text = script.ToString();
             Assert.Contains("CREATE TABLE [dbo].[pewinitem_PeiItemDataTable]", text);
             Assert.Contains("'Temporary office'", text);
+            Assert.DoesNotContain("DEFAULT (())", text);
         }
     }
 }

@@ -32,6 +32,19 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             }
 
             base.Dispose(disposing);
+
+            // The repositories that InitializeData and SetVendorLockInformation opened end their
+            // sessions with the form.
+            if (disposing)
+            {
+                foreach (System.IDisposable repository in new System.IDisposable[] { _apMasterRepository, _apmRepositoryVendorLock, _jcMasterRepository, _cmMasterRepository })
+                {
+                    if (repository != null)
+                    {
+                        repository.Dispose();
+                    }
+                }
+            }
         }
 
         /// <summary>

@@ -87,9 +87,11 @@ namespace Enterprise.Tests
             SecurityServicesStore.SignIn(clerk, "Cl3rk!pass", out signedIn);
             Assert.True(signedIn);
 
+            ComplianceMgmtData data;
             using (ComplianceMgmtModalForm window = new ComplianceMgmtModalForm())
             {
                 Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, Job, Vendor, new SubComplianceFormMgr()));
+                data = SecurityScreensTests.All(window).OfType<ComplianceMgmtUserControl>().Single().ComplianceData;
                 window.Show();
                 Application.DoEvents();
                 DataGridView lienWaivers = SecurityScreensTests.All(window).OfType<DataGridView>().First(g => g.Columns.Contains("Invoice") && g.Visible);
@@ -103,6 +105,8 @@ namespace Enterprise.Tests
             }
 
             Assert.Equal(true, Value("JCM_MASTER_LIEN_WAIVER_COMPLIANCE", "RECEIVED", "PRIMARYVENDOR", Vendor));
+            // The window's repositories end their sessions with it.
+            Assert.Throws<InvalidOperationException>(() => data.APMRepository.GetVendorComboItems());
         }
 
         [Fact]

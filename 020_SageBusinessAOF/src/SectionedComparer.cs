@@ -205,11 +205,11 @@ namespace Sage.Business.AOF
             }
 
             var sectionLength = 0;
-            var firstType = CharTypeIsLetterOrDigit(temp[0]);
+            var firstType = CharTypeIsLetter(temp[0]);
 
             for (var i = 0; i < length; i++)
             {
-                if (firstType != CharTypeIsLetterOrDigit(temp[i]))
+                if (firstType != CharTypeIsLetter(temp[i]))
                 {
                     break;
                 }
@@ -221,7 +221,7 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
-        /// Tells letters apart from digits; it is used for the single-letter case.
+        /// Tells letters apart from digits; it splits the sections and finds the single-letter case.
         /// </summary>
         private static int CharTypeIsLetter(char ch)
         {
@@ -239,15 +239,10 @@ namespace Sage.Business.AOF
         }
 
         /// <summary>
-        /// Returns LETTER for a letter, so sections split between letters and digits.
+        /// Never returns LETTER; it tells separators from letters and digits.
         /// </summary>
         private static int CharTypeIsLetterOrDigit(char ch)
         {
-            if (Char.IsLetter(ch))
-            {
-                return LETTER;
-            }
-
             if (Char.IsLetterOrDigit(ch))
             {
                 return NUMBERORLETTER;

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using Sage.EstPervasiveDriver;
 using Sage.EstPervasiveDriver.Cursor;
+using Sage.EstPervasiveDriver.Field;
 using Sage.EstPervasiveDriver.PInvoke;
 using Sage.EstPervasiveDriver.Record;
 using Xunit;
@@ -24,6 +26,8 @@ namespace Enterprise.Tests
                 code.MaxLength = 10;
                 Columns.Add("AMOUNT", typeof(double));
                 Columns.Add("COUNT", typeof(uint));
+                Columns.Add("NOTE", typeof(string));
+                Columns.Add("DATA", typeof(byte[]));
                 PrimaryKey = new[] { code };
             }
 
@@ -119,6 +123,69 @@ namespace Enterprise.Tests
             TsioException wrong = Assert.Throws<TsioException>(() => new DataAccessor(folder, TsioOpenMode.ReadOnly, "guess"));
             Assert.Equal((short)TsioStatus.WrongPassword, wrong.Status);
             Assert.Throws<TsioException>(() => new DataAccessor(Suite.TempFolder(), TsioOpenMode.ReadOnly, null));
+        }
+
+        [Fact]
+        public void ASignedOneByteNumberAboveItsRangeReadsAsInt16()
+        {
+            TsioStructs.xio_fld_def def = new TsioStructs.xio_fld_def();
+            def.type = (short)TsioDataTypes.Numeric;
+            def.bytes = 1;
+            def.sgned = 1;
+            TsioStructs.x_value_def value = new TsioStructs.x_value_def();
+            value.number = 200;
+            Assert.Equal((short)200, PervasiveMarshaller.ValueDefToObject(new TsioField(1, def), ref value));
+            value.number = -5;
+            Assert.Equal((sbyte)-5, PervasiveMarshaller.ValueDefToObject(new TsioField(1, def), ref value));
+        }
+
+        [Fact]
+        public void WritingTextAndBinaryFieldsFreesTheirUnmanagedCopies()
+        {
+            string folder = MakeDatabase("A");
+            using (PervasiveDataFile file = new PervasiveDataFile(PervasiveDataFileDefs.GetDataFilePath(folder, DataFileType.PeWinStandards), TsioOpenMode.ReadWrite, "secret"))
+            {
+                BaseRecord record = file.FindRecord("TestCodeDataTable");
+                TsioCursor cursor = new TsioCursor(file, record);
+                Assert.True(cursor.GetNext());
+                cursor["NOTE"] = new string('n', 3999);
+                cursor["DATA"] = new byte[4000];
+                // each write puts 8000 bytes in unmanaged memory: 40 MB over 5000 writes unless freed
+                Assert.InRange(MemoryGrowth(() => cursor.Update(), 5000), long.MinValue, 16L << 20);
+                Assert.InRange(MemoryGrowth(() => Assert.True(PervasiveMarshaller.TransferFieldsToBuffer(file.FileNumber, record.RecordNumber, record.Fields, cursor.Data)), 5000), long.MinValue, 16L << 20);
+            }
+        }
+
+        [Fact]
+        public void AShortBinaryValueIsWrittenPaddedWithZeros()
+        {
+            string folder = MakeDatabase();
+            using (DataAccessor accessor = new DataAccessor(folder, TsioOpenMode.ReadWrite, "secret"))
+            {
+                CodeTable table = new CodeTable();
+                table.Rows.Add("A", 1.0, 1u, "note", new byte[] { 1, 2, 3 });
+                accessor.UpdateFromDataTable(table, table);
+                byte[] expected = new byte[TsioConstants.XIO_BINARY_SIZE];
+                expected[0] = 1;
+                expected[1] = 2;
+                expected[2] = 3;
+                Assert.Equal(expected, accessor.FillDataTable(new CodeTable()).Rows.Find("A")["DATA"]);
+            }
+        }
+
+        private static long MemoryGrowth(Action write, int times)
+        {
+            Process process = Process.GetCurrentProcess();
+            GC.Collect();
+            process.Refresh();
+            long before = process.PrivateMemorySize64;
+            for (int i = 0; i < times; i++)
+            {
+                write();
+            }
+            GC.Collect();
+            process.Refresh();
+            return process.PrivateMemorySize64 - before;
         }
     }
 }

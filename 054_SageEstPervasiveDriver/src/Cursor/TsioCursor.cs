@@ -2,6 +2,7 @@ namespace Sage.EstPervasiveDriver.Cursor
 {
 	using System;
 	using System.Data;
+	using System.Runtime.InteropServices;
 
 	using Sage.EstPervasiveDriver.PInvoke;
 	using Sage.EstPervasiveDriver.Record;
@@ -187,6 +188,8 @@ namespace Sage.EstPervasiveDriver.Cursor
 				{
 					PervasiveMarshaller.ObjectToValueDef(fields[i], this[i], ref marshalledValDef);
 					short status = TsioFuncts.tsio_put_field(fileNumber, recordNumber, fields[i].FieldIndex, ref marshalledValDef);
+					Marshal.FreeHGlobal(marshalledValDef.text);
+					marshalledValDef.text = IntPtr.Zero;
 					this.handleStatus(status, true, "transferBufferToTsio");
 				}
 			}

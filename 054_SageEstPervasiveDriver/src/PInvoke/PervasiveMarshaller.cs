@@ -46,10 +46,10 @@ namespace Sage.EstPervasiveDriver.PInvoke
 							switch (field.Bytes)
 							{
 								case 1:
-									// A one-byte value outside 0..255 comes back as Int16 rather
+									// A one-byte value outside -128..127 comes back as Int16 rather
 									// than failing the byte conversion, so the returned type can
 									// differ from the column type.
-									if ((valueDef.number < 0) || (valueDef.number > 255))
+									if ((valueDef.number < -128) || (valueDef.number > 127))
 									{
 										return Convert.ToInt16(valueDef.number);
 									}
@@ -155,8 +155,8 @@ namespace Sage.EstPervasiveDriver.PInvoke
 		}
 
 		/// <summary>
-		/// Reverse of ValueDefToObject; this call owns any unmanaged memory it places in
-		/// valueDef.text.
+		/// Reverse of ValueDefToObject; the caller frees any unmanaged memory it places in
+		/// valueDef.text once the field is put.
 		/// </summary>
 		public static void ObjectToValueDef(TsioField field, object value, ref x_value_def valueDef)
 		{
@@ -319,6 +319,7 @@ namespace Sage.EstPervasiveDriver.PInvoke
 						{
 							throw new System.ArgumentException("Binary length exceeded the max length.");
 						}
+						Array.Resize(ref bytes, field.Bytes);
 						valueDef.text = Marshal.AllocHGlobal(bytes.Length);
 						Marshal.Copy(bytes, 0, valueDef.text, bytes.Length);
 					}
@@ -353,6 +354,8 @@ namespace Sage.EstPervasiveDriver.PInvoke
 
 					//Call Pervasive API to put field and write record
 					int status = TsioFuncts.tsio_put_field(fileNumber, record.RecordNumber, record.Fields[col.Ordinal].FieldIndex, ref valueDef);
+					Marshal.FreeHGlobal(valueDef.text);
+					valueDef.text = IntPtr.Zero;
 					if (status != 0)
 					{
 						return false;
@@ -407,6 +410,7 @@ namespace Sage.EstPervasiveDriver.PInvoke
 				ObjectToValueDef(field, value, ref valueDef);
 
 				int status = TsioFuncts.tsio_put_field(fileNumber, recordNumber, field.FieldIndex, ref valueDef);
+				Marshal.FreeHGlobal(valueDef.text);
 				if (status == 0)
 				{
 					ret = true;

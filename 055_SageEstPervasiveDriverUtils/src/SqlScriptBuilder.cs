@@ -6,6 +6,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -155,9 +156,8 @@ namespace Sage.EstPervasiveDriverUtils
 					if(string.Compare(stringBuilderLine.Trim(), "GO", true) == 0)
 					{
 						command.CommandText = sqlStepFinalWriter.ToString();
-						// Only the last batch's result survives in executeResult; earlier failures
-						// show up solely in the error list.
-						executeResult = executeSql(command);
+						// A failed batch makes the result false; the later batches are still run.
+						executeResult &= executeSql(command);
 
 						sqlStepFinalWriter.Close();
 						sqlStepFinalWriter = new StringWriter();
@@ -406,7 +406,7 @@ namespace Sage.EstPervasiveDriverUtils
 					}
 					else if (column.DataType == typeof(double))
 					{
-						script.Append("[real]");
+						script.Append("[float]");
 					}
 					else if (column.DataType == typeof(DateTime))
 					{
@@ -420,7 +420,7 @@ namespace Sage.EstPervasiveDriverUtils
 					}
 					else if (column.DataType == typeof(Guid))
 					{
-						script.Append("[uniqueidentifier] ROWGUIDCOL DEFAULT [newid()]");
+						script.Append("[uniqueidentifier] ROWGUIDCOL DEFAULT (newid())");
 						isNullable = true;
 					}
 
@@ -585,7 +585,7 @@ namespace Sage.EstPervasiveDriverUtils
 						{
 							hexString.Append(b.ToString("X2"));
 						}
-						script.Append(String.Format("CONVERT(binary, '0x{0}')", hexString.ToString()));
+						script.Append(String.Format("0x{0}", hexString.ToString()));
 					}
 					else if (data is DateTime)
 					{
@@ -603,7 +603,7 @@ namespace Sage.EstPervasiveDriverUtils
 					}
 					else
 					{
-						string actualData = data.ToString();
+						string actualData = Convert.ToString(data, CultureInfo.InvariantCulture);
 						// Single quotes are doubled so the value stays inside the SQL string
 						// literal, e.g. O'Neil becomes 'O''Neil'.
 						actualData = actualData.Replace("'", "''");

@@ -1,6 +1,9 @@
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using Sage.EstBusinessObjects.Pei;
+using Sage.EstBusinessObjects.Pes;
 using Sage.EstDataAccessor;
 using Sage.EstPervasiveDriver;
 using Sage.EstPervasiveDriverUtils;
@@ -73,6 +76,12 @@ namespace Enterprise.Tests
                 PeiItemSerialDataTable serial = accessor.PeiDbAccessor.BuildPeiItemSerialDataTable(false);
                 serial.Rows.Add("SN-1", "N", "(c) owner");
                 Assert.True(accessor.Update(serial));
+                PeiItemDataTable items = accessor.PeiDbAccessor.BuildPeiItemDataTable(true);
+                items[0].Lprice = 12.5;
+                Assert.True(accessor.Update(items));
+                PesStreamDataTable streams = accessor.PesDbAccessor.BuildPesStreamDataTable(false);
+                streams.Rows.Add(1u, 1u, new byte[] { 0x01, 0xAB });
+                Assert.True(accessor.Update(streams));
             }
 
             string error;
@@ -86,12 +95,25 @@ namespace Enterprise.Tests
                 Assert.Equal("N", serial.Rows[0]["CHGPSWD"]);
             }
 
+            // scripted where the decimal separator is a comma
             StringBuilder script = new StringBuilder();
-            Assert.True(SqlScriptBuilder.BuildScript(PervasiveDataFileDefs.GetDataFiles(folder), folder, "Est", false, script));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(SqlScriptBuilder.BuildScript(PervasiveDataFileDefs.GetDataFiles(folder), folder, "Est", false, script));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             string text = script.ToString();
             Assert.Contains("CREATE TABLE [dbo].[pewinitem_PeiItemDataTable]", text);
             Assert.Contains("'Temporary office'", text);
             Assert.DoesNotContain("DEFAULT (())", text);
+            Assert.Contains("[LPRICE] [float]", text);
+            Assert.Contains("'12.5'", text);
+            Assert.Contains(",0x01AB", text);
         }
     }
 }

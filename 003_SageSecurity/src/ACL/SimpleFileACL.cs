@@ -772,8 +772,8 @@ namespace Sage.Security.ACL
 			)
 		{
 			// Files take no inheritance, so the file forms pass None for inheritance and
-			// propagation; this short form also passes false for both protection arguments.
-			return this.SetFileAccessRights(right, accessControlType, false, false);
+			// propagation; this short form keeps the protection the descriptor was loaded with.
+			return this.SetFileAccessRights(right, accessControlType, this.AreAccessRulesProtected, true);
 		}
 
 		/// <summary>
@@ -809,9 +809,9 @@ namespace Sage.Security.ACL
 			AccessControlType accessControlType
 			)
 		{
-			// The short folder form passes false for both protection arguments, leaving
-			// inheritance from the parent enabled.
-			return this.SetFolderAccessRights(right, inheritanceFlags, propagationFlags, accessControlType, false, false);
+			// The short folder form keeps the protection the descriptor was loaded with, so
+			// inheritance from the parent stays as enabled or blocked as it was.
+			return this.SetFolderAccessRights(right, inheritanceFlags, propagationFlags, accessControlType, this.AreAccessRulesProtected, true);
 		}
 
 		/// <summary>

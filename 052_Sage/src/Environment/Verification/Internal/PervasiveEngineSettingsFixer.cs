@@ -29,12 +29,6 @@ namespace Sage.Environment.Verification.Internal
                 return result;
             }
 
-            // Restart said engine, if requested
-            if (restartEngine)
-            {
-                engine.Restart();
-            }
-
             // Get the setting to change, and fix the value
             PervasiveEngineSetting settingToChange = engine.GetSetting(settingId);
             if (settingToChange != null)
@@ -44,6 +38,12 @@ namespace Sage.Environment.Verification.Internal
                 {
                     result = new ProblemFixerResult(ProblemFixerStatus.Pass);
                 }
+            }
+
+            // Restart said engine, if requested, so that the new value takes effect
+            if (restartEngine)
+            {
+                engine.Restart();
             }
 
             if (result == null)

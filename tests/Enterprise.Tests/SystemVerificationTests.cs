@@ -66,6 +66,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheSettingsFixerChangesASettingBeforeItRestartsTheEngine()
+        {
+            // This setting's fix asks for a restart; under Mono the restart stops (no Windows services),
+            // so the new value is there only if it was written before the restart.
+            string settings = Path.Combine(_folder, "settings.txt");
+            File.WriteAllText(settings, "201 100\n");
+            _environment["ENGINE_SETTINGS_FILE"] = settings;
+
+            string output;
+            Verify(Suite.Bin("SageSystemVerifier.exe"), "/ExecutionContext:Setup /Fix", out output);
+
+            Assert.Contains("[Pass] Environment - Engine settings: The Server engine's settings are as the product requires.", output);
+            Assert.Contains("201 60", File.ReadAllLines(settings));
+        }
+
+        [Fact]
         public void TheEventLogSourceFixerMakesTheMissingSourcesInTheProductsLog()
         {
             string output;

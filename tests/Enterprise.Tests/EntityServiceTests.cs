@@ -11,8 +11,9 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The entity service over the test database: the shipped metadata, plus one update rule of the
-    /// tests' own (FilterReference needs a description), read from a copy that the setting
+    /// The entity service over the test database: the shipped metadata, plus one rule of the tests'
+    /// own (FilterReference needs a description), checked on update and, through an operation set of
+    /// the tests' own, after retrieval; read from a copy that the setting
     /// TSPATH_ACCOUNTING_APPLICATIONDATA points at; the session at process scope, as a host sets it.
     /// </summary>
     internal static class EntityStore
@@ -29,6 +30,9 @@ namespace Enterprise.Tests
             AddRow(metadata, "Components", "ID", "R1", "Name", "DescriptionRequiredRule", "ComponentAssembly", "Enterprise.Tests.dll",
                 "ComponentType", typeof(DescriptionRequiredRule).FullName);
             AddRow(metadata, "EntityUpdateRules", "ID", "U1", "EntityId", "E1", "OperationSetID", "E1O1", "RulesComponentID", "R1");
+            AddRow(metadata, "EntityOperationSet", "ID", "E1O3", "EntityId", "E1", "Name", "FilterReference__SelectByNameChecked", "IsPublic", "true",
+                "SelectCmd", "CALL [dbo].[FilterReference__SelectByName] [!String:@Name]");
+            AddRow(metadata, "EntityPostGetRules", "ID", "P1", "EntityId", "E1", "OperationSetID", "E1O3", "RulesComponentID", "R1", "ApplyOnReadOnly", "0");
             Environment.SetEnvironmentVariable("TSPATH_ACCOUNTING_APPLICATIONDATA", root);
             new WorkingSet().SetValue(Constants.Session, SessionFactoryLoader.GetSession(), WorkingSetScope.Process);
         }
@@ -57,7 +61,7 @@ namespace Enterprise.Tests
     }
 
     /// <summary>
-    /// The tests' update rule: refuses a filter reference without a description.
+    /// The tests' rule: refuses a filter reference without a description.
     /// </summary>
     public class DescriptionRequiredRule : EntityRulesAgent
     {
@@ -216,6 +220,17 @@ namespace Enterprise.Tests
             }
             Assert.Equal("LogViewer", filters.FilterReference[0].Name);
             Assert.Equal(4, filters.FilterCriteriaTermValue.Count);
+        }
+
+        [Fact]
+        public void ATypedEntityTableWithRulesAfterRetrievalIsFilledWithoutASessionState()
+        {
+            FilterReferenceDataSet filters = new FilterReferenceDataSet();
+            using (IEntityService service = EntityStore.Service())
+            {
+                service.FillTypedEntitySet(filters, new Dictionary<string, string> { { "FilterReference", "FilterReference__SelectByNameChecked" } }, LogViewer);
+            }
+            Assert.Equal("LogViewer", filters.FilterReference[0].Name);
         }
 
         [Fact]

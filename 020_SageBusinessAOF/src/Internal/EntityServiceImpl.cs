@@ -321,8 +321,8 @@ namespace Sage.Business.AOF.Internal
                             connectionType = GetEntityConnectionType(entityName);
 
                         InternalFillDataTable(entity, entityName, entityOperationSetName, parameters,
-                                              sessionState, readOnly, useLocks, ignoreEntityBuilders,
-                                              schemaOnly, connectionType);
+                                              this.PrepareSessionState(sessionState, parameters), readOnly,
+                                              useLocks, ignoreEntityBuilders, schemaOnly, connectionType);
                     }
                     else
                     {

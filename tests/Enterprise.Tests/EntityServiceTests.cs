@@ -234,6 +234,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnEntityReadBeforeTheMetadataIsRefreshedIsWrittenBack()
+        {
+            string description = "Log entries " + Guid.NewGuid().ToString("N");
+            using (IEntityService service = EntityStore.Service())
+            {
+                DataSet entity = service.GetEntity("FilterReference", "FilterReference__SelectByName", LogViewer);
+                new EntitySchemaHelper(SessionFactoryLoader.GetSession()).RefreshMetaData();
+                entity.Tables[0].Rows[0]["Description"] = description;
+                service.UpdateEntity(entity);
+            }
+            Assert.Equal(description, Description());
+        }
+
+        [Fact]
         public void AListProviderListsItsEntityForTheSessionOfTheTask()
         {
             FilterValueListProvider list = new FilterValueListProvider();

@@ -111,13 +111,13 @@ namespace Sage.Business.AOF.Internal
         /// </summary>
         private static bool _loaded = false;
         /// <summary>
-        /// Guards loading and clearing of the static metadata tables.
+        /// Guards loading, reading and dropping of the static metadata tables.
         /// </summary>
         private static object _metadataSyncObject = new object();
 
         /// <summary>
         /// Backing stores for the metadata. They stay null until the first property read triggers
-        /// LoadMetadata.
+        /// LoadMetadata, and RefreshMetaData sets them back to null before its reload.
         /// </summary>
         private static DataTable _entityTable_internal = null;
         private static DataTable _operationSetTable_internal = null;
@@ -140,15 +140,19 @@ namespace Sage.Business.AOF.Internal
         private const string TypedEntityTable = "TYPED_ENTITY_TABLE_SELECT_COMMAND_View";
 
         /// <summary>
-        /// Every metadata property calls LoadMetadata before returning, so the first read of any of
-        /// them loads all the tables, and later reads only take the lock and check the flag.
+        /// Every metadata property calls LoadMetadata and reads its table inside the lock, so the
+        /// first read of any of them loads all the tables, and later reads only take the lock and
+        /// check the flag.
         /// </summary>
         private static DataTable _entityTable
         {
             get
             {
-                LoadMetadata();
-                return _entityTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _entityTable_internal;
+                }
             }
         }
 
@@ -156,8 +160,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _operationSetTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _operationSetTable_internal;
+                }
             }
         }
 
@@ -165,8 +172,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _componentsTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _componentsTable_internal;
+                }
             }
         }
 
@@ -174,8 +184,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _postGetRulesTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _postGetRulesTable_internal;
+                }
             }
         }
 
@@ -183,8 +196,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _updateRulesTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _updateRulesTable_internal;
+                }
             }
         }
 
@@ -192,8 +208,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _operationSetEntityNames_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _operationSetEntityNames_internal;
+                }
             }
         }
 
@@ -201,8 +220,11 @@ namespace Sage.Business.AOF.Internal
         {
             get
             {
-                LoadMetadata();
-                return _typedEntityTable_internal;
+                lock (EntityServiceImpl._metadataSyncObject)
+                {
+                    LoadMetadata();
+                    return _typedEntityTable_internal;
+                }
             }
         }
 
@@ -1726,26 +1748,22 @@ namespace Sage.Business.AOF.Internal
         }
 
         /// <summary>
-        /// Empties and reloads the shared metadata for all instances. Existing table objects are
-        /// kept, and rows are appended back into them.
+        /// Drops and reloads the shared metadata for all instances. The reload builds new table
+        /// objects, so the tables and rows that readers already hold are left as they were.
         /// </summary>
         internal void RefreshMetaData()
         {
-            // Ensures the tables exist before they are cleared, since Clear on a never-loaded null
-            // table would throw.
-            LoadMetadata();
-
             lock (EntityServiceImpl._metadataSyncObject)
             {
-                // Clear removes the rows but keeps the columns, so the reload's
-                // AppendToMetaDataTable goes through AddRows into these same tables.
-                _entityTable_internal.Clear();
-                _operationSetTable_internal.Clear();
-                _componentsTable_internal.Clear();
-                _postGetRulesTable_internal.Clear();
-                _updateRulesTable_internal.Clear();
-                _operationSetEntityNames_internal.Clear();
-                _typedEntityTable_internal.Clear();
+                // With the tables null, the reload's AppendToMetaDataTable takes each first
+                // result as a new table, as on the first load.
+                _entityTable_internal = null;
+                _operationSetTable_internal = null;
+                _componentsTable_internal = null;
+                _postGetRulesTable_internal = null;
+                _updateRulesTable_internal = null;
+                _operationSetEntityNames_internal = null;
+                _typedEntityTable_internal = null;
                 _loaded = false;
             }
 

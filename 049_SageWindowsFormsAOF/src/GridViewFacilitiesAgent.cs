@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
+using System.Linq;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using Sage.AOF;
@@ -471,10 +472,11 @@ namespace Sage.Windows.Forms.AOF
 
 			if (FillLastColumn && extraCapacityColumn == lastVisibleColumn)
 			{
-				// Example: with a client width of 800, a grid width of 800 and Columns[0].MinWidth
-				// of 20, the fill column is set to 800 - 800 + 10 = 10, then raised to
+				// The used width is that of the visible columns before the fill column. Example: with
+				// a client width of 800, those columns 500 wide and Columns[0].MinWidth of 20, the
+				// fill column is set to 800 - 500 + 10 = 310, then raised to
 				// _extraCapacityColumnMinimum if that is larger.
-				int stateWidth = cntCols > 0 ? GridReference.Width : 0;
+				int stateWidth = cntCols > 0 ? GridReference.Columns.Where(c => c.IsVisible && c.Index < lastVisibleColumn).Sum(c => c.Width) : 0;
 				GridReference.Columns[extraCapacityColumn].Width = GridReference.ClientRectangle.Width - stateWidth + GridReference.Columns[0].MinWidth / 2;
 				if (GridReference.Columns[extraCapacityColumn].Width < _extraCapacityColumnMinimum)
 					GridReference.Columns[extraCapacityColumn].Width = _extraCapacityColumnMinimum;
@@ -482,10 +484,10 @@ namespace Sage.Windows.Forms.AOF
 			}
 			else if (FillLastColumn && extraCapacityColumn != lastVisibleColumn)
 			{
-				// The fill column's own width is taken out of the used width first, so it is given
-				// what is left of the client width.
+				// The fill column's own width is taken out of the used width (the visible columns'
+				// widths) first, so it is given what is left of the client width.
 				int tempColWidth = GridReference.Columns[extraCapacityColumn].Width;
-				int stateWidth = cntCols > 0 ? GridReference.Width : 0;
+				int stateWidth = cntCols > 0 ? GridReference.Columns.Where(c => c.IsVisible).Sum(c => c.Width) : 0;
 				stateWidth -= tempColWidth;
 				GridReference.Columns[extraCapacityColumn].Width = GridReference.ClientRectangle.Width - stateWidth;
 				if (GridReference.Columns[extraCapacityColumn].Width < _extraCapacityColumnMinimum)

@@ -12,6 +12,7 @@ using Sage.Messaging;
 using Sage.Windows.Forms.AOF;
 using Sage.Windows.Forms.AOF.Design;
 using Syncfusion.Windows.Forms.Grid;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -183,6 +184,38 @@ namespace Enterprise.Tests
                     Assert.Contains(job, text);
                 }
                 Assert.True(answerer.Answered >= 2);
+            }
+        }
+        // A wider window gives the fill column (the last, or the buffer column) what the other columns leave.
+        [Theory]
+        [InlineData("", "Note")]
+        [InlineData("Job", "Job")]
+        public void TheFillColumnTakesTheWidthTheOtherColumnsLeave(string bufferColumn, string fillColumn)
+        {
+            using (Form form = new Form { Width = 400, Height = 300 })
+            using (GridAgentOrganizer organizer = new GridAgentOrganizer())
+            {
+                RadGridView grid = new RadGridView { Name = "jobsGrid", Dock = DockStyle.Fill };
+                DataTable table = new DataTable("Jobs");
+                table.Columns.Add("Job", typeof(string));
+                table.Columns.Add("Amount", typeof(int));
+                table.Columns.Add("Note", typeof(string));
+                table.Rows.Add("A", 1, "first");
+                form.Controls.Add(grid);
+                grid.DataSource = table;
+                form.Show();
+                Application.DoEvents();
+                organizer.BeginInit();
+                organizer.workingSet = new WorkingSet();
+                organizer.Grid = grid;
+                organizer.ActivationPipeline.Add(new GridViewFacilitiesAgent { BufferColumn = bufferColumn });
+                organizer.EndInit();
+
+                form.Width = 700;
+                Application.DoEvents();
+                int others = grid.Columns.Where(c => c.Name != fillColumn).Sum(c => c.Width);
+                Assert.True(grid.Columns[fillColumn].Width >= grid.ClientRectangle.Width - grid.RowHeadersWidth - others,
+                    fillColumn + " is " + grid.Columns[fillColumn].Width + " wide of " + grid.ClientRectangle.Width);
             }
         }
     }

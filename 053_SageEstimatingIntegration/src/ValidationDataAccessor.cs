@@ -550,11 +550,11 @@ namespace Sage.EstimatingIntegration
         /// <returns>The unit description on success; <c>null</c> otherwise.</returns>
         public String FindStdCategoryUnitDescription(String jcCategory)
         {
-            // Returns the standard category's SCDESC column, and null rather than an empty string
+            // Returns the standard category's SCUDESC column, and null rather than an empty string
             // when no standard category matches.
             ValidationDS.JCM_MASTER_STANDARD_CATEGORYRow categoryRow = FindStdCategory(jcCategory);
             if (categoryRow != null)
-                return categoryRow.SCDESC;
+                return categoryRow.SCUDESC;
 
             return null;
         }
@@ -566,7 +566,7 @@ namespace Sage.EstimatingIntegration
         /// <returns><c>true</c> if the standard unit description exists; <c>false</c> otherwise.</returns>
         public Boolean StdCategoryUnitDescriptionExists(String jcCategory)
         {
-            // IsNullOrEmpty treats the null for a missing category and an empty SCDESC alike.
+            // IsNullOrEmpty treats the null for a missing category and an empty SCUDESC alike.
             return (!String.IsNullOrEmpty(FindStdCategoryUnitDescription(jcCategory)));
         }
 

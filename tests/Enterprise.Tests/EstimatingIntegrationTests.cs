@@ -271,12 +271,12 @@ namespace Enterprise.Tests
             Assert.Equal(subcontract, fix.GetType().GetProperty("NewValue").GetValue(fix));
         }
 
-        // The export's validation data finds a standard category whose code holds an apostrophe.
+        // The export's validation data finds a standard category whose code holds an apostrophe, and its unit.
         [Fact]
-        public void TheValidationDataFindsACategoryWithAnApostrophe()
+        public void TheValidationDataFindsACategoryWithAnApostropheAndItsUnit()
         {
             string category = CompanyData.Key("O'");
-            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", category, "SCDESC", "Owner's");
+            ModuleAgentsTests.PutIn("JCM_MASTER_STANDARD_CATEGORY", "SCAT", category, "SCDESC", "Owner's", "SCUDESC", "HR");
             CRESessionFactory.GetCRESession().CompanyDataFolder = Folder;
             Assembly estimating = Assembly.LoadFrom(Suite.Bin("Sage.EstimatingIntegration.dll"));
             Type accessorType = estimating.GetType("Sage.EstimatingIntegration.ValidationDataAccessor");
@@ -284,6 +284,7 @@ namespace Enterprise.Tests
             Assert.True((bool)accessorType.GetMethod("LoadJCTables").Invoke(accessor, new object[] { Job, "Library", Enum.ToObject(estimating.GetType("Sage.EstimatingIntegration.CostAccount"), 1) }));
 
             Assert.True((bool)accessorType.GetMethod("StdCategoryExists").Invoke(accessor, new object[] { category }));
+            Assert.Equal("HR", accessorType.GetMethod("FindStdCategoryUnitDescription").Invoke(accessor, new object[] { category }));
         }
 
         [Fact]

@@ -126,6 +126,44 @@ namespace Enterprise.Tests
             Assert.Contains(resolution, text);
         }
 
+        // A table report prints a number and a date as the report prints them elsewhere, not as blank cells.
+        [Fact]
+        public void ATableReportPrintsItsNumbersAndDates()
+        {
+            string token = Guid.NewGuid().ToString("N").Substring(0, 8);
+            DateTime date = new DateTime(2024, 3, 15);
+            DataTable table = new DataTable();
+            table.Columns.Add("Item");
+            table.Columns.Add("Quantity", typeof(int));
+            table.Columns.Add("Due", typeof(DateTime));
+            table.Rows.Add(token, 4217, date);
+            TableReportDocument report = new TableReportDocument(table);
+
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            report.Print("Table_Report", PrintMode.Print);
+
+            string text = null;
+            for (int i = 0; i < 60 && text == null; i++, Thread.Sleep(500))
+            {
+                foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Except(before) : new string[0])
+                {
+                    Thread.Sleep(1000);
+                    ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -");
+                    info.UseShellExecute = false;
+                    info.RedirectStandardOutput = true;
+                    string pdfText = Process.Start(info).StandardOutput.ReadToEnd();
+                    if (pdfText.Contains(token))
+                    {
+                        text = pdfText;
+                    }
+                }
+            }
+            Assert.NotNull(text);
+            Assert.Contains("4217", text);
+            Assert.Contains(date.ToString(), System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " "));
+        }
+
         // A text report of several pages: each row is printed once, the row that fills a page included.
         [Fact]
         public void ATextReportOfSeveralPagesPrintsEachRowOnce()

@@ -185,7 +185,7 @@ namespace ZenmeZa.Reports
 			string dataStr = "";
 			for (int i = 0; i < m_reportTable.Columns.Count; i++)
 			{
-				dataStr = rowData[i] as string;
+				dataStr = rowData[i].ToString();
 				if (dataStr != null && dataStr != "")
 				{
 					RectangleF textRect = createRowLayoutRect(g, xLoc, yLoc, m_colWidths[i], lineHeight, dataStr);

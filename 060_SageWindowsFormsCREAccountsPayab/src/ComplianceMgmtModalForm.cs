@@ -194,7 +194,12 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             if ((apmFileNumWithVendorLock != 0) &&
                 (!string.IsNullOrEmpty(_dataFolder)))
             {
-                _apmRepositoryVendorLock = new APMasterRepository();
+                // A lock set again reopens the same repository, whose OpenSession ends the earlier
+                // session, so the control and its vendor insurance keep a repository in use.
+                if (_apmRepositoryVendorLock == null)
+                {
+                    _apmRepositoryVendorLock = new APMasterRepository();
+                }
                 try
                 {
                     _apmRepositoryVendorLock.OpenSession(_dataFolder, apmFileNumWithVendorLock);

@@ -110,6 +110,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SubcontractorComplianceEndsTheVendorLocksSessionWhenTheLockIsSetAgain()
+        {
+            using (ComplianceMgmtModalForm window = new ComplianceMgmtModalForm())
+            {
+                Assert.True(window.InitializeData((short)TaskID.APID_PRINT_CHECKS, 1, 2, 3, new SubComplianceFormMgr()));
+                Assert.True(window.SetVendorLockInformation(Vendor, 7));
+                IDbConnection first = (IDbConnection)typeof(Sage.CRE300.AccountingCore.Repository).GetField("_connection",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(SecurityScreensTests.Field<object>(window, "_apmRepositoryVendorLock"));
+                Assert.True(window.SetVendorLockInformation(Vendor, 7));
+
+                Assert.Equal(ConnectionState.Closed, first.State);
+            }
+        }
+
+        [Fact]
         public void CreditCardSetupSavesTheCardAddedAndRefusesToLeaveItWithoutDescription()
         {
             string issuer = CompanyData.Key("V");

@@ -174,9 +174,20 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
             {
                 prefixTotals = _qm.GetVendorTotalByPrefix(FiscalEntity);
             }
-            _vendors = Country == AatrixCountryCode.Canada
-                ? _qm.GetT5018ReportableVendors(FiscalEntity, MinimumAmount, StartDate, EndDate)
-                : _qm.GetReportableVendors(FormType, FiscalEntity, MinimumAmount, Year == _fiscalYearEnd.Year.ToString(), prefixTotals);
+            try
+            {
+                _vendors = Country == AatrixCountryCode.Canada
+                    ? _qm.GetT5018ReportableVendors(FiscalEntity, MinimumAmount, StartDate, EndDate)
+                    : _qm.GetReportableVendors(FormType, FiscalEntity, MinimumAmount, Year == _fiscalYearEnd.Year.ToString(), prefixTotals);
+            }
+            catch (Exception ex)
+            {
+                // A list that could not be read is reported as the task reports its other errors, and no list is left to generate.
+                _vendors = null;
+                vendorsGridView.DataSource = null;
+                MessageBox.Show(ex.Message, Setup.TaskTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (!_vendors.Columns.Contains("SELECT"))
             {
                 _vendors.Columns.Add("SELECT", typeof(bool)).SetOrdinal(0);

@@ -109,7 +109,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 			}
 			catch (System.Exception)
 			{
-				return new System.Data.DataTable();
+				// A failed read reaches the caller, not a list that looks as if no vendor were reportable.
+				throw;
 			}
 		}
 
@@ -253,7 +254,8 @@ namespace Sage.Windows.Forms.CRE.AccountsPayable
 			}
 			catch (System.Exception)
 			{
-				return new System.Data.DataTable();
+				// A failed read reaches the caller, not a list that looks as if no vendor were reportable.
+				throw;
 			}
 		}
 

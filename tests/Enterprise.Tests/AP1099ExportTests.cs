@@ -87,6 +87,47 @@ namespace Enterprise.Tests
             Assert.DoesNotContain(lines, l => l.Contains("|" + notCanadian + "|"));
         }
 
+        // A vendor list that could not be read is reported, not shown as a list without reportable vendors.
+        [Fact]
+        public void The1099ExportReportsAVendorWhose1099AmountCannotBeRead()
+        {
+            NewCompany();
+            string unread = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", unread, "VNAME", "Acme Concrete", "VTYPE", (short)1, "VFM1099", true,
+                "V1099", (short)1, "VTY1099", DBNull.Value);
+            Assert.Contains(ExportWithout(unread, AatrixCountryCode.US, "93-5550001"), m => m.Contains("DBNull"));
+        }
+
+        [Fact]
+        public void TheT5018ExportReportsAPaymentWhoseAmountCannotBeRead()
+        {
+            NewCompany();
+            string unread = CompanyData.Key("V");
+            ModuleAgentsTests.PutIn("APM_MASTER_VENDOR", "VENDOR", unread, "VNAME", "Maple Drywall", "VTYPE", (short)1, "VCANFMT", true);
+            double payment = new Random().Next(100000, 900000);
+            ModuleAgentsTests.PutIn("APM_MASTER_DIST_PAYMENT", "PDVND", unread, "PDPMTID", payment, "PDPTYPE", (short)2, "PDAMTPD", DBNull.Value);
+            ModuleAgentsTests.PutIn("APM_MASTER_CHECK", "CPMTID", payment, "CDATE", new DateTime(2025, 6, 30));
+            Assert.Contains(ExportWithout(unread, AatrixCountryCode.Canada, "123456789"), m => m.Contains("DBNull"));
+        }
+
+        /// <summary>The messages of the export; the vendor is then taken out, so that the other exports read the rest.</summary>
+        private static List<string> ExportWithout(string unread, AatrixCountryCode country, string federalId)
+        {
+            try
+            {
+                return Export(country, federalId);
+            }
+            finally
+            {
+                using (DataBridge bridge = CompanyData.Open())
+                {
+                    int count;
+                    bridge.ExecuteNonQuery("APM_MASTER_VENDOR", "VENDOR = __param0", new Hashtable { { "__param0", unread } }, new Hashtable(),
+                        QueryType.Delete, out count);
+                }
+            }
+        }
+
         // On a machine whose locale writes a decimal comma, the amount keeps the point that the file's format reads.
         [Fact]
         public void TheT5018AmountIsWrittenWithADecimalPointOnACommaLocale()
@@ -168,8 +209,8 @@ namespace Enterprise.Tests
                     List<TextBox> boxes = SecurityScreensTests.All(form).OfType<TextBox>().ToList();
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Left).Text = federalId;
                     boxes.First(t => t.TextAlign == HorizontalAlignment.Right).Text = "600";
-                    APScreensTests.Button(form, "List Vendors").PerformClick();
                     // clicked after this tick: a refusal's message box is then closed by a later one
+                    form.BeginInvoke(new Action(APScreensTests.Button(form, "List Vendors").PerformClick));
                     form.BeginInvoke(new Action(APScreensTests.Button(form, "Generate...").PerformClick));
                 }
                 else if (form != null)

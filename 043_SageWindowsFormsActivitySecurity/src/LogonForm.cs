@@ -4,10 +4,10 @@
  * keeps the dialog open for another try. Initialize must run before the form is shown: it builds
  * the UserServices from the session and starts a background worker that loads the cached password
  * policy into a shared field. The Log On and Change Password buttons stay disabled until that
- * worker completes, because the lockout message, the expiry warning and the change-password checks
- * all read the policy. A failed check branches on the reported error to show a matching message,
- * and an expired password leads into the change-password dialog and a second check with the new
- * password.
+ * worker completes without an error, because the lockout message, the expiry warning and the
+ * change-password checks all read the policy. A failed check branches on the reported error to
+ * show a matching message, and an expired password leads into the change-password dialog and a
+ * second check with the new password.
  */
 using System;
 using System.ComponentModel;
@@ -86,10 +86,16 @@ namespace Sage.Windows.Forms.ActivitySecurity
 
     /// <summary>
     /// Runs on the UI thread when the worker was started from it, so the buttons can be enabled
-    /// directly. It enables them without inspecting e.Error.
+    /// directly. A policy that failed to load leaves them disabled: the error is traced and
+    /// rethrown, as the form's other unexpected exceptions are.
     /// </summary>
     private void _bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        ErrorTrace.WriteLine(this, "Unexpected exception, {0}, while loading the password policy. {1}", e.Error.GetType(), e.Error.Message);
+        throw e.Error;
+      }
       logonButton.Enabled = true;
       changePasswordButton.Enabled = true;
     }
